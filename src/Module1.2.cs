@@ -1,0 +1,1389 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+using MSLib.Diagnostics;
+
+unsafe internal partial class Module1
+{
+    internal static unsafe CNmdNmtFileListManager* ecv(std.ko* b)
+    {
+        return *(CNmdNmtFileListManager**)b;
+    }
+
+    internal static unsafe void ecx(std.jf* b)
+    {
+        eeh(b);
+    }
+
+    internal static unsafe std.ky._Node** eda(std.ky._Node* _Pnode)
+    {
+        return (std.ky._Node**)_Pnode;
+    }
+
+    internal static unsafe std.ju* dfa(std.ju *b)
+    {
+        return b;
+    }
+
+    internal static unsafe std.jy* ebt(std.jy *b, std.ky._Node *_Pnode, std.kp *_Plist)
+    {
+        deh((std.kj *)b, _Pnode, _Plist);
+        return b;
+    }
+
+    internal static unsafe std.jy* ebi(std.jy *b)
+    {
+        eep((std.jz *)b);
+        return b;
+    }
+
+    internal static unsafe std.jy* edb(std.jy *b)
+    {
+        eeq((std.jz *)b);
+        return b;
+    }
+
+    internal static unsafe std.nn* ebk(std.nn *b)
+    {
+        dmp((std.no *)b);
+        return b;
+    }
+
+    internal static unsafe std.pt* ebu(std.pt *b, std.qf._Node *_Pnode, std.qg *_Plist)
+    {
+        ebx((std.pv *)b, _Pnode, _Plist);
+        return b;
+    }
+
+    internal static unsafe std.pt* ebm(std.pt *b)
+    {
+        ees((std.pu *)b);
+        return b;
+    }
+
+    internal static unsafe std.px* ebv(std.px *b, std.kw._Node *_Pnode, std.kn *_Plist)
+    {
+        ebw((std.py *)b, _Pnode, _Plist);
+        return b;
+    }
+
+    internal static unsafe std.px* ebp(std.px *b)
+    {
+        eeu((std.lj *)b);
+        return b;
+    }
+
+    /// <summary>
+    /// Returns the first character of the string object, choosing between the heap pointer and the
+    /// inline buffer by capacity.
+    /// </summary>
+    internal static unsafe sbyte* ixu(std.bx *b)
+    {
+sbyte *retval;
+// When the capacity field at offset 24 is 16 or more the text lives in a separate buffer whose
+// pointer sits at offset 4; below 16 the characters are stored inline starting at offset 4.
+uint num = *(uint *)((nint)b + 24);
+if (16U <= num)
+{
+b = (std.bx *)((nint)b + 4);
+retval = *(sbyte **)b;
+}
+else
+{
+b = (std.bx *)((nint)b + 4);
+retval = (sbyte *)b;
+}
+return (sbyte*)retval;
+    }
+
+    internal static unsafe void edm(std.ji* b, sbyte* _Ptr, uint __unnamed001)
+    {
+        delete((void*)_Ptr);
+    }
+
+    internal static unsafe std.kw._Node** eds(std.kw._Node* _Pnode)
+    {
+        return (std.kw._Node**)((nint)_Pnode + 4);
+    }
+
+    internal static unsafe CMetaItem** edt(std.kw._Node* _Pnode)
+    {
+        return (CMetaItem**)((nint)_Pnode + 8);
+    }
+
+    internal static unsafe void edw(std.kx* b, std.kw._Node* _Ptr, uint __unnamed001)
+    {
+        delete((void*)_Ptr);
+    }
+
+    internal static unsafe std.kw._Node* edx(std.kx *b, uint _Count)
+    {
+        return eft(_Count, 0U);
+    }
+
+    internal static unsafe NMT_FILEINFO* eea(std.qf._Node *_Pnode)
+    {
+        return (NMT_FILEINFO *)((nint)_Pnode + 8);
+    }
+
+    internal static unsafe std.qf._Node* eed(std.qh *b, uint _Count)
+    {
+        return efy(_Count, 0U);
+    }
+
+    /// <summary>
+    /// Hands the owned manager pointer to the caller and clears the slot, so the holder no longer
+    /// deletes it.
+    /// </summary>
+    internal static unsafe CNmdNmtFileListManager* eee(std.ko *b)
+    {
+        CNmdNmtFileListManager *retval = *(CNmdNmtFileListManager **)b;
+        *(int *)b = 0;
+        return retval;
+    }
+
+    /// <summary>
+    /// Replaces the owned manager; the old one is torn down and freed only when it differs from the
+    /// new pointer and is not null.
+    /// </summary>
+    internal static unsafe void eef(std.ko *b, CNmdNmtFileListManager *_Ptr)
+    {
+        CNmdNmtFileListManager *objA = *(CNmdNmtFileListManager**)b;
+        // Without this check, resetting to the same pointer would delete the object that is then
+        // stored back.
+        if (_Ptr != objA)
+        {
+            if (objA != null)
+            {
+                ejr(objA);
+                delete((void*)objA);
+            }
+        }
+        *(CNmdNmtFileListManager **)b = _Ptr;
+    }
+
+    internal static unsafe std.ky._Node** eej(std.ky._Node* _Pnode)
+    {
+        return (std.ky._Node**)((nint)_Pnode + 4);
+    }
+
+    internal static unsafe CRecFileData* eek(std.ky._Node* _Pnode)
+    {
+        return (CRecFileData*)((nint)_Pnode + 8);
+    }
+
+    internal static unsafe void een(std.kz* b, std.ky._Node* _Ptr, uint __unnamed001)
+    {
+        delete((void*)_Ptr);
+    }
+
+    internal static unsafe std.ky._Node* eeo(std.kz* b, uint _Count)
+    {
+        return egb(_Count, 0U);
+    }
+
+    internal static unsafe std.jz* dea(std.jz* b, std.ky._Node *_Pnode, std.kp *_Plist)
+    {
+        deh((std.kj *)b, _Pnode, _Plist);
+        return b;
+    }
+
+    internal static unsafe std.ky._Node* eer(std.kj *b)
+    {
+        return *(std.ky._Node **)((nint)b + 8);
+    }
+
+    internal static unsafe std.pu* ebs(std.pu *b, std.qf._Node *_Pnode, std.qg *_Plist)
+    {
+        ebx((std.pv *)b, _Pnode, _Plist);
+        return b;
+    }
+
+    internal static unsafe std.qf._Node* eet(std.pv *b)
+    {
+        return *(std.qf._Node **)((nint)b + 8);
+    }
+
+    internal static unsafe std.lj* ebr(std.lj* b, std.kw._Node *_Pnode, std.kn *_Plist)
+    {
+        ebw((std.py *)b, _Pnode, _Plist);
+        return b;
+    }
+
+    internal static unsafe std.kw._Node* eev(std.py *b)
+    {
+        return *(std.kw._Node **)((nint)b + 8);
+    }
+
+    internal static unsafe uint eew(std.bx *b)
+    {
+        return 4294967294U;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool eey(std.bx *b, sbyte *_Ptr)
+    {
+        // A null pointer is never treated as inside the string.
+        if (_Ptr != null)
+        {
+            std.bx *_ref;
+            sbyte *pSByte;
+            uint num = *(uint *)((nint)b + 24);
+            if (16U <= num)
+            {
+                _ref = (std.bx *)((nint)b + 4);
+                pSByte = *(sbyte **)_ref;
+            }
+            else
+            {
+                _ref = (std.bx *)((nint)b + 4);
+                pSByte = (sbyte *)_ref;
+            }
+            // The lower bound is checked before the upper one, so a pointer below the buffer fails
+            // without reading the length.
+            if ((nuint)_Ptr >= (nuint)(void *)pSByte)
+            {
+                sbyte *pSByte2;
+                if (16U <= num)
+                {
+                    pSByte2 = *(sbyte **)_ref;
+                }
+                else
+                {
+                    pSByte2 = (sbyte *)_ref;
+                }
+                // The end is exclusive: for a buffer at 1000 with length 5, addresses 1000 to 1004
+                // match and 1005 does not.
+                if ((nuint)(*(uint *)((nint)b + 20) + pSByte2) > (nuint)(void *)_Ptr)
+                {
+                    return true;
+                }
+            }
+        }
+        return false;
+    }
+
+    internal static unsafe uint efa(std.jd *b)
+    {
+        return 1073741823U;
+    }
+
+    internal static unsafe uint efb(std.qa *b)
+    {
+        return 21913098U;
+    }
+
+    internal static unsafe std.kk* del(std.kk *_This)
+    {
+        *(int *)_This = 0;
+        *(int *)((nint)_This + 4) = 0;
+        return _This;
+    }
+
+    internal static unsafe std.pw* ebz(std.pw *_This)
+    {
+        *(int *)_This = 0;
+        *(int *)((nint)_This + 4) = 0;
+        return _This;
+    }
+
+    internal static unsafe std.pz* eby(std.pz *_This)
+    {
+        *(int *)_This = 0;
+        *(int *)((nint)_This + 4) = 0;
+        return _This;
+    }
+
+    internal static unsafe uint efd(std.ji *b)
+    {
+        return uint.MaxValue;
+    }
+
+    internal static unsafe uint efe(std.jq *b)
+    {
+        return 1073741823U;
+    }
+
+    internal static unsafe uint eff(std.qb *b)
+    {
+        return 21913098U;
+    }
+
+    internal static unsafe void efg()
+    {
+        _atexit_m((delegate *<void>)(&egd));
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool efi(std.bx *_Left, sbyte *_Right)
+    {
+        return !efj(_Left, _Right);
+    }
+
+    internal static unsafe void efl(std.qh* _Alval, std.qf._Node *_Pdest)
+    {
+        dvl((NMT_FILEINFO *)((nint)_Pdest + 8));
+    }
+
+    internal static unsafe std.la* efm(std.la *b, std.ji* h)
+    {
+        return b;
+    }
+
+    internal static unsafe void efn(std.kx* _Alval, std.kw._Node *_Pdest)
+    {
+    }
+
+    internal static unsafe void efo(std.kz* _Alval, std.ky._Node *_Pdest)
+    {
+        dqo((CRecFileData *)((nint)_Pdest + 8));
+    }
+
+    internal static unsafe CMetaItem** efp(CMetaItem **_Val)
+    {
+        return _Val;
+    }
+
+    /// <summary>
+    /// Copies one item pointer into the slot; the finally block frees the slot only if the copy did
+    /// not finish.
+    /// </summary>
+    internal static unsafe void efq(std.jq *_Alval, CMetaItem **_Pdest, CMetaItem **_Src)
+    {
+        CMetaItem **_Pdest2 = _Pdest;
+        void *value = (void *)_Pdest;
+        bool flag = false;
+        try
+        {
+            flag = false;
+            // A null destination is not an error; the flag is still set so nothing is freed.
+            if (_Pdest != null)
+            {
+                int num = *(int *)_Src;
+                *(int *)_Pdest = num;
+                flag = true;
+                return;
+            }
+            flag = true;
+            return;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*)_Pdest2, value);
+            }
+        }
+    }
+
+    internal static unsafe std.kx* efr(std.kx *b, std.jq* h)
+    {
+        return b;
+    }
+
+    internal static unsafe std.la* efs(std.la *b, std.kx* h)
+    {
+        return b;
+    }
+
+    internal static unsafe NMT_FILEINFO* efu(NMT_FILEINFO *_Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe void efv(std.qb *_Alval, NMT_FILEINFO *_Pdest, NMT_FILEINFO *_Src)
+    {
+        NMT_FILEINFO *_Pdest2 = _Pdest;
+        void *value = (void *)_Pdest;
+        bool flag = false;
+        try
+        {
+            flag = false;
+            if (_Pdest != null)
+            {
+                dvk(_Pdest, _Src);
+                flag = true;
+                return;
+            }
+            flag = true;
+            return;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*)_Pdest2, value);
+            }
+        }
+    }
+
+    internal static unsafe std.qh* efw(std.qh *b, std.qb *h)
+    {
+        return b;
+    }
+
+    internal static unsafe std.la* efx(std.la *b, std.qh* h)
+    {
+        return b;
+    }
+
+    internal static unsafe std.kz* efz(std.kz *b, std.ju *h)
+    {
+        return b;
+    }
+
+    internal static unsafe std.la* ega(std.la *b, std.kz *h)
+    {
+        return b;
+    }
+
+    internal static unsafe void ege(std.jq *b, CMetaItem **_Ptr, CMetaItem **_Val)
+    {
+        CMetaItem **_Ptr2 = _Ptr;
+        void *value = (void *)_Ptr;
+        bool flag = false;
+        try
+        {
+            flag = false;
+            if (_Ptr != null)
+            {
+                int num = *(int *)_Val;
+                *(int *)_Ptr = num;
+                flag = true;
+                return;
+            }
+            flag = true;
+            return;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*)_Ptr2, value);
+            }
+        }
+    }
+
+    internal static unsafe void egf(std.kx *b, std.kw._Node *_Ptr)
+    {
+    }
+
+    internal static unsafe void egg(std.qb *b, NMT_FILEINFO *_Ptr, NMT_FILEINFO *_Val)
+    {
+        NMT_FILEINFO *_Ptr2 = _Ptr;
+        void *value = (void *)_Ptr;
+        bool flag = false;
+        try
+        {
+            flag = false;
+            if (_Ptr != null)
+            {
+                dvk(_Ptr, _Val);
+                flag = true;
+                return;
+            }
+            flag = true;
+            return;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*)_Ptr2, value);
+            }
+        }
+    }
+
+    internal static unsafe void egh(std.qh *b, std.qf._Node *_Ptr)
+    {
+        dvl((NMT_FILEINFO *)((nint)_Ptr + 8));
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool egi(std.jf *b)
+    {
+        return *(int *)((nint)b + 8) == 0;
+    }
+
+    /// <summary>
+    /// Swaps the two containers' head pointer and size after exchanging their debug iterator
+    /// bookkeeping; a container is never swapped with itself.
+    /// </summary>
+    internal static unsafe void egj(std.jf *b, std.jf *_Right)
+    {
+        if (b != _Right)
+        {
+            iqb((std._Container_base12 *)b, (std._Container_base12 *)_Right);
+            int num = *(int *)((nint)b + 4);
+            *(int *)((nint)b + 4) = *(int *)((nint)_Right + 4);
+            *(int *)((nint)_Right + 4) = num;
+            uint num2 = (uint)(*(int *)((nint)b + 8));
+            *(int *)((nint)b + 8) = *(int *)((nint)_Right + 8);
+            *(int *)((nint)_Right + 8) = (int)num2;
+        }
+    }
+
+    internal static unsafe void egm(std.kz *b, std.ky._Node *_Ptr)
+    {
+        dqo((CRecFileData *)((nint)_Ptr + 8));
+    }
+
+    internal static unsafe uint egp(std.jf *b)
+    {
+        return 134217727U;
+    }
+
+    internal static unsafe std.jz* egq(std.jz* b, std.jz *h)
+    {
+        cxu((std._Iterator_base12 *)b, (std._Iterator_base12 *)h);
+        *(int *)((nint)b + 8) = *(int *)((nint)h + 8);
+        return b;
+    }
+
+    internal static unsafe std.kj* egr(std.kj *b, std.kj *h)
+    {
+        cxu((std._Iterator_base12 *)b, (std._Iterator_base12 *)h);
+        *(int *)((nint)b + 8) = *(int *)((nint)h + 8);
+        return b;
+    }
+
+    internal static unsafe std.kk* egs(std.kk *b, std.kk *h)
+    {
+        cxu((std._Iterator_base12 *)b, (std._Iterator_base12 *)h);
+        return b;
+    }
+
+    internal static unsafe uint egt(std.ju *b)
+    {
+        return 134217727U;
+    }
+
+    internal static unsafe CMetaItem** egv(CMetaItem **_Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe NMT_FILEINFO* egw(NMT_FILEINFO *_Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void egx(CMetaItem **_Ptr, CMetaItem **_Val)
+    {
+        CMetaItem **_Ptr2 = _Ptr;
+        void *value = (void *)_Ptr;
+        bool flag = false;
+        try
+        {
+            flag = false;
+            if (_Ptr != null)
+            {
+                int num = *(int *)_Val;
+                *(int *)_Ptr = num;
+                flag = true;
+                return;
+            }
+            flag = true;
+            return;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*)_Ptr2, value);
+            }
+        }
+    }
+
+    internal static unsafe void egy(std.kw._Node *_Ptr)
+    {
+    }
+
+    internal static unsafe void egz(NMT_FILEINFO *_Ptr, NMT_FILEINFO *_Val)
+    {
+        NMT_FILEINFO *_Ptr2 = _Ptr;
+        void *value = (void *)_Ptr;
+        bool flag = false;
+        try
+        {
+            flag = false;
+            if (_Ptr != null)
+            {
+                dvk(_Ptr, _Val);
+                flag = true;
+                return;
+            }
+            flag = true;
+            return;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*)_Ptr2, value);
+            }
+        }
+    }
+
+    internal static unsafe void eha(std.qf._Node *_Ptr)
+    {
+        dvl((NMT_FILEINFO *)((nint)_Ptr + 8));
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool ehb(std.ju *b, std.ju *h)
+    {
+        return true;
+    }
+
+    internal static unsafe void ehc(std.ky._Node **_Left, std.ky._Node **_Right)
+    {
+        int num = *(int *)_Left;
+        *(int *)_Left = *(int *)_Right;
+        *(int *)_Right = num;
+    }
+
+    /// <summary>
+    /// Swaps the two values through int casts; the bits are unchanged.
+    /// </summary>
+    internal static unsafe void ehd(uint *_Left, uint *_Right)
+    {
+        uint num = *(uint *)_Left;
+        *(int *)_Left = *(int *)_Right;
+        *(int *)_Right = (int)num;
+    }
+
+    internal static unsafe void ehe(std.ky._Node *_Ptr)
+    {
+        dqo((CRecFileData *)((nint)_Ptr + 8));
+    }
+
+    internal static unsafe std.jy* ehg(std.jy *b, std.jy *h)
+    {
+        cxu((std._Iterator_base12 *)b, (std._Iterator_base12 *)h);
+        *(int *)((nint)b + 8) = *(int *)((nint)h + 8);
+        return b;
+    }
+
+    /// <summary>
+    /// Destroys the file info held in the node, and frees the node itself only when bit 0 of h is
+    /// set.
+    /// </summary>
+    internal static unsafe void* ehh(std.qf._Node *b, uint h)
+    {
+        dvl((NMT_FILEINFO *)((nint)b + 8));
+        if ((h & 1U) != 0U)
+        {
+            delete((void*)b);
+        }
+        return b;
+    }
+
+    /// <summary>
+    /// Same pattern for a node holding recording data: the payload is always destroyed, the node
+    /// only on bit 0.
+    /// </summary>
+    internal static unsafe void* ehi(std.ky._Node *b, uint h)
+    {
+        dqo((CRecFileData *)((nint)b + 8));
+        if ((h & 1U) != 0U)
+        {
+            delete((void*)b);
+        }
+        return b;
+    }
+
+    internal static unsafe void ehj(std.qf._Node *b)
+    {
+        dvl((NMT_FILEINFO *)((nint)b + 8));
+    }
+
+    internal static unsafe void ehk(std.ky._Node *b)
+    {
+        dqo((CRecFileData *)((nint)b + 8));
+    }
+
+    internal static unsafe std.ky._Node** ehn(std.ky._Node **_Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe uint* eho(uint *_Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe CRecFileData* ehp(CRecFileData *_Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void ehs(CRecFileData *b, char* h, uint i)
+    {
+    }
+
+    internal static unsafe std.bidirectional_iterator_tag* eht(std.bidirectional_iterator_tag *_This, std.jy* h)
+    {
+        return _This;
+    }
+
+    internal static unsafe CRecFileData* ehy(CRecFileData *_Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe void ehz(std.ju *_Alval, CRecFileData *_Pdest, CRecFileData *_Src)
+    {
+        CRecFileData *_Pdest2 = _Pdest;
+        bool flag = false;
+        try
+        {
+            flag = false;
+            if (_Pdest != null)
+            {
+                dqn(_Pdest, _Src);
+                flag = true;
+                return;
+            }
+            flag = true;
+            return;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*)_Pdest2, (void*)_Pdest);
+            }
+        }
+    }
+
+    internal static unsafe void eia(std.ju *b, CRecFileData *_Ptr, CRecFileData *_Val)
+    {
+        CRecFileData *_Ptr2 = _Ptr;
+        bool flag = false;
+        try
+        {
+            flag = false;
+            if (_Ptr != null)
+            {
+                dqn(_Ptr, _Val);
+                flag = true;
+                return;
+            }
+            flag = true;
+            return;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*)_Ptr2, (void*)_Ptr);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Unsigned overloads that reinterpret the counter as signed for the interlocked call and cast
+    /// the result back.
+    /// </summary>
+    internal static unsafe uint InterlockedDecrement(uint *Addend)
+    {
+        return (uint)InterlockedDecrement((int *)Addend);
+    }
+
+    internal static unsafe uint InterlockedIncrement(uint *Addend)
+    {
+        return (uint)InterlockedIncrement((int *)Addend);
+    }
+
+    internal static unsafe int eib(int *_Time)
+    {
+        return _time32(_Time);
+    }
+
+    internal static unsafe tm* eic(int *_Time)
+    {
+        return _localtime32(_Time);
+    }
+
+    internal static unsafe int eie()
+    {
+        SetUnhandledExceptionFilter(PreviousExceptionFilter);
+        return 1;
+    }
+
+    internal static void ein()
+    {
+        bjv = NIWDebug.PID;
+    }
+
+    /// <summary>
+    /// Writes the message to the debug log under the tag "REC", with nLevel as its level.
+    /// </summary>
+    internal static unsafe void eio(int nLevel, sbyte *pMsg)
+    {
+string logMessage = new string(pMsg);
+string empty = "REC";
+NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
+    }
+
+    /// <summary>
+    /// Difference between two counter readings that may have wrapped; when nCur is below nPre the
+    /// unsigned subtraction wraps and one more is taken off, so nPre 10 and nCur 4 give 4294967289.
+    /// </summary>
+    internal static uint eiq(uint nPre, uint nCur)
+    {
+        if (nCur >= nPre)
+        {
+            return nCur - nPre;
+        }
+        return nCur - nPre - 1U;
+    }
+
+    /// <summary>
+    /// bji is bjl minus bjk minus a further 40.
+    /// </summary>
+    internal static void eiy()
+    {
+        bji = bjl - bjk - 40;
+    }
+
+    /// <summary>
+    /// bjf is bji minus bjh, so eiy must run first for this to use the current bji.
+    /// </summary>
+    internal static void eiz()
+    {
+        bjf = bji - bjh;
+    }
+
+    internal static unsafe int ejb(sbyte *szMNTFileFullPath)
+    {
+        // Reads the metadata trailer of the file; the trailer buffer belongs to this method and is
+        // freed once the field at offset 8 is read.
+        tagMMETADATA_TAIL_HEADER *ptr = dvt(szMNTFileFullPath);
+        if (ptr != null)
+        {
+            int result = *(int *)((nint)ptr + 8);
+            delete((void*)ptr);
+            return result;
+        }
+        // A file whose trailer cannot be read yields 0, so callers cannot tell it from a stored
+        // value of 0.
+        return 0;
+    }
+
+    internal static unsafe void eje(CRecFileData *_This, int tLastRecord)
+    {
+        *(int *)((nint)_This + 20) = tLastRecord;
+    }
+
+    internal static unsafe int ejf(CRecFileData *_This)
+    {
+        return *(int *)((nint)_This + 20);
+    }
+
+    internal static unsafe sbyte ejg(CRecFileData *_This)
+    {
+        return ipm((ATL.ca *)((nint)_This + 16), 0U);
+    }
+
+    /// <summary>
+    /// Callers must pass a drive letter from 'A' upward; a lower character gives a negative shift
+    /// count.
+    /// </summary>
+    internal static unsafe int ejj(CRecFileData *_This, uint dwRecDriveMask)
+    {
+        // Takes the first character of the drive string, subtracts 'A' and tests that bit in the
+        // mask, so drive 'C' checks bit 2.
+        return ((1 << (int)(ipm((ATL.ca *)((nint)_This + 16), 0U) - 65) & (int)dwRecDriveMask) != 0) ? 1 : 0;
+    }
+
+    internal static unsafe void ejk(CRecFileData *_This, int dwStreamLength)
+    {
+        *(int *)((nint)_This + 24) = dwStreamLength;
+    }
+
+    internal static unsafe int ejl(CRecFileData *_This)
+    {
+        return *(int *)((nint)_This + 24);
+    }
+
+    internal static unsafe void ejm(CRecFileData *_This, int dwStreamLengthHighPart)
+    {
+        *(int *)((nint)_This + 28) = dwStreamLengthHighPart;
+    }
+
+    internal static unsafe int ejn(CRecFileData *_This)
+    {
+        return *(int *)((nint)_This + 28);
+    }
+
+    internal static unsafe void ejp(std.qs* b)
+    {
+        emt((std.rh *)b);
+    }
+
+    /// <summary>
+    /// Copies all five string members and then the three plain fields at offsets 20, 24 and 28 from
+    /// _r.
+    /// </summary>
+    internal static unsafe CRecFileData* ejt(CRecFileData *_This, CRecFileData *_r)
+    {
+        ipy((ATL.bv *)_This, (ATL.bv *)_r);
+        ipy((ATL.bv *)((nint)_This + 4), (ATL.bv *)((nint)_r + 4));
+        ipy((ATL.bv *)((nint)_This + 8), (ATL.bv *)((nint)_r + 8));
+        ipy((ATL.bv *)((nint)_This + 12), (ATL.bv *)((nint)_r + 12));
+        ipy((ATL.bv *)((nint)_This + 16), (ATL.bv *)((nint)_r + 16));
+        *(int *)((nint)_This + 20) = *(int *)((nint)_r + 20);
+        *(int *)((nint)_This + 24) = *(int *)((nint)_r + 24);
+        *(int *)((nint)_This + 28) = *(int *)((nint)_r + 28);
+        return _This;
+    }
+
+    /// <summary>
+    /// Only the string at offset 4 is constructed here; ejy destroys the same member.
+    /// </summary>
+    internal static unsafe ReqFileListAccess* ejx(ReqFileListAccess *_This)
+    {
+        inw((ATL.bv *)((nint)_This + 4));
+        return _This;
+    }
+
+    internal static unsafe void ejy(ReqFileListAccess *_This)
+    {
+        inx((ATL.bv *)((nint)_This + 4));
+    }
+
+    internal static unsafe void ekt(std.rd* b)
+    {
+        ekv((std.rf *)b);
+    }
+
+    internal static unsafe std.qy* ela(std.qy *_This, std.qy *_SrcIter)
+    {
+        cxu((std._Iterator_base12 *)_This, (std._Iterator_base12 *)_SrcIter);
+        *(int *)((nint)_This + 8) = *(int *)((nint)_SrcIter + 8);
+        return _This;
+    }
+
+    internal static unsafe std.qz* elb(std.qz *_This, std.qz *_SrcIter)
+    {
+        cxu((std._Iterator_base12 *)_This, (std._Iterator_base12 *)_SrcIter);
+        *(int *)((nint)_This + 8) = *(int *)((nint)_SrcIter + 8);
+        return _This;
+    }
+
+    internal static unsafe std.ra* elc(std.ra *_This, std.ra *_SrcIter)
+    {
+        cxu((std._Iterator_base12 *)_This, (std._Iterator_base12 *)_SrcIter);
+        *(int *)((nint)_This + 8) = *(int *)((nint)_SrcIter + 8);
+        return _This;
+    }
+
+    internal static unsafe std.rb* eld(std.rb *_This, std.rb *_SrcIter)
+    {
+        cxu((std._Iterator_base12 *)_This, (std._Iterator_base12 *)_SrcIter);
+        return _This;
+    }
+
+    internal static unsafe int eli(CNmdNmtFileListManager *_This, sbyte *szMNTFileFullPath)
+    {
+        tagMMETADATA_TAIL_HEADER *ptr = dvt(szMNTFileFullPath);
+        if (ptr == null)
+        {
+            return 0;
+        }
+        int result = *(int *)((nint)ptr + 8);
+        delete((void*)ptr);
+        return result;
+    }
+
+    /// <summary>
+    /// Returns 1 only when the values at offset 20 are equal and the name of v1 sorts at or after
+    /// the name of v2 under signed byte comparison; in all other cases it returns 0.
+    /// </summary>
+    internal static unsafe int elj(CNmdNmtFileListManager *_This, LIST_NME_FILE_INFO *v1, LIST_NME_FILE_INFO *v2)
+    {
+        if (*(int*)((nint)v1 + 20) == *(int*)((nint)v2 + 20))
+        {
+            LIST_NME_FILE_INFO* p = v2;
+            sbyte a = *(sbyte*)v1;
+            sbyte b = *(sbyte*)v2;
+            if (a >= b)
+            {
+                // v1 is read through the offset from v2, so one pointer walks both names in step.
+                nint num = (int)((nint)v1 - (nint)v2);
+                do
+                {
+                    if (a > b)
+                    {
+                        break;
+                    }
+                    if (a == 0)
+                    {
+                        // Both names ended together, so they are equal and the result counts as a
+                        // match.
+                        return 1;
+                    }
+                    p = (LIST_NME_FILE_INFO*)((nint)p + 1);
+                    a = *(sbyte*)(num + (nint)p);
+                    b = *(sbyte*)p;
+                }
+                while (a >= b);
+            }
+        }
+        return 0;
+    }
+
+    /// <summary>
+    /// Copies szFolder into szOneLevelUpFolderPath, then cuts the copy at its last backslash so it
+    /// names the parent folder.
+    /// </summary>
+    internal static unsafe void eln(CNmdNmtFileListManager *_This, sbyte *szFolder, sbyte *szOneLevelUpFolderPath)
+    {
+        sbyte *pSByte = szFolder;
+        nint num;
+        do
+        {
+            num = *pSByte;
+            *(sbyte *)((nint)szOneLevelUpFolderPath - (nint)szFolder + (nint)pSByte) = (sbyte)num;
+            pSByte++;
+            if (num == 0)
+            {
+                break;
+            }
+        }
+        while (pSByte != null);
+        sbyte *v = szOneLevelUpFolderPath;
+        if (*szOneLevelUpFolderPath != 0)
+        {
+            do
+            {
+                v++;
+            }
+            while (*v != 0);
+        }
+        // num is the index of the last character; an empty string gives -1 and returns with the
+        // copy left empty.
+        num = (int)((nint)v - (nint)szOneLevelUpFolderPath - 1);
+        // An index of exactly 92 is moved to 91 before the scan.
+        if (num == 92)
+        {
+            num = 91;
+        }
+        else if (num < 0)
+        {
+            return;
+        }
+        char sepChar = '\\';
+        while (*(sbyte*)(num + (nint)szOneLevelUpFolderPath) != (sbyte)sepChar)
+        {
+            num = num - 1;
+            if (num < 0)
+            {
+                break;
+            }
+        }
+        // A backslash at index 0, or none at all, leaves the path whole; "C:\Rec\A" becomes
+        // "C:\Rec".
+        if (num > 0)
+        {
+            *(sbyte*)(num + (nint)szOneLevelUpFolderPath) = 0;
+        }
+    }
+
+    [SpecialName]
+    internal static unsafe std.rb* emj(std.rb *_This, std.rb *_r)
+    {
+        *(int *)_This = 0;
+        *(int *)((nint)_This + 4) = 0;
+        // The two fields are cleared before the iterator is registered from _r, so the base starts
+        // empty.
+        cxu((std._Iterator_base12 *)_This, (std._Iterator_base12 *)_r);
+        return _This;
+    }
+
+    /// <summary>
+    /// Asks the list thread to stop by clearing the run flag at offset 552, then waits up to 30
+    /// seconds before closing the handle.
+    /// </summary>
+    internal static unsafe void emo(CNmdNmtFileListManager *_This)
+    {
+        *(int *)((nint)_This + 552) = 0;
+        WaitForSingleObject(*(IntPtr *)((nint)_This + 548), 30000U);
+        CloseHandle(*(IntPtr *)((nint)_This + 548));
+        *(int *)((nint)_This + 548) = 0;
+    }
+
+    /// <summary>
+    /// Copies the first and third fields directly and the string at offset 4 through its own
+    /// assignment.
+    /// </summary>
+    internal static unsafe ReqFileListAccess* emq(ReqFileListAccess *_This, ReqFileListAccess *_r)
+    {
+        *(int *)_This = *(int *)_r;
+        ipy((ATL.bv *)((nint)_This + 4), (ATL.bv *)((nint)_r + 4));
+        *(int *)((nint)_This + 8) = *(int *)((nint)_r + 8);
+        return _This;
+    }
+
+    /// <summary>
+    /// Thread entry point for building the file list; it always reports 0 when the work returns.
+    /// </summary>
+    internal static unsafe uint FileListThreadRun(void* arg)
+    {
+        emp(eba());
+        return 0U;
+    }
+
+    /// <summary>
+    /// Sort predicate: true when the name of first sorts before the name of second, comparing
+    /// signed bytes up to the terminating zero.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool compare_nmefileinfo(LIST_NME_FILE_INFO* first, LIST_NME_FILE_INFO* second)
+    {
+        LIST_NME_FILE_INFO* p = second;
+        int num = 0;
+        sbyte a = *(sbyte*)first;
+        sbyte b = *(sbyte*)second;
+        if (a >= b)
+        {
+            nint num3 = (int)((nint)first - (nint)p);
+            while (true)
+            {
+                if (a > b)
+                {
+                    num = 1;
+                    break;
+                }
+                if (a == 0)
+                {
+                    // Both names ended with no difference, so they are equal and the predicate
+                    // returns false.
+                    break;
+                }
+                p = (LIST_NME_FILE_INFO*)((nint)p + 1);
+                a = *(sbyte*)(num3 + (nint)p);
+                b = *(sbyte*)p;
+                if (a < b)
+                {
+                    num = -1;
+                    break;
+                }
+            }
+        }
+        else
+        {
+            // A first byte lower than the other's already decides the order.
+            num = -1;
+        }
+        return num < 0;
+    }
+
+    internal static unsafe uint ene(std.qt* b)
+    {
+        return *(uint *)((nint)b + 16);
+    }
+
+    internal static unsafe ReqFileListAccess* enf(std.qt *b)
+    {
+        return eos((std.ri *)b);
+    }
+
+    internal static unsafe void eng(std.qt *b, ReqFileListAccess *_Val)
+    {
+        eou((std.ri *)b, _Val);
+    }
+
+    internal static unsafe void enh(std.qt* b)
+    {
+        eot((std.ri *)b);
+    }
+
+    internal static unsafe std.rj* enj(std.qu *b)
+    {
+        return eqh((std.qv *)b);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool enm(std.qv *b, std.qv *_Right)
+    {
+        return !enl(b, _Right);
+    }
+
+    internal static unsafe uint enr(std.rg *b)
+    {
+        return *(uint *)((nint)b + 8);
+    }
+
+    internal static unsafe LIST_NME_FILE_INFO* env(std.qy *b)
+    {
+        return enx((std.qz *)b);
+    }
+
+    internal static unsafe std.qy* enw(std.qy *b)
+    {
+        eny((std.qz *)b);
+        return b;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool enz(std.qz *b, std.qz *_Right)
+    {
+        return !epk(b, _Right);
+    }
+
+    internal static unsafe void eoa(std.rk* b)
+    {
+        eod((std.rp *)b);
+    }
+
+    [SpecialName]
+    internal static unsafe std.qx* eof(std.qx *_This, std.qx *_r)
+    {
+        *(int *)_This = 0;
+        *(int *)((nint)_This + 4) = 0;
+        cxu((std._Iterator_base12 *)_This, (std._Iterator_base12 *)_r);
+        return _This;
+    }
+
+    internal static unsafe std.ru._Node** eoj(std.rh *b)
+    {
+        return *(std.ru._Node ***)((nint)b + 8);
+    }
+
+    internal static unsafe ATL.bv* eom(std.ru._Node *_Pnode)
+    {
+        return (ATL.bv *)((nint)_Pnode + 12);
+    }
+
+    internal static unsafe std.rq* eon(std.rq *b)
+    {
+        return b;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool eoo(std.ql *b, ATL.bv *_Left, ATL.bv *_Right)
+    {
+        return ipj(_Left, inv((ATL.ca *)_Right)) < 0;
+    }
+
+    internal static unsafe uint eor(std.ri *b)
+    {
+        return *(uint *)((nint)b + 16);
+    }
+
+    internal static unsafe std.qu* eob(std.qu *b, std.ru._Node *_Pnode, std.rv *_Plist)
+    {
+        eoe((std.qw *)b, _Pnode, _Plist);
+        return b;
+    }
+
+    internal static unsafe std.rj* eox(std.qu *b)
+    {
+        return eqh((std.qv *)b);
+    }
+
+    internal static unsafe std.qu* enk(std.qu *b)
+    {
+        eqi((std.qv *)b);
+        return b;
+    }
+
+    internal static unsafe std.ru._Node* eoy(std.qw *b)
+    {
+        return *(std.ru._Node **)((nint)b + 8);
+    }
+
+    internal static unsafe void epb(std.rg* b)
+    {
+        eqj(b);
+    }
+
+    internal static unsafe std.rx._Node** epf(std.rx._Node* _Pnode)
+    {
+        return (std.rx._Node**)_Pnode;
+    }
+
+    internal static unsafe std.rx._Node** epg(std.rx._Node* _Pnode)
+    {
+        return (std.rx._Node**)((nint)_Pnode + 4);
+    }
+
+    internal static unsafe LIST_NME_FILE_INFO* eph(std.rx._Node *_Pnode)
+    {
+        return (LIST_NME_FILE_INFO *)((nint)_Pnode + 8);
+    }
+
+    internal static unsafe std.rl* epi(std.rl *b)
+    {
+        return b;
+    }
+
+    [SpecialName]
+    internal static unsafe std.rl* epi(std.rl *b, std.rl *_r)
+    {
+        return b;
+    }
+
+    internal static unsafe void epj(std.rz *b, std.rx._Node *_Ptr, uint __unnamed001)
+    {
+        delete((void*)_Ptr);
+    }
+
+    internal static unsafe std.qy* enu(std.qy *b, std.rx._Node *_Pnode, std.ry *_Plist)
+    {
+        emi((std.ra *)b, _Pnode, _Plist);
+        return b;
+    }
+
+    internal static unsafe std.rx._Node* epl(std.ra *b)
+    {
+        return *(std.rx._Node **)((nint)b + 8);
+    }
+
+    internal static unsafe std.ru._Node** eps(std.ru._Node* _Pnode)
+    {
+        return (std.ru._Node**)_Pnode;
+    }
+
+    internal static unsafe std.rj* ept(std.ru._Node *_Pnode)
+    {
+        return (std.rj *)((nint)_Pnode + 12);
+    }
+
+    [SpecialName]
+    internal static unsafe std.rq* eon(std.rq *b, std.rq *_r)
+    {
+        return b;
+    }
+
+    internal static unsafe void epv(std.sg *b, std.ru._Node *_Ptr, uint __unnamed001)
+    {
+        delete((void*)_Ptr);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool epy(std.ri *b)
+    {
+        return *(int *)((nint)b + 16) == 0;
+    }
+
+    internal static unsafe std.sa* eqd(std.sa *b)
+    {
+        return b;
+    }
+
+    [SpecialName]
+    internal static unsafe std.sa* eqd(std.sa *b, std.sa *_r)
+    {
+        return b;
+    }
+
+    internal static unsafe void eqe(std.sa *b, ReqFileListAccess *_Ptr, uint __unnamed001)
+    {
+        delete((void*)_Ptr);
+    }
+}

@@ -1,0 +1,1243 @@
+using MSLib;
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using System.Diagnostics;
+using System.Diagnostics.Contracts;
+using Util = System.Diagnostics.Debug;
+
+internal partial class Module1
+{
+    #region Functions
+
+    /// <summary>
+    /// Clears the run flag at 30228 before waiting on the thread, with a 4 s cap, then calls fnu.
+    /// The handle is zeroed so a second call does nothing.
+    /// </summary>
+    internal static unsafe void fnt(CPlayback* b)
+    {
+        *(Int32*)((Byte*)b + 30228) = 0;
+        UInt32 hThread = (UInt32)(*(Int32*)((Byte*)b + 30244));
+        if (hThread != 0U)
+        {
+            WaitForSingleObject(hThread, 4000U);
+            CloseHandle(*(Int32*)((Byte*)b + 30244));
+            *(Int32*)((Byte*)b + 30244) = 0;
+        }
+        fnu(b);
+    }
+
+    internal static unsafe void fnv(CPlayback* b, Int32 bFirst)
+    {
+        *(Int32*)((Byte*)b + 30200) = bFirst;
+        *(Int32*)((Byte*)b + 30528) = 0;
+    }
+
+    internal static unsafe Int32 fnw(CPlayback* b)
+    {
+        return *(Int32*)((Byte*)b + 30200);
+    }
+
+    /// <summary>
+    /// Compares two 64-bit times split into unsigned high and low words. The high word decides
+    /// first. The result is 1, -1 or 0.
+    /// </summary>
+    internal static Int32 CompareRectime(UInt32 nHighSrc,
+                                         UInt32 nLowSrc,
+                                         UInt32 nHigh,
+                                         UInt32 nLow)
+    {
+        Int32 result;
+        if (nHighSrc > nHigh)
+        {
+            result = 1;
+        }
+        else if (nHighSrc < nHigh)
+        {
+            result = -1;
+        }
+        else if (nLowSrc > nLow)
+        {
+            result = 1;
+        }
+        else
+        {
+            result = nLowSrc < nLow ? -1 : 0;
+        }
+        return result;
+    }
+
+    /// <summary>
+    /// Advances the display counter at offset 52. Values outside 0 to 126 are reset to 0 first, so
+    /// the result is always between 1 and 127.
+    /// </summary>
+    internal static unsafe SByte fof(CPlayback* b)
+    {
+        *(Int32*)((Byte*)b + 48) = 1;
+        SByte displayId = *(SByte*)((Byte*)b + 52);
+        if (displayId < 0 || displayId >= 127)
+        {
+            *(SByte*)((Byte*)b + 52) = 0;
+        }
+        SByte nextId = (SByte)(*(SByte*)((Byte*)b + 52) + 1);
+        *(SByte*)((Byte*)b + 52) = nextId;
+
+        return nextId;
+    }
+
+    internal static unsafe SByte fog(CPlayback* b)
+    {
+        return *(SByte*)((Byte*)b + 52);
+    }
+
+    internal static Int32 IOReadBandWidthCheck()
+    {
+        // Returns 1 only while the combined read bandwidth of the two sources is under 400.
+        Int32 result = g_dwMBReadIOBandwidth + g_dwPBReadIOBandwidth < 400U ? 1 : 0;
+
+        return result;
+    }
+
+    internal static unsafe void foi(CRecorder* h, Int32 b)
+    {
+        *(Int32*)((Byte*)h + 1188444) = b;
+    }
+
+    internal static unsafe Int32 foj(CRecorder* b)
+    {
+        Int32 value = *(Int32*)((Byte*)b + 1188444);
+
+        return value;
+    }
+
+    /// <summary>
+    /// The handle at offset 0 is released with iob when the type byte is 40 and with free
+    /// otherwise. It is zeroed afterwards so it cannot be released twice.
+    /// </summary>
+    internal static unsafe void fom(CPlayBackMedia* b)
+    {
+        UInt32 h;
+
+        if (*(SByte*)((Byte*)b + 4) == 40)
+        {
+            h = (UInt32)(*(Int32*)((Byte*)b));
+            if (h != 0U)
+            {
+                iob(h);
+                *(Int32*)((Byte*)b) = 0;
+            }
+        }
+        else
+        {
+            h = (UInt32)(*(Int32*)((Byte*)b));
+            if (h != 0U)
+            {
+                free(h);
+                *(Int32*)((Byte*)b) = 0;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Frees every node after pGopBufferDst until the link is zero or it reaches the list end at
+    /// offset 16104 of the recorder. The head node itself is not freed.
+    /// </summary>
+    internal static unsafe void fon(CRecorder* b, _gop_buffer* pGopBufferDst)
+    {
+        if (*(Int32*)((Byte*)pGopBufferDst + 4256) != 0)
+        {
+            _gop_buffer* gop;
+            UInt32 next;
+            CRecorder* listEnd = (CRecorder*)((Byte*)b + 16104);
+
+            do
+            {
+                next = (UInt32)(*(Int32*)((Byte*)pGopBufferDst + 4256));
+                if ((Int32)next == (Int32)listEnd)
+                {
+                    break;
+                }
+                // The head's link is moved past the node before that node is freed, so the head
+                // never points at freed memory.
+                gop = (_gop_buffer*)(UInt32)(next);
+                *(Int32*)((Byte*)pGopBufferDst + 4256) = *(Int32*)((Byte*)gop + 4256);
+                FreeGopBuffer(gop);
+            }
+            while (*(Int32*)((Byte*)pGopBufferDst + 4256) != 0);
+        }
+    }
+
+    /// <summary>
+    /// Unlinks the front node without freeing it. The caller must get that node from fop first, or
+    /// it is lost.
+    /// </summary>
+    internal static unsafe void foo(CRecorder* b, _gop_buffer* pGopBufferDst)
+    {
+        _gop_buffer* first = (_gop_buffer*)(UInt32)(*(Int32*)((Byte*)pGopBufferDst + 4256));
+
+        if ((Int32)first != (Int32)((Byte*)b + 16104))
+        {
+            *(Int32*)((Byte*)pGopBufferDst + 4256) = *(Int32*)((Byte*)first + 4256);
+        }
+    }
+
+    /// <summary>
+    /// Returns the front node, or null when the list is empty. The list end is a sentinel inside
+    /// the recorder, not null.
+    /// </summary>
+    internal static unsafe _gop_buffer* fop(CRecorder* b, _gop_buffer* pGopBufferDst)
+    {
+        UInt32 first = (UInt32)(*(Int32*)((Byte*)pGopBufferDst + 4256));
+
+        return first != (UInt32)((Byte*)b + 16104)
+                    ? (_gop_buffer*)(UInt32)first
+                    : (_gop_buffer*)0;
+    }
+
+    /// <summary>
+    /// foq and fot both count the nodes between the head and the list end. An empty list gives 0.
+    /// </summary>
+    internal static unsafe Int32 foq(CRecorder* b, _gop_buffer* pGopBufferDst)
+    {
+        Int32 count = 0;
+        _gop_buffer* gop = (_gop_buffer*)(UInt32)(*(Int32*)((Byte*)pGopBufferDst + 4256));
+        CRecorder* listEnd = (CRecorder*)((Byte*)b + 16104);
+        if ((Int32)gop != (Int32)listEnd)
+        {
+            do
+            {
+                ++count;
+                gop = (_gop_buffer*)(UInt32)(*(Int32*)((Byte*)gop + 4256));
+            }
+            while ((Int32)gop != (Int32)listEnd);
+        }
+
+        return count;
+    }
+
+    internal static unsafe UInt32 fos(CRecorder* b, _gop_buffer* pGopBufferDst)
+    {
+        _gop_buffer* gop;
+        UInt32 total = 0U;
+        gop = (_gop_buffer*)(UInt32)(*(Int32*)((Byte*)pGopBufferDst + 4256));
+        CRecorder* listEnd = (CRecorder*)((Byte*)b + 16104);
+        if ((Int32)gop != (Int32)listEnd)
+        {
+            do
+            {
+                total += (UInt32)(*(Int32*)((Byte*)gop + 48));
+                gop = (_gop_buffer*)(UInt32)(*(Int32*)((Byte*)gop + 4256));
+            }
+            while ((Int32)gop != (Int32)listEnd);
+        }
+
+        return total;
+    }
+
+    internal static unsafe Int32 fot(CRecorder* b, _gop_buffer* pGopBufferDst)
+    {
+        _gop_buffer* gop;
+        Int32 count = 0;
+
+        gop = (_gop_buffer*)(UInt32)(*(Int32*)((Byte*)pGopBufferDst + 4256));
+        CRecorder* listEnd = (CRecorder*)((Byte*)b + 16104);
+        if ((Int32)gop != (Int32)listEnd)
+        {
+            do
+            {
+                ++count;
+                gop = (_gop_buffer*)(UInt32)(*(Int32*)((Byte*)gop + 4256));
+            }
+            while ((Int32)gop != (Int32)listEnd);
+        }
+
+        return count;
+    }
+
+    /// <summary>
+    /// Sums an estimate of memory held by the list: each node costs its payload at offset 48 plus
+    /// 4260 bytes. For payloads of 1000 and 2000 that gives 1000+4260+2000+4260 = 11520. fos gives
+    /// only the payload sum.
+    /// </summary>
+    internal static unsafe UInt32 fou(CRecorder* b, _gop_buffer* pGopBufferDst)
+    {
+        _gop_buffer* gop;
+        UInt32 total = 0U;
+        gop = (_gop_buffer*)(UInt32)(*(Int32*)((Byte*)pGopBufferDst + 4256));
+        CRecorder* listEnd = (CRecorder*)((Byte*)b + 16104);
+        if ((Int32)gop != (Int32)listEnd)
+        {
+            do
+            {
+                total = (UInt32)(*(Int32*)((Byte*)gop + 48)) + total + 4260U;
+                gop = (_gop_buffer*)(UInt32)(*(Int32*)((Byte*)gop + 4256));
+            }
+            while ((Int32)gop != (Int32)listEnd);
+        }
+
+        return total;
+    }
+
+    /// <summary>
+    /// Pushes pGopBufferSrc onto the front of the list. A null source is ignored.
+    /// </summary>
+    internal static unsafe void fov(CRecorder* b,
+                                    _gop_buffer* pGopBufferDst,
+                                    _gop_buffer* pGopBufferSrc)
+    {
+        if (pGopBufferSrc != null)
+        {
+            *(Int32*)((Byte*)pGopBufferSrc + 4256) = *(Int32*)((Byte*)pGopBufferDst + 4256);
+            *(Int32*)((Byte*)pGopBufferDst + 4256) = (Int32)pGopBufferSrc;
+        }
+    }
+
+    /// <summary>
+    /// Drops the last node by setting its predecessor's link to the list end. The node is not
+    /// freed, so the caller must still own it. On an empty list this does nothing.
+    /// </summary>
+    internal static unsafe void fow(CRecorder* b, _gop_buffer* pGopBufferDst)
+    {
+        UInt32 next;
+        _gop_buffer* gop;
+
+        CRecorder* listEnd = (CRecorder*)((Byte*)b + 16104);
+        _gop_buffer* prev;
+        UInt32 first = (UInt32)(*(Int32*)((Byte*)pGopBufferDst + 4256));
+
+        if ((Int32)first != (Int32)listEnd)
+        {
+            gop = (_gop_buffer*)(UInt32)(first);
+            prev = pGopBufferDst;
+            next = (UInt32)(*(Int32*)((Byte*)gop + 4256));
+            if ((Int32)next != (Int32)listEnd)
+            {
+                do
+                {
+                    prev = gop;
+                    gop = (_gop_buffer*)(UInt32)(next);
+                    next = (UInt32)(*(Int32*)((Byte*)gop + 4256));
+                }
+                while (next != (UInt32)listEnd);
+            }
+            *(Int32*)((Byte*)prev + 4256) = (Int32)listEnd;
+        }
+    }
+
+    /// <summary>
+    /// Returns the last node, or null when the list is empty.
+    /// </summary>
+    internal static unsafe _gop_buffer* fox(CRecorder* b, _gop_buffer* pGopBufferDst)
+    {
+        UInt32 next;
+        CRecorder* listEnd = (CRecorder*)((Byte*)b + 16104);
+
+        next = (UInt32)(*(Int32*)((Byte*)pGopBufferDst + 4256));
+        if (next != (UInt32)(((CRecorder*)listEnd)))
+        {
+            do
+            {
+                pGopBufferDst = (_gop_buffer*)(UInt32)(next);
+                next = (UInt32)(*(Int32*)((Byte*)pGopBufferDst + 4256));
+            }
+            while (next != (UInt32)(((CRecorder*)listEnd)));
+
+            return pGopBufferDst;
+        }
+        return (_gop_buffer*)0;
+    }
+
+    /// <summary>
+    /// Reverses the whole list held at pGopBufferDst and hands the new first node back through
+    /// ppGopBufferSrc, leaving the head's link at the list end. The head's link is read without a
+    /// check, so the list must hold at least one node before this is called.
+    /// </summary>
+    internal static unsafe void foy(CRecorder* b,
+                                    _gop_buffer* pGopBufferDst,
+                                    _gop_buffer** ppGopBufferSrc)
+    {
+        _gop_buffer* gop;
+        CRecorder* listEnd;
+        _gop_buffer* reversed;
+        _gop_buffer* first = *(_gop_buffer**)((Byte*)pGopBufferDst + 4256);
+        reversed = first;
+        *(Int32*)((Byte*)pGopBufferDst + 4256) = *(Int32*)((Byte*)first + 4256);
+        listEnd = (CRecorder*)((Byte*)b + 16104);
+        *(Int32*)((Byte*)first + 4256) = (Int32)listEnd;
+        if (*(Int32*)((Byte*)pGopBufferDst + 4256) != (Int32)listEnd)
+        {
+            do
+            {
+                // Each pass takes the next node off the head and pushes it onto the front of the
+                // reversed chain. For A, B, C the chain grows A, then B-A, then C-B-A.
+                gop = *(_gop_buffer**)((Byte*)pGopBufferDst + 4256);
+                *(Int32*)((Byte*)pGopBufferDst + 4256) = *(Int32*)((Byte*)gop + 4256);
+                *(Int32*)((Byte*)gop + 4256) = (Int32)reversed;
+                reversed = gop;
+            }
+            while ((UInt32)(*(Int32*)((Byte*)pGopBufferDst + 4256)) != (UInt32)(((CRecorder*)listEnd)));
+        }
+        *(Int32*)ppGopBufferSrc = (Int32)reversed;
+    }
+
+    /// <summary>
+    /// Appends pGopBufferSrc after the last node, or after the head when the list is empty. The
+    /// caller must make sure the appended chain ends at the list end.
+    /// </summary>
+    internal static unsafe void foz(CRecorder* b,
+                                    _gop_buffer* pGopBufferDst,
+                                    _gop_buffer* pGopBufferSrc)
+    {
+        _gop_buffer* link = (_gop_buffer*)((Byte*)pGopBufferDst + 4256);
+        CRecorder* listEnd = (CRecorder*)((Byte*)b + 16104);
+        if (*(Int32*)link != (Int32)listEnd)
+        {
+            do
+            {
+                pGopBufferDst = *(_gop_buffer**)link;
+                link = (_gop_buffer*)((Byte*)pGopBufferDst + 4256);
+            }
+            while ((UInt32)(*(Int32*)link) != (UInt32)(((CRecorder*)listEnd)));
+        }
+        *(Int32*)((Byte*)pGopBufferDst + 4256) = (Int32)pGopBufferSrc;
+    }
+
+    /// <summary>
+    /// Unlinks the first node that equals pGopBufferSrc. The node is not freed, and nothing happens
+    /// if it is not found.
+    /// </summary>
+    internal static unsafe void fpa(CRecorder* b,
+                                    _gop_buffer* pGopBufferDst,
+                                    _gop_buffer* pGopBufferSrc)
+    {
+        _gop_buffer* link = (_gop_buffer*)((Byte*)pGopBufferDst + 4256);
+        UInt32 next;
+        CRecorder* listEnd = (CRecorder*)((Byte*)b + 16104);
+        if (*(Int32*)link != (Int32)listEnd)
+        {
+            do
+            {
+                next = (UInt32)(*(Int32*)link);
+                if ((Int32)next == (Int32)pGopBufferSrc)
+                {
+                    *(Int32*)((Byte*)pGopBufferDst + 4256) = *(Int32*)((Byte*)pGopBufferSrc + 4256);
+                    break;
+                }
+                pGopBufferDst = (_gop_buffer*)(UInt32)(next);
+                link = (_gop_buffer*)((Byte*)pGopBufferDst + 4256);
+            }
+            while ((UInt32)(*(Int32*)link) != (UInt32)(((CRecorder*)listEnd)));
+        }
+    }
+
+    /// <summary>
+    /// Trims the buffered list at offset 3324 while the flag at 828260 stays nonzero. It stops once
+    /// the list at 7580 is empty or the total from fou fits within g_dwMaxChannelAlloc.
+    /// </summary>
+    internal static unsafe void fpb(CRecorder* b)
+    {
+        if (*(Int32*)((Byte*)b + 828260) != 0)
+        {
+            _gop_buffer* gop;
+            UInt32 totalSize;
+            CRecorder* listHead;
+            CRecorder* listEnd = (CRecorder*)((Byte*)b + 16104);
+            listHead = (CRecorder*)((Byte*)b + 7580);
+            do
+            {
+                totalSize = fou(b, (_gop_buffer*)((Byte*)b + 3324));
+                if (*(Int32*)listHead == (Int32)listEnd || totalSize <= g_dwMaxChannelAlloc)
+                {
+                    break;
+                }
+                // The first call to fjt passes only the excess bytes. After it runs, the size is
+                // measured again, and a node is dropped only if the list is still over the limit.
+                fjt(b, 2, totalSize - g_dwMaxChannelAlloc);
+                if (fou(b, (_gop_buffer*)((Byte*)b + 3324)) <= g_dwMaxChannelAlloc)
+                {
+                    break;
+                }
+                // The front node is unlinked before it is freed. The counter at 24664 is lowered
+                // by the same per-node cost that fou counts, 4260 bytes plus the payload size.
+                gop = fop(b, (_gop_buffer*)((Byte*)b + 3324));
+                *(Int32*)((Byte*)b + 24664) = *(Int32*)((Byte*)b + 24664) + (-4260 - *(Int32*)((Byte*)gop + 48));
+                foo(b, (_gop_buffer*)((Byte*)b + 3324));
+                FreeGopBuffer(gop);
+            }
+            while (*(Int32*)((Byte*)b + 828260) != 0);
+        }
+    }
+
+    /// <summary>
+    /// Runs one step of a background loop. When the flag at 828340 is set and the state at 24784 is
+    /// 0 or all ones, it tries RemoveCameraData at most once every 60 s.
+    /// </summary>
+    internal static unsafe void fpc(CRecorder* b)
+    {
+        if (*(Int32*)((Byte*)b + 828340) != 0)
+        {
+            UInt32 state = (UInt32)(*(Int32*)((Byte*)b + 24784));
+            if (state == 0U || state == 0xFFFFFFFFU)
+            {
+                UInt32 now = GetTickCount();
+                UInt32 lastTick = (UInt32)(*(Int32*)((Byte*)b + 828336));
+                // A stored tick of zero means no attempt has been made yet, so the first attempt
+                // is not delayed. ezp is used for the elapsed time against GetTickCount.
+                if (lastTick == 0U || ezp(lastTick, now) > 60000U)
+                {
+                    // A nonzero result clears the request. On failure the tick is stored, so the
+                    // next try waits another 60 s.
+                    if (RemoveCameraData(b,
+                                         (SByte*)((Byte*)b + 28),
+                                         *(Int32*)((Byte*)b + 828332),
+                                         -1) != 0)
+                    {
+                        *(Int32*)((Byte*)b + 828340) = 0;
+                    }
+                    else
+                    {
+                        *(Int32*)((Byte*)b + 828336) = (Int32)GetTickCount();
+                    }
+                }
+                // The sleeps keep the calling loop from spinning. The shorter 10 ms sleep is used
+                // while removal may be pending.
+                Sleep(10U);
+            }
+            else
+            {
+                Sleep(50U);
+            }
+        }
+        else
+        {
+            Sleep(50U);
+        }
+    }
+
+    /// <summary>
+    /// Uses bNoGop and dwNoGopTick as state held by the caller across calls. The first call starts
+    /// the timer, and fok is called only after more than 1000 ms pass with the flag at 24764 still
+    /// set.
+    /// </summary>
+    internal static unsafe void fpd(CRecorder* b, Int32* bNoGop, UInt32* dwNoGopTick)
+    {
+        if (*(Int32*)((Byte*)b + 24764) != 0)
+        {
+            // When the flag at 24744 is zero, the pending flag at 24764 is cleared at once without
+            // calling fok.
+            if (*(Int32*)((Byte*)b + 24744) == 0)
+            {
+                *(Int32*)((Byte*)b + 24764) = 0;
+            }
+            else if (*bNoGop != 0)
+            {
+                UInt32 now = GetTickCount();
+                if (ezp((UInt32)(*(Int32*)dwNoGopTick), now) > 1000U)
+                {
+                    fok(b, 0, 0);
+                    *(Int32*)((Byte*)b + 24764) = 0;
+                }
+            }
+            else
+            {
+                *bNoGop = 1;
+                *(Int32*)dwNoGopTick = (Int32)GetTickCount();
+            }
+        }
+    }
+
+    /// <summary>
+    /// Returns 0 as soon as any node on the list at 7580 has an invalid start time at offset 0 or
+    /// an invalid end time at offset 16. An empty list gives 1.
+    /// </summary>
+    internal static unsafe Int32 fph(CRecorder* b)
+    {
+        _gop_buffer* gop;
+        CRecorder* listEnd;
+        Int32 result = 1;
+        gop = *(_gop_buffer**)((Byte*)b + 7580);
+        listEnd = (CRecorder*)((Byte*)b + 16104);
+        if ((Int32)gop != (Int32)listEnd)
+        {
+            do
+            {
+                if (IsValidSystemTime((_SYSTEMTIME*)gop) == 0 || IsValidSystemTime((_SYSTEMTIME*)((Byte*)gop + 16)) == 0)
+                {
+                    result = 0;
+                    break;
+                }
+                gop = *(_gop_buffer**)((Byte*)gop + 4256);
+            }
+            while ((Int32)gop != (Int32)listEnd);
+        }
+
+        return result;
+    }
+
+    /// <summary>
+    /// Any of the event bits 0x100 to 0x4000 or 0x80000 is folded into bit 0x80. The mask
+    /// 0xFFF780FF clears exactly those bits and keeps all others. For example, 0x201 becomes 0x81.
+    /// </summary>
+    internal static unsafe void fpj(CRecorder* b, UInt32* dwRecType, UInt32 dwRecEvent)
+    {
+        *(Int32*)dwRecType = (Int32)dwRecEvent;
+        if ((dwRecEvent & 0x100U) != 0U ||
+            (dwRecEvent & 0x200U) != 0U ||
+            (dwRecEvent & 0x400U) != 0U ||
+            (dwRecEvent & 0x800U) != 0U ||
+            (dwRecEvent & 0x1000U) != 0U ||
+            (dwRecEvent & 0x2000U) != 0U ||
+            (dwRecEvent & 0x4000U) != 0U ||
+            (dwRecEvent & 0x80000U) != 0U)
+        {
+            *(Int32*)dwRecType = (Int32)(dwRecEvent & 0xFFF780FFU | 0x80U);
+        }
+    }
+
+    /// <summary>
+    /// Picks which pair of recorder values is passed to fkh. When bits 8 and 0x10 are both clear,
+    /// fkh also needs a nonzero field at offset 56. Otherwise only a positive count at offset 52 is
+    /// required.
+    /// </summary>
+    internal static unsafe void fpm(CRecorder* b, _gop_buffer* pWriteGOP)
+    {
+        UInt32 recFlags = (UInt32)(*(Int32*)((Byte*)b + 24756));
+        if ((recFlags & 8) == 0U && (recFlags & 0x10) == 0U)
+        {
+            if (*(Int32*)((Byte*)pWriteGOP + 56) != 0 && *(Int32*)((Byte*)pWriteGOP + 52) > 0)
+            {
+                fkh(b, pWriteGOP, *(Int32*)((Byte*)b + 828252), *(Int32*)((Byte*)b + 828256));
+            }
+        }
+        else if (*(Int32*)((Byte*)pWriteGOP + 52) > 0)
+        {
+            if ((recFlags & 1) == 0U && (recFlags & 2) == 0U && (recFlags & 4) == 0U && (recFlags & 0x80) == 0U)
+            {
+                fkh(b, pWriteGOP, *(Int32*)((Byte*)b + 828244), *(Int32*)((Byte*)b + 828248));
+            }
+            else
+            {
+                fkh(b, pWriteGOP, *(Int32*)((Byte*)b + 828252), *(Int32*)((Byte*)b + 828256));
+            }
+        }
+    }
+
+    /// <summary>
+    /// Calls fix once for each set pre-record bit, each with its own stored time value. Bits 0x100
+    /// and above all share the value at 827880.
+    /// </summary>
+    internal static unsafe void fpn(CRecorder* b, _gop_buffer* pWriteGOP, UInt32 dwPreRecEvent)
+    {
+        if ((dwPreRecEvent & 1U) != 0U)
+        {
+            fix(b, (_SYSTEMTIME*)pWriteGOP, 1U, *(Int64*)((Byte*)b + 827848));
+        }
+        if ((dwPreRecEvent & 2U) != 0U)
+        {
+            fix(b, (_SYSTEMTIME*)pWriteGOP, 2U, *(Int64*)((Byte*)b + 827832));
+        }
+        if ((dwPreRecEvent & 0x8000U) != 0U)
+        {
+            fix(b, (_SYSTEMTIME*)pWriteGOP, 0x8000U, *(Int64*)((Byte*)b + 827896));
+        }
+        if ((dwPreRecEvent & 4U) != 0U)
+        {
+            fix(b, (_SYSTEMTIME*)pWriteGOP, 4U, *(Int64*)((Byte*)b + 827864));
+        }
+        if ((dwPreRecEvent & 0x100U) != 0U)
+        {
+            fix(b, (_SYSTEMTIME*)pWriteGOP, 0x100U, *(Int64*)((Byte*)b + 827880));
+        }
+        if ((dwPreRecEvent & 0x200U) != 0U)
+        {
+            fix(b, (_SYSTEMTIME*)pWriteGOP, 0x200U, *(Int64*)((Byte*)b + 827880));
+        }
+        if ((dwPreRecEvent & 0x400U) != 0U)
+        {
+            fix(b, (_SYSTEMTIME*)pWriteGOP, 0x400U, *(Int64*)((Byte*)b + 827880));
+        }
+        if ((dwPreRecEvent & 0x800U) != 0U)
+        {
+            fix(b, (_SYSTEMTIME*)pWriteGOP, 0x800U, *(Int64*)((Byte*)b + 827880));
+        }
+        if ((dwPreRecEvent & 0x1000U) != 0U)
+        {
+            fix(b, (_SYSTEMTIME*)pWriteGOP, 0x1000U, *(Int64*)((Byte*)b + 827880));
+        }
+        if ((dwPreRecEvent & 0x2000U) != 0U)
+        {
+            fix(b, (_SYSTEMTIME*)pWriteGOP, 0x2000U, *(Int64*)((Byte*)b + 827880));
+        }
+        if ((dwPreRecEvent & 0x4000U) != 0U)
+        {
+            fix(b, (_SYSTEMTIME*)pWriteGOP, 0x4000U, *(Int64*)((Byte*)b + 827880));
+        }
+        if ((dwPreRecEvent & 0x80000U) != 0U)
+        {
+            fix(b, (_SYSTEMTIME*)pWriteGOP, 0x80000U, *(Int64*)((Byte*)b + 827880));
+        }
+        if ((dwPreRecEvent & 0x100000U) != 0U)
+        {
+            fix(b, (_SYSTEMTIME*)pWriteGOP, 0x100000U, *(Int64*)((Byte*)b + 827880));
+        }
+    }
+
+    /// <summary>
+    /// Clears the run flag at 828260 before waiting, so the thread loop can see it and exit. The
+    /// wait is capped at 30 s, after which the handle is closed anyway.
+    /// </summary>
+    internal static unsafe void fpu(CRecorder* b)
+    {
+        *(Int32*)((Byte*)b + 828260) = 0;
+        UInt32 hThread = (UInt32)(*(Int32*)((Byte*)b + 828264));
+        if (hThread != 0U)
+        {
+            WaitForSingleObject(hThread, 30000U);
+            CloseHandle(*(Int32*)((Byte*)b + 828264));
+            *(Int32*)((Byte*)b + 828264) = 0;
+        }
+        UInt32 hEvent = (UInt32)(*(Int32*)((Byte*)b + 828268));
+        if (hEvent != 0U)
+        {
+            CloseHandle(hEvent);
+            *(Int32*)((Byte*)b + 828268) = 0;
+        }
+    }
+
+    internal static unsafe void fpw(CDecoder* b)
+    {
+        UInt32 h = (UInt32)(*(Int32*)((Byte*)b));
+        if (h != 0U)
+        {
+            FreeLibrary(h);
+        }
+        *(Int32*)((Byte*)b) = 0;
+    }
+
+    internal static unsafe UInt32 fqb(std.wu* b)
+    {
+        return (UInt32)(*(Int32*)((Byte*)b + 8));
+    }
+
+    internal static unsafe UInt32 fqr(std.jh* b)
+    {
+        return (UInt32)(*(Int32*)((Byte*)b + 8));
+    }
+
+    internal static unsafe CPlayBackMedia** fqw(std.ib* b)
+    {
+        return gbh((std.ic*)b);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe Boolean fqy(std.ic* b, std.ic* _Right)
+    {
+        return (Byte)(!gbi(b, _Right)
+                          ? 1
+                          : 0) != 0;
+    }
+
+    internal static unsafe UInt32 frd(std.wv* b)
+    {
+        return (UInt32)(*(Int32*)((Byte*)b + 8));
+    }
+
+    /// <summary>
+    /// The element size is 168 bytes, so the count is (last - first) / 168.
+    /// </summary>
+    internal static unsafe UInt32 fro(std.wq* b)
+    {
+        UInt32 count = (UInt32)((*(Int32*)((Byte*)b + 8) - *(Int32*)((Byte*)b + 4)) / 168);
+
+        return count;
+    }
+
+    /// <summary>
+    /// Appends a copy of _Val. When _Val points inside the vector, its index is saved before a
+    /// reallocation can move the storage, and the source is then found again from the new first
+    /// pointer.
+    /// </summary>
+    internal static unsafe void frq(std.wq* b, _playfile_t* _Val)
+    {
+        UInt32 pos;
+        UInt32 last;
+        last = (UInt32)(*(Int32*)((Byte*)b + 8));
+        Int32 inside;
+        if (!((UInt32)_Val >= last) && !((UInt32)(*(Int32*)((Byte*)b + 4)) > (UInt32)_Val))
+        {
+            inside = 1;
+        }
+        else
+        {
+            inside = 0;
+        }
+        if ((Byte)inside != 0)
+        {
+            UInt32 index = (UInt32)(((Int32)_Val - *(Int32*)((Byte*)b + 4)) / 168);
+
+            if ((Int32)last == *(Int32*)((Byte*)b + 12))
+            {
+                gbv(b, 1U);
+            }
+            pos = (UInt32)(*(Int32*)((Byte*)b + 8));
+            gbx(b, pos, pos);
+            gwc((std.ys*)((Byte*)b + 16), *(Int32*)((Byte*)b + 8), (Int32)(index * 168U) + *(Int32*)((Byte*)b + 4));
+            *(Int32*)((Byte*)b + 8) = *(Int32*)((Byte*)b + 8) + 168;
+        }
+        else
+        {
+            if ((Int32)last == *(Int32*)((Byte*)b + 12))
+            {
+                gbv(b, 1U);
+            }
+            pos = (UInt32)(*(Int32*)((Byte*)b + 8));
+            gbx(b, pos, pos);
+            gwd((std.ys*)((Byte*)b + 16), *(Int32*)((Byte*)b + 8), _Val);
+            *(Int32*)((Byte*)b + 8) = *(Int32*)((Byte*)b + 8) + 168;
+        }
+    }
+
+    internal static unsafe UInt32 fsb(std.wy* b)
+    {
+        return (UInt32)(*(Int32*)((Byte*)b + 8));
+    }
+
+    internal static unsafe std.ur* fsg(std.ur* b, std.ur* _Right)
+    {
+        gcw((std.xr*)b, (std.xr*)_Right);
+
+        return b;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe Boolean fsn(std.uu* b, std.uu* _Right)
+    {
+        return (Byte)(!gdf(b, _Right)
+                          ? 1
+                          : 0) != 0;
+    }
+
+    internal static unsafe std.xt* fsv(std.ux* b)
+    {
+        return glt((std.uy*)b);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe Boolean fsy(std.uy* b, std.uy* _Right)
+    {
+        return (Byte)(!fsx(b, _Right)
+                          ? 1
+                          : 0) != 0;
+    }
+
+    internal static unsafe UInt32 ftd(std.xu* b)
+    {
+        return (UInt32)((*(Int32*)((Byte*)b + 8) - *(Int32*)((Byte*)b + 4)) / 192);
+    }
+
+    /// <summary>
+    /// Works the same way as frq with 192-byte elements.
+    /// </summary>
+    internal static unsafe void fte(std.xu* b, _timefile_t* _Val)
+    {
+        UInt32 pos;
+
+        UInt32 last = (UInt32)(*(Int32*)((Byte*)b + 8));
+        Int32 inside;
+        if (!((UInt32)_Val >= last)
+            && !((UInt32)(*(Int32*)((Byte*)b + 4)) > (UInt32)_Val))
+        {
+            inside = 1;
+        }
+        else
+        {
+            inside = 0;
+        }
+        if ((Byte)inside != 0)
+        {
+            UInt32 index = (UInt32)(((Int32)_Val - *(Int32*)((Byte*)b + 4)) / 192);
+
+            if ((Int32)last == *(Int32*)((Byte*)b + 12))
+            {
+                gds(b, 1U);
+            }
+            pos = (UInt32)(*(Int32*)((Byte*)b + 8));
+            gdu(b, pos, pos);
+            gwh((std.zg*)((Byte*)b + 16), *(Int32*)((Byte*)b + 8), (Int32)(index * 192U) + *(Int32*)((Byte*)b + 4));
+            *(Int32*)((Byte*)b + 8) = *(Int32*)((Byte*)b + 8) + 192;
+        }
+        else
+        {
+            if ((Int32)last == *(Int32*)((Byte*)b + 12))
+            {
+                gds(b, 1U);
+            }
+            pos = (UInt32)(*(Int32*)((Byte*)b + 8));
+            gdu(b, pos, pos);
+            gwi((std.zg*)((Byte*)b + 16), *(Int32*)((Byte*)b + 8), _Val);
+            *(Int32*)((Byte*)b + 8) = *(Int32*)((Byte*)b + 8) + 192;
+        }
+    }
+
+    internal static unsafe _timefile_t* ftg(std.vb* b)
+    {
+        return gdy((std.vc*)b);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe Boolean fti(std.vc* b, std.vc* _Right)
+    {
+        gmg(b, _Right);
+
+        return (Byte)((Byte)(*(Int32*)((Byte*)b + 8) == (*(Int32*)((Byte*)_Right + 8))
+                                 ? 1
+                                 : 0) == 0
+                          ? 1
+                          : 0) != 0;
+    }
+
+    internal static unsafe UInt32 ftl(std.xv* b)
+    {
+        return (UInt32)(*(Int32*)((Byte*)b + 8));
+    }
+
+    internal static unsafe std.xx* ftv(std.vf* b)
+    {
+        return gmz((std.vi*)b);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe Boolean ftx(std.vi* b, std.vi* _Right)
+    {
+        return (Byte)(!geq(b, _Right)
+                          ? 1
+                          : 0) != 0;
+    }
+
+    internal static unsafe UInt32 fua(std.xy* b)
+    {
+        return (UInt32)(*(Int32*)((Byte*)b + 8));
+    }
+
+    internal static unsafe UInt32 fuj(std.xz* b)
+    {
+        return (UInt32)(*(Int32*)((Byte*)b + 8));
+    }
+
+    /// <summary>
+    /// Removes every node whose value equals the target and lowers the size at offset 8 for each
+    /// one. The next node is read before the removed node is deleted.
+    /// </summary>
+    internal static unsafe void fun(std.xz* b, _camdatarem_info_t** _Val_arg)
+    {
+        std.acj._Node* prev;
+        std.acj._Node* head;
+        std.acj._Node* node;
+
+        _camdatarem_info_t* target = *_Val_arg;
+        head = *(std.acj._Node**)((Byte*)b + 4);
+        node = *(std.acj._Node**)head;
+        if ((Int32)node != (Int32)head)
+        {
+            do
+            {
+                if ((UInt32)(*(Int32*)((Byte*)node + 8)) == (UInt32)target)
+                {
+                    prev = *(std.acj._Node**)((Byte*)node + 4);
+                    std.acj._Node* removed = node;
+                    node = *(std.acj._Node**)node;
+                    *(Int32*)prev = (Int32)node;
+                    *(Int32*)((Byte*)node + 4) = (Int32)prev;
+                    delete((void*)removed);
+                    *(Int32*)((Byte*)b + 8) = *(Int32*)((Byte*)b + 8) + -1;
+                }
+                else
+                {
+                    node = *(std.acj._Node**)node;
+                }
+            }
+            while ((Int32)node != (Int32)head);
+        }
+    }
+
+    internal static unsafe _camdatarem_info_t** fuo(std.vp* b)
+    {
+        return gfl((std.vq*)b);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe Boolean fuq(std.vq* b, std.vq* _Right)
+    {
+        return (Byte)(!gfm(b, _Right)
+                          ? 1
+                          : 0) != 0;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe Boolean fut(std.vt* b)
+    {
+        Int32 hasCurrent;
+
+        if (*(Int32*)((Byte*)b + 100) == 0)
+        {
+            hasCurrent = 0;
+        }
+        else
+        {
+            hasCurrent = 1;
+        }
+
+        return (Byte)hasCurrent != 0;
+    }
+
+    internal static unsafe void fuw(std.ya* b)
+    {
+        UInt32 file = (UInt32)(*(Int32*)((Byte*)b + 84));
+
+        if (file != 0U)
+        {
+            _lock_file(file);
+        }
+    }
+
+    internal static unsafe void fux(std.ya* b)
+    {
+        UInt32 file = (UInt32)(*(Int32*)((Byte*)b + 84));
+        if (file != 0U)
+        {
+            _unlock_file(file);
+        }
+    }
+
+    /// <summary>
+    /// Puts _Meta back into the input. It tries the in-memory buffer first, then ungetwc when no
+    /// converter is set at offset 68, then the single-character slot at offset 72. 65535 means end
+    /// of input and is returned on failure.
+    /// </summary>
+    internal static unsafe UInt16 fuz(std.ya* b, UInt16 _Meta)
+    {
+        std.ya* putbackSlot;
+        UInt32 file;
+
+        if (irn((std.ik*)b) != null && (UInt32)(irm((std.ik*)b))
+            < (UInt32)(irn((std.ik*)b)))
+        {
+            if ((Byte)(65535 == _Meta
+                           ? 1
+                           : 0) != 0
+                || (Byte)(*(UInt16*)(((Byte*)(irn((std.ik*)b))) - 2) == _Meta
+                              ? 1
+                              : 0) != 0)
+            {
+                irr((std.ik*)b);
+                if (((UInt32)(_Meta)) != 65535)
+                {
+                    return (UInt16)(((UInt16)(_Meta)));
+                }
+                return (UInt16)(((UInt16)(0)));
+            }
+        }
+        putbackSlot = (std.ya*)((Byte*)b + 72);
+        file = (UInt32)(*(Int32*)((Byte*)b + 84));
+        if (file != 0U && (Byte)(65535 == _Meta
+                                   ? 1
+                                   : 0) == 0)
+        {
+            if (*(Int32*)((Byte*)b + 68) == 0)
+            {
+                _iobuf* stream = (_iobuf*)file;
+
+                Int32 pushed;
+                if (ungetwc(_Meta, stream) == 65535)
+                {
+                    pushed = 0;
+                }
+                else
+                {
+                    pushed = 1;
+                }
+                if ((Byte)pushed != 0)
+                {
+                    return (UInt16)(((UInt16)(_Meta)));
+                }
+            }
+            if ((Int32)irn((std.ik*)b) != (Int32)putbackSlot)
+            {
+                *(UInt16*)((Byte*)putbackSlot) = _Meta;
+                gfv(b);
+                return (UInt16)(((UInt16)(_Meta)));
+            }
+        }
+        return (UInt16)(((UInt16)(65535)));
+    }
+
+    /// <summary>
+    /// Mode 4 means no buffering when both the buffer and the count are empty. The count is shifted
+    /// left by 1 because each wide character takes 2 bytes.
+    /// </summary>
+    internal static unsafe std.ik* fve(std.ya* b, Char* _Buffer, Int64 _Count)
+    {
+        UInt32 file;
+        Int32 mode;
+
+        file = (UInt32)(*(Int32*)((Byte*)b + 84));
+        if (file != 0U)
+        {
+            if (_Buffer == null && _Count == 0L)
+            {
+                mode = 4;
+            }
+            else
+            {
+                mode = 0;
+            }
+            if ((UInt32)(setvbuf(file, (SByte*)_Buffer, mode, (UInt32)(_Count) << 1)) == 0U)
+            {
+                _iobuf* stream = (_iobuf*)(*(Int32*)((Byte*)b + 84));
+
+                *(SByte*)((Byte*)b + 80) = 1;
+                *(SByte*)((Byte*)b + 74) = 0;
+                irz((std.ik*)b);
+                *(Int32*)((Byte*)b + 84) = (Int32)stream;
+                *(Int32*)((Byte*)b + 76) = ccj;
+                *(Int32*)((Byte*)b + 68) = 0;
+                return (std.ik*)b;
+            }
+        }
+        return null;
+    }
+
+    /// <summary>
+    /// A converter that does no conversion is stored as null, so the direct wide-character paths
+    /// are used.
+    /// </summary>
+    internal static unsafe void fvg(std.ya* b, std.locale* _Loc)
+    {
+        std.hn* codecvt = gwl(_Loc);
+
+        if (iqu((std.codecvt_base*)codecvt))
+        {
+            *(Int32*)((Byte*)b + 68) = 0;
+        }
+        else
+        {
+            *(Int32*)((Byte*)b + 68) = (Int32)codecvt;
+            irz((std.ik*)b);
+        }
+    }
+
+    /// <summary>
+    /// This converter does nothing: it reports no work and returns 9 for encoding and -1 for
+    /// length.
+    /// </summary>
+    internal static unsafe Int32 fvl(std.yb* b,
+                                     Int32* __unnamed000,
+                                     SByte* _First2,
+                                     SByte* __unnamed002,
+                                     SByte** _Mid2)
+    {
+        *(SByte**)_Mid2 = _First2;
+        return 0;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe Boolean fvn(std.yb* b)
+    {
+        return false;
+    }
+
+    internal static unsafe Int32 fvo(std.yb* b)
+    {
+        return 9;
+    }
+
+    internal static unsafe Int32 fvp(std.yb* b)
+    {
+        return -1;
+    }
+
+    internal static unsafe CUserEventManulaRecord** fvq(std.vu* b)
+    {
+        return gfx((std.vv*)b);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe Boolean fvs(std.vv* b, std.vv* _Right)
+    {
+        return (Byte)(!gfz(b, _Right)
+                          ? 1
+                          : 0) != 0;
+    }
+
+    internal static unsafe _bookmark_info* fvz(std.vy* b)
+    {
+        return ggl((std.vz*)b);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe Boolean fwb(std.vz* b, std.vz* _Right)
+    {
+        return (Byte)(!ggn(b, _Right)
+                          ? 1
+                          : 0) != 0;
+    }
+
+    internal static unsafe UInt32 fwe(std.yd* b)
+    {
+        return (UInt32)(*(Int32*)((Byte*)b + 8));
+    }
+
+    /// <summary>
+    /// Works the same way as frq with 24-byte elements.
+    /// </summary>
+    internal static unsafe void fwl(std.wj* b, _time_record* _Val)
+    {
+        UInt32 pos;
+        UInt32 last;
+
+        last = (UInt32)(*(Int32*)((Byte*)b + 8));
+        Int32 inside;
+        if (!((UInt32)_Val >= last) && !((UInt32)(*(Int32*)((Byte*)b + 4)) > (UInt32)_Val))
+        {
+            inside = 1;
+        }
+        else
+        {
+            inside = 0;
+        }
+        if ((Byte)inside != 0)
+        {
+            UInt32 index = (UInt32)(((Int32)_Val - *(Int32*)((Byte*)b + 4)) / 24);
+
+            if ((Int32)last == *(Int32*)((Byte*)b + 12))
+            {
+                ghd(b, 1U);
+            }
+            pos = (UInt32)(*(Int32*)((Byte*)b + 8));
+            ghf(b, pos, pos);
+            gwp((std.yv*)((Byte*)b + 16), *(Int32*)((Byte*)b + 8), (Int32)(index * 24U) + *(Int32*)((Byte*)b + 4));
+            *(Int32*)((Byte*)b + 8) = *(Int32*)((Byte*)b + 8) + 24;
+        }
+        else
+        {
+            if ((Int32)last == *(Int32*)((Byte*)b + 12))
+            {
+                ghd(b, 1U);
+            }
+            pos = (UInt32)(*(Int32*)((Byte*)b + 8));
+            ghf(b, pos, pos);
+            gwq((std.yv*)((Byte*)b + 16), *(Int32*)((Byte*)b + 8), _Val);
+            *(Int32*)((Byte*)b + 8) = *(Int32*)((Byte*)b + 8) + 24;
+        }
+    }
+
+    /// <summary>
+    /// Counts pointer-sized elements: the byte span divided by 4 with a right shift of 2.
+    /// </summary>
+    internal static unsafe UInt32 fwr(std.wk* b)
+    {
+        return (UInt32)(*(Int32*)((Byte*)b + 8) - *(Int32*)((Byte*)b + 4) >> 2);
+    }
+
+    #endregion
+}

@@ -1,0 +1,1274 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+internal partial class Module1
+{
+	/// <summary>
+	/// Capacity to grow to for a container of 168-byte elements, given the requested element count.
+	/// </summary>
+	internal unsafe static uint gjy(std.wq* b, uint _Count)
+	{
+		uint grown;
+		// Capacity in elements is the byte span from the storage start at offset 4 to the storage
+		// end at offset 12, divided by the 168-byte element size.
+		uint size = (uint)((*(int*)((nint)b + 12) - *(int*)((nint)b + 4)) / 168);
+		uint half = size / 2;
+		// Written as a subtraction so the check cannot overflow. 25565281 elements of 168 bytes is
+		// 4294967208 bytes, the most that fits in 32 bits. If growing by half would pass that cap,
+		// the grown value drops to 0 and the requested count is used instead.
+		if (25565281u - half < size)
+		{
+			grown = 0u;
+		}
+		else
+		{
+			// Capacity grows by half, for example 10 becomes 15. A capacity of 0 or 1 stays the
+			// same because the half rounds down, so the requested count decides.
+			grown = half + size;
+		}
+		uint result = grown;
+		// The result is never less than the requested count, so a larger request always wins over
+		// geometric growth.
+		if (grown < _Count)
+		{
+			result = _Count;
+		}
+		return result;
+	}
+
+	internal unsafe static void gka(std.ys* b, _playfile_t* _Ptr, uint _Unnamed_parameter2)
+	{
+		Module1.delete(_Ptr);
+	}
+
+	internal unsafe static std.acv._Node** gkc(std.acv._Node* _Pnode)
+	{
+		return (std.acv._Node**)_Pnode;
+	}
+
+	internal unsafe static std.acv._Node** gkd(std.acv._Node* _Pnode)
+	{
+		return (std.acv._Node**)((nint)_Pnode + 4);
+	}
+
+	internal unsafe static void gkg(std.yv* b, _time_record* _Ptr, uint _Unnamed_parameter2)
+	{
+		Module1.delete(_Ptr);
+	}
+
+	internal unsafe static void gkh(std.acw* b, std.acv._Node* _Ptr, uint _Unnamed_parameter2)
+	{
+		Module1.delete(_Ptr);
+	}
+
+	internal unsafe static std.acv._Node* gki(std.acw* b, uint _Count)
+	{
+		return gyo(_Count, 0);
+	}
+
+	internal unsafe static sbyte* gkm(std.abo._Node* _Pnode)
+	{
+		return (sbyte*)((nint)_Pnode + 21);
+	}
+
+	internal unsafe static std.abo._Node** gkn(std.abo._Node* _Pnode)
+	{
+		return (std.abo._Node**)_Pnode;
+	}
+
+	internal unsafe static std.yf* gko(std.abo._Node* _Pnode)
+	{
+		return (std.yf*)((nint)_Pnode + 12);
+	}
+
+	[SpecialName]
+	internal unsafe static std.abk* gcl(std.abk* b, std.abk* h)
+	{
+		return b;
+	}
+
+	internal unsafe static void gkq(std.acx* b, std.abo._Node* _Ptr, uint _Unnamed_parameter2)
+	{
+		Module1.delete(_Ptr);
+	}
+
+	internal unsafe static std.acy._Node** gkw(std.acy._Node* _Pnode)
+	{
+		return (std.acy._Node**)_Pnode;
+	}
+
+	internal unsafe static std.acy._Node** gkx(std.acy._Node* _Pnode)
+	{
+		return (std.acy._Node**)((nint)_Pnode + 4);
+	}
+
+	internal unsafe static void gla(std.acz* b, std.acy._Node* _Ptr, uint _Unnamed_parameter2)
+	{
+		Module1.delete(_Ptr);
+	}
+
+	internal unsafe static std.acy._Node* glb(std.acz* b, uint _Count)
+	{
+		return gyv(_Count, 0);
+	}
+
+	internal unsafe static sbyte* glf(std.abr._Node* _Pnode)
+	{
+		return (sbyte*)((nint)_Pnode + 17);
+	}
+
+	internal unsafe static std.abr._Node** glg(std.abr._Node* _Pnode)
+	{
+		return (std.abr._Node**)_Pnode;
+	}
+
+	internal unsafe static std.abr._Node** glh(std.abr._Node* _Pnode)
+	{
+		return (std.abr._Node**)((nint)_Pnode + 4);
+	}
+
+	internal unsafe static std.abr._Node** gli(std.abr._Node* _Pnode)
+	{
+		return (std.abr._Node**)((nint)_Pnode + 8);
+	}
+
+	internal unsafe static void glk(std.ada* b, std.abr._Node* _Ptr, uint _Unnamed_parameter2)
+	{
+		Module1.delete(_Ptr);
+	}
+
+	internal unsafe static std.abx._Node** glp(std.abx._Node* _Pnode)
+	{
+		return (std.abx._Node**)_Pnode;
+	}
+
+	internal unsafe static std.xt* glq(std.abx._Node* _Pnode)
+	{
+		return (std.xt*)((nint)_Pnode + 12);
+	}
+
+	[SpecialName]
+	internal unsafe static std.abt* gdm(std.abt* b, std.abt* h)
+	{
+		return b;
+	}
+
+	internal unsafe static void gls(std.adb* b, std.abx._Node* _Ptr, uint _Unnamed_parameter2)
+	{
+		Module1.delete(_Ptr);
+	}
+
+	internal unsafe static std.uy* fxp(std.uy* b, std.abx._Node* _Pnode, std.aby* _Plist)
+	{
+		fyx((std.uz*)b, _Pnode, _Plist);
+		return b;
+	}
+
+	internal unsafe static uint glx(std.xu* b)
+	{
+		return (uint)((*(int*)((nint)b + 12) - *(int*)((nint)b + 4)) / 192);
+	}
+
+	internal unsafe static uint glz(std.xu* b)
+	{
+		return 22369621u;
+	}
+
+	internal unsafe static void gma(std.xu* b, _timefile_t* _First, _timefile_t* _Last)
+	{
+	}
+
+	/// <summary>
+	/// Same growth rule as for 168-byte elements, but for 192-byte elements. 22369621 times 192 is
+	/// 4294967232 bytes, the largest count that fits in 32 bits.
+	/// </summary>
+	internal unsafe static uint gmb(std.xu* b, uint _Count)
+	{
+		uint grown;
+		uint size = (uint)((*(int*)((nint)b + 12) - *(int*)((nint)b + 4)) / 192);
+		uint half = size / 2;
+		// Overflow-free cap check. On overflow the grown value becomes 0, so the requested count
+		// is returned.
+		if (22369621u - half < size)
+		{
+			grown = 0u;
+		}
+		else
+		{
+			grown = half + size;
+		}
+		uint result = grown;
+		if (grown < _Count)
+		{
+			result = _Count;
+		}
+		return result;
+	}
+
+	internal unsafe static void gmd(std.zg* b, _timefile_t* _Ptr, uint _Unnamed_parameter2)
+	{
+		Module1.delete(_Ptr);
+	}
+
+	/// <summary>
+	/// Runs the compatibility check on both iterators first, then orders them by the unsigned
+	/// position stored at offset 8.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool gmf(std.vc* b, std.vc* _Right)
+	{
+		gmg(b, _Right);
+		return (uint)(*(int*)((nint)b + 8)) < (uint)(*(int*)((nint)_Right + 8));
+	}
+
+	internal unsafe static std.adc._Node** gmm(std.adc._Node* _Pnode)
+	{
+		return (std.adc._Node**)_Pnode;
+	}
+
+	internal unsafe static std.adc._Node** gmn(std.adc._Node* _Pnode)
+	{
+		return (std.adc._Node**)((nint)_Pnode + 4);
+	}
+
+	internal unsafe static void gmq(std.ade* b, std.adc._Node* _Ptr, uint _Unnamed_parameter2)
+	{
+		Module1.delete(_Ptr);
+	}
+
+	internal unsafe static std.adc._Node* gmr(std.ade* b, uint _Count)
+	{
+		return gze(_Count, 0);
+	}
+
+	internal unsafe static std.acf._Node** gmv(std.acf._Node* _Pnode)
+	{
+		return (std.acf._Node**)_Pnode;
+	}
+
+	internal unsafe static std.xx* gmw(std.acf._Node* _Pnode)
+	{
+		return (std.xx*)((nint)_Pnode + 12);
+	}
+
+	[SpecialName]
+	internal unsafe static std.acb* geo(std.acb* b, std.acb* h)
+	{
+		return b;
+	}
+
+	internal unsafe static void gmy(std.adf* b, std.acf._Node* _Ptr, uint _Unnamed_parameter2)
+	{
+		Module1.delete(_Ptr);
+	}
+
+	internal unsafe static std.vi* fxu(std.vi* b, std.acf._Node* _Pnode, std.acg* _Plist)
+	{
+		fzb((std.vl*)b, _Pnode, _Plist);
+		return b;
+	}
+
+	internal unsafe static std.adg._Node** gnh(std.adg._Node* _Pnode)
+	{
+		return (std.adg._Node**)_Pnode;
+	}
+
+	internal unsafe static std.adg._Node** gni(std.adg._Node* _Pnode)
+	{
+		return (std.adg._Node**)((nint)_Pnode + 4);
+	}
+
+	internal unsafe static void gnl(std.adh* b, std.adg._Node* _Ptr, uint _Unnamed_parameter2)
+	{
+		Module1.delete(_Ptr);
+	}
+
+	internal unsafe static std.adg._Node* gnm(std.adh* b, uint _Count)
+	{
+		return gzk(_Count, 0);
+	}
+
+	internal unsafe static std.acj._Node** gns(std.acj._Node* _Pnode)
+	{
+		return (std.acj._Node**)((nint)_Pnode + 4);
+	}
+
+	internal unsafe static _camdatarem_info_t** gnt(std.acj._Node* _Pnode)
+	{
+		return (_camdatarem_info_t**)((nint)_Pnode + 8);
+	}
+
+	internal unsafe static std.acj._Node* gnw(std.ack* b, uint _Count)
+	{
+		return gzp(_Count, 0);
+	}
+
+	internal unsafe static std.vq* fya(std.vq* b, std.acj._Node* _Pnode, std.aci* _Plist)
+	{
+		fzf((std.vr*)b, _Pnode, _Plist);
+		return b;
+	}
+
+	internal unsafe static std.acj._Node* gny(std.vr* b)
+	{
+		return (std.acj._Node*)(*(int*)((nint)b + 8));
+	}
+
+	internal unsafe static std.vv* fhi(std.vv* b, std.abf._Node* _Pnode, std.abg* _Plist)
+	{
+		fhk((std.vw*)b, _Pnode, _Plist);
+		return b;
+	}
+
+	internal unsafe static _bookmark_info* god(std.acl._Node* _Pnode)
+	{
+		return (_bookmark_info*)((nint)_Pnode + 8);
+	}
+
+	internal unsafe static std.acl._Node* gog(std.acn* b, uint _Count)
+	{
+		return gzu(_Count, 0);
+	}
+
+	internal unsafe static std.vz* fkr(std.vz* b, std.acl._Node* _Pnode, std.acm* _Plist)
+	{
+		fku((std.wa*)b, _Pnode, _Plist);
+		return b;
+	}
+
+	internal unsafe static std.adi._Node** gom(std.adi._Node* _Pnode)
+	{
+		return (std.adi._Node**)_Pnode;
+	}
+
+	internal unsafe static std.adi._Node** gon(std.adi._Node* _Pnode)
+	{
+		return (std.adi._Node**)((nint)_Pnode + 4);
+	}
+
+	internal unsafe static void gor(std.adj* b, std.adi._Node* _Ptr, uint _Unnamed_parameter2)
+	{
+		Module1.delete(_Ptr);
+	}
+
+	internal unsafe static std.adi._Node* gos(std.adj* b, uint _Count)
+	{
+		return gzz(_Count, 0);
+	}
+
+	/// <summary>
+	/// Appends one 24-byte record. Offset 4 is the first element, offset 8 is the end of the used
+	/// elements, and offset 12 is the end of storage. The value may point into this same vector, so
+	/// it is handled as an index rather than a pointer.
+	/// </summary>
+	internal unsafe static void iyb(std.wj* b, _time_record* _Val)
+	{
+		uint last = (uint)(*(int*)((nint)b + 8));
+		// True only when the value's address lies inside the used range from first up to, but not
+		// including, last.
+		bool inside = !((nuint)(nint)_Val >= last) && !((uint)(*(int*)((nint)b + 4)) > (nuint)(nint)_Val);
+		if (inside)
+		{
+			// The index is taken before any growth. Growing may move the storage, and an address
+			// taken from the old block would then be stale.
+			uint index = (uint)(int)(((nint)_Val - *(int*)((nint)b + 4)) / 24);
+			// When full, room for one more element is made before the record is built at the end.
+			if ((int)last == *(int*)((nint)b + 12))
+			{
+				ghd(b, 1u);
+			}
+			// The end is reread because growth may have moved the storage.
+			uint end = (uint)(*(int*)((nint)b + 8));
+			ghf(b, end, end);
+			// The source is rebuilt from the saved index against the current base, for example
+			// index 2 gives first plus 48. Only then is the record copied into the end slot.
+			hab((std.yv*)((nint)b + 16), (_time_record*)(*(int*)((nint)b + 8)), (_time_record*)((int)(index * 24u) + *(int*)((nint)b + 4)));
+			*(int*)((nint)b + 8) = *(int*)((nint)b + 8) + 24;
+		}
+		else
+		{
+			// The value is outside the vector, so its address stays valid after growth and is used
+			// directly.
+			if ((int)last == *(int*)((nint)b + 12))
+			{
+				ghd(b, 1u);
+			}
+			uint end = (uint)(*(int*)((nint)b + 8));
+			ghf(b, end, end);
+			// The end is advanced by one 24-byte record only after the record has been built.
+			hab((std.yv*)((nint)b + 16), (_time_record*)(*(int*)((nint)b + 8)), _Val);
+			*(int*)((nint)b + 8) = *(int*)((nint)b + 8) + 24;
+		}
+	}
+
+	internal unsafe static uint gou(std.wj* b)
+	{
+		// Capacity in 24-byte records.
+		return (uint)((*(int*)((nint)b + 12) - *(int*)((nint)b + 4)) / 24);
+	}
+
+	internal unsafe static uint gow(std.wj* b)
+	{
+		// 178956970 records of 24 bytes is 4294967280 bytes, the largest count that fits in 32
+		// bits.
+		return 178956970u;
+	}
+
+	internal unsafe static std.yv* gox(std.wj* b, std.yv* h)
+	{
+		return h;
+	}
+
+	internal unsafe static void goy(std.wj* b, _time_record* _First, _time_record* _Last)
+	{
+	}
+
+	/// <summary>
+	/// Same growth rule as above for 24-byte records. The result is at least the requested count,
+	/// and the requested count is used when growing by half would pass the cap.
+	/// </summary>
+	internal unsafe static uint goz(std.wj* b, uint _Count)
+	{
+		uint grown;
+		uint size = (uint)((*(int*)((nint)b + 12) - *(int*)((nint)b + 4)) / 24);
+		uint half = size / 2;
+		if (178956970u - half < size)
+		{
+			grown = 0u;
+		}
+		else
+		{
+			grown = half + size;
+		}
+		uint result = grown;
+		if (grown < _Count)
+		{
+			result = _Count;
+		}
+		return result;
+	}
+
+	internal unsafe static uint gpc(std.wk* b)
+	{
+		// Capacity in 4-byte elements: the byte span shifted right by 2.
+		return (uint)(*(int*)((nint)b + 12) - *(int*)((nint)b + 4) >> 2);
+	}
+
+	internal unsafe static uint gpd(std.wk* b)
+	{
+		return 1073741823u;
+	}
+
+	internal unsafe static void gpe(std.wk* b, uint* _First, uint* _Last)
+	{
+	}
+
+	/// <summary>
+	/// Growth rule for 4-byte elements. 1073741823 times 4 is 4294967292 bytes, the 32-bit limit.
+	/// </summary>
+	internal unsafe static uint gpf(std.wk* b, uint _Count)
+	{
+		uint grown;
+		uint size = (uint)(*(int*)((nint)b + 12) - *(int*)((nint)b + 4) >> 2);
+		uint half = size / 2;
+		if (1073741823u - half < size)
+		{
+			grown = 0u;
+		}
+		else
+		{
+			grown = half + size;
+		}
+		uint result = grown;
+		if (grown < _Count)
+		{
+			result = _Count;
+		}
+		return result;
+	}
+
+	internal unsafe static void gph(std.aal* b, uint* _Ptr, uint _Unnamed_parameter2)
+	{
+		Module1.delete(_Ptr);
+	}
+
+	internal unsafe static sbyte* gpk(std.acr._Node* _Pnode)
+	{
+		return (sbyte*)((nint)_Pnode + 17);
+	}
+
+	internal unsafe static std.acr._Node** gpl(std.acr._Node* _Pnode)
+	{
+		return (std.acr._Node**)_Pnode;
+	}
+
+	internal unsafe static void gpn(std.adk* b, std.acr._Node* _Ptr, uint _Unnamed_parameter2)
+	{
+		Module1.delete(_Ptr);
+	}
+
+	internal unsafe static std.wn* fxj(std.wn* b, std.abo._Node* _Pnode, std.abp* _Plist)
+	{
+		fyr((std.wo*)b, _Pnode, _Plist);
+		return b;
+	}
+
+	/// <summary>
+	/// Stores the two values in order into the words at offsets 0 and 4, then returns the
+	/// destination.
+	/// </summary>
+	internal unsafe static std.adl* gpr(std.adl* b, int* _Val1, int* _Val2)
+	{
+		*(int*)b = *(int*)_Val1;
+		*(int*)((nint)b + 4) = *(int*)_Val2;
+		return b;
+	}
+
+	/// <summary>
+	/// Inequality of two iterators by the position stored at offset 8, after the same compatibility
+	/// check.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool gps(std.ws* b, std.ws* _Right)
+	{
+		gtm(b, _Right);
+		return *(int*)((nint)b + 8) != *(int*)((nint)_Right + 8);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool gpt(std.ws* b, std.ws* _Right)
+	{
+		gtm(b, _Right);
+		return (uint)(*(int*)((nint)b + 8)) < (uint)(*(int*)((nint)_Right + 8));
+	}
+
+	internal unsafe static std.jl* dfl(std.jl* b, sbyte* _Parg, std._Container_base12* _Pstring)
+	{
+		ddy((std.jm*)b, _Parg, _Pstring);
+		return b;
+	}
+
+	internal unsafe static std.yk* gpu(std.yk* b, std.act._Node* _Pnode, std.abe* _Plist)
+	{
+		fyo((std.aap*)b, _Pnode, _Plist);
+		return b;
+	}
+
+	internal unsafe static std.act._Node* gpx(std.aap* b)
+	{
+		return (std.act._Node*)(*(int*)((nint)b + 8));
+	}
+
+	internal unsafe static std.zd* gqa(std.zd* b, std.acy._Node* _Pnode, std.abq* _Plist)
+	{
+		fyt((std.aaq*)b, _Pnode, _Plist);
+		return b;
+	}
+
+	internal unsafe static std.acy._Node* gqd(std.aaq* b)
+	{
+		return (std.acy._Node*)(*(int*)((nint)b + 8));
+	}
+
+	internal unsafe static std.zn* gqe(std.zn* b, std.adc._Node* _Pnode, std.aca* _Plist)
+	{
+		fyy((std.aat*)b, _Pnode, _Plist);
+		return b;
+	}
+
+	internal unsafe static std.adc._Node* gqh(std.aat* b)
+	{
+		return (std.adc._Node*)(*(int*)((nint)b + 8));
+	}
+
+	internal unsafe static std.zt* gqi(std.zt* b, std.adg._Node* _Pnode, std.ach* _Plist)
+	{
+		fzd((std.aav*)b, _Pnode, _Plist);
+		return b;
+	}
+
+	internal unsafe static std.adg._Node* gql(std.aav* b)
+	{
+		return (std.adg._Node*)(*(int*)((nint)b + 8));
+	}
+
+	internal unsafe static std.aah* gqm(std.aah* b, std.adi._Node* _Pnode, std.aco* _Plist)
+	{
+		fzg((std.aaw*)b, _Pnode, _Plist);
+		return b;
+	}
+
+	internal unsafe static std.adi._Node* gqp(std.aaw* b)
+	{
+		return (std.adi._Node*)(*(int*)((nint)b + 8));
+	}
+
+	internal unsafe static std.aaj* gqq(std.aaj* b, _time_record* _Parg, std._Container_base12* _Pvector)
+	{
+		fyl((std.aak*)b, _Parg, _Pvector);
+		return b;
+	}
+
+	internal unsafe static _time_record* gqr(std.aaj* b)
+	{
+		return gtn((std.aak*)b);
+	}
+
+	internal unsafe static std.aaj* gqs(std.aaj* b)
+	{
+		gto((std.aak*)b);
+		return b;
+	}
+
+	/// <summary>
+	/// Inequality by the position at offset 8, after the iterator check.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool gqt(std.aak* b, std.aak* _Right)
+	{
+		gtq(b, _Right);
+		return *(int*)((nint)b + 8) != *(int*)((nint)_Right + 8);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool gqu(std.aak* b, std.aak* _Right)
+	{
+		gtq(b, _Right);
+		return (uint)(*(int*)((nint)b + 8)) < (uint)(*(int*)((nint)_Right + 8));
+	}
+
+	internal unsafe static void gqv(std.adm* b)
+	{
+		Module1.iod((std._Container_base12*)b);
+	}
+
+	internal unsafe static void gqw(std.adn* b)
+	{
+		Module1.iod((std._Container_base12*)b);
+	}
+
+	internal unsafe static void gqx(std.ado* b)
+	{
+		Module1.iod((std._Container_base12*)b);
+	}
+
+	/// <summary>
+	/// Zeroes both words of the two-word object so it starts with no pointers set.
+	/// </summary>
+	internal unsafe static std.va* fzs(std.va* b)
+	{
+		*(int*)b = 0;
+		*(int*)((nint)b + 4) = 0;
+		return b;
+	}
+
+	internal unsafe static void gqy(std.adp* b)
+	{
+		Module1.iod((std._Container_base12*)b);
+	}
+
+	internal unsafe static void gqz(std.adq* b)
+	{
+		Module1.iod((std._Container_base12*)b);
+	}
+
+	internal unsafe static std.wh* flq(std.wh* b)
+	{
+		*(int*)b = 0;
+		*(int*)((nint)b + 4) = 0;
+		return b;
+	}
+
+	internal unsafe static std.wi* gac(std.wi* b)
+	{
+		*(int*)b = 0;
+		*(int*)((nint)b + 4) = 0;
+		return b;
+	}
+
+	internal unsafe static std.wt* fnd(std.wt* b)
+	{
+		*(int*)b = 0;
+		*(int*)((nint)b + 4) = 0;
+		return b;
+	}
+
+	internal unsafe static std.ki* def(std.ki* b)
+	{
+		*(int*)b = 0;
+		*(int*)((nint)b + 4) = 0;
+		return b;
+	}
+
+	internal unsafe static uint grb(std.wu* b)
+	{
+		return 1073741823u;
+	}
+
+	internal unsafe static _networkdrive_t** grc(std.act._Node* _Pnode)
+	{
+		return (_networkdrive_t**)((nint)_Pnode + 8);
+	}
+
+	internal unsafe static uint grd(std.jh* b)
+	{
+		return 1073741823u;
+	}
+
+	internal unsafe static uint gre(std.wv* b)
+	{
+		return 1073741823u;
+	}
+
+	internal unsafe static _playfile_t* grf(std.ys* b, uint _Count)
+	{
+		return hah(_Count, 0);
+	}
+
+	internal unsafe static uint grg(std.ys* b)
+	{
+		return 25565281u;
+	}
+
+	internal unsafe static _time_record* gri(std.yv* b, uint _Count)
+	{
+		return hai(_Count, 0);
+	}
+
+	internal unsafe static uint grj(std.yv* b)
+	{
+		return 178956970u;
+	}
+
+	/// <summary>
+	/// The container's head node pointer is at offset 8. This returns the address of the link field
+	/// at offset 4 of that head.
+	/// </summary>
+	internal unsafe static std.abo._Node** grl(std.wx* b)
+	{
+		return (std.abo._Node**)(*(int*)((nint)b + 8) + 4);
+	}
+
+	internal unsafe static sbyte* grm(std.abo._Node* _Pnode)
+	{
+		return (sbyte*)((nint)_Pnode + 20);
+	}
+
+	internal unsafe static std.abo._Node** grn(std.abo._Node* _Pnode)
+	{
+		return (std.abo._Node**)((nint)_Pnode + 4);
+	}
+
+	internal unsafe static std.abo._Node** gro(std.abo._Node* _Pnode)
+	{
+		return (std.abo._Node**)((nint)_Pnode + 8);
+	}
+
+	internal unsafe static std.abo._Node* grr(std.acx* b, uint _Count)
+	{
+		return ham(_Count, 0);
+	}
+
+	internal unsafe static uint grs(std.wy* b)
+	{
+		return 1073741823u;
+	}
+
+	internal unsafe static MEDIA_METADATA_HEADER** grt(std.acy._Node* _Pnode)
+	{
+		return (MEDIA_METADATA_HEADER**)((nint)_Pnode + 8);
+	}
+
+	internal unsafe static std.ur* fsf(std.ur* b, std.ur* _Right)
+	{
+		gcv((std.xr*)b, (std.xr*)_Right);
+		return b;
+	}
+
+	internal unsafe static uint gru(std.xr* b)
+	{
+		return *(uint*)((nint)b + 12);
+	}
+
+	internal unsafe static sbyte* grv(std.abr._Node* _Pnode)
+	{
+		return (sbyte*)((nint)_Pnode + 16);
+	}
+
+	internal unsafe static std.abr._Node* grz(std.ada* b, uint _Count)
+	{
+		return hap(_Count, 0);
+	}
+
+	internal unsafe static std.abx._Node** gsb(std.xs* b)
+	{
+		return (std.abx._Node**)(*(int*)((nint)b + 8) + 4);
+	}
+
+	internal unsafe static sbyte* gsc(std.abx._Node* _Pnode)
+	{
+		return (sbyte*)((nint)_Pnode + 36);
+	}
+
+	internal unsafe static sbyte* gsd(std.abx._Node* _Pnode)
+	{
+		return (sbyte*)((nint)_Pnode + 37);
+	}
+
+	internal unsafe static std.abx._Node** gse(std.abx._Node* _Pnode)
+	{
+		return (std.abx._Node**)((nint)_Pnode + 4);
+	}
+
+	internal unsafe static std.abx._Node** gsf(std.abx._Node* _Pnode)
+	{
+		return (std.abx._Node**)((nint)_Pnode + 8);
+	}
+
+	internal unsafe static std.abx._Node* gsh(std.adb* b, uint _Count)
+	{
+		return hat(_Count, 0);
+	}
+
+	internal unsafe static _timefile_t* gsj(std.zg* b, uint _Count)
+	{
+		return hau(_Count, 0);
+	}
+
+	internal unsafe static uint gsk(std.zg* b)
+	{
+		return 22369621u;
+	}
+
+	internal unsafe static uint gsl(std.xv* b)
+	{
+		return 1073741823u;
+	}
+
+	internal unsafe static int* gsm(std.adc._Node* _Pnode)
+	{
+		return (int*)((nint)_Pnode + 8);
+	}
+
+	internal unsafe static std.acf._Node** gso(std.xw* b)
+	{
+		return (std.acf._Node**)(*(int*)((nint)b + 8) + 4);
+	}
+
+	internal unsafe static sbyte* gsp(std.acf._Node* _Pnode)
+	{
+		return (sbyte*)((nint)_Pnode + 20);
+	}
+
+	internal unsafe static sbyte* gsq(std.acf._Node* _Pnode)
+	{
+		return (sbyte*)((nint)_Pnode + 21);
+	}
+
+	internal unsafe static std.acf._Node** gsr(std.acf._Node* _Pnode)
+	{
+		return (std.acf._Node**)((nint)_Pnode + 4);
+	}
+
+	internal unsafe static std.acf._Node** gss(std.acf._Node* _Pnode)
+	{
+		return (std.acf._Node**)((nint)_Pnode + 8);
+	}
+
+	internal unsafe static std.acf._Node* gsu(std.adf* b, uint _Count)
+	{
+		return hay(_Count, 0);
+	}
+
+	internal unsafe static uint gsw(std.xy* b)
+	{
+		return 1073741823u;
+	}
+
+	internal unsafe static _thumbnail_info_t** gsx(std.adg._Node* _Pnode)
+	{
+		return (_thumbnail_info_t**)((nint)_Pnode + 8);
+	}
+
+	internal unsafe static uint gsy(std.xz* b)
+	{
+		return 1073741823u;
+	}
+
+	internal unsafe static uint gsz(std.yc* b)
+	{
+		return 178956970u;
+	}
+
+	internal unsafe static uint gta(std.yd* b)
+	{
+		return 1073741823u;
+	}
+
+	internal unsafe static _timerec_req_t** gtb(std.adi._Node* _Pnode)
+	{
+		return (_timerec_req_t**)((nint)_Pnode + 8);
+	}
+
+	internal unsafe static uint* gtc(std.aal* b, uint _Count)
+	{
+		return haz(_Count, 0);
+	}
+
+	internal unsafe static uint gtd(std.aal* b)
+	{
+		return 1073741823u;
+	}
+
+	internal unsafe static sbyte* gtf(std.acr._Node* _Pnode)
+	{
+		return (sbyte*)((nint)_Pnode + 16);
+	}
+
+	internal unsafe static std.acr._Node** gtg(std.acr._Node* _Pnode)
+	{
+		return (std.acr._Node**)((nint)_Pnode + 4);
+	}
+
+	internal unsafe static std.acr._Node** gth(std.acr._Node* _Pnode)
+	{
+		return (std.acr._Node**)((nint)_Pnode + 8);
+	}
+
+	internal unsafe static std.acr._Node* gtk(std.adk* b, uint _Count)
+	{
+		return hbd(_Count, 0);
+	}
+
+	/// <summary>
+	/// Equality by the position stored at offset 8, after the compatibility check.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool gtl(std.ws* b, std.ws* _Right)
+	{
+		gtm(b, _Right);
+		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
+	}
+
+	internal unsafe static std.yl* fxg(std.yl* b, std.act._Node* _Pnode, std.abe* _Plist)
+	{
+		fyo((std.aap*)b, _Pnode, _Plist);
+		return b;
+	}
+
+	internal unsafe static std.ze* fxm(std.ze* b, std.acy._Node* _Pnode, std.abq* _Plist)
+	{
+		fyt((std.aaq*)b, _Pnode, _Plist);
+		return b;
+	}
+
+	internal unsafe static std.zo* fxr(std.zo* b, std.adc._Node* _Pnode, std.aca* _Plist)
+	{
+		fyy((std.aat*)b, _Pnode, _Plist);
+		return b;
+	}
+
+	internal unsafe static std.zu* fxy(std.zu* b, std.adg._Node* _Pnode, std.ach* _Plist)
+	{
+		fzd((std.aav*)b, _Pnode, _Plist);
+		return b;
+	}
+
+	internal unsafe static std.aai* fyi(std.aai* b, std.adi._Node* _Pnode, std.aco* _Plist)
+	{
+		fzg((std.aaw*)b, _Pnode, _Plist);
+		return b;
+	}
+
+	/// <summary>
+	/// Equality by the position at offset 8, after the iterator check.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool gtp(std.aak* b, std.aak* _Right)
+	{
+		gtq(b, _Right);
+		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
+	}
+
+	internal unsafe static std.ig* dep(std.ig* b)
+	{
+		*(int*)b = 0;
+		*(int*)((nint)b + 4) = 0;
+		return b;
+	}
+
+	internal unsafe static std.vm* fzv(std.vm* b)
+	{
+		*(int*)b = 0;
+		*(int*)((nint)b + 4) = 0;
+		return b;
+	}
+
+	internal unsafe static std.vs* fzz(std.vs* b)
+	{
+		*(int*)b = 0;
+		*(int*)((nint)b + 4) = 0;
+		return b;
+	}
+
+	internal unsafe static std.vx* fhm(std.vx* b)
+	{
+		*(int*)b = 0;
+		*(int*)((nint)b + 4) = 0;
+		return b;
+	}
+
+	internal unsafe static std.wb* fkx(std.wb* b)
+	{
+		*(int*)b = 0;
+		*(int*)((nint)b + 4) = 0;
+		return b;
+	}
+
+	internal unsafe static std.wp* fzn(std.wp* b)
+	{
+		*(int*)b = 0;
+		*(int*)((nint)b + 4) = 0;
+		return b;
+	}
+
+	internal unsafe static std.aax* fzi(std.aax* b)
+	{
+		*(int*)b = 0;
+		*(int*)((nint)b + 4) = 0;
+		return b;
+	}
+
+	internal unsafe static uint gtr(std.yg* b)
+	{
+		return 1073741823u;
+	}
+
+	internal unsafe static uint gts(std.ke* b)
+	{
+		return 1073741823u;
+	}
+
+	internal unsafe static uint gtt(std.yo* b)
+	{
+		return 1073741823u;
+	}
+
+	/// <summary>
+	/// Frees a whole subtree. It recurses into the child at offset 8 and loops down the child at
+	/// offset 0, so recursion depth follows only one side of the tree. It stops at any node whose
+	/// byte at offset 21 is nonzero, which marks the sentinel, and the sentinel itself is never
+	/// freed.
+	/// </summary>
+	internal unsafe static void gtu(std.wx* b, std.abo._Node* _Rootnode)
+	{
+		std.abo._Node* node = _Rootnode;
+		if (*(sbyte*)((nint)_Rootnode + 21) == 0)
+		{
+			do
+			{
+				gtu(b, (std.abo._Node*)(*(int*)((nint)node + 8)));
+				// The next node is read before the current node is deleted, because the link
+				// cannot be read after the free.
+				node = (std.abo._Node*)(*(int*)node);
+				delete((void*)_Rootnode);
+				_Rootnode = node;
+			}
+			while (*(sbyte*)((nint)node + 21) == 0);
+		}
+	}
+
+	/// <summary>
+	/// Returns the address of the link field at offset 8 of the head node.
+	/// </summary>
+	internal unsafe static std.abo._Node** gtw(std.wx* b)
+	{
+		return (std.abo._Node**)(*(int*)((nint)b + 8) + 8);
+	}
+
+	internal unsafe static std.adm* gua(std.adm* b, std.ty _Parg)
+	{
+		Module1.ioc((std._Container_base12*)b);
+		return b;
+	}
+
+	internal unsafe static uint gub(std.yz* b)
+	{
+		return 1073741823u;
+	}
+
+	internal unsafe static std.adn* gue(std.adn* b, std.ql _Parg)
+	{
+		Module1.ioc((std._Container_base12*)b);
+		return b;
+	}
+
+	internal unsafe static std.abr._Node* guf(std.uv* b)
+	{
+		return (std.abr._Node*)(*(int*)((nint)b + 8));
+	}
+
+	/// <summary>
+	/// The same subtree teardown, except that the stored value at offset 12 is destroyed before its
+	/// node memory is released. The sentinel flag here is at offset 37.
+	/// </summary>
+	internal unsafe static void gug(std.xs* b, std.abx._Node* _Rootnode)
+	{
+		std.abx._Node* node = _Rootnode;
+		if (*(sbyte*)((nint)_Rootnode + 37) == 0)
+		{
+			// Offset 17 inside the container is passed as the allocator used to destroy each
+			// value.
+			std.xs* allocator = (std.xs*)((nint)b + 17);
+			do
+			{
+				gug(b, (std.abx._Node*)(*(int*)((nint)node + 8)));
+				node = (std.abx._Node*)(*(int*)node);
+				// Order matters: the next link is read first, then the value is destroyed, then
+				// the node is freed.
+				har((std.abt*)allocator, (std.xt*)((nint)_Rootnode + 12));
+				delete((void*)_Rootnode);
+				_Rootnode = node;
+			}
+			while (*(sbyte*)((nint)node + 37) == 0);
+		}
+	}
+
+	internal unsafe static std.abx._Node** gui(std.xs* b)
+	{
+		return (std.abx._Node**)(*(int*)((nint)b + 8) + 8);
+	}
+
+	internal unsafe static std.ado* gun(std.ado* b, std.ql _Parg)
+	{
+		Module1.ioc((std._Container_base12*)b);
+		return b;
+	}
+
+	internal unsafe static uint guo(std.zj* b)
+	{
+		return 1073741823u;
+	}
+
+	/// <summary>
+	/// Subtree teardown that destroys the value at offset 12 before freeing each node. The sentinel
+	/// flag is at offset 21.
+	/// </summary>
+	internal unsafe static void gup(std.xw* b, std.acf._Node* _Rootnode)
+	{
+		std.acf._Node* node = _Rootnode;
+		if (*(sbyte*)((nint)_Rootnode + 21) == 0)
+		{
+			std.xw* allocator = (std.xw*)((nint)b + 17);
+			do
+			{
+				gup(b, (std.acf._Node*)(*(int*)((nint)node + 8)));
+				node = (std.acf._Node*)(*(int*)node);
+				haw((std.acb*)allocator, (std.xx*)((nint)_Rootnode + 12));
+				delete((void*)_Rootnode);
+				_Rootnode = node;
+			}
+			while (*(sbyte*)((nint)node + 21) == 0);
+		}
+	}
+
+	internal unsafe static std.acf._Node** gur(std.xw* b)
+	{
+		return (std.acf._Node**)(*(int*)((nint)b + 8) + 8);
+	}
+
+	internal unsafe static std.adp* guw(std.adp* b, std.ql _Parg)
+	{
+		Module1.ioc((std._Container_base12*)b);
+		return b;
+	}
+
+	internal unsafe static uint gux(std.zp* b)
+	{
+		return 1073741823u;
+	}
+
+	internal unsafe static uint guy(std.zv* b)
+	{
+		return 1073741823u;
+	}
+
+	internal unsafe static uint guz(std.zz* b)
+	{
+		return 178956970u;
+	}
+
+	internal unsafe static uint gva(std.aad* b)
+	{
+		return 1073741823u;
+	}
+
+	/// <summary>
+	/// Subtree teardown with no value destruction. The sentinel flag is at offset 17.
+	/// </summary>
+	internal unsafe static void gvb(std.ye* b, std.acr._Node* _Rootnode)
+	{
+		std.acr._Node* node = _Rootnode;
+		if (*(sbyte*)((nint)_Rootnode + 17) == 0)
+		{
+			do
+			{
+				gvb(b, (std.acr._Node*)(*(int*)((nint)node + 8)));
+				node = (std.acr._Node*)(*(int*)node);
+				delete((void*)_Rootnode);
+				_Rootnode = node;
+			}
+			while (*(sbyte*)((nint)node + 17) == 0);
+		}
+	}
+
+	internal unsafe static std.acr._Node** gvd(std.ye* b)
+	{
+		return (std.acr._Node**)(*(int*)((nint)b + 8) + 8);
+	}
+
+	internal unsafe static std.acr._Node** gve(std.ye* b)
+	{
+		return (std.acr._Node**)(*(int*)((nint)b + 8) + 4);
+	}
+
+	internal unsafe static std.adq* gvi(std.adq* b, std.uj _Parg)
+	{
+		Module1.ioc((std._Container_base12*)b);
+		return b;
+	}
+
+	internal unsafe static std.acr._Node* gvj(std.wg* b)
+	{
+		return (std.acr._Node*)(*(int*)((nint)b + 8));
+	}
+
+	internal unsafe static std.aay* fzl(std.aay* b)
+	{
+		*(int*)b = 0;
+		*(int*)((nint)b + 4) = 0;
+		return b;
+	}
+
+	internal unsafe static std.aaz* fzp(std.aaz* b)
+	{
+		*(int*)b = 0;
+		*(int*)((nint)b + 4) = 0;
+		return b;
+	}
+
+	internal unsafe static std.abb* fzt(std.abb* b)
+	{
+		*(int*)b = 0;
+		*(int*)((nint)b + 4) = 0;
+		return b;
+	}
+
+	internal unsafe static std.abc* fzx(std.abc* b)
+	{
+		*(int*)b = 0;
+		*(int*)((nint)b + 4) = 0;
+		return b;
+	}
+}

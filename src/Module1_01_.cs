@@ -1,0 +1,1383 @@
+internal partial class Module1
+{
+    /// <summary>
+    /// Clears only the int at offset 12; the rest of the record is left as it is.
+    /// </summary>
+    internal static unsafe _dinfo_file* cxr(_dinfo_file* b)
+    {
+        *(int*)((nint)b + 12) = 0;
+        return b;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std._Exception_ptr* cxs(std._Exception_ptr* b, std._Exception_ptr* _Rhs)
+    {
+        __ExceptionPtrCopy(b, _Rhs);
+        return b;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std._Iterator_base12* cxt(std._Iterator_base12* b, std._Iterator_base12* _Right)
+    {
+        *(int*)b = 0;
+        *(int*)((nint)b + 4) = 0;
+        cxu(b, _Right);
+        return b;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.bt* cxx(std.bt* b, std.bt* h)
+    {
+        return b;
+    }
+
+    internal static void cyg()
+    {
+        asr = MSLib.Diagnostics.NIWDebug.PID;
+    }
+
+    /// <summary>
+    /// The level is passed through as given. The module tag "REC" is used for both tag arguments.
+    /// </summary>
+    internal static unsafe void cyh(int nLevel, sbyte* pMsg)
+    {
+        string value;
+        string value2;
+        value = new string(pMsg);
+        value2 = "REC";
+        MSLib.Diagnostics.NIWDebug.WriteLine(value, value2, value2, nLevel);
+    }
+
+    /// <summary>
+    /// Elapsed count between two readings of a counter that can wrap. When nCur has wrapped below
+    /// nPre, one less than the plain modular difference is returned. For example, nPre = 0xFFFFFFFE
+    /// and nCur = 1 gives 3 mod 2^32, minus 1, so 2.
+    /// </summary>
+    internal static uint cyj(uint nPre, uint nCur)
+    {
+        if (nCur >= nPre)
+        {
+            return nCur - nPre;
+        }
+        // Unsigned arithmetic wraps here, so this is the modular distance less one, not a negative
+        // value.
+        return nCur - nPre - 1;
+    }
+
+    /// <summary>
+    /// The handle at offset 4 counts as open only when it is neither 0 nor INVALID_HANDLE_VALUE
+    /// (all bits set). Both values are what Win32 open calls can leave behind on failure.
+    /// </summary>
+    internal unsafe static int cym(CRecReader* b)
+    {
+        bool value;
+        uint num;
+        num = (uint)(*(int*)((nint)b + 4));
+        if (num != 0 && num != uint.MaxValue)
+        {
+            value = true;
+        }
+        else
+        {
+            value = false;
+        }
+        return value ? 1 : 0;
+    }
+
+    internal static unsafe void cyo(CRecReader* b, void* hFile)
+    {
+        *(int*)((nint)b + 4) = (int)(nint)hFile;
+    }
+
+    /// <summary>
+    /// Copies the path, including its terminating zero, into the buffer at offset 316. num is the
+    /// distance from the source to that buffer, so ptr + num walks the destination alongside the
+    /// source. The loop has no length limit, so the path must fit the buffer.
+    /// </summary>
+    internal static unsafe void cyp(CRecReader* b, sbyte* pFullPath)
+    {
+        sbyte* ptr;
+        sbyte b2;
+        int num;
+        num = (int)((nint)b + 316L - (nint)pFullPath);
+        ptr = pFullPath;
+        do
+        {
+            b2 = *ptr;
+            *(ptr + num) = b2;
+            ptr += 1;
+        }
+        while (b2 != 0);
+    }
+
+    /// <summary>
+    /// Counts an error by kind: 1, 2 and 3 each bump their own counter at offsets 300, 304 and 308.
+    /// Only kind 3 returns 1; unknown kinds are ignored and return 0.
+    /// </summary>
+    internal static unsafe int cyr(CRecReader* b, uint ErrorNum)
+    {
+        int result;
+        if (ErrorNum == 1)
+        {
+            *(int*)((nint)b + 300) = *(int*)((nint)b + 300) + 1;
+            result = 0;
+        }
+        else if (ErrorNum == 2)
+        {
+            *(int*)((nint)b + 304) = *(int*)((nint)b + 304) + 1;
+            result = 0;
+        }
+        else if (ErrorNum == 3)
+        {
+            *(int*)((nint)b + 308) = *(int*)((nint)b + 308) + 1;
+            result = 1;
+        }
+        else
+        {
+            result = 0;
+        }
+        return result;
+    }
+
+    /// <summary>
+    /// Adds up the stored frame-group sizes. The count is read from offset 288 and the sizes form a
+    /// 30-slot int array starting at offset 124. If the count is 30 or less, exactly that many
+    /// slots are summed; a count of 0 gives 0.
+    /// </summary>
+    internal static unsafe uint czg(CRecReaderV3* b, _dgop_data* gop_data)
+    {
+        uint result;
+        uint num;
+        uint num3;
+        _dgop_data* ptr;
+        num3 = 0u;
+        result = 0u;
+        num = (uint)(*(int*)((nint)gop_data + 288));
+        if (0 < num)
+        {
+            ptr = (_dgop_data*)((nint)gop_data + 124);
+            do
+            {
+                // Only 30 slots exist, so past that point the int at offset 292 is added in place
+                // of the remaining slots. With a count of 32, the result is the first 30 slots
+                // plus that one value.
+                if (result >= 30)
+                {
+                    return (uint)(*(int*)((nint)gop_data + 292)) + num3;
+                }
+                num3 += (uint)(*(int*)ptr);
+                result += 1;
+                ptr = (_dgop_data*)((nint)ptr + 4);
+            }
+            while (result < num);
+        }
+        return num3;
+    }
+
+    /// <summary>
+    /// Seeks the file to the start offset stored for the given hour. The table holds 24 ints from
+    /// offset 12. Indexes 24 and above are refused with 0 before any memory is read.
+    /// </summary>
+    internal static unsafe int czj(CRecReaderV3* b, uint dwHourIdx)
+    {
+        if (dwHourIdx < 24)
+        {
+            SetFilePointer(*(int*)((nint)b + 4), *(int*)((nint)b + (int)(dwHourIdx * 4u) + 12), 0, 0U);
+            return 1;
+        }
+        return 0;
+    }
+
+    /// <summary>
+    /// Scans all 60 per-minute entries of an hour record. Any entry above 314572800 bytes (300 *
+    /// 1024 * 1024) stops the scan at once with 3. Zero entries never trigger it.
+    /// </summary>
+    internal static unsafe uint czl(CRecReaderV3* b, _dinfo_hour* Hour)
+    {
+        int num;
+        num = 0;
+        do
+        {
+            if ((uint)(*(int*)((nint)Hour + 4 * num)) > 0 && (uint)(*(int*)((nint)Hour + 4 * num)) > 314572800)
+            {
+                // 3 is the same code that cyr counts at offset 308 and answers with 1, unlike
+                // codes 1 and 2.
+                return 3u;
+            }
+            num++;
+        }
+        while (num < 60);
+        return 0u;
+    }
+
+    /// <summary>
+    /// Seeks from the file start to dwOffset. SetFilePointer returns 0xFFFFFFFF (-1 as int) on
+    /// failure, so both a failed seek and any position below 288 give 0.
+    /// </summary>
+    internal static unsafe int czq(CRecReaderV3* b, uint dwOffset)
+    {
+        int num2;
+        if (SetFilePointer(*(int*)((nint)b + 4), (int)dwOffset, 0, 0U) >= 288)
+        {
+            num2 = 1;
+        }
+        else
+        {
+            num2 = 0;
+        }
+        return num2;
+    }
+
+    /// <summary>
+    /// Same summing rule as czg, applied to the current-format reader. The two must stay in step
+    /// because they read the same _dgop_data layout.
+    /// </summary>
+    internal static unsafe uint dah(CRecReaderCurrent* b, _dgop_data* gop_data)
+    {
+        uint result;
+        uint num;
+        uint num3;
+        _dgop_data* ptr;
+        num3 = 0u;
+        result = 0u;
+        num = (uint)(*(int*)((nint)gop_data + 288));
+        if (0 < num)
+        {
+            ptr = (_dgop_data*)((nint)gop_data + 124);
+            do
+            {
+                if (result >= 30)
+                {
+                    return (uint)(*(int*)((nint)gop_data + 292)) + num3;
+                }
+                num3 += (uint)(*(int*)ptr);
+                result += 1;
+                ptr = (_dgop_data*)((nint)ptr + 4);
+            }
+            while (result < num);
+        }
+        return num3;
+    }
+
+    internal static unsafe int dak(CRecReaderCurrent* b, uint dwHourIdx)
+    {
+        if (dwHourIdx < 24)
+        {
+            SetFilePointer(*(int*)((nint)b + 4), *(int*)((nint)b + (int)(dwHourIdx * 4u) + 12), 0, 0U);
+            return 1;
+        }
+        return 0;
+    }
+
+    /// <summary>
+    /// Same 60-entry, 300 MiB check as czl, applied to the current-format reader.
+    /// </summary>
+    internal static unsafe uint dam(CRecReaderCurrent* b, _dinfo_hour* Hour)
+    {
+        int num;
+        num = 0;
+        do
+        {
+            if ((uint)(*(int*)((nint)Hour + 4 * num)) > 0 && (uint)(*(int*)((nint)Hour + 4 * num)) > 314572800)
+            {
+                return 3u;
+            }
+            num++;
+        }
+        while (num < 60);
+        return 0u;
+    }
+
+    /// <summary>
+    /// Same as czq, except that the smallest accepted position here is 296, not 288.
+    /// </summary>
+    internal static unsafe int dar(CRecReaderCurrent* b, uint dwOffset)
+    {
+        int num2;
+        if (SetFilePointer(*(int*)((nint)b + 4), (int)dwOffset, 0, 0U) >= 296)
+        {
+            num2 = 1;
+        }
+        else
+        {
+            num2 = 0;
+        }
+        return num2;
+    }
+
+    internal static unsafe void daz(CAnalyzer* b)
+    {
+        uint num;
+        num = (uint)(*(int*)((nint)b + 104));
+        if (num != 0)
+        {
+            cys(num);
+        }
+    }
+
+    internal static unsafe int dbw(int* _Time)
+    {
+        return _time32(_Time);
+    }
+
+    internal static unsafe uint GetPrivateProfileString(sbyte* lpAppName, sbyte* lpKeyName, sbyte* lpDefault, sbyte* lpReturnedString, uint nSize, sbyte* lpFileName)
+    {
+        return GetPrivateProfileStringA(lpAppName, lpKeyName, lpDefault, lpReturnedString, nSize, lpFileName);
+    }
+
+    internal static unsafe tm* dbx(int* _Time)
+    {
+        return _localtime32(_Time);
+    }
+
+    internal static unsafe void dby(ATL.CTrace* b, sbyte* pszFileName, int nLine, uint dwCategory, uint nLevel, sbyte* pszFmt, sbyte* args)
+    {
+        AtlTraceVA((uint)(*(int*)((nint)b + 4)), pszFileName, nLine, dwCategory, nLevel, pszFmt, args);
+    }
+
+    internal static unsafe ATL.CTraceFileAndLineInfo* dbz(ATL.CTraceFileAndLineInfo* b, sbyte* pszFileName, int nLineNo)
+    {
+        *(int*)b = (int)(nint)pszFileName;
+        *(int*)((nint)b + 4) = nLineNo;
+        return b;
+    }
+
+    internal static unsafe uint dca(ATL.CTraceCategory* b)
+    {
+        return (uint)(*(int*)b);
+    }
+
+    internal static unsafe char* dcf(char* _First1, char* _First2, uint _Count)
+    {
+        // _Count is in characters, so << 1 turns it into bytes for memmove (2 bytes per char).
+        return (char*)memmove(_First1, _First2, _Count << 1);
+    }
+
+    internal static unsafe void dcg(char* _Left, char* _Right)
+    {
+        *(short*)_Left = *(short*)_Right;
+    }
+
+    internal static unsafe std._Container_proxy* dch(std._Container_proxy* b)
+    {
+        *(int*)b = 0;
+        *(int*)((nint)b + 4) = 0;
+        return b;
+    }
+
+    internal static unsafe void dck(std.runtime_error* b)
+    {
+        ion((std.exception*)b);
+    }
+
+    /// <summary>
+    /// Copies the locale pointer, then calls iof on it.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.locale* dcm(std.locale* b, std.locale* _Right)
+    {
+        int num;
+        num = *(int*)_Right;
+        *(int*)b = num;
+        iof(num);
+        return b;
+    }
+
+    internal static unsafe void dco(std.system_error* b)
+    {
+        ion((std.exception*)b);
+    }
+
+    internal static unsafe void dcq(std.ios_base.failure* b)
+    {
+        ion((std.exception*)b);
+    }
+
+    internal static void ddb()
+    {
+        avg = MSLib.Diagnostics.NIWDebug.PID;
+    }
+
+    internal static void ddc()
+    {
+        auz = avc - avb - 40;
+    }
+
+    internal static void ddd()
+    {
+        auw = auz - auy;
+    }
+
+    /// <summary>
+    /// Free space in the ring. The first int is one position, the second is the other, and the
+    /// third is the capacity. With capacity 100: positions 10 and 30 give 80, and equal positions
+    /// give the whole 100.
+    /// </summary>
+    internal static unsafe int ddp(CRingBuffer* b)
+    {
+        int num3;
+        int num4;
+        num3 = *(int*)b;
+        num4 = *(int*)((nint)b + 4);
+        if (num3 <= num4)
+        {
+            return *(int*)((nint)b + 8) - num4 + num3;
+        }
+        return num3 - num4;
+    }
+
+    /// <summary>
+    /// Used space, the counterpart of ddp. With capacity 100, positions 10 and 30 give 20, and
+    /// equal positions give 0. For any state the two results add up to the capacity.
+    /// </summary>
+    internal static unsafe int ddq(CRingBuffer* b)
+    {
+        int num;
+        int num3;
+        int num4;
+        num3 = *(int*)b;
+        num4 = *(int*)((nint)b + 4);
+        if (num3 <= num4)
+        {
+            return num4 - num3;
+        }
+        num = *(int*)((nint)b + 8) - num3 + num4;
+        return num;
+    }
+
+    /// <summary>
+    /// Starts the ring empty with a capacity of 1. The int at offset 12 holds the iok(1) result.
+    /// </summary>
+    internal static unsafe CRingBuffer* ddt(CRingBuffer* b)
+    {
+        *(int*)b = 0;
+        *(int*)((nint)b + 4) = 0;
+        *(int*)((nint)b + 8) = 1;
+        *(int*)((nint)b + 12) = iok(1u);
+        return b;
+    }
+
+    /// <summary>
+    /// Empties the ring by resetting both positions. The capacity and the int at offset 12 are left
+    /// alone.
+    /// </summary>
+    internal static unsafe void ddu(CRingBuffer* b)
+    {
+        *(int*)b = 0;
+        *(int*)((nint)b + 4) = 0;
+    }
+
+    /// <summary>
+    /// Rounds up to a multiple of 4, so 5 gives 8 and 8 stays 8. Values within 3 of int.MaxValue
+    /// overflow to negative.
+    /// </summary>
+    internal static int LENGTH_ALIGN_4_BYTE(int x)
+    {
+        return (x + 3) & -4;
+    }
+
+    internal static unsafe uint ddx(std.bz* b)
+    {
+        return (uint)(*(int*)((nint)b + 20));
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.ki* def(std.ki* b, std.ki* h)
+    {
+        *(int*)b = 0;
+        *(int*)((nint)b + 4) = 0;
+        cxu((std._Iterator_base12*)b, (std._Iterator_base12*)h);
+        return b;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.kk* del(std.kk* b, std.kk* h)
+    {
+        *(int*)b = 0;
+        *(int*)((nint)b + 4) = 0;
+        cxu((std._Iterator_base12*)b, (std._Iterator_base12*)h);
+        return b;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.ia* den(std.ia* b, std.ia* h)
+    {
+        *(int*)b = 0;
+        *(int*)((nint)b + 4) = 0;
+        cxu((std._Iterator_base12*)b, (std._Iterator_base12*)h);
+        return b;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.ig* dep(std.ig* b, std.ig* h)
+    {
+        *(int*)b = 0;
+        *(int*)((nint)b + 4) = 0;
+        cxu((std._Iterator_base12*)b, (std._Iterator_base12*)h);
+        return b;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.ji* deq(std.ji* b, std.ji* h)
+    {
+        return b;
+    }
+
+    /// <summary>
+    /// Wide string storage: while the capacity at offset 24 is below 8, the characters live inline
+    /// at offset 4; from 8 up, offset 4 holds a pointer to the heap buffer.
+    /// </summary>
+    internal static unsafe char* det(std.bz* b)
+    {
+        nint result;
+        if (8u <= (uint)(*(int*)((nint)b + 24)))
+        {
+            result = *(int*)((nint)b + 4);
+        }
+        else
+        {
+            result = (nint)b + 4;
+        }
+        return (char*)result;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.jn* dew(std.jn* b, std.jn* h)
+    {
+        return b;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.jq* dex(std.jq* b, std.jq* h)
+    {
+        return b;
+    }
+
+    internal static unsafe std.ko* dey(std.ko* b, CNmdNmtFileListManager* _Ptr)
+    {
+        *(int*)b = (int)(nint)_Ptr;
+        return b;
+    }
+
+    /// <summary>
+    /// Destroys and frees the owned manager. A null pointer is left untouched, so an empty holder
+    /// is fine.
+    /// </summary>
+    internal static unsafe void dez(std.ko* b)
+    {
+        CNmdNmtFileListManager* ptr;
+        ptr = (CNmdNmtFileListManager*)*(int*)b;
+        if (ptr != null)
+        {
+            ejr(ptr);
+            delete(ptr);
+        }
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.ju* dfa(std.ju* b, std.ju* h)
+    {
+        return b;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.ka* dfb(std.ka* b, std.ka* h)
+    {
+        return b;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.ke* dfc(std.ke* b, std.ke* h)
+    {
+        return b;
+    }
+
+    /// <summary>
+    /// Always destroys the object. Bit 0 of h decides whether its memory is also freed, so callers
+    /// that own the storage pass it clear.
+    /// </summary>
+    internal static unsafe void* dfd(CNmdNmtFileListManager* b, uint h)
+    {
+        ejr(b);
+        if ((h & 1u) != 0)
+        {
+            delete(b);
+        }
+        return (void*)b;
+    }
+
+    /// <summary>
+    /// Stores the new length at offset 20, then writes the terminator at that index. _Newsize must
+    /// not exceed the capacity.
+    /// </summary>
+    internal static unsafe void dff(std.bz* b, uint _Newsize)
+    {
+        char* ptr;
+        *(int*)((nint)b + 20) = (int)_Newsize;
+        if (8u <= (uint)(*(int*)((nint)b + 24)))
+        {
+            ptr = (char*)*(int*)((nint)b + 4);
+        }
+        else
+        {
+            ptr = (char*)((nint)b + 4L);
+        }
+        ptr[_Newsize] = '\0';
+    }
+
+    internal static unsafe char* ixo(std.bz* b)
+    {
+        nint result;
+        if (8u <= (uint)(*(int*)((nint)b + 24)))
+        {
+            result = *(int*)((nint)b + 4);
+        }
+        else
+        {
+            result = (nint)b + 4;
+        }
+        return (char*)result;
+    }
+
+    internal static unsafe void dfi(std.jn* b, char* _Ptr, uint __unnamed001)
+    {
+        delete(_Ptr);
+    }
+
+    internal static unsafe void dfj(std.la* b, std._Container_proxy* _Ptr, uint __unnamed001)
+    {
+        delete(_Ptr);
+    }
+
+    internal static unsafe std._Container_proxy* dfk(std.la* b, uint _Count)
+    {
+        return dfv(_Count, 0);
+    }
+
+    /// <summary>
+    /// Largest length allowed for this string type.
+    /// </summary>
+    internal static unsafe uint dfm(std.bz* b)
+    {
+        return 2147483646u;
+    }
+
+    internal static unsafe char* dfp(std.jn* b, uint _Count)
+    {
+        return dfw(_Count, 0);
+    }
+
+    internal static unsafe uint dfq(std.jn* b)
+    {
+        return 2147483647u;
+    }
+
+    internal static unsafe void dfr()
+    {
+        _atexit_m(&dfx);
+    }
+
+    internal static unsafe void dft(std.la* _Alval, std._Container_proxy* _Pdest)
+    {
+    }
+
+    internal static unsafe std.la* dfu(std.la* b, std.jn* h)
+    {
+        return b;
+    }
+
+    internal static unsafe void dfz(std.la* b, std._Container_proxy* _Ptr)
+    {
+    }
+
+    internal static unsafe std._Container_proxy* dga(std._Container_proxy* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void dgb(std._Container_proxy* _Ptr)
+    {
+    }
+
+    internal static unsafe void delete(void* b, void* h)
+    {
+    }
+
+    internal static unsafe void* @new(uint __unnamed000, void* _Where)
+    {
+        return _Where;
+    }
+
+    internal static unsafe char* wmemmove(char* _S1, char* _S2, uint _N)
+    {
+        return (char*)memmove(_S1, _S2, _N << 1);
+    }
+
+    internal static unsafe _ExpendGop_data* dgc(_ExpendGop_data* b)
+    {
+        *(int*)b = 0;
+        *(int*)((nint)b + 4) = 0;
+        *(int*)((nint)b + 8) = 0;
+        *(int*)((nint)b + 12) = 0;
+        return b;
+    }
+
+    internal static void dgm()
+    {
+        azj = MSLib.Diagnostics.NIWDebug.PID;
+    }
+
+    /// <summary>
+    /// Same logging as cyh; the two must stay in step.
+    /// </summary>
+    internal static unsafe void dgn(int nLevel, sbyte* pMsg)
+    {
+        string value;
+        string value2;
+        value = new string(pMsg);
+        value2 = "REC";
+        MSLib.Diagnostics.NIWDebug.WriteLine(value, value2, value2, nLevel);
+    }
+
+    /// <summary>
+    /// Same wrap rule as cyj, including the extra -1 after a wrap.
+    /// </summary>
+    internal static uint dgp(uint nPre, uint nCur)
+    {
+        if (nCur >= nPre)
+        {
+            return nCur - nPre;
+        }
+        return nCur - nPre - 1;
+    }
+
+    /// <summary>
+    /// Offsets follow TIME_ZONE_INFORMATION. It compares the month, day-of-week, day and hour of
+    /// StandardDate and DaylightDate. When all four match there is no switch date and 0 is
+    /// returned; otherwise the result is 1 only when DaylightBias (offset 168) is non-zero.
+    /// </summary>
+    internal unsafe static int dgq(_TIME_ZONE_INFORMATION* tz)
+    {
+        int result;
+        if (*(ushort*)((nint)tz + 154) == *(ushort*)((nint)tz + 70) && *(ushort*)((nint)tz + 156) == *(ushort*)((nint)tz + 72) && *(ushort*)((nint)tz + 158) == *(ushort*)((nint)tz + 74) && *(ushort*)((nint)tz + 160) == *(ushort*)((nint)tz + 76))
+        {
+            return 0;
+        }
+        if (*(int*)((nint)tz + 168) != 0)
+        {
+            result = 1;
+        }
+        else
+        {
+            result = 0;
+        }
+        return result;
+    }
+
+    /// <summary>
+    /// DaylightBias is in minutes, so * 60 turns it into seconds. A bias of -60 adds 3600 seconds
+    /// for each unit dgw returns.
+    /// </summary>
+    internal static unsafe int dgx(int utc, _TIME_ZONE_INFORMATION* tz)
+    {
+        return utc - dgw(utc, tz) * *(int*)((nint)tz + 168) * 60;
+    }
+
+    /// <summary>
+    /// Checks only the ranges: year 1980 to 2037 (the upper bound keeps within a 32-bit time_t),
+    /// month 1 to 12, day 1 to 31, hour below 24, and minute and second below 60. Day-of-week and
+    /// milliseconds are not checked.
+    /// </summary>
+    internal static unsafe int dgz(_SYSTEMTIME* pST)
+    {
+        ushort num;
+        ushort num2;
+        ushort num3;
+        num2 = *(ushort*)pST;
+        if (num2 >= 1980 && num2 < 2038)
+        {
+            num3 = *(ushort*)((nint)pST + 2);
+            if (num3 >= 1 && num3 <= 12)
+            {
+                num = *(ushort*)((nint)pST + 6);
+                if (num >= 1 && num <= 31 && *(ushort*)((nint)pST + 8) < 24 && *(ushort*)((nint)pST + 10) < 60 && *(ushort*)((nint)pST + 12) < 60)
+                {
+                    return 1;
+                }
+            }
+        }
+        return 0;
+    }
+
+    /// <summary>
+    /// _tzset must run first so that _timezone reflects the TZ setting. _timezone is seconds west
+    /// of UTC, so subtracting it moves UTC to local time.
+    /// </summary>
+    internal static unsafe void dhb(int tUtc, _SYSTEMTIME* pstLocal)
+    {
+        _tzset();
+        int* timezone = __timezone();
+        tUtc = tUtc - *timezone;
+        dgy(tUtc, pstLocal);
+    }
+
+    internal static unsafe void dhe(_SYSTEMTIME* pstUtc, _SYSTEMTIME* pstLocal)
+    {
+        dhc(dha(pstUtc), pstLocal);
+    }
+
+    internal static void dhf()
+    {
+        ayw = ayz - ayy - 40;
+    }
+
+    internal static void dhg()
+    {
+        ayt = ayw - ayv;
+    }
+
+    internal static unsafe void dhl(CESBRecorder* b, uint tStart, uint tEnd)
+    {
+        *(int*)((nint)b + 1188508) = (int)tStart;
+        *(int*)((nint)b + 1188512) = (int)tEnd;
+    }
+
+    /// <summary>
+    /// A disconnect takes priority and sets 93/4. Otherwise 92/0 is set only when an ID is present
+    /// at offset 40 and bStatus is 1. In every other case both codes are cleared.
+    /// </summary>
+    internal unsafe static void dhq(CESBRecorder* b, int bStatus, int bDisconnect)
+    {
+        if (bDisconnect == 1)
+        {
+            *(int*)((nint)b + 1188544) = 93;
+            *(int*)((nint)b + 1188548) = 4;
+        }
+        else if (*(int*)((nint)b + 40) != 0 && bStatus == 1)
+        {
+            *(int*)((nint)b + 1188544) = 92;
+            *(int*)((nint)b + 1188548) = 0;
+        }
+        else
+        {
+            *(int*)((nint)b + 1188544) = 0;
+            *(int*)((nint)b + 1188548) = 0;
+        }
+    }
+
+    /// <summary>
+    /// Writes the same pair of status-code fields that dhq sets.
+    /// </summary>
+    internal static unsafe void dhr(CESBRecorder* b, int nLog, int nSubLog)
+    {
+        *(int*)((nint)b + 1188544) = nLog;
+        *(int*)((nint)b + 1188548) = nSubLog;
+    }
+
+    internal static unsafe void dhu(CESBRecorder* b)
+    {
+        *(int*)((nint)b + 1188540) = 1;
+    }
+
+    internal static unsafe void dhy(CESBRecorder* b, uint dwMID)
+    {
+        *(int*)((nint)b + 40) = (int)dwMID;
+    }
+
+    internal unsafe static void dhz(CESBRecorder* b, uint nTrackID, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool bDST)
+    {
+        *(int*)((nint)b + 827760) = (int)nTrackID;
+        *(int*)((nint)b + 827764) = (bDST ? 1 : 0);
+    }
+
+    internal static unsafe void dia()
+    {
+        _atexit_m(&dib);
+    }
+
+    internal static unsafe int dic(tm* _Tm)
+    {
+        return _mktime32(_Tm);
+    }
+
+    internal static unsafe int did(int* _Time)
+    {
+        return _time32(_Time);
+    }
+
+    internal static unsafe tm* die(int* _Time)
+    {
+        return _localtime32(_Time);
+    }
+
+    internal static unsafe void dif(std._Bool_struct* b)
+    {
+    }
+
+    /// <summary>
+    /// Length in bytes up to the first zero. An empty string gives 0.
+    /// </summary>
+    internal static unsafe uint dig(sbyte* _First)
+    {
+        sbyte* ptr;
+        ptr = _First;
+        if (*_First != 0)
+        {
+            do
+            {
+                ptr += 1;
+            }
+            while (*ptr != 0);
+        }
+        return (uint)(int)((nint)ptr - (nint)_First);
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal unsafe static bool dih(int* _Left, int* _Right)
+    {
+        return *_Left == *_Right;
+    }
+
+    internal static int dii()
+    {
+        return -1;
+    }
+
+    internal unsafe static std._Iterator_base12* cxt(std._Iterator_base12* b)
+    {
+        *(int*)b = 0;
+        *(int*)((nint)b + 4) = 0;
+        return b;
+    }
+
+    internal static unsafe void dij(std._Iterator_base12* b)
+    {
+        *(int*)b = 0;
+    }
+
+    internal unsafe static std._Iterator_base12** dil(std._Iterator_base12* b)
+    {
+        return (std._Iterator_base12**)((nint)b + 4);
+    }
+
+    internal unsafe static void dio(std.my* b)
+    {
+        djn((std.ng*)((nint)b + 8));
+    }
+
+    internal unsafe static void dip(std.mz* b)
+    {
+        dis((std.nc*)b);
+    }
+
+    internal unsafe static void dir(std.nb* b)
+    {
+        djn((std.ng*)((nint)b + 8));
+    }
+
+    internal unsafe static std.mx* diw(std.mx* b, std.mx* h)
+    {
+        cxu((std._Iterator_base12*)b, (std._Iterator_base12*)h);
+        *(int*)((nint)b + 8) = *(int*)((nint)h + 8);
+        return b;
+    }
+
+    internal unsafe static std.na* dix(std.na* b, std.na* h)
+    {
+        cxu((std._Iterator_base12*)b, (std._Iterator_base12*)h);
+        *(int*)((nint)b + 8) = *(int*)((nint)h + 8);
+        return b;
+    }
+
+    internal unsafe static std.nd* diy(std.nd* b, std.nd* h)
+    {
+        cxu((std._Iterator_base12*)b, (std._Iterator_base12*)h);
+        *(int*)((nint)b + 8) = *(int*)((nint)h + 8);
+        return b;
+    }
+
+    internal unsafe static std.ne* diz(std.ne* b, std.ne* h)
+    {
+        cxu((std._Iterator_base12*)b, (std._Iterator_base12*)h);
+        return b;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal unsafe static std.ne* djd(std.ne* b, std.ne* h)
+    {
+        *(int*)b = 0;
+        *(int*)((nint)b + 4) = 0;
+        cxu((std._Iterator_base12*)b, (std._Iterator_base12*)h);
+        return b;
+    }
+
+    internal static unsafe uint djo(std.ng* b)
+    {
+        return (uint)(*(int*)((nint)b + 8));
+    }
+
+    internal unsafe static std.ni* dju(std.mx* b)
+    {
+        return (std.ni*)dlz((std.na*)b);
+    }
+
+    internal unsafe static std.mx* djv(std.mx* b)
+    {
+        dll((std.na*)b);
+        return b;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal unsafe static bool djw(std.na* b, std.na* _Right)
+    {
+        return !dlm(b, _Right);
+    }
+
+    internal unsafe static void djx(std.ni* b)
+    {
+        djn((std.ng*)((nint)b + 8));
+    }
+
+    internal unsafe static void dkb(std.np* b)
+    {
+        djn((std.ng*)((nint)b + 8));
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal unsafe static std.nr* dkf(std.nr* b, std.nr* h)
+    {
+        *(int*)b = 0;
+        *(int*)((nint)b + 4) = 0;
+        cxu((std._Iterator_base12*)b, (std._Iterator_base12*)h);
+        return b;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal unsafe static bool dkg(ATL.bv* str1, ATL.bv* str2)
+    {
+        return ipj(str1, inv((ATL.ca*)str2)) == 0;
+    }
+
+    internal static unsafe std.ns._Node** dki(std.nh* b)
+    {
+        return (std.ns._Node**)*(int*)((nint)b + 8);
+    }
+
+    internal static unsafe std.ns._Node** dkk(std.nh* b)
+    {
+        // Offset 8 of the container holds the head node. The head's pointer fields are at offsets
+        // 0, 4 and 8.
+        return (std.ns._Node**)(*(int*)((nint)b + 8) + 8);
+    }
+
+    internal static unsafe std.ns._Node** dkl(std.nh* b)
+    {
+        return (std.ns._Node**)(*(int*)((nint)b + 8) + 4);
+    }
+
+    /// <summary>
+    /// The bytes at offsets 40 and 41 of a node are two separate flags (see dkp).
+    /// </summary>
+    internal static unsafe sbyte* dko(std.ns._Node* _Pnode)
+    {
+        return (sbyte*)_Pnode + 40L;
+    }
+
+    internal static unsafe sbyte* dkp(std.ns._Node* _Pnode)
+    {
+        return (sbyte*)_Pnode + 41L;
+    }
+
+    /// <summary>
+    /// A node's key is a 64-bit value at offset 16; dkx orders by it.
+    /// </summary>
+    internal static unsafe long* dkq(std.ns._Node* _Pnode)
+    {
+        return (long*)((nint)_Pnode + 16);
+    }
+
+    internal static unsafe std.ns._Node** dkr(std.ns._Node* _Pnode)
+    {
+        return (std.ns._Node**)_Pnode;
+    }
+
+    internal static unsafe std.ns._Node** dks(std.ns._Node* _Pnode)
+    {
+        return (std.ns._Node**)((nint)_Pnode + 4);
+    }
+
+    internal static unsafe std.ns._Node** dkt(std.ns._Node* _Pnode)
+    {
+        return (std.ns._Node**)((nint)_Pnode + 8);
+    }
+
+    internal static unsafe std.ni* dku(std.ns._Node* _Pnode)
+    {
+        return (std.ni*)((nint)_Pnode + 16);
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal unsafe static bool dkx(std.ms* b, long* _Left, long* _Right)
+    {
+        return *_Left < *_Right;
+    }
+
+    internal unsafe static void dky(std.nu* b, std.ns._Node* _Ptr, uint __unnamed001)
+    {
+        delete(_Ptr);
+    }
+
+    internal unsafe static void dlc(std.ng* b)
+    {
+        djr(b);
+    }
+
+    internal static unsafe std.nv._Node** dlg(std.nv._Node* _Pnode)
+    {
+        return (std.nv._Node**)_Pnode;
+    }
+
+    internal static unsafe std.nv._Node** dlh(std.nv._Node* _Pnode)
+    {
+        return (std.nv._Node**)((nint)_Pnode + 4);
+    }
+
+    internal static unsafe std.nj* dli(std.nj* b)
+    {
+        return b;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.nj* dli(std.nj* b, std.nj* h)
+    {
+        return b;
+    }
+
+    internal unsafe static void dlj(std.nx* b, std.nv._Node* _Ptr, uint __unnamed001)
+    {
+        delete(_Ptr);
+    }
+
+    internal unsafe static std.mx* djt(std.mx* b, std.ns._Node* _Pnode, std.nt* _Plist)
+    {
+        djc((std.nd*)b, _Pnode, _Plist);
+        return b;
+    }
+
+    internal unsafe static std.ni* dlk(std.mx* b)
+    {
+        return (std.ni*)dlz((std.na*)b);
+    }
+
+    internal unsafe static std.ns._Node* dln(std.nd* b)
+    {
+        return (std.ns._Node*)*(int*)((nint)b + 8);
+    }
+
+    internal unsafe static ATL.bv* dls(std.nn* b)
+    {
+        return (ATL.bv*)dmf((std.no*)b);
+    }
+
+    internal unsafe static std.nv._Node* dly(std.nx* b, uint _Count)
+    {
+        return dnm(_Count, 0);
+    }
+
+    internal unsafe static std.na* djb(std.na* b, std.ns._Node* _Pnode, std.nt* _Plist)
+    {
+        djc((std.nd*)b, _Pnode, _Plist);
+        return b;
+    }
+
+    internal unsafe static std.nn* dme(std.nn* b, std.nv._Node* _Pnode, std.nw* _Plist)
+    {
+        dkd((std.nq*)b, _Pnode, _Plist);
+        return b;
+    }
+
+    internal unsafe static std.no* dka(std.no* b, std.nv._Node* _Pnode, std.nw* _Plist)
+    {
+        dkd((std.nq*)b, _Pnode, _Plist);
+        return b;
+    }
+
+    internal static unsafe std.nv._Node* dmg(std.nq* b)
+    {
+        return (std.nv._Node*)*(int*)((nint)b + 8);
+    }
+
+    internal unsafe static std.ne* djd(std.ne* b)
+    {
+        *(int*)b = 0;
+        *(int*)((nint)b + 4) = 0;
+        return b;
+    }
+
+    /// <summary>
+    /// Largest element count this container accepts.
+    /// </summary>
+    internal static unsafe uint dmh(std.ng* b)
+    {
+        return 1073741823u;
+    }
+
+    internal static unsafe ATL.bv* dmi(std.nv._Node* _Pnode)
+    {
+        return (ATL.bv*)((nint)_Pnode + 8);
+    }
+
+    internal unsafe static std.nr* dkf(std.nr* b)
+    {
+        *(int*)b = 0;
+        *(int*)((nint)b + 4) = 0;
+        return b;
+    }
+
+    internal static unsafe uint dmk(std.nj* b)
+    {
+        return 1073741823u;
+    }
+
+    /// <summary>
+    /// The container is empty exactly when the count at offset 8 is zero.
+    /// </summary>
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool dml(std.ng* b)
+    {
+        return *(int*)((nint)b + 8) == 0;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal unsafe static bool dmq(std.no* b, std.no* _Right)
+    {
+        return !dmv(b, _Right);
+    }
+
+    internal unsafe static std.no* dmr(std.no* b, std.no* h)
+    {
+        cxu((std._Iterator_base12*)b, (std._Iterator_base12*)h);
+        *(int*)((nint)b + 8) = *(int*)((nint)h + 8);
+        return b;
+    }
+
+    internal unsafe static std.nq* dms(std.nq* b, std.nq* h)
+    {
+        cxu((std._Iterator_base12*)b, (std._Iterator_base12*)h);
+        *(int*)((nint)b + 8) = *(int*)((nint)h + 8);
+        return b;
+    }
+
+    internal unsafe static std.nr* dmt(std.nr* b, std.nr* h)
+    {
+        cxu((std._Iterator_base12*)b, (std._Iterator_base12*)h);
+        return b;
+    }
+
+    /// <summary>
+    /// Copies the 64-bit key first, then copy-constructs the second member at offset 8.
+    /// </summary>
+    internal unsafe static std.my* dmw(std.my* b, long* _Val1, std.ng* _Val2)
+    {
+        *(long*)b = *_Val1;
+        djm((std.ng*)((nint)b + 8), _Val2);
+        return b;
+    }
+
+    /// <summary>
+    /// Swaps two single bytes in place.
+    /// </summary>
+    internal unsafe static void dna(sbyte* _Left, sbyte* _Right)
+    {
+        sbyte b;
+        b = *_Left;
+        *_Left = *_Right;
+        *_Right = b;
+    }
+
+    internal static unsafe std.ni* dnb(std.ni* _Val)
+    {
+        return _Val;
+    }
+
+    internal unsafe static void dnc(std.ny* _Alval, std.ni* _Pdest)
+    {
+        djn((std.ng*)((nint)_Pdest + 8));
+    }
+
+    internal unsafe static void dnf(std.nx* _Alval, std.nv._Node* _Pdest)
+    {
+        inx((ATL.bv*)((nint)_Pdest + 8));
+    }
+
+    internal static unsafe long* dng(std.ni* _Val)
+    {
+        return (long*)_Val;
+    }
+
+    internal static unsafe std.ng* dnh(std.ng* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe ATL.bv* dni(ATL.bv* _Val)
+    {
+        return _Val;
+    }
+
+    /// <summary>
+    /// Copy-constructs into _Pdest. If the copy throws, flag stays false and the placement delete
+    /// runs before the exception continues.
+    /// </summary>
+    internal unsafe static void dnj(std.nj* _Alval, ATL.bv* _Pdest, ATL.bv* _Src)
+    {
+        void* ptr;
+        ATL.bv* ptr2;
+        ptr = _Pdest;
+        ptr2 = _Pdest;
+        bool flag;
+        flag = false;
+        try
+        {
+            // A null destination skips the copy but still counts as success.
+            if (_Pdest != null)
+            {
+                inw(_Pdest, _Src);
+            }
+            flag = true;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete(ptr2, ptr);
+            }
+        }
+    }
+
+    internal static unsafe std.nx* dnk(std.nx* b, std.nj* h)
+    {
+        return b;
+    }
+
+    internal static unsafe std.la* dnl(std.la* b, std.nx* h)
+    {
+        return b;
+    }
+
+    internal static unsafe std.ng* dnn(std.ng* _Arg)
+    {
+        return _Arg;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool dno(std.nj* b, std.nj* h)
+    {
+        return true;
+    }
+
+    internal static unsafe void dns(std.ny* b, std.ni* _Ptr)
+    {
+        djn((std.ng*)((nint)_Ptr + 8));
+    }
+}
