@@ -900,7 +900,7 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// Maps a record type to its event code. Some values are renumbered, for example 1 becomes 4
-    /// and 2 becomes 1, and 2048 and 4096 both become 2048. 3, unlisted values and unlisted values
+    /// and 2 becomes 1; the single bits from 256 up map to themselves. 3, unlisted values and unlisted values
     /// from 16 to 112 give 0. uint.MaxValue passes through unchanged.
     /// </summary>
     internal static uint ConvRecordToRecEvent(uint dwRecType)
@@ -926,8 +926,9 @@ internal unsafe partial class Module1
             case 1024u:
                 return 1024u;
             case 2048u:
-            case 4096u:
                 return 2048u;
+            case 4096u:
+                return 4096u;
             case 8192u:
                 return 8192u;
             case 16384u:

@@ -393,7 +393,7 @@ internal partial class Module1
 		return 1073741823u;
 	}
 
-	internal static unsafe void RegisterExitHandler()
+	internal static unsafe void RegisterExitHandlerC()
 	{
 		_atexit_m((delegate*<void>)(&hza));
 	}
@@ -698,7 +698,7 @@ internal partial class Module1
 		return nCur-nPre-1;
 	}
 
-	internal static unsafe int HasDaylightSaving(_TIME_ZONE_INFORMATION* tz)
+	internal static unsafe int HasDaylightSavingB(_TIME_ZONE_INFORMATION* tz)
 	{
 		// The standard and daylight start dates are compared field by field; when they match, the
 		// zone is taken to have no daylight period.
@@ -726,7 +726,7 @@ internal partial class Module1
 		return utc-ibp(utc,tz)* *(int*)((nint)tz+168)*60;
 	}
 
-	internal static unsafe void UtcToLocalSystemTime(int tUtc,_SYSTEMTIME* pstLocal)
+	internal static unsafe void UtcToLocalSystemTimeB(int tUtc,_SYSTEMTIME* pstLocal)
 	{
 		// _tzset must run before reading __timezone so the offset follows the current TZ setting;
 		// the offset is seconds west of UTC, so it is subtracted.

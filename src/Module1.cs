@@ -1051,12 +1051,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The counter at +4 is decremented before allocating, even when the allocation returns null.
+	/// The counter at +4 is incremented before allocating, even when the allocation returns null.
 	/// The 64-byte block is freed only if construction throws.
 	/// </summary>
 	internal static unsafe CMetaItem* CreateMetaItem(CMetadataFactory* b, byte* pObj, Meta.METADATA_ITEM_TYPE type, int _pos, int _size)
 	{
-		Module1.InterlockedDecrement((int*)((byte*)b + 4));
+		Module1.InterlockedIncrement((int*)((byte*)b + 4));
 		CMetaItem* ptr = (CMetaItem*)Module1.@new(64U);
 		bool flag = false;
 		CMetaItem* result;

@@ -1,0 +1,228 @@
+using System;
+using std;
+
+internal partial class Module1
+{
+	internal static IntPtr PreviousExceptionFilter;
+
+	// Process ids taken by each part's debug-log initialiser.
+	internal static int asr;
+	internal static int avg;
+	internal static int azj;
+	internal static int bcw;
+	internal static int bhj;
+	internal static int bjv;
+	internal static int cga;
+	internal static int chp;
+	internal static int ckx;
+	internal static int cmu;
+
+	// Size inputs (nothing in the module sets them) and the values derived from them.
+	internal static int auw;
+	internal static int auy;
+	internal static int auz;
+	internal static int avb;
+	internal static int avc;
+	internal static int ayt;
+	internal static int ayv;
+	internal static int ayw;
+	internal static int ayy;
+	internal static int ayz;
+	internal static int bcg;
+	internal static int bci;
+	internal static int bcj;
+	internal static int bcl;
+	internal static int bcm;
+	internal static int bgt;
+	internal static int bgv;
+	internal static int bgw;
+	internal static int bgy;
+	internal static int bgz;
+	internal static int bjf;
+	internal static int bjh;
+	internal static int bji;
+	internal static int bjk;
+	internal static int bjl;
+	internal static int ccj;
+	internal static int cgz;
+	internal static int chb;
+	internal static int chc;
+	internal static int che;
+	internal static int chf;
+	internal static int ckh;
+	internal static int ckj;
+	internal static int ckk;
+	internal static int ckm;
+	internal static int ckn;
+	internal static int cme;
+	internal static int cmg;
+	internal static int cmh;
+	internal static int cmj;
+	internal static int cmk;
+
+	internal static int g_bForensicSearchThread;
+	internal static int g_bForensicSearchThreadEg;
+	internal static unsafe void* g_hForensicSearchThread;
+	internal static unsafe void* g_hForensicSearchThreadEg;
+	internal static uint g_dwCurrentTrackID;
+	internal static uint g_dwMBReadIOBandwidth;
+	internal static uint g_dwPBReadIOBandwidth;
+	internal static uint g_dwMaxChannelAlloc;
+	internal static long g_i64MaxPreRec;
+
+	// Static objects with destructors run at exit. Each lives in a native block built here the way
+	// its constructor leaves it; its destructor tears it down, frees the block and clears the field.
+	// std::list<_fileinfo_ex_t> (dtw)
+	internal static unsafe oo* g_lstFileInfo = (oo*)ListConstruct((uint)(8 + sizeof(_fileinfo_ex_t)));
+	// the metadata factory (dxy)
+	internal static unsafe CMetadataFactory* g_pMetadataFactory = InitMetadataFactory((CMetadataFactory*)StaticConstruct(8u));
+	// std::vector<EVG_REPORT_T> {proxy, first, last, end, allocator} (hza)
+	internal static unsafe age* g_vecEvgReport = (age*)StaticConstruct(20u);
+	// std::list<CPlayBackMedia*> (ief)
+	internal static unsafe _Container_base12* g_lstPlayBackMedia = (_Container_base12*)ListConstruct(12u);
+	// std::map<CString, std::list<LIST_NME_FILE_INFO>>, the folder file lists (egd)
+	internal static unsafe qs* g_mapNmeFileList = (qs*)TreeConstruct(32u, 0);
+	// std::map<__int64, std::list<CString>> (dib)
+	internal static unsafe nh* g_mapStrList = (nh*)TreeConstruct(48u, 40);
+
+	internal static unsafe void* StaticConstruct(uint size)
+	{
+		byte* p = (byte*)@new(size);
+		for (uint i = 0; i < size; i++)
+		{
+			p[i] = 0;
+		}
+		return p;
+	}
+
+	// An empty list: {proxy, head, size} with the head node linked to itself.
+	internal static unsafe void* ListConstruct(uint nodeSize)
+	{
+		void* b = StaticConstruct(16u);
+		int head = (int)StaticConstruct(nodeSize);
+		*(int*)head = head;
+		*(int*)(head + 4) = head;
+		*(int*)((nint)b + 4) = head;
+		return b;
+	}
+
+	// An empty tree: head at +8, size at +12; the head's left, parent and right name itself, and
+	// where the node has colour/nil bytes (nFlags) the head is black and nil.
+	internal static unsafe void* TreeConstruct(uint nodeSize, int nFlags)
+	{
+		void* b = StaticConstruct(20u);
+		int head = (int)StaticConstruct(nodeSize);
+		*(int*)head = head;
+		*(int*)(head + 4) = head;
+		*(int*)(head + 8) = head;
+		if (nFlags != 0)
+		{
+			*(sbyte*)(head + nFlags) = 1;
+			*(sbyte*)(head + nFlags + 1) = 1;
+		}
+		*(int*)((nint)b + 8) = head;
+		return b;
+	}
+
+	// The list's nodes go through its clear, then the head.
+	internal static unsafe void dtw()
+	{
+		oo* b = g_lstFileInfo;
+		if (b != null)
+		{
+			ClearFileInfoList(b);
+			delete(*(int*)((nint)b + 4));
+			delete(b);
+			g_lstFileInfo = null;
+		}
+	}
+
+	internal static unsafe void dxy()
+	{
+		CMetadataFactory* b = g_pMetadataFactory;
+		if (b != null)
+		{
+			delete(b);
+			g_pMetadataFactory = null;
+		}
+	}
+
+	internal static unsafe void hza()
+	{
+		age* b = g_vecEvgReport;
+		if (b != null)
+		{
+			ReportVectorTidy(b);
+			delete(b);
+			g_vecEvgReport = null;
+		}
+	}
+
+	// The values are plain pointers: only the nodes and the head are freed.
+	internal static unsafe void ief()
+	{
+		_Container_base12* b = g_lstPlayBackMedia;
+		if (b != null)
+		{
+			int head = *(int*)((nint)b + 4);
+			int node = *(int*)head;
+			while (node != head)
+			{
+				int next = *(int*)node;
+				delete(node);
+				node = next;
+			}
+			delete(head);
+			delete(b);
+			g_lstPlayBackMedia = null;
+		}
+	}
+
+	// ejp destroys every pair and frees the head.
+	internal static unsafe void egd()
+	{
+		qs* b = g_mapNmeFileList;
+		if (b != null)
+		{
+			ejp(b);
+			delete(b);
+			g_mapNmeFileList = null;
+		}
+	}
+
+	// The holder of the one file-list manager: dez destroys and frees the manager, then the holder
+	// is left empty.
+	internal static unsafe void dfx()
+	{
+		fixed (ko* b = &g_apFileListManager)
+		{
+			dez(b);
+			*(int*)b = 0;
+		}
+	}
+
+	internal static unsafe void dib()
+	{
+		nh* b = g_mapStrList;
+		if (b != null)
+		{
+			dibErase(*dkl(b));
+			delete(*(int*)((nint)b + 8));
+			delete(b);
+			g_mapStrList = null;
+		}
+	}
+
+	// Right subtree first, then down the left: each pair's list is destroyed and its node freed.
+	internal static unsafe void dibErase(ns._Node* node)
+	{
+		while (*dkp(node) == 0)
+		{
+			dibErase(*dkt(node));
+			ns._Node* left = *dkr(node);
+			DestroyPairValue(dku(node));
+			delete(node);
+			node = left;
+		}
+	}
+}
