@@ -1018,7 +1018,7 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
                 {
                     if (a > b)
                     {
-                        break;
+                        return 1;
                     }
                     if (a == 0)
                     {
@@ -1067,10 +1067,10 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
         // num is the index of the last character; an empty string gives -1 and returns with the
         // copy left empty.
         num = (int)((nint)v - (nint)szOneLevelUpFolderPath - 1);
-        // An index of exactly 92 is moved to 91 before the scan.
-        if (num == 92)
+        // A trailing backslash is stepped over before the scan.
+        if (num >= 0 && *(sbyte*)(num + (nint)szOneLevelUpFolderPath) == 92)
         {
-            num = 91;
+            num = num - 1;
         }
         else if (num < 0)
         {

@@ -935,8 +935,8 @@ internal partial class Module1
 	internal static unsafe int IsPlaybackWithinLimit(CPlayback* b,int tCurrent)
 	{
 		int result;
-		// Only the value at offset 30264 is compared to the limit; tCurrent does not take part.
-		if((uint)(*(int*)((nint)b+30264)) <= GetPlaybackLimit(b))
+		// tCurrent is compared to the limit.
+		if((uint)tCurrent <= GetPlaybackLimit(b))
 		{
 			result = 1;
 		}
