@@ -157,6 +157,8 @@ internal partial class Module1
 			}
 			ClearMetaItemList((jd*)((nint)b + 36));
 		}
+		// The sections changed, so no window cached before (nor a zeroed one) counts as read.
+		*(int*)((nint)b + 252) = -1;
 		_FlushFileBuffers((void*)hFile, bFlush);
 		return result;
 	}

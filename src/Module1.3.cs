@@ -665,6 +665,7 @@ internal unsafe partial class Module1
     {
         _gop_buffer* gop = (_gop_buffer*)(*(int*)((int)pFramesDst + 4256));
         int lastIndex = -1;
+        _gop_buffer* cutGop = null;
         _gop_buffer* timePtr;
         _gop_buffer* flagPtr;
         if (gop != (CRecorder*)((int)pThis + 16104))
@@ -682,6 +683,7 @@ internal unsafe partial class Module1
                         if ((uint)(*(int*)timePtr) < (uint)lTime)
                         {
                             lastIndex = index;
+                            cutGop = gop;
                         }
 
                         index++;
@@ -720,10 +722,10 @@ internal unsafe partial class Module1
                 }
             }
 
-            // fon runs only when at least one frame was found below lTime.
+            // The groups after the one that holds the last frame below lTime are freed.
             if (lastIndex != -1)
             {
-                fon(pThis, pFramesDst);
+                fon(pThis, cutGop);
             }
         }
     }

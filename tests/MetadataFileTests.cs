@@ -1,0 +1,122 @@
+using System;
+using System.IO;
+using Meta;
+using Xunit;
+
+public unsafe class MetadataFileTests
+{
+	static int* List(Native n)
+	{
+		int* l = (int*)n.Alloc(12);
+		int* head = (int*)n.Alloc(12);
+		head[0] = head[1] = (int)head;
+		l[1] = (int)head;
+		return l;
+	}
+
+	// Start times of the items handed to the list; the list is emptied.
+	static int[] Take(int* l)
+	{
+		var r = new int[Module1.GetMetaItemListSize((std.jd*)l)];
+		int node = *(int*)l[1];
+		for (int i = 0; i < r.Length; i++, node = *(int*)node)
+			r[i] = ((int*)*(int*)(node + 8))[8];
+		Module1.ClearMetaItemList((std.jd*)l);
+		return r;
+	}
+
+	// A CMetadataSave with open handles on path, items at the given start times (ending 30 later) saved.
+	static byte* Saved(Native n, string path, params int[] times)
+	{
+		byte* b = n.Alloc(260);
+		sbyte* p = n.Str(path);
+		((int*)b)[1] = (int)Module1.CreateFileA(p, 0x40000000u, 3u, 0, 2u, 0u, 0);
+		((int*)b)[2] = (int)Module1.CreateFileA(p, 0x80000000u, 3u, 0, 3u, 0u, 0);
+		var l = (std.jd*)(b + 36);
+		int* head = (int*)n.Alloc(12);
+		head[0] = head[1] = (int)head;
+		((int*)b)[10] = (int)head;
+		((int*)b)[64] = 60;
+		var f = (CMetadataFactory*)n.Alloc(8);
+		byte* hdr = n.Alloc(25);
+		foreach (int t in times)
+		{
+			*(int*)(hdr + 17) = t;
+			*(int*)(hdr + 21) = t + 30;
+			Module1.MetaItemListPushBack(l, Module1.CreateMetaItem(f, hdr, METADATA_ITEM_TYPE.META_TYPE_MAIN, 0, 25));
+		}
+		Assert.Equal(1, Module1.SaveMetadata((CMetadataSave*)b));
+		Assert.Equal(0u, Module1.GetMetaItemListSize(l));
+		return b;
+	}
+
+	static void Close(byte* b)
+	{
+		Module1.dzz((CMetaItemCenter*)(b + 176));
+		Module1.iob((uint)((int*)b)[46]);
+		Module1.CloseHandle(((int*)b)[1]);
+		Module1.CloseHandle(((int*)b)[2]);
+	}
+
+	static void InTemp(Action<string> test)
+	{
+		string dir = Path.Combine(Path.GetTempPath(), "t3meta" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(dir);
+		try { test(dir); }
+		finally { Directory.Delete(dir, true); }
+	}
+
+	[Fact]
+	public void SavedItemsAreCountedAndReadBackByTime() => InTemp(dir =>
+	{
+		using var n = new Native();
+		string path = Path.Combine(dir, "a.mnt");
+		byte* b = Saved(n, path, 100, 160, 220, 280);
+		var save = (CMetadataSave*)b;
+		Assert.Equal(4u * 33u, Module1.GetMetadataOffset(save));
+		Assert.Equal(4, Module1.ReadMetadataTailCount(n.Str(path)));
+		File.WriteAllText(Path.Combine(dir, "b.mnt"), new string('x', 40));
+		Assert.Equal(0, Module1.ReadMetadataTailCount(n.Str(Path.Combine(dir, "b.mnt"))));
+		Assert.Equal(0, Module1.ReadMetadataTailCount(n.Str(Path.Combine(dir, "none.mnt"))));
+
+		int* l = List(n);
+		Assert.Equal(1, Module1.ReadMetaItemsAt(save, 150u, (std.jd*)l));
+		Assert.Equal(new[] { 160 }, Take(l));
+		int h = ((int*)b)[2];
+		((int*)b)[2] = 0;
+		Assert.Equal(1, Module1.ReadMetaItemsAt(save, 155u, (std.jd*)l));
+		Assert.Equal(new[] { 160 }, Take(l));
+		((int*)b)[2] = h;
+		Assert.Equal(1, Module1.ReadMetaItemsAt(save, 270u, (std.jd*)l));
+		Assert.Equal(new[] { 280 }, Take(l));
+		Close(b);
+
+		Assert.Equal(1, Module1.ReadMetaItemsAt((CMetadataSave*)n.Alloc(260), 150u, (std.jd*)l));
+		Assert.Empty(Take(l));
+	});
+
+	[Fact]
+	public void WindowCoversStartUpToStartPlusSpan() => InTemp(dir =>
+	{
+		using var n = new Native();
+		byte* b = Saved(n, Path.Combine(dir, "a.mnt"), 100, 150, 209, 210, 280);
+		var save = (CMetadataSave*)b;
+		int* l = List(n);
+		Assert.Equal(0, Module1.ReadMetaItemsAt(save, 50u, (std.jd*)l));
+		Assert.Empty(Take(l));
+		Assert.Equal(1, Module1.ReadMetaItemsAt(save, 150u, (std.jd*)l));
+		Assert.Equal(new[] { 150, 209 }, Take(l));
+		int h = ((int*)b)[2];
+		((int*)b)[2] = 0;
+		Assert.Equal(1, Module1.ReadMetaItemsAt(save, 150u, (std.jd*)l));
+		Assert.Equal(new[] { 150, 209 }, Take(l));
+		Assert.Equal(1, Module1.ReadMetaItemsAt(save, 209u, (std.jd*)l));
+		Assert.Equal(new[] { 209 }, Take(l));
+		((int*)b)[2] = h;
+		Assert.Equal(1, Module1.ReadMetaItemsAt(save, 210u, (std.jd*)l));
+		Assert.Equal(new[] { 210 }, Take(l));
+		Assert.Equal(1, Module1.ReadMetaItemsAt(save, 209u, (std.jd*)l));
+		Assert.Equal(new[] { 209, 210 }, Take(l));
+		Close(b);
+	});
+}
