@@ -902,8 +902,8 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// Maps a record type to its event code. Some values are renumbered, for example 1 becomes 4
-    /// and 2 becomes 1; the single bits from 256 up map to themselves. 3, unlisted values and unlisted values
-    /// from 16 to 112 give 0. uint.MaxValue passes through unchanged.
+    /// and 2 becomes 1; the single bits from 256 up map to themselves. 3, unlisted values and
+    /// unlisted values from 16 to 112 give 0. uint.MaxValue passes through unchanged.
     /// </summary>
     internal static uint ConvRecordToRecEvent(uint dwRecType)
     {

@@ -81,7 +81,7 @@ internal partial class Module1
 	// std::list<CPlayBackMedia*> (ief)
 	internal static unsafe _Container_base12* g_lstPlayBackMedia = (_Container_base12*)ListConstruct(12u);
 	// std::map<CString, std::list<LIST_NME_FILE_INFO>>, the folder file lists (egd)
-	internal static unsafe qs* g_mapNmeFileList = (qs*)TreeConstruct(32u, 0);
+	internal static unsafe qs* g_mapNmeFileList = (qs*)TreeConstruct(36u, 0);
 	// std::map<__int64, std::list<CString>> (dib)
 	internal static unsafe nh* g_mapStrList = (nh*)TreeConstruct(48u, 40);
 
@@ -158,21 +158,14 @@ internal partial class Module1
 		}
 	}
 
-	// The values are plain pointers: only the nodes and the head are freed.
+	// The values are plain pointers: the list's plain-data clear frees the nodes, then the head goes.
 	internal static unsafe void ief()
 	{
 		_Container_base12* b = g_lstPlayBackMedia;
 		if (b != null)
 		{
-			int head = *(int*)((nint)b + 4);
-			int node = *(int*)head;
-			while (node != head)
-			{
-				int next = *(int*)node;
-				delete(node);
-				node = next;
-			}
-			delete(head);
+			eqj((rg*)b);
+			delete(*(int*)((nint)b + 4));
 			delete(b);
 			g_lstPlayBackMedia = null;
 		}

@@ -157,17 +157,9 @@ internal partial class Module1
 		return duy(utc,tz);
 	}
 
-	/// <summary>
-	/// Same wrap rule as GetTickDiff: after a wrap the result is one less than the modular
-	/// difference.
-	/// </summary>
 	internal static uint ezp(uint nPre,uint nCur)
 	{
-		if(nCur >= nPre)
-		{
-			return nCur-nPre;
-		}
-		return nCur-nPre-1;
+		return GetTickDiff(nPre,nCur);
 	}
 
 	/// <summary>

@@ -20,7 +20,6 @@ internal unsafe struct _iobuf
 	internal int _cnt;
 	internal sbyte* _base;
 	internal int _flag, _file, _charbuf, _bufsiz;
-	internal sbyte* _tmpfname;
 }
 
 internal partial class Module1
@@ -135,16 +134,9 @@ internal partial class Module1
 		long t;
 		try
 		{
-			int y = 1900 + p->tm_year + (int)Math.Floor(p->tm_mon / 12.0);
-			DateTime l = new DateTime(y, (p->tm_mon % 12 + 12) % 12 + 1, 1)
+			DateTime l = new DateTime(1900 + p->tm_year, 1, 1).AddMonths(p->tm_mon)
 				.AddDays(p->tm_mday - 1).AddHours(p->tm_hour).AddMinutes(p->tm_min).AddSeconds(p->tm_sec);
-			TimeSpan off = z.GetUtcOffset(l);
-			if (p->tm_isdst >= 0 && z.IsAmbiguousTime(l))
-			{
-				TimeSpan[] o = z.GetAmbiguousTimeOffsets(l);
-				off = (o[0] > o[1]) == (p->tm_isdst > 0) ? o[0] : o[1];
-			}
-			t = (long)(l - off - crtEpoch).TotalSeconds;
+			t = (long)(l - z.GetUtcOffset(l) - crtEpoch).TotalSeconds;
 		}
 		catch (ArgumentOutOfRangeException)
 		{
@@ -195,14 +187,14 @@ internal partial class Module1
 
 	internal static void _unlock_file(uint file)
 	{
-		Monitor.Exit(crtFileLocks.GetOrAdd(file, k => new object()));
+		Monitor.Exit(crtFileLocks[file]);
 	}
 
-	// Mode 0 full, 64 line, 4 none; a null buffer gets one of size bytes from the runtime.
+	// Mode 0 full, 4 none (the only ones callers use); a null buffer gets one of size bytes from the runtime.
 	internal static unsafe int setvbuf(uint file, sbyte* buf, int mode, uint size)
 	{
 		_iobuf* f = (_iobuf*)file;
-		if (mode != 4 && ((mode != 0 && mode != 64) || size < 2 || size > int.MaxValue)) return -1;
+		if (mode == 0 && (size < 2 || size > int.MaxValue)) return -1;
 		if ((f->_flag & 8) != 0) CrtFree(f->_base);
 		f->_flag &= ~12;
 		if (mode == 4)
@@ -229,7 +221,7 @@ internal partial class Module1
 	// Puts c in front of the unread characters of the buffer; the stream must be open for reading.
 	internal static unsafe ushort ungetwc(ushort c, _iobuf* f)
 	{
-		if (c == 0xFFFF || (f->_flag & 0x81) == 0) return 0xFFFF;
+		if ((f->_flag & 0x81) == 0) return 0xFFFF;
 		if (f->_base == null)
 		{
 			f->_base = f->_ptr = (sbyte*)CrtAlloc(4096);

@@ -1833,7 +1833,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void dis(std.nc* b)
 	{
-		*(int*)b = 0;
+		dij((std._Iterator_base12*)b);
 	}
 
 	// List clear: frees every node after destroying its value, and leaves the head linked to
@@ -1911,30 +1911,24 @@ internal partial class Module1
 
 	/// <summary>
 	/// Tears down the CString-keyed map (head at 8, size at 12): each node's pair at offset 12 is
-	/// destroyed and the node freed, then the head. Left links are rotated away so no stack is
-	/// needed; every nil link points at the head.
+	/// destroyed and the node freed, then the head. Its nodes carry no nil flag; every nil link
+	/// points at the head.
 	/// </summary>
 	internal static unsafe void emt(std.rh* b)
 	{
-		nint head = *(int*)((nint)b + 8);
-		nint node = *(int*)(head + 4);
-		while (node != head)
+		static void Erase(int nil, int node)
 		{
-			nint left = *(int*)node;
-			if (left != head)
+			while (node != nil)
 			{
-				*(int*)node = *(int*)(left + 8);
-				*(int*)(left + 8) = (int)node;
-				node = left;
-			}
-			else
-			{
-				nint right = *(int*)(node + 8);
+				Erase(nil, *(int*)(node + 8));
+				int next = *(int*)node;
 				ekv((std.rf*)(node + 12));
 				delete((void*)node);
-				node = right;
+				node = next;
 			}
 		}
+		int head = *(int*)((nint)b + 8);
+		Erase(head, *(int*)(head + 4));
 		delete((void*)head);
 		*(int*)((nint)b + 8) = 0;
 		*(int*)((nint)b + 12) = 0;
@@ -2013,78 +2007,41 @@ internal partial class Module1
 		{
 			len++;
 		}
-		if ((uint)(*(int*)((nint)_Left + 20)) != len)
-		{
-			return false;
-		}
-		sbyte* chars = ixu(_Left);
-		for (uint i = 0u; i < len; i++)
-		{
-			if (chars[i] != _Right[i])
-			{
-				return false;
-			}
-		}
-		return true;
+		return GetStringLength(_Left) == len && CompareChars(ixu(_Left), _Right, len) == 0;
 	}
 
-	// Allocators: _Count elements of the element size; a byte count past 32 bits fails as
-	// operator new would.
+	// Allocators: _Count elements of the element size; a byte count past 32 bits throws.
 
 	internal static unsafe std._Container_proxy* dfv(uint _Count, uint h)
 	{
-		if (_Count != 0u && uint.MaxValue / _Count < 8u)
-		{
-			throw new OutOfMemoryException();
-		}
-		return (std._Container_proxy*)@new(_Count * 8u);
+		return (std._Container_proxy*)@new(checked(_Count * 8u));
 	}
 
 	internal static unsafe char* dfw(uint _Count, uint h)
 	{
-		if (_Count != 0u && uint.MaxValue / _Count < 2u)
-		{
-			throw new OutOfMemoryException();
-		}
-		return (char*)@new(_Count * 2u);
+		return (char*)@new(checked(_Count * 2u));
 	}
 
 	internal static unsafe std.nv._Node* dnm(uint _Count, uint h)
 	{
-		if (_Count != 0u && uint.MaxValue / _Count < 12u)
-		{
-			throw new OutOfMemoryException();
-		}
-		return (std.nv._Node*)@new(_Count * 12u);
+		return (std.nv._Node*)@new(checked(_Count * 12u));
 	}
 
 	internal static unsafe std.kw._Node* eft(uint _Count, uint h)
 	{
-		if (_Count != 0u && uint.MaxValue / _Count < 12u)
-		{
-			throw new OutOfMemoryException();
-		}
-		return (std.kw._Node*)@new(_Count * 12u);
+		return (std.kw._Node*)@new(checked(_Count * 12u));
 	}
 
 	internal static unsafe std.qf._Node* efy(uint _Count, uint h)
 	{
 		// Two links and an NMT_FILEINFO of 196 bytes.
-		if (_Count != 0u && uint.MaxValue / _Count < 204u)
-		{
-			throw new OutOfMemoryException();
-		}
-		return (std.qf._Node*)@new(_Count * 204u);
+		return (std.qf._Node*)@new(checked(_Count * 204u));
 	}
 
 	internal static unsafe std.ky._Node* egb(uint _Count, uint h)
 	{
 		// Two links and a CRecFileData of 32 bytes.
-		if (_Count != 0u && uint.MaxValue / _Count < 40u)
-		{
-			throw new OutOfMemoryException();
-		}
-		return (std.ky._Node*)@new(_Count * 40u);
+		return (std.ky._Node*)@new(checked(_Count * 40u));
 	}
 
 	// map<__int64, list<CString>>: tree iterator {proxy, next, node}, pair<iterator, bool> is 16 bytes.
@@ -2103,18 +2060,13 @@ internal partial class Module1
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b + 4) = 0;
-		cxu((std._Iterator_base12*)b, (std._Iterator_base12*)_Val1);
-		*(int*)((nint)b + 8) = *(int*)((nint)_Val1 + 8);
+		diw((std.mx*)b, _Val1);
 		*(bool*)((nint)b + 12) = *_Val2;
 	}
 
 	internal static unsafe void dpi(std.nc* b, std.mx* _Val1, bool* _Val2)
 	{
-		*(int*)b = 0;
-		*(int*)((nint)b + 4) = 0;
-		cxu((std._Iterator_base12*)b, (std._Iterator_base12*)_Val1);
-		*(int*)((nint)b + 8) = *(int*)((nint)_Val1 + 8);
-		*(bool*)((nint)b + 12) = *_Val2;
+		dob(b, _Val1, _Val2);
 	}
 
 	/// <summary>
@@ -2151,14 +2103,7 @@ internal partial class Module1
 		int head = *(int*)((nint)b + 4);
 		if (head != 0)
 		{
-			int node = *(int*)head;
-			while (node != head)
-			{
-				int next = *(int*)node;
-				inx((ATL.bv*)(node + 8));
-				delete((void*)node);
-				node = next;
-			}
+			djr(b);
 			delete((void*)head);
 		}
 		*(int*)((nint)b + 4) = 0;
@@ -2172,7 +2117,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe std.ns._Node* dpj(uint _Count, uint __unnamed001)
 	{
-		return (std.ns._Node*)@new(_Count * 48u);
+		return (std.ns._Node*)@new(checked(_Count * 48u));
 	}
 
 	internal static unsafe void dpk(std.ny* _Alval, std.ni* _Pdest, std.ni* _Src)
@@ -2186,11 +2131,7 @@ internal partial class Module1
 
 	internal static unsafe void dpl(std.ny* _Alval, std.ni* _Pdest, std.my* _Src)
 	{
-		if (_Pdest != null)
-		{
-			*(long*)_Pdest = *(long*)_Src;
-			djm((std.ng*)((nint)_Pdest + 8), (std.ng*)((nint)_Src + 8));
-		}
+		dpk(_Alval, _Pdest, (std.ni*)_Src);
 	}
 
 	// Lists {proxy, head, size} with nodes {next, prev, value}; iterators {proxy, next, node}.
@@ -2225,17 +2166,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void dsr(std.oo* b)
 	{
-		int head = *(int*)((nint)b + 4);
-		int node = *(int*)head;
-		*(int*)head = head;
-		*(int*)(head + 4) = head;
-		*(int*)((nint)b + 8) = 0;
-		while (node != head)
-		{
-			int next = *(int*)node;
-			delete((void*)node);
-			node = next;
-		}
+		eqj((std.rg*)b);
 	}
 
 	internal static unsafe void dta(std.oj* b)
@@ -2248,12 +2179,12 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe std.oz._Node* dtu(uint _Count, uint __unnamed001)
 	{
-		return (std.oz._Node*)@new(_Count * 336u);
+		return (std.oz._Node*)@new(checked(_Count * 336u));
 	}
 
 	internal static unsafe std.pb._Node* dtv(uint _Count, uint __unnamed001)
 	{
-		return (std.pb._Node*)@new(_Count * 12u);
+		return (std.pb._Node*)@new(checked(_Count * 12u));
 	}
 
 	/// <summary>
@@ -2280,17 +2211,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void edo(std.jd* b)
 	{
-		int head = *(int*)((nint)b + 4);
-		int node = *(int*)head;
-		*(int*)head = head;
-		*(int*)(head + 4) = head;
-		*(int*)((nint)b + 8) = 0;
-		while (node != head)
-		{
-			int next = *(int*)node;
-			delete((void*)node);
-			node = next;
-		}
+		eqj((std.rg*)b);
 	}
 
 	internal static unsafe CRecFileData* edc(std.jz* b)
@@ -2356,11 +2277,7 @@ internal partial class Module1
 			*(int*)((nint)b + 24) = (int)newcap;
 		}
 		sbyte* dest = GetStringChars(b);
-		// The source never lies below the destination, so a forward copy is safe in place.
-		for (uint i = 0u; i < num; i++)
-		{
-			dest[i] = src[i];
-		}
+		MoveChars(dest, src, num);
 		*(int*)((nint)b + 20) = (int)num;
 		dest[num] = 0;
 		return b;
@@ -2412,19 +2329,8 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void fsh(std.xr* b)
 	{
-		static void Erase(int node)
-		{
-			while (*(sbyte*)(node + 17) == 0)
-			{
-				Erase(*(int*)(node + 8));
-				int next = *(int*)node;
-				inx((ATL.bv*)(node + 12));
-				delete((void*)node);
-				node = next;
-			}
-		}
 		int head = *(int*)((nint)b + 8);
-		Erase(*(int*)(head + 4));
+		EraseStringSet(*(int*)(head + 4));
 		*(int*)((nint)b + 12) = 0;
 		delete((void*)head);
 		*(int*)((nint)b + 8) = 0;
@@ -2517,10 +2423,7 @@ internal partial class Module1
 	{
 		if (_Ptr != 0)
 		{
-			for (int i = 0; i < 32; i += 4)
-			{
-				*(int*)(_Ptr + i) = *(int*)(_Val + i);
-			}
+			Buffer.MemoryCopy((void*)_Val, (void*)_Ptr, 32, 32);
 		}
 	}
 
@@ -2531,7 +2434,7 @@ internal partial class Module1
 
 	internal static unsafe EVG_REPORT_T* hyz(uint _Count, uint __unnamed001)
 	{
-		return (EVG_REPORT_T*)@new(_Count * 32u);
+		return (EVG_REPORT_T*)@new(checked(_Count * 32u));
 	}
 
 	/// <summary>
@@ -2566,9 +2469,8 @@ internal partial class Module1
 			tagMetaDataFrameMain*** map = (tagMetaDataFrameMain***)(*(int*)((nint)b + 4));
 			tagMetaDataFrameMain*** newmap = hyy(newsize, 0u);
 			uint first = mapsize != 0u ? (uint)(*(int*)((nint)b + 12)) / 4u % mapsize : 0u;
-			std._Scalar_ptr_iterator_tag tag = default(std._Scalar_ptr_iterator_tag);
-			tagMetaDataFrameMain*** end = hzk((tagMetaDataFrameMain***)((nint)map + (int)(first * 4u)), (tagMetaDataFrameMain***)((nint)map + (int)(mapsize * 4u)), newmap, null, tag);
-			end = hzk(map, (tagMetaDataFrameMain***)((nint)map + (int)(first * 4u)), end, null, tag);
+			tagMetaDataFrameMain*** end = MoveMetaFrameMap((tagMetaDataFrameMain***)((nint)map + (int)(first * 4u)), (tagMetaDataFrameMain***)((nint)map + (int)(mapsize * 4u)), newmap, null);
+			end = MoveMetaFrameMap(map, (tagMetaDataFrameMain***)((nint)map + (int)(first * 4u)), end, null);
 			tagMetaDataFrameMain** empty = null;
 			FillMetaFrameMap(end, newsize - mapsize, &empty);
 			if (map != null)
@@ -2635,12 +2537,12 @@ internal partial class Module1
 
 	internal static unsafe tagMetaDataFrameMain** hyv(uint _Count, uint __unnamed001)
 	{
-		return (tagMetaDataFrameMain**)@new(_Count * 4u);
+		return (tagMetaDataFrameMain**)@new(checked(_Count * 4u));
 	}
 
 	internal static unsafe tagMetaDataFrameMain*** hyy(uint _Count, uint __unnamed001)
 	{
-		return (tagMetaDataFrameMain***)@new(_Count * 4u);
+		return (tagMetaDataFrameMain***)@new(checked(_Count * 4u));
 	}
 
 	/// <summary>
@@ -2656,33 +2558,19 @@ internal partial class Module1
 	// list<CPlayBackMedia*> iterators {proxy, next, node} and their reverse_iterator wrappers.
 
 	/// <summary>
-	/// Destroys the reverse iterator's base iterator: it leaves its container's iterator chain
-	/// and drops the proxy.
+	/// Destroys the reverse iterator's base iterator. Iterators are never put on a chain (see cxu),
+	/// so it only drops the owner.
 	/// </summary>
 	internal static unsafe void idd(std.agy* b)
 	{
-		int proxy = *(int*)b;
-		if (proxy != 0)
-		{
-			int* pnext = (int*)(proxy + 4);
-			while (*pnext != 0 && *pnext != (int)b)
-			{
-				pnext = (int*)(*pnext + 4);
-			}
-			if (*pnext != 0)
-			{
-				*pnext = *(int*)((nint)b + 4);
-			}
-			*(int*)b = 0;
-		}
+		dij((std._Iterator_base12*)b);
 	}
 
 	internal static unsafe void idw(std.agy* b, std.agy* h)
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b + 4) = 0;
-		cxu((std._Iterator_base12*)b, (std._Iterator_base12*)h);
-		*(int*)((nint)b + 8) = *(int*)((nint)h + 8);
+		AssignIterator((std.ic*)b, (std.ic*)h);
 	}
 
 	internal static unsafe void idz(std.ic* b)
@@ -3023,7 +2911,7 @@ internal partial class Module1
 	internal static unsafe void gbv(std.wq* b, uint _Count)
 	{
 		int first = *(int*)((nint)b + 4);
-		uint size = (uint)((*(int*)((nint)b + 8) - first) / 168);
+		uint size = fro(b);
 		uint capacity = (uint)((*(int*)((nint)b + 12) - first) / 168);
 		if (capacity < size + _Count)
 		{
@@ -3047,7 +2935,7 @@ internal partial class Module1
 	internal static unsafe void gds(std.xu* b, uint _Count)
 	{
 		int first = *(int*)((nint)b + 4);
-		uint size = (uint)((*(int*)((nint)b + 8) - first) / 192);
+		uint size = ftd(b);
 		uint capacity = glx(b);
 		if (capacity < size + _Count)
 		{
@@ -3138,7 +3026,7 @@ internal partial class Module1
 
 	internal static unsafe std.acl._Node* gzu(uint _Count, uint _Unnamed)
 	{
-		return (std.acl._Node*)@new(checked(_Count * (uint)(8 + sizeof(_bookmark_info))));
+		return (std.acl._Node*)@new(checked(_Count * 12u));
 	}
 
 	internal static unsafe std.adi._Node* gzz(uint _Count, uint _Unnamed)
@@ -3203,8 +3091,20 @@ internal partial class Module1
 		inx((ATL.bv*)_Pdest);
 	}
 
-	// Copies the subtree of _Rootnode (nodes {left, parent, right, 4-byte value, colour at 16, isnil at 17})
-	// below _Wherenode; nil links become the destination head.
+	static unsafe void EraseStringSet(int node)
+	{
+		while (*(sbyte*)(node + 17) == 0)
+		{
+			EraseStringSet(*(int*)(node + 8));
+			int next = *(int*)node;
+			inx((ATL.bv*)(node + 12));
+			delete((void*)node);
+			node = next;
+		}
+	}
+
+	// Copies the subtree of _Rootnode (set<CString> nodes as in fsh) below _Wherenode; nil links become
+	// the destination head.
 	static unsafe int CopySetNodes(int head, int _Rootnode, int _Wherenode)
 	{
 		if (*(sbyte*)(_Rootnode + 17) != 0)
@@ -3215,7 +3115,7 @@ internal partial class Module1
 		*(int*)node = head;
 		*(int*)(node + 4) = _Wherenode;
 		*(int*)(node + 8) = head;
-		*(int*)(node + 12) = *(int*)(_Rootnode + 12);
+		inw((ATL.bv*)(node + 12), (ATL.bv*)(_Rootnode + 12));
 		*(sbyte*)(node + 16) = *(sbyte*)(_Rootnode + 16);
 		*(sbyte*)(node + 17) = 0;
 		*(int*)node = CopySetNodes(head, *(int*)_Rootnode, node);
@@ -3253,8 +3153,7 @@ internal partial class Module1
 		{
 			int head = *(int*)((nint)b + 8);
 			ioe((std._Container_base12*)b);
-			// gvb erases a subtree of the same node shape (isnil at 17) without destroying values.
-			gvb((std.ye*)b, (std.acr._Node*)(*(int*)(head + 4)));
+			EraseStringSet(*(int*)(head + 4));
 			*(int*)(head + 4) = head;
 			*(int*)head = head;
 			*(int*)(head + 8) = head;
@@ -3266,7 +3165,6 @@ internal partial class Module1
 	// Tree copy constructor: own proxy and comparator, a fresh head node (black, nil), then the copy.
 	internal static unsafe void gcw(std.xr* b, std.xr* _Right)
 	{
-		*(int*)b = 0;
 		ioc((std._Container_base12*)b);
 		*(sbyte*)((nint)b + 4) = *(sbyte*)((nint)_Right + 4);
 		int head = (int)hap(1u, 0);

@@ -57,18 +57,9 @@ internal partial class Module1
 
 	internal static unsafe void* CreateFileA(sbyte* lpFileName, uint dwDesiredAccess, uint dwShareMode, int lpSecurityAttributes, uint dwCreationDisposition, uint dwFlagsAndAttributes, int hTemplateFile)
 	{
-		FileAccess access = (dwDesiredAccess & 0x40000000u) == 0 ? FileAccess.Read : (dwDesiredAccess & 0x80000000u) != 0 ? FileAccess.ReadWrite : FileAccess.Write;
-		// CREATE_NEW 1, CREATE_ALWAYS 2, OPEN_EXISTING 3, OPEN_ALWAYS 4, TRUNCATE_EXISTING 5
-		FileMode mode;
-		switch (dwCreationDisposition)
-		{
-		case 1u: mode = FileMode.CreateNew; break;
-		case 2u: mode = FileMode.Create; break;
-		case 3u: mode = FileMode.Open; break;
-		case 4u: mode = FileMode.OpenOrCreate; break;
-		case 5u: mode = FileMode.Truncate; break;
-		default: return (void*)(-1);
-		}
+		// Callers ask for GENERIC_READ or GENERIC_WRITE, and CREATE_ALWAYS (2) or OPEN_EXISTING (3).
+		FileAccess access = (dwDesiredAccess & 0x40000000u) != 0 ? FileAccess.Write : FileAccess.Read;
+		FileMode mode = dwCreationDisposition == 2u ? FileMode.Create : FileMode.Open;
 		try
 		{
 			// FILE_SHARE_READ/WRITE/DELETE have the FileShare bit values.
@@ -86,23 +77,17 @@ internal partial class Module1
 		return SetFilePointer((int)hFile, lDistanceToMove, lpDistanceToMoveHigh, dwMoveMethod);
 	}
 
-	// Returns the low 32 bits of the new position, or 0xFFFFFFFF (-1) on failure; lpDistanceToMoveHigh is the address of the high part or 0.
+	// Returns the new position, or 0xFFFFFFFF (-1) on failure; callers pass no high part (lpDistanceToMoveHigh 0).
 	internal static unsafe int SetFilePointer(int hFile, int lDistanceToMove, int lpDistanceToMoveHigh, uint dwMoveMethod)
 	{
 		FileStream fs = WinGetHandle(hFile) as FileStream;
-		if (fs == null || dwMoveMethod > 2u)
+		if (fs == null)
 		{
 			return -1;
 		}
-		long dist = lpDistanceToMoveHigh != 0 ? ((long)(*(int*)lpDistanceToMoveHigh) << 32) | (uint)lDistanceToMove : lDistanceToMove;
 		try
 		{
-			long pos = fs.Seek(dist, (SeekOrigin)dwMoveMethod);
-			if (lpDistanceToMoveHigh != 0)
-			{
-				*(int*)lpDistanceToMoveHigh = (int)(pos >> 32);
-			}
-			return (int)pos;
+			return (int)fs.Seek(lDistanceToMove, (SeekOrigin)dwMoveMethod);
 		}
 		catch (Exception)
 		{
@@ -139,31 +124,18 @@ internal partial class Module1
 		return 1;
 	}
 
-	internal static unsafe int ReadFile(int hFile, void* lpBuffer, uint nNumberOfBytesToRead, uint* lpNumberOfBytesRead, void* lpOverlapped)
+	// ReadFile and WriteFile: the byte count stays 0 unless the transfer succeeds.
+	private static unsafe int WinTransfer(int hFile, uint* count, Func<FileStream, int> transfer)
 	{
+		*count = 0u;
 		FileStream fs = WinGetHandle(hFile) as FileStream;
-		if (lpNumberOfBytesRead != null)
-		{
-			*lpNumberOfBytesRead = 0u;
-		}
 		if (fs == null)
 		{
 			return 0;
 		}
 		try
 		{
-			byte[] buf = new byte[nNumberOfBytesToRead];
-			int total = 0;
-			int n;
-			while (total < buf.Length && (n = fs.Read(buf, total, buf.Length - total)) > 0)
-			{
-				total += n;
-			}
-			Marshal.Copy(buf, 0, (IntPtr)lpBuffer, total);
-			if (lpNumberOfBytesRead != null)
-			{
-				*lpNumberOfBytesRead = (uint)total;
-			}
+			*count = (uint)transfer(fs);
 			return 1;
 		}
 		catch (Exception)
@@ -172,33 +144,34 @@ internal partial class Module1
 		}
 	}
 
+	internal static unsafe int ReadFile(int hFile, void* lpBuffer, uint nNumberOfBytesToRead, uint* lpNumberOfBytesRead, void* lpOverlapped)
+	{
+		IntPtr dst = (IntPtr)lpBuffer;
+		return WinTransfer(hFile, lpNumberOfBytesRead, fs =>
+		{
+			byte[] buf = new byte[nNumberOfBytesToRead];
+			int total = 0;
+			int n;
+			while (total < buf.Length && (n = fs.Read(buf, total, buf.Length - total)) > 0)
+			{
+				total += n;
+			}
+			Marshal.Copy(buf, 0, dst, total);
+			return total;
+		});
+	}
+
 	internal static unsafe int WriteFile(int hFile, void* lpBuffer, uint nNumberOfBytesToWrite, uint* lpNumberOfBytesWritten, void* lpOverlapped)
 	{
-		FileStream fs = WinGetHandle(hFile) as FileStream;
-		if (lpNumberOfBytesWritten != null)
-		{
-			*lpNumberOfBytesWritten = 0u;
-		}
-		if (fs == null)
-		{
-			return 0;
-		}
-		try
+		IntPtr src = (IntPtr)lpBuffer;
+		return WinTransfer(hFile, lpNumberOfBytesWritten, fs =>
 		{
 			byte[] buf = new byte[nNumberOfBytesToWrite];
-			Marshal.Copy((IntPtr)lpBuffer, buf, 0, buf.Length);
+			Marshal.Copy(src, buf, 0, buf.Length);
 			fs.Write(buf, 0, buf.Length);
 			fs.Flush();
-			if (lpNumberOfBytesWritten != null)
-			{
-				*lpNumberOfBytesWritten = nNumberOfBytesToWrite;
-			}
-			return 1;
-		}
-		catch (Exception)
-		{
-			return 0;
-		}
+			return buf.Length;
+		});
 	}
 
 	internal static int CloseHandle(int hObject)
@@ -248,9 +221,9 @@ internal partial class Module1
 	// Case-insensitive section and key; the value is trimmed and copied with at most nSize - 1 characters plus the terminator.
 	internal static unsafe uint GetPrivateProfileStringA(sbyte* lpAppName, sbyte* lpKeyName, sbyte* lpDefault, sbyte* lpReturnedString, uint nSize, sbyte* lpFileName)
 	{
-		string section = new string(lpAppName);
+		string section = "[" + new string(lpAppName) + "]";
 		string key = new string(lpKeyName);
-		string value = lpDefault != null ? new string(lpDefault) : "";
+		string value = new string(lpDefault);
 		string path = WinPath(lpFileName);
 		if (File.Exists(path))
 		{
@@ -258,29 +231,17 @@ internal partial class Module1
 			foreach (string raw in File.ReadAllLines(path, Encoding.GetEncoding(28591)))
 			{
 				string line = raw.Trim();
+				int eq = line.IndexOf('=');
 				if (line.StartsWith("["))
 				{
-					int end = line.IndexOf(']');
-					inSection = end > 0 && string.Equals(line.Substring(1, end - 1).Trim(), section, StringComparison.OrdinalIgnoreCase);
+					inSection = string.Equals(line, section, StringComparison.OrdinalIgnoreCase);
 				}
-				else if (inSection && line.IndexOf('=') > 0 && !line.StartsWith(";"))
+				else if (inSection && eq > 0 && string.Equals(line.Substring(0, eq).Trim(), key, StringComparison.OrdinalIgnoreCase))
 				{
-					int eq = line.IndexOf('=');
-					if (string.Equals(line.Substring(0, eq).Trim(), key, StringComparison.OrdinalIgnoreCase))
-					{
-						value = line.Substring(eq + 1).Trim();
-						if (value.Length >= 2 && (value[0] == '"' || value[0] == '\'') && value[value.Length - 1] == value[0])
-						{
-							value = value.Substring(1, value.Length - 2);
-						}
-						break;
-					}
+					value = line.Substring(eq + 1).Trim();
+					break;
 				}
 			}
-		}
-		if (nSize == 0u)
-		{
-			return 0u;
 		}
 		int count = (int)Math.Min((uint)value.Length, nSize - 1u);
 		for (int i = 0; i < count; i++)
