@@ -190,9 +190,9 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// From index nStart, the last item section whose start time is at or before tm (the closing
-	/// section is never returned). The index and start time are kept in the seek info (+12/+16).
-	/// Null when tm precedes the sections.
+	/// From index nStart, the first of the item sections with the greatest start time at or before
+	/// tm (the closing section is never returned). The index and start time are kept in the seek
+	/// info (+12/+16). Null when tm precedes the sections.
 	/// </summary>
 	internal static unsafe tagMETADATA_SEC_HEADER* dzq(CMetaSecHeader* b, int nStart, uint tm)
 	{
@@ -207,8 +207,11 @@ internal partial class Module1
 			{
 				break;
 			}
-			result = ptr;
-			index = i;
+			if (result == null || *(int*)result != *(int*)ptr)
+			{
+				result = ptr;
+				index = i;
+			}
 		}
 		if (result != null)
 		{

@@ -25,7 +25,8 @@ public unsafe class MetadataFileTests
 		return r;
 	}
 
-	// A CMetadataSave with open handles on path, items at the given start times (ending 30 later) saved.
+	// A CMetadataSave with open handles on path, items at the given start times (ending 30 later)
+	// saved; a time given twice in a row is that frame's SEC item after its MAIN item.
 	static byte* Saved(Native n, string path, params int[] times)
 	{
 		byte* b = n.Alloc(260);
@@ -39,11 +40,12 @@ public unsafe class MetadataFileTests
 		((int*)b)[64] = 60;
 		var f = (CMetadataFactory*)n.Alloc(8);
 		byte* hdr = n.Alloc(25);
-		foreach (int t in times)
+		for (int i = 0; i < times.Length; i++)
 		{
-			*(int*)(hdr + 17) = t;
-			*(int*)(hdr + 21) = t + 30;
-			Module1.MetaItemListPushBack(l, Module1.CreateMetaItem(f, hdr, METADATA_ITEM_TYPE.META_TYPE_MAIN, 0, 25));
+			((int*)hdr)[0] = *(int*)(hdr + 17) = times[i];
+			((int*)hdr)[1] = *(int*)(hdr + 21) = times[i] + 30;
+			var type = i > 0 && times[i - 1] == times[i] ? METADATA_ITEM_TYPE.META_TYPE_SEC : METADATA_ITEM_TYPE.META_TYPE_MAIN;
+			Module1.MetaItemListPushBack(l, Module1.CreateMetaItem(f, hdr, type, 0, 25));
 		}
 		Assert.Equal(1, Module1.SaveMetadata((CMetadataSave*)b));
 		Assert.Equal(0u, Module1.GetMetaItemListSize(l));
@@ -71,24 +73,26 @@ public unsafe class MetadataFileTests
 	{
 		using var n = new Native();
 		string path = Path.Combine(dir, "a.mnt");
-		byte* b = Saved(n, path, 100, 160, 220, 280);
+		byte* b = Saved(n, path, 100, 160, 160, 220, 280);
 		var save = (CMetadataSave*)b;
-		Assert.Equal(4u * 33u, Module1.GetMetadataOffset(save));
-		Assert.Equal(4, Module1.ReadMetadataTailCount(n.Str(path)));
+		Assert.Equal(5u * 33u, Module1.GetMetadataOffset(save));
+		Assert.Equal(5, Module1.ReadMetadataTailCount(n.Str(path)));
 		File.WriteAllText(Path.Combine(dir, "b.mnt"), new string('x', 40));
 		Assert.Equal(0, Module1.ReadMetadataTailCount(n.Str(Path.Combine(dir, "b.mnt"))));
 		Assert.Equal(0, Module1.ReadMetadataTailCount(n.Str(Path.Combine(dir, "none.mnt"))));
 
 		int* l = List(n);
 		Assert.Equal(1, Module1.ReadMetaItemsAt(save, 150u, (std.jd*)l));
-		Assert.Equal(new[] { 160 }, Take(l));
+		Assert.Equal(new[] { 160, 160 }, Take(l));
 		int h = ((int*)b)[2];
 		((int*)b)[2] = 0;
 		Assert.Equal(1, Module1.ReadMetaItemsAt(save, 155u, (std.jd*)l));
-		Assert.Equal(new[] { 160 }, Take(l));
+		Assert.Equal(new[] { 160, 160 }, Take(l));
 		((int*)b)[2] = h;
 		Assert.Equal(1, Module1.ReadMetaItemsAt(save, 270u, (std.jd*)l));
 		Assert.Equal(new[] { 280 }, Take(l));
+		Assert.Equal(1, Module1.ReadMetaItemsAt(save, 160u, (std.jd*)l));
+		Assert.Equal(new[] { 160, 160 }, Take(l));
 		Close(b);
 
 		Assert.Equal(1, Module1.ReadMetaItemsAt((CMetadataSave*)n.Alloc(260), 150u, (std.jd*)l));
