@@ -344,8 +344,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Destructor: stops the list thread and drops the requests still queued. The caller frees the
-	/// block.
+	/// Destructor: stops the list thread and destroys the request queue, the requests still queued
+	/// and then its map. The caller frees the block.
 	/// </summary>
 	internal static unsafe void ejr(CNmdNmtFileListManager* b)
 	{
@@ -355,6 +355,9 @@ internal partial class Module1
 		{
 			enh(queue);
 		}
+		delete(*(int*)((nint)queue + 4));
+		*(int*)((nint)queue + 4) = 0;
+		*(int*)((nint)queue + 8) = 0;
 	}
 
 	internal static unsafe CRecFileData* dqn(CRecFileData* b, CRecFileData* h)

@@ -1916,22 +1916,32 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void emt(std.rh* b)
 	{
-		static void Erase(int nil, int node)
-		{
-			while (node != nil)
-			{
-				Erase(nil, *(int*)(node + 8));
-				int next = *(int*)node;
-				ekv((std.rf*)(node + 12));
-				delete((void*)node);
-				node = next;
-			}
-		}
 		int head = *(int*)((nint)b + 8);
-		Erase(head, *(int*)(head + 4));
+		EraseFileListMap(b, *(std.ru._Node**)(head + 4));
 		delete((void*)head);
 		*(int*)((nint)b + 8) = 0;
 		*(int*)((nint)b + 12) = 0;
+	}
+
+	/// <summary>
+	/// The subtree teardown of gtu for emt's map, which stops at the head instead of a nil flag.
+	/// </summary>
+	internal static unsafe void EraseFileListMap(std.rh* b, std.ru._Node* _Rootnode)
+	{
+		std.ru._Node* node = _Rootnode;
+		std.ru._Node* head = *(std.ru._Node**)((nint)b + 8);
+		if (_Rootnode != head)
+		{
+			do
+			{
+				EraseFileListMap(b, (std.ru._Node*)(*(int*)((nint)node + 8)));
+				node = (std.ru._Node*)(*(int*)node);
+				ekv((std.rf*)((nint)_Rootnode + 12));
+				delete((void*)_Rootnode);
+				_Rootnode = node;
+			}
+			while (node != head);
+		}
 	}
 
 	// Deque of ReqFileListAccess (12 bytes: int, CString, int): {proxy, map, map size, offset,
