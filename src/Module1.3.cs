@@ -901,9 +901,9 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Maps a record type to its event code. Some values are renumbered, for example 1 becomes 4
-    /// and 2 becomes 1; the single bits from 256 up map to themselves. 3, unlisted values and
-    /// unlisted values from 16 to 112 give 0. uint.MaxValue passes through unchanged.
+    /// Maps a record type to its event code. 1, 2, 4, 48 and 112 become 4, 1, 2, 64 and 32. 0, 8,
+    /// 16, the single bits from 256 to 65536, 524288 and 1048576 map to themselves, as does
+    /// uint.MaxValue. Every other value, 3 among them, gives 0.
     /// </summary>
     internal static uint ConvRecordToRecEvent(uint dwRecType)
     {

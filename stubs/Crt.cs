@@ -136,7 +136,15 @@ internal partial class Module1
 		{
 			DateTime l = new DateTime(1900 + p->tm_year, 1, 1).AddMonths(p->tm_mon)
 				.AddDays(p->tm_mday - 1).AddHours(p->tm_hour).AddMinutes(p->tm_min).AddSeconds(p->tm_sec);
-			t = (long)(l - z.GetUtcOffset(l) - crtEpoch).TotalSeconds;
+			TimeSpan off = z.GetUtcOffset(l);
+			if (p->tm_isdst >= 0 && z.IsAmbiguousTime(l))
+			{
+				// A local time that the clock repeats: a positive tm_isdst takes the daylight
+				// (greater) offset, 0 the standard one.
+				TimeSpan[] o = z.GetAmbiguousTimeOffsets(l);
+				off = (p->tm_isdst > 0) == (o[0] > o[1]) ? o[0] : o[1];
+			}
+			t = (long)(l - off - crtEpoch).TotalSeconds;
 		}
 		catch (ArgumentOutOfRangeException)
 		{
@@ -151,7 +159,7 @@ internal partial class Module1
 	{
 		try
 		{
-			string f = new string(path);
+			string f = WinPath(path);
 			FileAttributes a = File.GetAttributes(f);
 			File.SetAttributes(f, (mode & 128) != 0 ? a & ~FileAttributes.ReadOnly : a | FileAttributes.ReadOnly);
 			return 0;
@@ -167,7 +175,7 @@ internal partial class Module1
 	{
 		try
 		{
-			string f = new string(path);
+			string f = WinPath(path);
 			if (!File.Exists(f) || (File.GetAttributes(f) & FileAttributes.ReadOnly) != 0) return -1;
 			File.Delete(f);
 			return 0;

@@ -17,6 +17,9 @@ public unsafe class ClockTests
 		var loc = (_SYSTEMTIME*)n.Alloc(16);
 		int july = (int)new DateTimeOffset(2024, 7, 15, 12, 34, 56, TimeSpan.Zero).ToUnixTimeSeconds();
 		int jan = (int)new DateTimeOffset(2024, 1, 15, 12, 0, 0, TimeSpan.Zero).ToUnixTimeSeconds();
+		// 2024-10-27 00:30 UTC is 02:30 summer time in Berlin, an hour that the clock repeats.
+		int autumn = 1729989000;
+		int spring = (int)new DateTimeOffset(2024, 3, 31, 1, 0, 0, TimeSpan.Zero).ToUnixTimeSeconds();
 		ToLocal[] toLocal = { Module1.UtcToLocalSystemTime, Module1.UtcToLocalSystemTimeB, Module1.dhb };
 		Now[] now = { Module1.GetTime, Module1.GetTime32, Module1.GetTime32B, Module1.GetTime32C, Module1.dbw, Module1.did, Module1.eib };
 		Local[] local = { Module1.GetLocalTime, Module1.ToLocalTime32, Module1.ToLocalTime32B, Module1.ToLocalTime32C, Module1.dbx, Module1.die, Module1.eic };
@@ -49,6 +52,8 @@ public unsafe class ClockTests
 					tm* p = f(&t);
 					Assert.Equal((julyHour, 34, 15, 6, 124), (p->tm_hour, p->tm_min, p->tm_mday, p->tm_mon, p->tm_year));
 					Assert.Equal(july, Module1.dic(p));
+					t = autumn;
+					Assert.Equal(autumn, Module1.dic(f(&t)));
 				}
 			}
 		}
@@ -69,6 +74,7 @@ public unsafe class ClockTests
 		{
 			Assert.Equal(july + 3600, f(july, zi));
 			Assert.Equal(jan, f(jan, zi));
+			Assert.Equal((spring - 1, spring + 3600), (f(spring - 1, zi), f(spring, zi)));
 		}
 		*(int*)(tz + 168) = 0;
 		Assert.Equal((0, 0, 0), (Module1.HasDaylightSaving(zi), Module1.HasDaylightSavingB(zi), Module1.dgq(zi)));
