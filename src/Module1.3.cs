@@ -658,8 +658,8 @@ internal unsafe partial class Module1
     /// <summary>
     /// Walks every group from the list head up to the sentinel at pThis+16104 and drops frames
     /// whose time is not below lTime. The compare is unsigned, so a negative lTime counts as a very
-    /// large time. lastIndex is not reset between groups, so a hit in an earlier group also sets
-    /// the cut point used in later ones.
+    /// large time. A group is cut only at its own last frame below lTime; a group with none keeps
+    /// its frames.
     /// </summary>
     internal static void fjb(CRecorder* pThis, _gop_buffer* pFramesDst, int lTime)
     {
@@ -695,7 +695,7 @@ internal unsafe partial class Module1
                 // Clears each dropped frame's flag byte and time slot, then shortens the count to
                 // lastIndex + 1. For example, a count of 5 with times 10,20,30,40,50 and lTime 35
                 // keeps 3 frames.
-                if (lastIndex != -1)
+                if (cutGop == gop)
                 {
                     int i;
                     for (i = lastIndex + 1; i < count; i++)

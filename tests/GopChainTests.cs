@@ -77,6 +77,14 @@ public unsafe class GopChainTests
 		Assert.Equal(3, *(int*)((byte*)t1 + 60));
 		Assert.Equal(0, ((int*)((byte*)t1 + 2960))[3]);
 		Module1.fon(rec, s);
+		// a group with no frame below lTime, ahead of one that has, keeps its count
+		_gop_buffer* u1 = Gop(1), u2 = Gop(1), u3 = Gop(1);
+		((int*)((byte*)u1 + 2960))[2] = 30; ((int*)((byte*)u2 + 2960))[0] = 60; ((int*)((byte*)u3 + 2960))[0] = 5;
+		*(int*)((byte*)u1 + 60) = 3; *(int*)((byte*)u2 + 60) = 1; *(int*)((byte*)u3 + 60) = 1;
+		Module1.fov(rec, s, u3); Module1.fov(rec, s, u2); Module1.fov(rec, s, u1);
+		Module1.fjb(rec, s, 35);
+		Assert.Equal(new[] { 3, 1, 1 }, new[] { *(int*)((byte*)u1 + 60), *(int*)((byte*)u2 + 60), *(int*)((byte*)u3 + 60) });
+		Module1.fon(rec, s);
 
 		var hdr = n.Alloc(44);
 		*(ushort*)(hdr + 28) = 0x1100;
