@@ -1030,8 +1030,8 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// Replaces any existing analyzer before creating one for the file at index fileCount - 1. If
-    /// the constructor throws, the raw allocation is freed and the exception rethrown, so the field
-    /// keeps the old pointer only when no exception occurs.
+    /// the constructor throws, the raw allocation is freed and the exception rethrown, and the
+    /// field is left at 0, since the old analyzer is already freed.
     /// </summary>
     internal static void fmv(CPlayback* pThis, int fileCount)
     {
@@ -1040,6 +1040,7 @@ internal unsafe partial class Module1
         {
             dax((CAnalyzer*)oldAnalyzer);
             delete((void*)oldAnalyzer);
+            *(int*)((int)pThis + 216) = 0;
         }
 
         CAnalyzer* analyzer = (CAnalyzer*)@new(368u);
