@@ -810,7 +810,7 @@ internal partial class Module1
 		int result;
 		// Within the start and end, a time counts as recorded only when the lookup over records 0
 		// to count-1 gives a nonnegative result.
-		if(icj(b,tCurTime,*(int*)((nint)b+4)-1) < 0)
+		if(FindTimeRecord(b,tCurTime,*(int*)((nint)b+4)-1) < 0)
 		{
 			result = 0;
 		}
@@ -1131,9 +1131,9 @@ internal partial class Module1
 
 	internal static unsafe void InitPlaybackTimes(CPlayback* b,uint* tStart,uint* tEnd,uint nTimeCnt,uint nMultiCnt)
 	{
-		ifd(b,tStart,tEnd,nTimeCnt,nMultiCnt);
+		SetPlaybackTimes(b,tStart,tEnd,nTimeCnt,nMultiCnt);
 		// Runs after the times are stored, so the reset call sees the new ranges.
-		fnq(b,0u,0u);
+		SetPlaybackTimeIndex(b,0u,0u);
 	}
 
 	internal static unsafe std.zd* AssignIterator(std.zd* b,std.zd* h)

@@ -11,10 +11,10 @@ internal partial class Module1
     #region Functions
 
     /// <summary>
-    /// Clears the run flag at 30228 before waiting on the thread, with a 4 s cap, then calls fnu.
+    /// Clears the run flag at 30228 before waiting on the thread, with a 4 s cap, then calls ClearFrameState.
     /// The handle is zeroed so a second call does nothing.
     /// </summary>
-    internal static unsafe void fnt(CPlayback* b)
+    internal static unsafe void StopFrameThread(CPlayback* b)
     {
         *(Int32*)((Byte*)b + 30228) = 0;
         UInt32 hThread = (UInt32)(*(Int32*)((Byte*)b + 30244));
@@ -24,16 +24,16 @@ internal partial class Module1
             CloseHandle(*(Int32*)((Byte*)b + 30244));
             *(Int32*)((Byte*)b + 30244) = 0;
         }
-        fnu(b);
+        ClearFrameState(b);
     }
 
-    internal static unsafe void fnv(CPlayback* b, Int32 bFirst)
+    internal static unsafe void SetPlaybackFirst(CPlayback* b, Int32 bFirst)
     {
         *(Int32*)((Byte*)b + 30200) = bFirst;
         *(Int32*)((Byte*)b + 30528) = 0;
     }
 
-    internal static unsafe Int32 fnw(CPlayback* b)
+    internal static unsafe Int32 IsPlaybackFirst(CPlayback* b)
     {
         return *(Int32*)((Byte*)b + 30200);
     }
@@ -71,7 +71,7 @@ internal partial class Module1
     /// Advances the display counter at offset 52. Values outside 0 to 126 are reset to 0 first, so
     /// the result is always between 1 and 127.
     /// </summary>
-    internal static unsafe SByte fof(CPlayback* b)
+    internal static unsafe SByte NextDisplayId(CPlayback* b)
     {
         *(Int32*)((Byte*)b + 48) = 1;
         SByte displayId = *(SByte*)((Byte*)b + 52);
@@ -85,7 +85,7 @@ internal partial class Module1
         return nextId;
     }
 
-    internal static unsafe SByte fog(CPlayback* b)
+    internal static unsafe SByte GetDisplayId(CPlayback* b)
     {
         return *(SByte*)((Byte*)b + 52);
     }
@@ -114,7 +114,7 @@ internal partial class Module1
     /// The handle at offset 0 is released with iob when the type byte is 40 and with free
     /// otherwise. It is zeroed afterwards so it cannot be released twice.
     /// </summary>
-    internal static unsafe void fom(CPlayBackMedia* b)
+    internal static unsafe void FreePlayBackMediaBuffer(CPlayBackMedia* b)
     {
         UInt32 h;
 
@@ -142,7 +142,7 @@ internal partial class Module1
     /// Frees every node after pGopBufferDst until the link is zero or it reaches the list end at
     /// offset 16104 of the recorder. The head node itself is not freed.
     /// </summary>
-    internal static unsafe void fon(CRecorder* b, _gop_buffer* pGopBufferDst)
+    internal static unsafe void FreeGopChain(CRecorder* b, _gop_buffer* pGopBufferDst)
     {
         if (*(Int32*)((Byte*)pGopBufferDst + 4256) != 0)
         {
@@ -168,10 +168,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Unlinks the front node without freeing it. The caller must get that node from fop first, or
+    /// Unlinks the front node without freeing it. The caller must get that node from GetFirstGop first, or
     /// it is lost.
     /// </summary>
-    internal static unsafe void foo(CRecorder* b, _gop_buffer* pGopBufferDst)
+    internal static unsafe void RemoveFirstGop(CRecorder* b, _gop_buffer* pGopBufferDst)
     {
         _gop_buffer* first = (_gop_buffer*)(UInt32)(*(Int32*)((Byte*)pGopBufferDst + 4256));
 
@@ -185,7 +185,7 @@ internal partial class Module1
     /// Returns the front node, or null when the list is empty. The list end is a sentinel inside
     /// the recorder, not null.
     /// </summary>
-    internal static unsafe _gop_buffer* fop(CRecorder* b, _gop_buffer* pGopBufferDst)
+    internal static unsafe _gop_buffer* GetFirstGop(CRecorder* b, _gop_buffer* pGopBufferDst)
     {
         UInt32 first = (UInt32)(*(Int32*)((Byte*)pGopBufferDst + 4256));
 
@@ -195,9 +195,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// foq and fot both count the nodes between the head and the list end. An empty list gives 0.
+    /// GetGopCount and GetGopNodeCount both count the nodes between the head and the list end. An empty list gives 0.
     /// </summary>
-    internal static unsafe Int32 foq(CRecorder* b, _gop_buffer* pGopBufferDst)
+    internal static unsafe Int32 GetGopCount(CRecorder* b, _gop_buffer* pGopBufferDst)
     {
         Int32 count = 0;
         _gop_buffer* gop = (_gop_buffer*)(UInt32)(*(Int32*)((Byte*)pGopBufferDst + 4256));
@@ -215,7 +215,7 @@ internal partial class Module1
         return count;
     }
 
-    internal static unsafe UInt32 fos(CRecorder* b, _gop_buffer* pGopBufferDst)
+    internal static unsafe UInt32 GetGopPayloadSize(CRecorder* b, _gop_buffer* pGopBufferDst)
     {
         _gop_buffer* gop;
         UInt32 total = 0U;
@@ -234,7 +234,7 @@ internal partial class Module1
         return total;
     }
 
-    internal static unsafe Int32 fot(CRecorder* b, _gop_buffer* pGopBufferDst)
+    internal static unsafe Int32 GetGopNodeCount(CRecorder* b, _gop_buffer* pGopBufferDst)
     {
         _gop_buffer* gop;
         Int32 count = 0;
@@ -256,10 +256,10 @@ internal partial class Module1
 
     /// <summary>
     /// Sums an estimate of memory held by the list: each node costs its payload at offset 48 plus
-    /// 4260 bytes. For payloads of 1000 and 2000 that gives 1000+4260+2000+4260 = 11520. fos gives
+    /// 4260 bytes. For payloads of 1000 and 2000 that gives 1000+4260+2000+4260 = 11520. GetGopPayloadSize gives
     /// only the payload sum.
     /// </summary>
-    internal static unsafe UInt32 fou(CRecorder* b, _gop_buffer* pGopBufferDst)
+    internal static unsafe UInt32 GetGopMemorySize(CRecorder* b, _gop_buffer* pGopBufferDst)
     {
         _gop_buffer* gop;
         UInt32 total = 0U;
@@ -281,7 +281,7 @@ internal partial class Module1
     /// <summary>
     /// Pushes pGopBufferSrc onto the front of the list. A null source is ignored.
     /// </summary>
-    internal static unsafe void fov(CRecorder* b,
+    internal static unsafe void PushFrontGop(CRecorder* b,
                                     _gop_buffer* pGopBufferDst,
                                     _gop_buffer* pGopBufferSrc)
     {
@@ -296,7 +296,7 @@ internal partial class Module1
     /// Drops the last node by setting its predecessor's link to the list end. The node is not
     /// freed, so the caller must still own it. On an empty list this does nothing.
     /// </summary>
-    internal static unsafe void fow(CRecorder* b, _gop_buffer* pGopBufferDst)
+    internal static unsafe void RemoveLastGop(CRecorder* b, _gop_buffer* pGopBufferDst)
     {
         UInt32 next;
         _gop_buffer* gop;
@@ -327,7 +327,7 @@ internal partial class Module1
     /// <summary>
     /// Returns the last node, or null when the list is empty.
     /// </summary>
-    internal static unsafe _gop_buffer* fox(CRecorder* b, _gop_buffer* pGopBufferDst)
+    internal static unsafe _gop_buffer* GetLastGop(CRecorder* b, _gop_buffer* pGopBufferDst)
     {
         UInt32 next;
         CRecorder* listEnd = (CRecorder*)((Byte*)b + 16104);
@@ -352,7 +352,7 @@ internal partial class Module1
     /// ppGopBufferSrc, leaving the head's link at the list end. The head's link is read without a
     /// check, so the list must hold at least one node before this is called.
     /// </summary>
-    internal static unsafe void foy(CRecorder* b,
+    internal static unsafe void ReverseGopChain(CRecorder* b,
                                     _gop_buffer* pGopBufferDst,
                                     _gop_buffer** ppGopBufferSrc)
     {
@@ -384,7 +384,7 @@ internal partial class Module1
     /// Appends pGopBufferSrc after the last node, or after the head when the list is empty. The
     /// caller must make sure the appended chain ends at the list end.
     /// </summary>
-    internal static unsafe void foz(CRecorder* b,
+    internal static unsafe void AppendGop(CRecorder* b,
                                     _gop_buffer* pGopBufferDst,
                                     _gop_buffer* pGopBufferSrc)
     {
@@ -406,7 +406,7 @@ internal partial class Module1
     /// Unlinks the first node that equals pGopBufferSrc. The node is not freed, and nothing happens
     /// if it is not found.
     /// </summary>
-    internal static unsafe void fpa(CRecorder* b,
+    internal static unsafe void RemoveGop(CRecorder* b,
                                     _gop_buffer* pGopBufferDst,
                                     _gop_buffer* pGopBufferSrc)
     {
@@ -432,9 +432,9 @@ internal partial class Module1
 
     /// <summary>
     /// Trims the buffered list at offset 3324 while the flag at 828260 stays nonzero. It stops once
-    /// the list at 7580 is empty or the total from fou fits within g_dwMaxChannelAlloc.
+    /// the list at 7580 is empty or the total from GetGopMemorySize fits within g_dwMaxChannelAlloc.
     /// </summary>
-    internal static unsafe void fpb(CRecorder* b)
+    internal static unsafe void TrimGopCache(CRecorder* b)
     {
         if (*(Int32*)((Byte*)b + 828260) != 0)
         {
@@ -445,23 +445,23 @@ internal partial class Module1
             listHead = (CRecorder*)((Byte*)b + 7580);
             do
             {
-                totalSize = fou(b, (_gop_buffer*)((Byte*)b + 3324));
+                totalSize = GetGopMemorySize(b, (_gop_buffer*)((Byte*)b + 3324));
                 if (*(Int32*)listHead == (Int32)listEnd || totalSize <= g_dwMaxChannelAlloc)
                 {
                     break;
                 }
-                // The first call to fjt passes only the excess bytes. After it runs, the size is
+                // The first call to FreeCacheGops passes only the excess bytes. After it runs, the size is
                 // measured again, and a node is dropped only if the list is still over the limit.
-                fjt(b, 2, totalSize - g_dwMaxChannelAlloc);
-                if (fou(b, (_gop_buffer*)((Byte*)b + 3324)) <= g_dwMaxChannelAlloc)
+                FreeCacheGops(b, 2, totalSize - g_dwMaxChannelAlloc);
+                if (GetGopMemorySize(b, (_gop_buffer*)((Byte*)b + 3324)) <= g_dwMaxChannelAlloc)
                 {
                     break;
                 }
                 // The front node is unlinked before it is freed. The counter at 24664 is lowered
-                // by the same per-node cost that fou counts, 4260 bytes plus the payload size.
-                gop = fop(b, (_gop_buffer*)((Byte*)b + 3324));
+                // by the same per-node cost that GetGopMemorySize counts, 4260 bytes plus the payload size.
+                gop = GetFirstGop(b, (_gop_buffer*)((Byte*)b + 3324));
                 *(Int32*)((Byte*)b + 24664) = *(Int32*)((Byte*)b + 24664) + (-4260 - *(Int32*)((Byte*)gop + 48));
-                foo(b, (_gop_buffer*)((Byte*)b + 3324));
+                RemoveFirstGop(b, (_gop_buffer*)((Byte*)b + 3324));
                 FreeGopBuffer(gop);
             }
             while (*(Int32*)((Byte*)b + 828260) != 0);
@@ -472,7 +472,7 @@ internal partial class Module1
     /// Runs one step of a background loop. When the flag at 828340 is set and the state at 24784 is
     /// 0 or all ones, it tries RemoveCameraData at most once every 60 s.
     /// </summary>
-    internal static unsafe void fpc(CRecorder* b)
+    internal static unsafe void ProcessCameraDataRemoval(CRecorder* b)
     {
         if (*(Int32*)((Byte*)b + 828340) != 0)
         {
@@ -482,8 +482,8 @@ internal partial class Module1
                 UInt32 now = GetTickCount();
                 UInt32 lastTick = (UInt32)(*(Int32*)((Byte*)b + 828336));
                 // A stored tick of zero means no attempt has been made yet, so the first attempt
-                // is not delayed. ezp is used for the elapsed time against GetTickCount.
-                if (lastTick == 0U || ezp(lastTick, now) > 60000U)
+                // is not delayed. GetTickElapsed is used for the elapsed time against GetTickCount.
+                if (lastTick == 0U || GetTickElapsed(lastTick, now) > 60000U)
                 {
                     // A nonzero result clears the request. On failure the tick is stored, so the
                     // next try waits another 60 s.
@@ -516,15 +516,15 @@ internal partial class Module1
 
     /// <summary>
     /// Uses bNoGop and dwNoGopTick as state held by the caller across calls. The first call starts
-    /// the timer, and fok is called only after more than 1000 ms pass with the flag at 24764 still
+    /// the timer, and SetRecordState is called only after more than 1000 ms pass with the flag at 24764 still
     /// set.
     /// </summary>
-    internal static unsafe void fpd(CRecorder* b, Int32* bNoGop, UInt32* dwNoGopTick)
+    internal static unsafe void CheckNoGop(CRecorder* b, Int32* bNoGop, UInt32* dwNoGopTick)
     {
         if (*(Int32*)((Byte*)b + 24764) != 0)
         {
             // When the flag at 24744 is zero, the pending flag at 24764 is cleared at once without
-            // calling fok.
+            // calling SetRecordState.
             if (*(Int32*)((Byte*)b + 24744) == 0)
             {
                 *(Int32*)((Byte*)b + 24764) = 0;
@@ -532,9 +532,9 @@ internal partial class Module1
             else if (*bNoGop != 0)
             {
                 UInt32 now = GetTickCount();
-                if (ezp((UInt32)(*(Int32*)dwNoGopTick), now) > 1000U)
+                if (GetTickElapsed((UInt32)(*(Int32*)dwNoGopTick), now) > 1000U)
                 {
-                    fok(b, 0, 0);
+                    SetRecordState(b, 0, 0);
                     *(Int32*)((Byte*)b + 24764) = 0;
                 }
             }
@@ -550,7 +550,7 @@ internal partial class Module1
     /// Returns 0 as soon as any node on the list at 7580 has an invalid start time at offset 0 or
     /// an invalid end time at offset 16. An empty list gives 1.
     /// </summary>
-    internal static unsafe Int32 fph(CRecorder* b)
+    internal static unsafe Int32 AreGopTimesValid(CRecorder* b)
     {
         _gop_buffer* gop;
         CRecorder* listEnd;
@@ -578,7 +578,7 @@ internal partial class Module1
     /// Any of the event bits 0x100 to 0x4000 or 0x80000 is folded into bit 0x80. The mask
     /// 0xFFF780FF clears exactly those bits and keeps all others. For example, 0x201 becomes 0x81.
     /// </summary>
-    internal static unsafe void fpj(CRecorder* b, UInt32* dwRecType, UInt32 dwRecEvent)
+    internal static unsafe void ConvRecEventToRecType(CRecorder* b, UInt32* dwRecType, UInt32 dwRecEvent)
     {
         *(Int32*)dwRecType = (Int32)dwRecEvent;
         if ((dwRecEvent & 0x100U) != 0U ||
@@ -595,90 +595,90 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Picks which pair of recorder values is passed to fkh. When bits 8 and 0x10 are both clear,
-    /// fkh also needs a nonzero field at offset 56. Otherwise only a positive count at offset 52 is
+    /// Picks which pair of recorder values is passed to ReduceGopFrames. When bits 8 and 0x10 are both clear,
+    /// ReduceGopFrames also needs a nonzero field at offset 56. Otherwise only a positive count at offset 52 is
     /// required.
     /// </summary>
-    internal static unsafe void fpm(CRecorder* b, _gop_buffer* pWriteGOP)
+    internal static unsafe void ReduceWriteGopFrames(CRecorder* b, _gop_buffer* pWriteGOP)
     {
         UInt32 recFlags = (UInt32)(*(Int32*)((Byte*)b + 24756));
         if ((recFlags & 8) == 0U && (recFlags & 0x10) == 0U)
         {
             if (*(Int32*)((Byte*)pWriteGOP + 56) != 0 && *(Int32*)((Byte*)pWriteGOP + 52) > 0)
             {
-                fkh(b, pWriteGOP, *(Int32*)((Byte*)b + 828252), *(Int32*)((Byte*)b + 828256));
+                ReduceGopFrames(b, pWriteGOP, *(Int32*)((Byte*)b + 828252), *(Int32*)((Byte*)b + 828256));
             }
         }
         else if (*(Int32*)((Byte*)pWriteGOP + 52) > 0)
         {
             if ((recFlags & 1) == 0U && (recFlags & 2) == 0U && (recFlags & 4) == 0U && (recFlags & 0x80) == 0U)
             {
-                fkh(b, pWriteGOP, *(Int32*)((Byte*)b + 828244), *(Int32*)((Byte*)b + 828248));
+                ReduceGopFrames(b, pWriteGOP, *(Int32*)((Byte*)b + 828244), *(Int32*)((Byte*)b + 828248));
             }
             else
             {
-                fkh(b, pWriteGOP, *(Int32*)((Byte*)b + 828252), *(Int32*)((Byte*)b + 828256));
+                ReduceGopFrames(b, pWriteGOP, *(Int32*)((Byte*)b + 828252), *(Int32*)((Byte*)b + 828256));
             }
         }
     }
 
     /// <summary>
-    /// Calls fix once for each set pre-record bit, each with its own stored time value. Bits 0x100
+    /// Calls MarkPreRecordGops once for each set pre-record bit, each with its own stored time value. Bits 0x100
     /// and above all share the value at 827880.
     /// </summary>
-    internal static unsafe void fpn(CRecorder* b, _gop_buffer* pWriteGOP, UInt32 dwPreRecEvent)
+    internal static unsafe void MarkPreRecordEvents(CRecorder* b, _gop_buffer* pWriteGOP, UInt32 dwPreRecEvent)
     {
         if ((dwPreRecEvent & 1U) != 0U)
         {
-            fix(b, (_SYSTEMTIME*)pWriteGOP, 1U, *(Int64*)((Byte*)b + 827848));
+            MarkPreRecordGops(b, (_SYSTEMTIME*)pWriteGOP, 1U, *(Int64*)((Byte*)b + 827848));
         }
         if ((dwPreRecEvent & 2U) != 0U)
         {
-            fix(b, (_SYSTEMTIME*)pWriteGOP, 2U, *(Int64*)((Byte*)b + 827832));
+            MarkPreRecordGops(b, (_SYSTEMTIME*)pWriteGOP, 2U, *(Int64*)((Byte*)b + 827832));
         }
         if ((dwPreRecEvent & 0x8000U) != 0U)
         {
-            fix(b, (_SYSTEMTIME*)pWriteGOP, 0x8000U, *(Int64*)((Byte*)b + 827896));
+            MarkPreRecordGops(b, (_SYSTEMTIME*)pWriteGOP, 0x8000U, *(Int64*)((Byte*)b + 827896));
         }
         if ((dwPreRecEvent & 4U) != 0U)
         {
-            fix(b, (_SYSTEMTIME*)pWriteGOP, 4U, *(Int64*)((Byte*)b + 827864));
+            MarkPreRecordGops(b, (_SYSTEMTIME*)pWriteGOP, 4U, *(Int64*)((Byte*)b + 827864));
         }
         if ((dwPreRecEvent & 0x100U) != 0U)
         {
-            fix(b, (_SYSTEMTIME*)pWriteGOP, 0x100U, *(Int64*)((Byte*)b + 827880));
+            MarkPreRecordGops(b, (_SYSTEMTIME*)pWriteGOP, 0x100U, *(Int64*)((Byte*)b + 827880));
         }
         if ((dwPreRecEvent & 0x200U) != 0U)
         {
-            fix(b, (_SYSTEMTIME*)pWriteGOP, 0x200U, *(Int64*)((Byte*)b + 827880));
+            MarkPreRecordGops(b, (_SYSTEMTIME*)pWriteGOP, 0x200U, *(Int64*)((Byte*)b + 827880));
         }
         if ((dwPreRecEvent & 0x400U) != 0U)
         {
-            fix(b, (_SYSTEMTIME*)pWriteGOP, 0x400U, *(Int64*)((Byte*)b + 827880));
+            MarkPreRecordGops(b, (_SYSTEMTIME*)pWriteGOP, 0x400U, *(Int64*)((Byte*)b + 827880));
         }
         if ((dwPreRecEvent & 0x800U) != 0U)
         {
-            fix(b, (_SYSTEMTIME*)pWriteGOP, 0x800U, *(Int64*)((Byte*)b + 827880));
+            MarkPreRecordGops(b, (_SYSTEMTIME*)pWriteGOP, 0x800U, *(Int64*)((Byte*)b + 827880));
         }
         if ((dwPreRecEvent & 0x1000U) != 0U)
         {
-            fix(b, (_SYSTEMTIME*)pWriteGOP, 0x1000U, *(Int64*)((Byte*)b + 827880));
+            MarkPreRecordGops(b, (_SYSTEMTIME*)pWriteGOP, 0x1000U, *(Int64*)((Byte*)b + 827880));
         }
         if ((dwPreRecEvent & 0x2000U) != 0U)
         {
-            fix(b, (_SYSTEMTIME*)pWriteGOP, 0x2000U, *(Int64*)((Byte*)b + 827880));
+            MarkPreRecordGops(b, (_SYSTEMTIME*)pWriteGOP, 0x2000U, *(Int64*)((Byte*)b + 827880));
         }
         if ((dwPreRecEvent & 0x4000U) != 0U)
         {
-            fix(b, (_SYSTEMTIME*)pWriteGOP, 0x4000U, *(Int64*)((Byte*)b + 827880));
+            MarkPreRecordGops(b, (_SYSTEMTIME*)pWriteGOP, 0x4000U, *(Int64*)((Byte*)b + 827880));
         }
         if ((dwPreRecEvent & 0x80000U) != 0U)
         {
-            fix(b, (_SYSTEMTIME*)pWriteGOP, 0x80000U, *(Int64*)((Byte*)b + 827880));
+            MarkPreRecordGops(b, (_SYSTEMTIME*)pWriteGOP, 0x80000U, *(Int64*)((Byte*)b + 827880));
         }
         if ((dwPreRecEvent & 0x100000U) != 0U)
         {
-            fix(b, (_SYSTEMTIME*)pWriteGOP, 0x100000U, *(Int64*)((Byte*)b + 827880));
+            MarkPreRecordGops(b, (_SYSTEMTIME*)pWriteGOP, 0x100000U, *(Int64*)((Byte*)b + 827880));
         }
     }
 
@@ -704,7 +704,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void fpw(CDecoder* b)
+    internal static unsafe void FreeDecoderLibrary(CDecoder* b)
     {
         UInt32 h = (UInt32)(*(Int32*)((Byte*)b));
         if (h != 0U)

@@ -305,13 +305,13 @@ internal partial class Module1
         return num2;
     }
 
-    internal static unsafe void daz(CAnalyzer* b)
+    internal static unsafe void FreeAnalyzerBuffer(CAnalyzer* b)
     {
         uint num;
         num = (uint)(*(int*)((nint)b + 104));
         if (num != 0)
         {
-            cys(num);
+            FreeBuffer(num);
         }
     }
 

@@ -4,7 +4,7 @@ internal unsafe partial class Module1
     /// Copies frame info only for frame types 1 and 2, taken from the low 3 bits at offset 28. Any
     /// other type leaves pThis untouched.
     /// </summary>
-    internal static void fci(CPlaybackFrameInfo* pThis, void* pVideo)
+    internal static void SetFrameInfo(CPlaybackFrameInfo* pThis, void* pVideo)
     {
         if (pVideo != null)
         {
@@ -19,54 +19,54 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void fcj(CPlayback* pThis, int nMode)
+    internal static void SetPlaybackMode(CPlayback* pThis, int nMode)
     {
         *(int*)((int)pThis + 30248) = nMode;
     }
 
-    internal static int fck(CPlayback* pThis)
+    internal static int IsPlaybackAvailable(CPlayback* pThis)
     {
         return *(int*)((int)pThis + 4);
     }
 
-    internal static uint fcl(CPlayback* pThis)
+    internal static uint GetPlaybackMID(CPlayback* pThis)
     {
         return (uint)(*(int*)((int)pThis + 104));
     }
 
-    internal static CRecorder* fcm(CPlayback* pThis)
+    internal static CRecorder* GetPlaybackRecorder(CPlayback* pThis)
     {
         return (CRecorder*)(*(int*)((int)pThis + 108));
     }
 
     /// <summary>
-    /// fmr runs only when a non-null recorder is assigned. Clearing to null skips it.
+    /// ClearPlayFileLists runs only when a non-null recorder is assigned. Clearing to null skips it.
     /// </summary>
-    internal static void fcn(CPlayback* pThis, CRecorder* pRecorder)
+    internal static void SetPlaybackRecorder(CPlayback* pThis, CRecorder* pRecorder)
     {
         *(int*)((int)pThis + 108) = (int)pRecorder;
         if (pRecorder != null)
         {
-            fmr(pThis);
+            ClearPlayFileLists(pThis);
         }
     }
 
-    internal static CPlayback* fco(CPlayback* pThis)
+    internal static CPlayback* GetLinkedPlayback(CPlayback* pThis)
     {
         return (CPlayback*)(*(int*)((int)pThis + 56));
     }
 
-    internal static void fcp(CPlayback* pThis, CPlayback* pPlayback)
+    internal static void SetLinkedPlayback(CPlayback* pThis, CPlayback* pPlayback)
     {
         *(int*)((int)pThis + 56) = (int)pPlayback;
     }
 
-    internal static void fcq(CPlayback* pThis, int nTrackID)
+    internal static void SetPlaybackTrackID(CPlayback* pThis, int nTrackID)
     {
         *(int*)((int)pThis + 30192) = nTrackID;
     }
 
-    internal static void fcs(CMetadataFactory* pThis, byte* pData)
+    internal static void ReleaseMetadataBuffer(CMetadataFactory* pThis, byte* pData)
     {
         if (pData != null)
         {
@@ -78,7 +78,7 @@ internal unsafe partial class Module1
     /// Only ORs bits into the group flags and never clears them, so flags from earlier headers
     /// remain set.
     /// </summary>
-    internal static void fdd(_gop_buffer* pGOP, MEDIA_VIDEO_HEADER* pVideoHeader, int nIvMask)
+    internal static void SetGopFlags(_gop_buffer* pGOP, MEDIA_VIDEO_HEADER* pVideoHeader, int nIvMask)
     {
         if ((ushort)(*(ushort*)((int)pVideoHeader + 28) & 0x100u) != 0)
         {
@@ -194,7 +194,7 @@ internal unsafe partial class Module1
     /// order. For example, arg1 0xFFFFFFF0 and arg2 0x10 gives a difference of 0x20, which is not
     /// negative, so the result is 0 even though arg2 is numerically smaller.
     /// </summary>
-    internal static int fdu(uint arg1, uint arg2)
+    internal static int IsTickAfter(uint arg1, uint arg2)
     {
         int result;
         if ((int)(arg2 - arg1) >= 0)
@@ -356,11 +356,11 @@ internal unsafe partial class Module1
 
     internal static uint CacheCheckProc(void* param)
     {
-        dqz((CRecorder*)param);
+        RunCacheCheck((CRecorder*)param);
         return 0u;
     }
 
-    internal static void fgt(CRecorder* pThis, uint dwMID)
+    internal static void SetRecorderMID(CRecorder* pThis, uint dwMID)
     {
         *(int*)((int)pThis + 40) = (int)dwMID;
     }
@@ -370,7 +370,7 @@ internal unsafe partial class Module1
         *(int*)((int)pThis + 44) = (int)dwMID;
     }
 
-    internal static void fgv(CRecorder* pThis, uint* dwUID, uint* dwPID, uint* dwRecUID, uint* dwMID)
+    internal static void GetRecorderIDs(CRecorder* pThis, uint* dwUID, uint* dwPID, uint* dwRecUID, uint* dwMID)
     {
         *(int*)dwUID = *(int*)((int)pThis + 8);
         *(int*)dwPID = *(int*)((int)pThis + 12);
@@ -382,7 +382,7 @@ internal unsafe partial class Module1
     /// All values are seconds converted to 100-ns units, so 5 s is stored as 50,000,000. The long
     /// cast runs before the multiply, so large second counts do not overflow int.
     /// </summary>
-    internal static void fgw(CRecorder* pThis, int nMotionPreRecTime, int nMotionPostRecTime, int nAlarmPreRecTime, int nAlarmPostRecTime, int nVlossPreRecTime, int nVlossPostRecTime, int nIvPreRecTime, int nIvPostRecTime, int m_nAudioPreRecTime, int m_nAudioPostRecTime)
+    internal static void SetPrePostRecTimes(CRecorder* pThis, int nMotionPreRecTime, int nMotionPostRecTime, int nAlarmPreRecTime, int nAlarmPostRecTime, int nVlossPreRecTime, int nVlossPostRecTime, int nIvPreRecTime, int nIvPostRecTime, int m_nAudioPreRecTime, int m_nAudioPostRecTime)
     {
         *(long*)((int)pThis + 827832) = (long)nMotionPreRecTime * 10000000L;
         *(long*)((int)pThis + 827840) = (long)nMotionPostRecTime * 10000000L;
@@ -396,7 +396,7 @@ internal unsafe partial class Module1
         *(long*)((int)pThis + 827904) = (long)m_nAudioPostRecTime * 10000000L;
     }
 
-    internal static void fgx(CRecorder* pThis, int nNormalRecFrameType, int nNormalRecFPS, int nEventRecFrameType, int nEventRecFPS)
+    internal static void SetRecFrameSettings(CRecorder* pThis, int nNormalRecFrameType, int nNormalRecFPS, int nEventRecFrameType, int nEventRecFPS)
     {
         *(int*)((int)pThis + 828244) = nNormalRecFrameType;
         *(int*)((int)pThis + 828248) = nNormalRecFPS;
@@ -414,7 +414,7 @@ internal unsafe partial class Module1
     /// g_i64MaxPreRec. Alarm is taken only if positive and the rest only if larger, so the result
     /// is never negative and is 0 when no bit matches.
     /// </summary>
-    internal static long fhe(CRecorder* pThis, ushort wRecSchType)
+    internal static long GetMaxPreRecTime(CRecorder* pThis, ushort wRecSchType)
     {
         long result = 0L;
         if ((ushort)(wRecSchType & 1) != 0)
@@ -512,7 +512,7 @@ internal unsafe partial class Module1
     /// Returns 0 only when day, month and year all equal the stored date, otherwise 1. Time of day
     /// is ignored.
     /// </summary>
-    internal static int fhx(CRecorder* pThis, _SYSTEMTIME* pST)
+    internal static int IsDayChanged(CRecorder* pThis, _SYSTEMTIME* pST)
     {
         if (*(ushort*)((int)pThis + 827754) == *(ushort*)((int)pST + 6) && *(ushort*)((int)pThis + 827756) == *(ushort*)((int)pST + 2))
         {
@@ -525,7 +525,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Both 0 and -1 count as no handle.
     /// </summary>
-    internal static int fik(CRecorder* pThis)
+    internal static int HasFileHandle(CRecorder* pThis)
     {
         int result;
         uint handle = (uint)(*(int*)((int)pThis + 24784));
@@ -600,7 +600,7 @@ internal unsafe partial class Module1
         return 0;
     }
 
-    internal static int fiy(CRecorder* pThis)
+    internal static int GetRecordState(CRecorder* pThis)
     {
         return *(int*)((int)pThis + 24744);
     }
@@ -609,7 +609,7 @@ internal unsafe partial class Module1
     /// Returns 0 when there is no pre-event span and the post-event value is either 0 or 16,
     /// otherwise 1.
     /// </summary>
-    internal static int fiz(CRecorder* pThis, uint dwPreEvent, uint dwPostEvent)
+    internal static int HasRecEvent(CRecorder* pThis, uint dwPreEvent, uint dwPostEvent)
     {
         if (dwPreEvent == 0 && (dwPostEvent == 0 || dwPostEvent == 16))
         {
@@ -621,30 +621,30 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// Drains pSecFrames in order, sending each group whose value at offset 2948 is 1 to
-    /// pNormalFrames and every other group to pEventFrames. foo must unlink the head before fov
+    /// pNormalFrames and every other group to pEventFrames. RemoveFirstGop must unlink the head before PushFrontGop
     /// relinks it, and the next pointer is reset to the sentinel at pThis+16104 so the group never
     /// carries its old chain into the new list.
     /// </summary>
-    internal static void fja(CRecorder* pThis, _gop_buffer* pSecFrames, _gop_buffer* pNormalFrames, _gop_buffer* pEventFrames)
+    internal static void SplitGopsByType(CRecorder* pThis, _gop_buffer* pSecFrames, _gop_buffer* pNormalFrames, _gop_buffer* pEventFrames)
     {
-        _gop_buffer* gop = fop(pThis, pSecFrames);
+        _gop_buffer* gop = GetFirstGop(pThis, pSecFrames);
         if (gop != null)
         {
             while (true)
             {
                 if (*(ushort*)((int)gop + 2948) == 1)
                 {
-                    foo(pThis, pSecFrames);
+                    RemoveFirstGop(pThis, pSecFrames);
                     *(int*)((int)gop + 4256) = (int)((int)pThis + 16104);
-                    fov(pThis, pNormalFrames, gop);
-                    gop = fop(pThis, pSecFrames);
+                    PushFrontGop(pThis, pNormalFrames, gop);
+                    gop = GetFirstGop(pThis, pSecFrames);
                 }
                 else
                 {
-                    foo(pThis, pSecFrames);
+                    RemoveFirstGop(pThis, pSecFrames);
                     *(int*)((int)gop + 4256) = (int)((int)pThis + 16104);
-                    fov(pThis, pEventFrames, gop);
-                    gop = fop(pThis, pSecFrames);
+                    PushFrontGop(pThis, pEventFrames, gop);
+                    gop = GetFirstGop(pThis, pSecFrames);
                 }
 
                 if (gop == null)
@@ -661,7 +661,7 @@ internal unsafe partial class Module1
     /// large time. A group is cut only at its own last frame below lTime; a group with none keeps
     /// its frames.
     /// </summary>
-    internal static void fjb(CRecorder* pThis, _gop_buffer* pFramesDst, int lTime)
+    internal static void CutGopsAtTime(CRecorder* pThis, _gop_buffer* pFramesDst, int lTime)
     {
         _gop_buffer* gop = (_gop_buffer*)(*(int*)((int)pFramesDst + 4256));
         int lastIndex = -1;
@@ -725,21 +725,21 @@ internal unsafe partial class Module1
             // The groups after the one that holds the last frame below lTime are freed.
             if (lastIndex != -1)
             {
-                fon(pThis, cutGop);
+                FreeGopChain(pThis, cutGop);
             }
         }
     }
 
-    internal static void fjd(CRecorder* pThis, _gop_buffer* Dst, _gop_buffer* Src)
+    internal static void MoveGops(CRecorder* pThis, _gop_buffer* Dst, _gop_buffer* Src)
     {
-        _gop_buffer* gop = fop(pThis, Src);
+        _gop_buffer* gop = GetFirstGop(pThis, Src);
         if (gop != null)
         {
             do
             {
-                foo(pThis, Src);
-                fov(pThis, Dst, gop);
-                gop = fop(pThis, Src);
+                RemoveFirstGop(pThis, Src);
+                PushFrontGop(pThis, Dst, gop);
+                gop = GetFirstGop(pThis, Src);
             }
             while (gop != null);
         }
@@ -750,7 +750,7 @@ internal unsafe partial class Module1
     /// groups in list order. Returns 0 and leaves *lTime unchanged when no frame is flagged or the
     /// list is empty.
     /// </summary>
-    internal static int fjf(CRecorder* pThis, _gop_buffer* pFrames, int* lTime)
+    internal static int GetFirstKeyFrameTime(CRecorder* pThis, _gop_buffer* pFrames, int* lTime)
     {
         _gop_buffer* gop = (_gop_buffer*)(*(int*)((int)pFrames + 4256));
         if (gop != (CRecorder*)((int)pThis + 16104))
@@ -785,7 +785,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Same selection as the pre-record lookup, but for post-record spans, and no cap is applied.
     /// </summary>
-    internal static long fjk(CRecorder* pThis, ushort wRecSchType)
+    internal static long GetMaxPostRecTime(CRecorder* pThis, ushort wRecSchType)
     {
         long result = 0L;
         if ((ushort)(wRecSchType & 1) != 0)
@@ -840,7 +840,7 @@ internal unsafe partial class Module1
     /// Allocates the four arrays only for the entries beyond the first 30. For example, nCount 40
     /// gives 40 bytes each, and nCount 30 or less allocates nothing.
     /// </summary>
-    internal static void fjp(CRecorder* pThis, _ExpendGop_data* exgop_data, int nCount)
+    internal static void AllocExpendGopData(CRecorder* pThis, _ExpendGop_data* exgop_data, int nCount)
     {
         if (nCount > 30)
         {
@@ -976,7 +976,7 @@ internal unsafe partial class Module1
     /// The read-only attribute is cleared first so the delete is not refused for that reason.
     /// Returns 1 only when the delete succeeds.
     /// </summary>
-    internal static int fly(CRecorder* pThis, sbyte* szFileFullPath)
+    internal static int DeleteRecordFile(CRecorder* pThis, sbyte* szFileFullPath)
     {
         _chmod(szFileFullPath, 128);
         return (_unlink(szFileFullPath) == 0) ? 1 : 0;
@@ -985,7 +985,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// After closing, the handle is set to -1, which the handle check treats as closed.
     /// </summary>
-    internal static void flz(CRecorder* pThis, void** phFile)
+    internal static void CloseFileHandle(CRecorder* pThis, void** phFile)
     {
         CloseHandle(*(int*)phFile);
         *(int*)phFile = -1;
@@ -996,7 +996,7 @@ internal unsafe partial class Module1
         frw((std.wx*)pThis);
     }
 
-    internal static void fmo(CPlayback* pThis, int bAvail)
+    internal static void SetPlaybackAvailable(CPlayback* pThis, int bAvail)
     {
         *(int*)((int)pThis + 4) = bAvail;
     }
@@ -1004,26 +1004,26 @@ internal unsafe partial class Module1
     /// <summary>
     /// Setting a new MID also resets the field at 30376 and the step info.
     /// </summary>
-    internal static void fmp(CPlayback* pThis, uint dwMID)
+    internal static void SetPlaybackMID(CPlayback* pThis, uint dwMID)
     {
         *(int*)((int)pThis + 104) = (int)dwMID;
         *(int*)((int)pThis + 30376) = 0;
-        fcd((CPlaybackStepInfo*)((int)pThis + 30356));
+        ResetStepInfo((CPlaybackStepInfo*)((int)pThis + 30356));
     }
 
-    internal static void fmr(CPlayback* pThis)
+    internal static void ClearPlayFileLists(CPlayback* pThis)
     {
         frr((std.wq*)((int)pThis + 60));
         frr((std.wq*)((int)pThis + 184));
     }
 
-    internal static CRsFileTime* fmt(CRsFileTime* pThis)
+    internal static CRsFileTime* InitRsFileTime(CRsFileTime* pThis)
     {
         inw((ATL.bv*)pThis);
         return pThis;
     }
 
-    internal static void fmu(CRsFileTime* pThis)
+    internal static void DestroyRsFileTime(CRsFileTime* pThis)
     {
         inx((ATL.bv*)pThis);
     }
@@ -1033,12 +1033,12 @@ internal unsafe partial class Module1
     /// the constructor throws, the raw allocation is freed and the exception rethrown, and the
     /// field is left at 0, since the old analyzer is already freed.
     /// </summary>
-    internal static void fmv(CPlayback* pThis, int fileCount)
+    internal static void CreateAnalyzer(CPlayback* pThis, int fileCount)
     {
         int oldAnalyzer = *(int*)((int)pThis + 216);
         if (oldAnalyzer != 0)
         {
-            dax((CAnalyzer*)oldAnalyzer);
+            DestroyAnalyzer((CAnalyzer*)oldAnalyzer);
             delete((void*)oldAnalyzer);
             *(int*)((int)pThis + 216) = 0;
         }
@@ -1049,7 +1049,7 @@ internal unsafe partial class Module1
         {
             if (analyzer != null)
             {
-                created = daw(analyzer, (sbyte*)frp((std.wq*)((int)pThis + 60), (uint)(fileCount - 1)));
+                created = ConstructAnalyzer(analyzer, (sbyte*)frp((std.wq*)((int)pThis + 60), (uint)(fileCount - 1)));
             }
             else
             {
@@ -1069,9 +1069,9 @@ internal unsafe partial class Module1
     /// Destroys the analyzer and frees its memory only when bit 0 of flags is set. The same pointer
     /// is returned either way.
     /// </summary>
-    internal static void* fmw(CAnalyzer* pThis, uint flags)
+    internal static void* DeleteAnalyzer(CAnalyzer* pThis, uint flags)
     {
-        dax(pThis);
+        DestroyAnalyzer(pThis);
         if ((flags & 1u) != 0)
         {
             delete((void*)pThis);
@@ -1088,10 +1088,10 @@ internal unsafe partial class Module1
         return pThis;
     }
 
-    internal static void fnr(CPlayback* pThis)
+    internal static void StopPlaybackThreads(CPlayback* pThis)
     {
-        fns(pThis);
-        fnt(pThis);
+        StopAnalyzerThread(pThis);
+        StopFrameThread(pThis);
         *(int*)((int)pThis + 40) = 0;
     }
 
@@ -1100,7 +1100,7 @@ internal unsafe partial class Module1
     /// the thread can wake and exit. The analyzers are deleted only after the wait of up to 4 s.
     /// The handle is closed even when the wait times out.
     /// </summary>
-    internal static void fns(CPlayback* pThis)
+    internal static void StopAnalyzerThread(CPlayback* pThis)
     {
         *(int*)((int)pThis + 30228) = 0;
         if (*(int*)((int)pThis + 30240) != 0)
@@ -1120,7 +1120,7 @@ internal unsafe partial class Module1
             if (firstAddress != 0)
             {
                 firstAnalyzer = (CAnalyzer*)firstAddress;
-                dax(firstAnalyzer);
+                DestroyAnalyzer(firstAnalyzer);
                 delete((void*)firstAnalyzer);
                 *(int*)((int)pThis + 216) = 0;
             }
@@ -1129,7 +1129,7 @@ internal unsafe partial class Module1
             if (secondAddress != 0)
             {
                 secondAnalyzer = (CAnalyzer*)secondAddress;
-                dax(secondAnalyzer);
+                DestroyAnalyzer(secondAnalyzer);
                 delete((void*)secondAnalyzer);
                 *(int*)((int)pThis + 180) = 0;
             }

@@ -157,49 +157,49 @@ internal partial class Module1
 		return duy(utc,tz);
 	}
 
-	internal static uint ezp(uint nPre,uint nCur)
+	internal static uint GetTickElapsed(uint nPre,uint nCur)
 	{
 		return GetTickDiff(nPre,nCur);
 	}
 
 	/// <summary>
 	/// The cache-check thread (CacheCheckProc) runs this until StopRecorderThread clears +828356.
-	/// Each round trims the cache (fpb), runs the no-GOP watchdog (fpd) and the camera-data removal
-	/// step (fpc), which sleeps 10 or 50 ms, so the loop does not spin.
+	/// Each round trims the cache (TrimGopCache), runs the no-GOP watchdog (CheckNoGop) and the camera-data removal
+	/// step (ProcessCameraDataRemoval), which sleeps 10 or 50 ms, so the loop does not spin.
 	/// </summary>
-	internal static unsafe void dqz(CRecorder* b)
+	internal static unsafe void RunCacheCheck(CRecorder* b)
 	{
 		int bNoGop = 0;
 		uint dwNoGopTick = 0;
 		while(*(int*)((nint)b+828356) != 0)
 		{
-			fpb(b);
-			fpd(b,&bNoGop,&dwNoGopTick);
+			TrimGopCache(b);
+			CheckNoGop(b,&bNoGop,&dwNoGopTick);
 			// Once the pending flag is gone the watchdog is disarmed, so the next no-GOP spell
 			// starts its own 1 s timer.
 			if(*(int*)((nint)b+24764) == 0)
 			{
 				bNoGop = 0;
 			}
-			fpc(b);
+			ProcessCameraDataRemoval(b);
 		}
 	}
 
 	/// <summary>
 	/// Frees GOPs from the front of the cache chain (+3324) until dwSize bytes are freed, counting
-	/// each node as fou does (payload + 4260) and lowering the counter at +24664 by the same, but
-	/// never below nMinCount nodes; fpb drops further nodes itself when that is not enough.
+	/// each node as GetGopMemorySize does (payload + 4260) and lowering the counter at +24664 by the same, but
+	/// never below nMinCount nodes; TrimGopCache drops further nodes itself when that is not enough.
 	/// </summary>
-	internal static unsafe void fjt(CRecorder* b,int nMinCount,uint dwSize)
+	internal static unsafe void FreeCacheGops(CRecorder* b,int nMinCount,uint dwSize)
 	{
 		_gop_buffer* head = (_gop_buffer*)((nint)b+3324);
 		uint freed = 0;
-		while(freed < dwSize && foq(b,head) > nMinCount)
+		while(freed < dwSize && GetGopCount(b,head) > nMinCount)
 		{
-			_gop_buffer* gop = fop(b,head);
+			_gop_buffer* gop = GetFirstGop(b,head);
 			uint cost = (uint)(*(int*)((nint)gop+48))+4260U;
 			*(int*)((nint)b+24664) = *(int*)((nint)b+24664)-(int)cost;
-			foo(b,head);
+			RemoveFirstGop(b,head);
 			FreeGopBuffer(gop);
 			freed += cost;
 		}
@@ -209,9 +209,9 @@ internal partial class Module1
 	/// Frame-rate reduction of one GOP: frame type 1 keeps key frames only; otherwise, when nFPS is
 	/// below the GOP's rate at +52, nFPS of every (+52) frames are kept, evenly spread. Key frames
 	/// (flag byte 1) are always kept. A dropped frame has its flag byte and time slot cleared, as
-	/// fjb does.
+	/// CutGopsAtTime does.
 	/// </summary>
-	internal static unsafe void fkh(CRecorder* b,_gop_buffer* pGOP,int nFrameType,int nFPS)
+	internal static unsafe void ReduceGopFrames(CRecorder* b,_gop_buffer* pGOP,int nFrameType,int nFPS)
 	{
 		int count = *(int*)((nint)pGOP+60);
 		int srcFPS = *(int*)((nint)pGOP+52);
@@ -231,13 +231,13 @@ internal partial class Module1
 
 	/// <summary>
 	/// Pre-record marking: every GOP of the cache chain (+3324) that starts within i64PreRec
-	/// (100 ns units, as fgw stores them) before pstGOP, up to pstGOP itself, gets dwEvent in its
+	/// (100 ns units, as SetPrePostRecTimes stores them) before pstGOP, up to pstGOP itself, gets dwEvent in its
 	/// group flags at +2944.
 	/// </summary>
-	internal static unsafe void fix(CRecorder* b,_SYSTEMTIME* pstGOP,uint dwEvent,long i64PreRec)
+	internal static unsafe void MarkPreRecordGops(CRecorder* b,_SYSTEMTIME* pstGOP,uint dwEvent,long i64PreRec)
 	{
 		long tEvent = (long)dha(pstGOP)*10000000L+*(ushort*)((nint)pstGOP+14)*10000L;
-		_gop_buffer* gop = fop(b,(_gop_buffer*)((nint)b+3324));
+		_gop_buffer* gop = GetFirstGop(b,(_gop_buffer*)((nint)b+3324));
 		while(gop != null && (nint)gop != (nint)b+16104)
 		{
 			long tGop = (long)dha((_SYSTEMTIME*)gop)*10000000L+*(ushort*)((nint)gop+14)*10000L;
@@ -250,19 +250,19 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The no-GOP watchdog's action: sets the recording state at +24744 (what fiy and fpd read) and
-	/// the record type at +24756 (what fpm reads); fpd passes 0, 0 to end the recording state.
+	/// The no-GOP watchdog's action: sets the recording state at +24744 (what GetRecordState and CheckNoGop read) and
+	/// the record type at +24756 (what ReduceWriteGopFrames reads); CheckNoGop passes 0, 0 to end the recording state.
 	/// </summary>
-	internal static unsafe void fok(CRecorder* b,int bRecord,uint dwRecType)
+	internal static unsafe void SetRecordState(CRecorder* b,int bRecord,uint dwRecType)
 	{
 		*(int*)((nint)b+24744) = bRecord;
 		*(int*)((nint)b+24756) = (int)dwRecType;
 	}
 
 	/// <summary>
-	/// Queues a removal for fpc to carry out: only a recorder whose OID (+28) matches takes it. The
+	/// Queues a removal for ProcessCameraDataRemoval to carry out: only a recorder whose OID (+28) matches takes it. The
 	/// time goes to +828332, the tick at +828336 is cleared so the first try is not delayed, and the
-	/// request flag at +828340 is set. fpc always removes towards the past (-1).
+	/// request flag at +828340 is set. ProcessCameraDataRemoval always removes towards the past (-1).
 	/// </summary>
 	internal static unsafe void ReserveCameraDataRemoval(CRecorder* b,sbyte* btOID,int tDateTime,int nDirection)
 	{
@@ -276,9 +276,9 @@ internal partial class Module1
 
 	/// <summary>
 	/// Drops the camera's cached GOPs (chain +3324) whose frames all lie before tDateTime
-	/// (nDirection negative) or all at or after it (otherwise), lowering +24664 as fpb does. Frame
-	/// times are compared unsigned, as in fjb. Returns 0 when btOID is not this recorder's or a GOP
-	/// spans the time (it is kept, so fpc tries again later), else 1.
+	/// (nDirection negative) or all at or after it (otherwise), lowering +24664 as TrimGopCache does. Frame
+	/// times are compared unsigned, as in CutGopsAtTime. Returns 0 when btOID is not this recorder's or a GOP
+	/// spans the time (it is kept, so ProcessCameraDataRemoval tries again later), else 1.
 	/// </summary>
 	internal static unsafe int RemoveCameraData(CRecorder* b,sbyte* btOID,int tDateTime,int nDirection)
 	{
@@ -288,7 +288,7 @@ internal partial class Module1
 		}
 		int result = 1;
 		_gop_buffer* head = (_gop_buffer*)((nint)b+3324);
-		_gop_buffer* gop = fop(b,head);
+		_gop_buffer* gop = GetFirstGop(b,head);
 		while(gop != null && (nint)gop != (nint)b+16104)
 		{
 			_gop_buffer* next = (_gop_buffer*)(*(int*)((nint)gop+4256));
@@ -304,7 +304,7 @@ internal partial class Module1
 			int side = (nDirection < 0) ? before : count-before;
 			if(side == count)
 			{
-				fpa(b,head,gop);
+				RemoveGop(b,head,gop);
 				*(int*)((nint)b+24664) = *(int*)((nint)b+24664)-4260-*(int*)((nint)gop+48);
 				FreeGopBuffer(gop);
 			}
@@ -322,7 +322,7 @@ internal partial class Module1
 	/// time, start at +0 and end at +4, both inclusive) for the one holding tCurTime: its index, or
 	/// -1.
 	/// </summary>
-	internal static unsafe int icj(RecordTimeLine* b,int tCurTime,int nHigh)
+	internal static unsafe int FindTimeRecord(RecordTimeLine* b,int tCurTime,int nHigh)
 	{
 		int records = *(int*)b;
 		int low = 0;
@@ -346,7 +346,7 @@ internal partial class Module1
 		return -1;
 	}
 
-	internal static unsafe void cys(uint pBuffer)
+	internal static unsafe void FreeBuffer(uint pBuffer)
 	{
 		free(pBuffer);
 	}
@@ -355,7 +355,7 @@ internal partial class Module1
 	/// Builds the analyzer (368 bytes) on a recording file's path: the fields up to the buffer
 	/// pointer at +104 start at 0, and the path is copied to the 260-byte field at +108.
 	/// </summary>
-	internal static unsafe CAnalyzer* daw(CAnalyzer* b,sbyte* pFilePath)
+	internal static unsafe CAnalyzer* ConstructAnalyzer(CAnalyzer* b,sbyte* pFilePath)
 	{
 		for(int i = 0; i < 108; i += 4)
 		{
@@ -371,15 +371,15 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe void dax(CAnalyzer* b)
+	internal static unsafe void DestroyAnalyzer(CAnalyzer* b)
 	{
-		daz(b);
+		FreeAnalyzerBuffer(b);
 	}
 
 	/// <summary>
 	/// CPlaybackStepInfo is the 20 bytes from +30356 up to CPlayback's field at +30376.
 	/// </summary>
-	internal static unsafe void fcd(CPlaybackStepInfo* b)
+	internal static unsafe void ResetStepInfo(CPlaybackStepInfo* b)
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b+4) = 0;
@@ -392,7 +392,7 @@ internal partial class Module1
 	/// Stores the time ranges: the counts at +220 and +224, then up to 1024 starts at +236 and
 	/// ends at +4332.
 	/// </summary>
-	internal static unsafe void ifd(CPlayback* b,uint* tStart,uint* tEnd,uint nTimeCnt,uint nMultiCnt)
+	internal static unsafe void SetPlaybackTimes(CPlayback* b,uint* tStart,uint* tEnd,uint nTimeCnt,uint nMultiCnt)
 	{
 		if(nTimeCnt > 1024U)
 		{
@@ -411,7 +411,7 @@ internal partial class Module1
 	/// Positions the playback on range nTimeIdx (index at +228, multi index at +232): the current
 	/// time at +30264 becomes that range's start.
 	/// </summary>
-	internal static unsafe void fnq(CPlayback* b,uint nTimeIdx,uint nMultiIdx)
+	internal static unsafe void SetPlaybackTimeIndex(CPlayback* b,uint nTimeIdx,uint nMultiIdx)
 	{
 		*(int*)((nint)b+228) = (int)nTimeIdx;
 		*(int*)((nint)b+232) = (int)nMultiIdx;
@@ -423,15 +423,15 @@ internal partial class Module1
 
 	/// <summary>
 	/// Once the thread is stopped, what it produced is cleared: the frame info at +30340 (four
-	/// ints), the step info and the field at +30376, as fmp resets them.
+	/// ints), the step info and the field at +30376, as SetPlaybackMID resets them.
 	/// </summary>
-	internal static unsafe void fnu(CPlayback* b)
+	internal static unsafe void ClearFrameState(CPlayback* b)
 	{
 		*(int*)((nint)b+30340) = 0;
 		*(int*)((nint)b+30344) = 0;
 		*(int*)((nint)b+30348) = 0;
 		*(int*)((nint)b+30352) = 0;
-		fcd((CPlaybackStepInfo*)((nint)b+30356));
+		ResetStepInfo((CPlaybackStepInfo*)((nint)b+30356));
 		*(int*)((nint)b+30376) = 0;
 	}
 }

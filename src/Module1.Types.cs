@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices;
 
-// @new(368) in fmv
+// @new(368) in CreateAnalyzer
 [StructLayout(LayoutKind.Sequential, Size = 368)]
 internal struct CAnalyzer
 {
@@ -214,7 +214,7 @@ internal struct _fileinfo_ex_t
 {
 }
 
-// fou's per-node cost
+// GetGopMemorySize's per-node cost
 [StructLayout(LayoutKind.Sequential, Size = 4260)]
 internal struct _gop_buffer
 {

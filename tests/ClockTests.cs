@@ -93,7 +93,7 @@ public unsafe class ClockTests
 		foreach (var (y, mo, d, same) in new[] { (2024, 7, 15, 0), (2024, 7, 16, 1), (2024, 8, 15, 1), (2023, 7, 15, 1) })
 		{
 			Set(utc, y, mo, d, 23, 1, 2);
-			Assert.Equal(same, Module1.fhx(rec, utc));
+			Assert.Equal(same, Module1.IsDayChanged(rec, utc));
 		}
 	}
 

@@ -24,11 +24,11 @@ public unsafe class DriveTests
 			Assert.Equal(map[i, 1], Module1.ConvRecordToRecEvent(map[i, 0]));
 
 		uint type;
-		Module1.fpj(null, &type, 0x201u);
+		Module1.ConvRecEventToRecType(null, &type, 0x201u);
 		Assert.Equal(0x81u, type);
-		Module1.fpj(null, &type, 0x80021u);
+		Module1.ConvRecEventToRecType(null, &type, 0x80021u);
 		Assert.Equal(0xA1u, type);
-		Module1.fpj(null, &type, 0x10021u);
+		Module1.ConvRecEventToRecType(null, &type, 0x10021u);
 		Assert.Equal(0x10021u, type);
 	}
 }

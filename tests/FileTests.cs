@@ -25,9 +25,9 @@ public unsafe class FileTests
 			Assert.Equal(2097152L, new FileInfo(other).Length);
 
 			File.SetAttributes(other, FileAttributes.ReadOnly);
-			Assert.Equal(1, Module1.fly(null, n.Str(other)));
+			Assert.Equal(1, Module1.DeleteRecordFile(null, n.Str(other)));
 			Assert.False(File.Exists(other));
-			Assert.Equal(0, Module1.fly(null, n.Str(other)));
+			Assert.Equal(0, Module1.DeleteRecordFile(null, n.Str(other)));
 
 			Assert.Equal("mp4", Native.Read(Module1.GetFileExt(n.Str("a.mp4"))));
 			Assert.True(Module1.GetFileExt(n.Str("ab")) == null);
@@ -61,12 +61,12 @@ public unsafe class FileTests
 			Assert.Equal(new[] { -1, -1, -1 }, new[] { Module1.SetFilePointer(h1, 0, 0, 0u), Module1.SetFilePointer(h2, 0, 0, 0u), Module1.SetFilePointer(h3, 0, 0, 0u) });
 
 			int closed = h4;
-			Module1.flz(null, (void**)&h4);
+			Module1.CloseFileHandle(null, (void**)&h4);
 			Assert.Equal(-1, h4);
 			Assert.Equal(-1, Module1.SetFilePointer(closed, 0, 0, 0u));
 			int dec = (int)Module1.CreateFileA(big, 0x80000000u, 3u, 0, 3u, 0u, 0);
 			int keep = dec;
-			Module1.fpw((CDecoder*)&dec);
+			Module1.FreeDecoderLibrary((CDecoder*)&dec);
 			Assert.Equal(0, dec);
 			Assert.Equal(-1, Module1.SetFilePointer(keep, 0, 0, 0u));
 		}

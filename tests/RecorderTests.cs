@@ -12,7 +12,7 @@ public unsafe class RecorderTests
 		*(int*)(g + 48) = payload;
 		*(int*)(g + 60) = times.Length;
 		for (int i = 0; i < times.Length; i++) { g[2624 + i] = 1; *(int*)(g + 2960 + i * 4) = times[i]; }
-		Module1.fov(rec, (_gop_buffer*)cache, (_gop_buffer*)g);
+		Module1.PushFrontGop(rec, (_gop_buffer*)cache, (_gop_buffer*)g);
 		*(int*)((byte*)rec + 24664) += payload + 4260;
 		return (_gop_buffer*)g;
 	}
@@ -34,20 +34,20 @@ public unsafe class RecorderTests
 		try
 		{
 			Module1.g_i64MaxPreRec = 3600 * 10000000L;
-			Module1.fgw(rec, 10, 20, 30, 5, 40, 50, 60, 70, 80, 90);
-			Assert.Equal(30 * 10000000L, Module1.fhe(rec, 1 | 2));
-			Assert.Equal(20 * 10000000L, Module1.fjk(rec, 1 | 2));
-			Assert.Equal(0L, Module1.fhe(rec, 0));
-			Assert.Equal(0L, Module1.fjk(rec, 0));
+			Module1.SetPrePostRecTimes(rec, 10, 20, 30, 5, 40, 50, 60, 70, 80, 90);
+			Assert.Equal(30 * 10000000L, Module1.GetMaxPreRecTime(rec, 1 | 2));
+			Assert.Equal(20 * 10000000L, Module1.GetMaxPostRecTime(rec, 1 | 2));
+			Assert.Equal(0L, Module1.GetMaxPreRecTime(rec, 0));
+			Assert.Equal(0L, Module1.GetMaxPostRecTime(rec, 0));
 			Module1.g_i64MaxPreRec = 15 * 10000000L;
-			Assert.Equal(15 * 10000000L, Module1.fhe(rec, 1 | 2));
+			Assert.Equal(15 * 10000000L, Module1.GetMaxPreRecTime(rec, 1 | 2));
 		}
 		finally
 		{
 			Module1.g_i64MaxPreRec = saved;
 		}
-		Assert.Equal(0, Module1.fiz(rec, 0, 16));
-		Assert.Equal(1, Module1.fiz(rec, 1, 0));
+		Assert.Equal(0, Module1.HasRecEvent(rec, 0, 16));
+		Assert.Equal(1, Module1.HasRecEvent(rec, 1, 0));
 		Module1.fit(rec);
 		Assert.NotEqual(0, *(int*)(b + 3320));
 
@@ -56,21 +56,21 @@ public unsafe class RecorderTests
 		var span = (byte*)Gop(cache, rec, 100, 50, 150);
 		Gop(cache, rec, 200, 10, 20);
 		Module1.RemoveCameraDataByThread(rec, n.Str("DCBA"), 100, -1);
-		Module1.fpc(rec);
-		Assert.Equal(1, Module1.foq(rec, (_gop_buffer*)cache));
+		Module1.ProcessCameraDataRemoval(rec);
+		Assert.Equal(1, Module1.GetGopCount(rec, (_gop_buffer*)cache));
 		Gop(cache, rec, 300, 30, 40);
-		Module1.fpc(rec);
-		Assert.Equal(2, Module1.foq(rec, (_gop_buffer*)cache));
+		Module1.ProcessCameraDataRemoval(rec);
+		Assert.Equal(2, Module1.GetGopCount(rec, (_gop_buffer*)cache));
 		*(int*)(b + 828336) = Environment.TickCount - 61000;
-		Module1.fpc(rec);
-		Assert.Equal(1, Module1.foq(rec, (_gop_buffer*)cache));
+		Module1.ProcessCameraDataRemoval(rec);
+		Assert.Equal(1, Module1.GetGopCount(rec, (_gop_buffer*)cache));
 		Assert.Equal(100 + 4260, *(int*)(b + 24664));
 		*(int*)(span + 2960) = 100;
 		*(int*)(b + 828336) = Environment.TickCount - 61000;
-		Module1.fpc(rec);
+		Module1.ProcessCameraDataRemoval(rec);
 		Assert.Equal(0, *(int*)(b + 828340));
-		Assert.Equal(1, Module1.foq(rec, (_gop_buffer*)cache));
-		Module1.fon(rec, (_gop_buffer*)cache);
+		Assert.Equal(1, Module1.GetGopCount(rec, (_gop_buffer*)cache));
+		Module1.FreeGopChain(rec, (_gop_buffer*)cache);
 	}
 
 	[Fact]
@@ -90,7 +90,7 @@ public unsafe class RecorderTests
 			*(int*)(b + 828356) = 1;
 			*(int*)(b + 828368) = (int)Module1.CreateThread(&Module1.CacheCheckProc, rec);
 			var w = Stopwatch.StartNew();
-			while ((*(int*)(b + 24764) != 0 || Module1.foq(rec, (_gop_buffer*)(b + 3324)) != 1) && w.ElapsedMilliseconds < 4000) Thread.Sleep(10);
+			while ((*(int*)(b + 24764) != 0 || Module1.GetGopCount(rec, (_gop_buffer*)(b + 3324)) != 1) && w.ElapsedMilliseconds < 4000) Thread.Sleep(10);
 			Assert.Equal(0, *(int*)(b + 24744));
 			Assert.Equal(0, *(int*)(b + 24764));
 			Assert.Equal(5260, *(int*)(b + 24664));
@@ -103,7 +103,7 @@ public unsafe class RecorderTests
 		{
 			Module1.StopRecorderThread(rec);
 			Module1.g_dwMaxChannelAlloc = saved;
-			Module1.fon(rec, (_gop_buffer*)(b + 3324));
+			Module1.FreeGopChain(rec, (_gop_buffer*)(b + 3324));
 		}
 	}
 }

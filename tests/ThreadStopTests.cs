@@ -52,9 +52,9 @@ public unsafe class ThreadStopTests
 			for (int i = 0; i < 368; i++) a[i] = 0;
 			*(int*)(p + at) = (int)a;
 		}
-		Stops(() => Module1.fns(pb), (int*)(p + 30228), (int*)(p + 30240), &Loop, p + 30228);
+		Stops(() => Module1.StopAnalyzerThread(pb), (int*)(p + 30228), (int*)(p + 30240), &Loop, p + 30228);
 		Assert.Equal(0, *(int*)(p + 216) | *(int*)(p + 180));
-		Stops(() => Module1.fnt(pb), (int*)(p + 30228), (int*)(p + 30244), &Loop, p + 30228);
+		Stops(() => Module1.StopFrameThread(pb), (int*)(p + 30228), (int*)(p + 30244), &Loop, p + 30228);
 
 		hold = held = Module1.g_bForensicSearchThread = Module1.g_bForensicSearchThreadEg = 1;
 		void* h1 = Module1.g_hForensicSearchThread = Module1.CreateThread(&Search, null);

@@ -14,9 +14,9 @@ public unsafe class TickTests
 			Assert.Equal(0u, d(77u, 77u));
 			Assert.Equal(30u, d(70u, 100u));
 		}
-		Assert.Equal(0, Module1.fdu(0xFFFFFFF0u, 0x10u));
-		Assert.Equal(1, Module1.fdu(0x10u, 0xFFFFFFF0u));
-		Assert.Equal(0, Module1.fdu(5u, 5u));
+		Assert.Equal(0, Module1.IsTickAfter(0xFFFFFFF0u, 0x10u));
+		Assert.Equal(1, Module1.IsTickAfter(0x10u, 0xFFFFFFF0u));
+		Assert.Equal(0, Module1.IsTickAfter(5u, 5u));
 		Assert.Equal(1, Module1.CompareRectime(2, 0, 1, 0xFFFFFFFFu));
 		Assert.Equal(-1, Module1.CompareRectime(1, 0xFFFFFFFFu, 2, 0));
 		Assert.Equal(-1, Module1.CompareRectime(3, 4, 3, 5));
