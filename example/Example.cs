@@ -40,13 +40,13 @@ internal static unsafe class Example
 		Console.WriteLine("GetFileExt = {0}", new string(Module1.GetFileExt(CStr(path))));
 
 		var ring = (CRingBuffer*)Marshal.AllocHGlobal(16);
-		Module1.ddt(ring);
+		Module1.ConstructRingBuffer(ring);
 		((int*)ring)[2] = 100;
 		((int*)ring)[0] = 10;
 		((int*)ring)[1] = 30;
-		Console.WriteLine("ring of 100, positions 10 and 30: free {0}, used {1}", Module1.ddp(ring), Module1.ddq(ring));
-		Module1.ddu(ring);
-		Console.WriteLine("after ddu: free {0}, used {1}", Module1.ddp(ring), Module1.ddq(ring));
+		Console.WriteLine("ring of 100, positions 10 and 30: free {0}, used {1}", Module1.GetRingFreeSize(ring), Module1.GetRingUsedSize(ring));
+		Module1.ResetRingBuffer(ring);
+		Console.WriteLine("after ddu: free {0}, used {1}", Module1.GetRingFreeSize(ring), Module1.GetRingUsedSize(ring));
 
 		foreach (uint t in new uint[] { 1, 2, 2048, 4096 })
 			Console.WriteLine("ConvRecordToRecEvent({0}) = {1}", t, Module1.ConvRecordToRecEvent(t));

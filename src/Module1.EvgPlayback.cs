@@ -36,7 +36,7 @@ internal partial class Module1
 
 	internal static void InitDebugPid()
 	{
-		chp = MSLib.Diagnostics.NIWDebug.PID;
+		DebugPid = MSLib.Diagnostics.NIWDebug.PID;
 	}
 
 	internal static unsafe void WriteDebugLog(int nLevel,sbyte* pMsg)
@@ -393,9 +393,9 @@ internal partial class Module1
 		return 1073741823u;
 	}
 
-	internal static unsafe void RegisterExitHandlerC()
+	internal static unsafe void RegisterEvgReportsExitHandler()
 	{
-		_atexit_m((delegate*<void>)(&hza));
+		_atexit_m((delegate*<void>)(&DestroyGlobalEvgReports));
 	}
 
 	internal static unsafe tagMetaDataFrameMain** ForwardMetaFrame(tagMetaDataFrameMain** _Arg)
@@ -677,7 +677,7 @@ internal partial class Module1
 
 	internal static void InitDebugPidB()
 	{
-		ckx = MSLib.Diagnostics.NIWDebug.PID;
+		DebugPidB = MSLib.Diagnostics.NIWDebug.PID;
 	}
 
 	internal static unsafe void WriteDebugLogB(int nLevel,sbyte* pMsg)
@@ -720,10 +720,10 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe int AdjustForDaylight(int utc,_TIME_ZONE_INFORMATION* tz)
+	internal static unsafe int ConvertUtcToLocalSecondsB(int utc,_TIME_ZONE_INFORMATION* tz)
 	{
 		// The daylight bias is in minutes, hence the factor of 60 to reach seconds.
-		return utc-ibp(utc,tz)* *(int*)((nint)tz+168)*60;
+		return utc-IsDaylightTimeB(utc,tz)* *(int*)((nint)tz+168)*60;
 	}
 
 	internal static unsafe void UtcToLocalSystemTimeB(int tUtc,_SYSTEMTIME* pstLocal)
@@ -733,7 +733,7 @@ internal partial class Module1
 		_tzset();
 		int* ptr = __timezone();
 		tUtc = tUtc-*ptr;
-		ibr(tUtc,pstLocal);
+		SecondsToSystemTimeB(tUtc,pstLocal);
 	}
 
 	internal static void CalcInnerSizeB()
@@ -978,9 +978,9 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe void RegisterExitHandlerB()
+	internal static unsafe void RegisterPlayBackMediaListExitHandler()
 	{
-		_atexit_m((delegate*<void>)(&ief));
+		_atexit_m((delegate*<void>)(&DestroyGlobalPlayBackMediaList));
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -1062,7 +1062,7 @@ internal partial class Module1
 
 	internal static void InitDebugPidC()
 	{
-		cmu = MSLib.Diagnostics.NIWDebug.PID;
+		DebugPidC = MSLib.Diagnostics.NIWDebug.PID;
 	}
 
 	internal static unsafe void WriteDebugLogC(int nLevel,sbyte* pMsg)

@@ -6,7 +6,7 @@ using MSLib.Diagnostics;
 
 unsafe internal partial class Module1
 {
-    internal static unsafe CNmdNmtFileListManager* ecv(std.ko* b)
+    internal static unsafe CNmdNmtFileListManager* GetManager(std.ko* b)
     {
         return *(CNmdNmtFileListManager**)b;
     }
@@ -136,7 +136,7 @@ return (sbyte*)retval;
     /// Hands the owned manager pointer to the caller and clears the slot, so the holder no longer
     /// deletes it.
     /// </summary>
-    internal static unsafe CNmdNmtFileListManager* eee(std.ko *b)
+    internal static unsafe CNmdNmtFileListManager* ReleaseManager(std.ko *b)
     {
         CNmdNmtFileListManager *retval = *(CNmdNmtFileListManager **)b;
         *(int *)b = 0;
@@ -147,7 +147,7 @@ return (sbyte*)retval;
     /// Replaces the owned manager; the old one is torn down and freed only when it differs from the
     /// new pointer and is not null.
     /// </summary>
-    internal static unsafe void eef(std.ko *b, CNmdNmtFileListManager *_Ptr)
+    internal static unsafe void ResetManager(std.ko *b, CNmdNmtFileListManager *_Ptr)
     {
         CNmdNmtFileListManager *objA = *(CNmdNmtFileListManager**)b;
         // Without this check, resetting to the same pointer would delete the object that is then
@@ -156,7 +156,7 @@ return (sbyte*)retval;
         {
             if (objA != null)
             {
-                ejr(objA);
+                DestroyFileListManager(objA);
                 delete((void*)objA);
             }
         }
@@ -310,9 +310,9 @@ return (sbyte*)retval;
         return 21913098U;
     }
 
-    internal static unsafe void efg()
+    internal static unsafe void RegisterNmeFileListMapExitHandler()
     {
-        _atexit_m((delegate *<void>)(&egd));
+        _atexit_m((delegate *<void>)(&DestroyGlobalNmeFileListMap));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -323,7 +323,7 @@ return (sbyte*)retval;
 
     internal static unsafe void efl(std.qh* _Alval, std.qf._Node *_Pdest)
     {
-        dvl((NMT_FILEINFO *)((nint)_Pdest + 8));
+        DestroyNmtFileInfo((NMT_FILEINFO *)((nint)_Pdest + 8));
     }
 
     internal static unsafe std.la* efm(std.la *b, std.ji* h)
@@ -337,7 +337,7 @@ return (sbyte*)retval;
 
     internal static unsafe void efo(std.kz* _Alval, std.ky._Node *_Pdest)
     {
-        dqo((CRecFileData *)((nint)_Pdest + 8));
+        DestroyRecFileData((CRecFileData *)((nint)_Pdest + 8));
     }
 
     internal static unsafe CMetaItem** efp(CMetaItem **_Val)
@@ -402,7 +402,7 @@ return (sbyte*)retval;
             flag = false;
             if (_Pdest != null)
             {
-                dvk(_Pdest, _Src);
+                CopyNmtFileInfo(_Pdest, _Src);
                 flag = true;
                 return;
             }
@@ -479,7 +479,7 @@ return (sbyte*)retval;
             flag = false;
             if (_Ptr != null)
             {
-                dvk(_Ptr, _Val);
+                CopyNmtFileInfo(_Ptr, _Val);
                 flag = true;
                 return;
             }
@@ -497,7 +497,7 @@ return (sbyte*)retval;
 
     internal static unsafe void egh(std.qh *b, std.qf._Node *_Ptr)
     {
-        dvl((NMT_FILEINFO *)((nint)_Ptr + 8));
+        DestroyNmtFileInfo((NMT_FILEINFO *)((nint)_Ptr + 8));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -526,7 +526,7 @@ return (sbyte*)retval;
 
     internal static unsafe void egm(std.kz *b, std.ky._Node *_Ptr)
     {
-        dqo((CRecFileData *)((nint)_Ptr + 8));
+        DestroyRecFileData((CRecFileData *)((nint)_Ptr + 8));
     }
 
     internal static unsafe uint egp(std.jf *b)
@@ -610,7 +610,7 @@ return (sbyte*)retval;
             flag = false;
             if (_Ptr != null)
             {
-                dvk(_Ptr, _Val);
+                CopyNmtFileInfo(_Ptr, _Val);
                 flag = true;
                 return;
             }
@@ -628,7 +628,7 @@ return (sbyte*)retval;
 
     internal static unsafe void eha(std.qf._Node *_Ptr)
     {
-        dvl((NMT_FILEINFO *)((nint)_Ptr + 8));
+        DestroyNmtFileInfo((NMT_FILEINFO *)((nint)_Ptr + 8));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -647,7 +647,7 @@ return (sbyte*)retval;
     /// <summary>
     /// Swaps the two values through int casts; the bits are unchanged.
     /// </summary>
-    internal static unsafe void ehd(uint *_Left, uint *_Right)
+    internal static unsafe void SwapUInts(uint *_Left, uint *_Right)
     {
         uint num = *(uint *)_Left;
         *(int *)_Left = *(int *)_Right;
@@ -656,7 +656,7 @@ return (sbyte*)retval;
 
     internal static unsafe void ehe(std.ky._Node *_Ptr)
     {
-        dqo((CRecFileData *)((nint)_Ptr + 8));
+        DestroyRecFileData((CRecFileData *)((nint)_Ptr + 8));
     }
 
     internal static unsafe std.jy* ehg(std.jy *b, std.jy *h)
@@ -672,7 +672,7 @@ return (sbyte*)retval;
     /// </summary>
     internal static unsafe void* ehh(std.qf._Node *b, uint h)
     {
-        dvl((NMT_FILEINFO *)((nint)b + 8));
+        DestroyNmtFileInfo((NMT_FILEINFO *)((nint)b + 8));
         if ((h & 1U) != 0U)
         {
             delete((void*)b);
@@ -686,7 +686,7 @@ return (sbyte*)retval;
     /// </summary>
     internal static unsafe void* ehi(std.ky._Node *b, uint h)
     {
-        dqo((CRecFileData *)((nint)b + 8));
+        DestroyRecFileData((CRecFileData *)((nint)b + 8));
         if ((h & 1U) != 0U)
         {
             delete((void*)b);
@@ -696,12 +696,12 @@ return (sbyte*)retval;
 
     internal static unsafe void ehj(std.qf._Node *b)
     {
-        dvl((NMT_FILEINFO *)((nint)b + 8));
+        DestroyNmtFileInfo((NMT_FILEINFO *)((nint)b + 8));
     }
 
     internal static unsafe void ehk(std.ky._Node *b)
     {
-        dqo((CRecFileData *)((nint)b + 8));
+        DestroyRecFileData((CRecFileData *)((nint)b + 8));
     }
 
     internal static unsafe std.ky._Node** ehn(std.ky._Node **_Arg)
@@ -742,7 +742,7 @@ return (sbyte*)retval;
             flag = false;
             if (_Pdest != null)
             {
-                dqn(_Pdest, _Src);
+                CopyRecFileData(_Pdest, _Src);
                 flag = true;
                 return;
             }
@@ -767,7 +767,7 @@ return (sbyte*)retval;
             flag = false;
             if (_Ptr != null)
             {
-                dqn(_Ptr, _Val);
+                CopyRecFileData(_Ptr, _Val);
                 flag = true;
                 return;
             }
@@ -797,31 +797,31 @@ return (sbyte*)retval;
         return (uint)InterlockedIncrement((int *)Addend);
     }
 
-    internal static unsafe int eib(int *_Time)
+    internal static unsafe int GetTime32G(int *_Time)
     {
         return _time32(_Time);
     }
 
-    internal static unsafe tm* eic(int *_Time)
+    internal static unsafe tm* ToLocalTime32G(int *_Time)
     {
         return _localtime32(_Time);
     }
 
-    internal static unsafe int eie()
+    internal static unsafe int RestoreExceptionFilter()
     {
         SetUnhandledExceptionFilter(PreviousExceptionFilter);
         return 1;
     }
 
-    internal static void ein()
+    internal static void InitDebugPidG()
     {
-        bjv = NIWDebug.PID;
+        DebugPidG = NIWDebug.PID;
     }
 
     /// <summary>
     /// Writes the message to the debug log under the tag "REC", with nLevel as its level.
     /// </summary>
-    internal static unsafe void eio(int nLevel, sbyte *pMsg)
+    internal static unsafe void WriteDebugLogG(int nLevel, sbyte *pMsg)
     {
 string logMessage = new string(pMsg);
 string empty = "REC";
@@ -832,7 +832,7 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
     /// Difference between two counter readings that may have wrapped; when nCur is below nPre the
     /// unsigned subtraction wraps and one more is taken off, so nPre 10 and nCur 4 give 4294967289.
     /// </summary>
-    internal static uint eiq(uint nPre, uint nCur)
+    internal static uint GetTickDiffG(uint nPre, uint nCur)
     {
         if (nCur >= nPre)
         {
@@ -844,24 +844,24 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
     /// <summary>
     /// bji is bjl minus bjk minus a further 40.
     /// </summary>
-    internal static void eiy()
+    internal static void CalcInnerSizeG()
     {
         bji = bjl - bjk - 40;
     }
 
     /// <summary>
-    /// bjf is bji minus bjh, so eiy must run first for this to use the current bji.
+    /// bjf is bji minus bjh, so CalcInnerSizeG must run first for this to use the current bji.
     /// </summary>
-    internal static void eiz()
+    internal static void CalcNetSizeG()
     {
         bjf = bji - bjh;
     }
 
-    internal static unsafe int ejb(sbyte *szMNTFileFullPath)
+    internal static unsafe int ReadMetadataTailCountB(sbyte *szMNTFileFullPath)
     {
         // Reads the metadata trailer of the file; the trailer buffer belongs to this method and is
         // freed once the field at offset 8 is read.
-        tagMMETADATA_TAIL_HEADER *ptr = dvt(szMNTFileFullPath);
+        tagMMETADATA_TAIL_HEADER *ptr = ReadMetadataTailHeader(szMNTFileFullPath);
         if (ptr != null)
         {
             int result = *(int *)((nint)ptr + 8);
@@ -873,17 +873,17 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
         return 0;
     }
 
-    internal static unsafe void eje(CRecFileData *_This, int tLastRecord)
+    internal static unsafe void SetLastRecord(CRecFileData *_This, int tLastRecord)
     {
         *(int *)((nint)_This + 20) = tLastRecord;
     }
 
-    internal static unsafe int ejf(CRecFileData *_This)
+    internal static unsafe int GetLastRecord(CRecFileData *_This)
     {
         return *(int *)((nint)_This + 20);
     }
 
-    internal static unsafe sbyte ejg(CRecFileData *_This)
+    internal static unsafe sbyte GetDriveLetter(CRecFileData *_This)
     {
         return ipm((ATL.ca *)((nint)_This + 16), 0U);
     }
@@ -892,29 +892,29 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
     /// Callers must pass a drive letter from 'A' upward; a lower character gives a negative shift
     /// count.
     /// </summary>
-    internal static unsafe int ejj(CRecFileData *_This, uint dwRecDriveMask)
+    internal static unsafe int IsOnRecDrive(CRecFileData *_This, uint dwRecDriveMask)
     {
         // Takes the first character of the drive string, subtracts 'A' and tests that bit in the
         // mask, so drive 'C' checks bit 2.
         return ((1 << (int)(ipm((ATL.ca *)((nint)_This + 16), 0U) - 65) & (int)dwRecDriveMask) != 0) ? 1 : 0;
     }
 
-    internal static unsafe void ejk(CRecFileData *_This, int dwStreamLength)
+    internal static unsafe void SetStreamLength(CRecFileData *_This, int dwStreamLength)
     {
         *(int *)((nint)_This + 24) = dwStreamLength;
     }
 
-    internal static unsafe int ejl(CRecFileData *_This)
+    internal static unsafe int GetStreamLength(CRecFileData *_This)
     {
         return *(int *)((nint)_This + 24);
     }
 
-    internal static unsafe void ejm(CRecFileData *_This, int dwStreamLengthHighPart)
+    internal static unsafe void SetStreamLengthHighPart(CRecFileData *_This, int dwStreamLengthHighPart)
     {
         *(int *)((nint)_This + 28) = dwStreamLengthHighPart;
     }
 
-    internal static unsafe int ejn(CRecFileData *_This)
+    internal static unsafe int GetStreamLengthHighPart(CRecFileData *_This)
     {
         return *(int *)((nint)_This + 28);
     }
@@ -928,7 +928,7 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
     /// Copies all five string members and then the three plain fields at offsets 20, 24 and 28 from
     /// _r.
     /// </summary>
-    internal static unsafe CRecFileData* ejt(CRecFileData *_This, CRecFileData *_r)
+    internal static unsafe CRecFileData* AssignRecFileData(CRecFileData *_This, CRecFileData *_r)
     {
         ipy((ATL.bv *)_This, (ATL.bv *)_r);
         ipy((ATL.bv *)((nint)_This + 4), (ATL.bv *)((nint)_r + 4));
@@ -942,15 +942,15 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
     }
 
     /// <summary>
-    /// Only the string at offset 4 is constructed here; ejy destroys the same member.
+    /// Only the string at offset 4 is constructed here; DestroyReqFileListAccess destroys the same member.
     /// </summary>
-    internal static unsafe ReqFileListAccess* ejx(ReqFileListAccess *_This)
+    internal static unsafe ReqFileListAccess* ConstructReqFileListAccess(ReqFileListAccess *_This)
     {
         inw((ATL.bv *)((nint)_This + 4));
         return _This;
     }
 
-    internal static unsafe void ejy(ReqFileListAccess *_This)
+    internal static unsafe void DestroyReqFileListAccess(ReqFileListAccess *_This)
     {
         inx((ATL.bv *)((nint)_This + 4));
     }
@@ -987,9 +987,9 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
         return _This;
     }
 
-    internal static unsafe int eli(CNmdNmtFileListManager *_This, sbyte *szMNTFileFullPath)
+    internal static unsafe int ReadMetadataTailCount(CNmdNmtFileListManager *_This, sbyte *szMNTFileFullPath)
     {
-        tagMMETADATA_TAIL_HEADER *ptr = dvt(szMNTFileFullPath);
+        tagMMETADATA_TAIL_HEADER *ptr = ReadMetadataTailHeader(szMNTFileFullPath);
         if (ptr == null)
         {
             return 0;
@@ -1003,7 +1003,7 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
     /// Returns 1 only when the values at offset 20 are equal and the name of v1 sorts at or after
     /// the name of v2 under signed byte comparison; in all other cases it returns 0.
     /// </summary>
-    internal static unsafe int elj(CNmdNmtFileListManager *_This, LIST_NME_FILE_INFO *v1, LIST_NME_FILE_INFO *v2)
+    internal static unsafe int IsSameDayAndNotBefore(CNmdNmtFileListManager *_This, LIST_NME_FILE_INFO *v1, LIST_NME_FILE_INFO *v2)
     {
         if (*(int*)((nint)v1 + 20) == *(int*)((nint)v2 + 20))
         {
@@ -1040,7 +1040,7 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
     /// Copies szFolder into szOneLevelUpFolderPath, then cuts the copy at its last backslash so it
     /// names the parent folder.
     /// </summary>
-    internal static unsafe void eln(CNmdNmtFileListManager *_This, sbyte *szFolder, sbyte *szOneLevelUpFolderPath)
+    internal static unsafe void GetOneLevelUpFolder(CNmdNmtFileListManager *_This, sbyte *szFolder, sbyte *szOneLevelUpFolderPath)
     {
         sbyte *pSByte = szFolder;
         nint num;
@@ -1108,7 +1108,7 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
     /// Asks the list thread to stop by clearing the run flag at offset 552, then waits up to 30
     /// seconds before closing the handle.
     /// </summary>
-    internal static unsafe void emo(CNmdNmtFileListManager *_This)
+    internal static unsafe void StopFileListThread(CNmdNmtFileListManager *_This)
     {
         *(int *)((nint)_This + 552) = 0;
         WaitForSingleObject(*(IntPtr *)((nint)_This + 548), 30000U);
@@ -1120,7 +1120,7 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
     /// Copies the first and third fields directly and the string at offset 4 through its own
     /// assignment.
     /// </summary>
-    internal static unsafe ReqFileListAccess* emq(ReqFileListAccess *_This, ReqFileListAccess *_r)
+    internal static unsafe ReqFileListAccess* AssignReqFileListAccess(ReqFileListAccess *_This, ReqFileListAccess *_r)
     {
         *(int *)_This = *(int *)_r;
         ipy((ATL.bv *)((nint)_This + 4), (ATL.bv *)((nint)_r + 4));
@@ -1133,7 +1133,7 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
     /// </summary>
     internal static unsafe uint FileListThreadRun(void* arg)
     {
-        emp(eba());
+        RunFileListThread(GetFileListManager());
         return 0U;
     }
 

@@ -6,16 +6,16 @@ internal partial class Module1
 	internal static IntPtr PreviousExceptionFilter;
 
 	// Process ids taken by each part's debug-log initialiser.
-	internal static int asr;
-	internal static int avg;
-	internal static int azj;
-	internal static int bcw;
-	internal static int bhj;
-	internal static int bjv;
-	internal static int cga;
-	internal static int chp;
-	internal static int ckx;
-	internal static int cmu;
+	internal static int DebugPidD;
+	internal static int DebugPidE;
+	internal static int DebugPidF;
+	internal static int RecorderProcessId;
+	internal static int MetadataProcessId;
+	internal static int DebugPidG;
+	internal static int ProcessId;
+	internal static int DebugPid;
+	internal static int DebugPidB;
+	internal static int DebugPidC;
 
 	// Size inputs (nothing in the module sets them) and the values derived from them.
 	internal static int auw;
@@ -72,17 +72,17 @@ internal partial class Module1
 
 	// Static objects with destructors run at exit. Each lives in a native block built here the way
 	// its constructor leaves it; its destructor tears it down, frees the block and clears the field.
-	// std::list<_fileinfo_ex_t> (dtw)
+	// std::list<_fileinfo_ex_t> (DestroyGlobalFileInfoList)
 	internal static unsafe oo* g_lstFileInfo = (oo*)ListConstruct((uint)(8 + sizeof(_fileinfo_ex_t)));
-	// the metadata factory (dxy)
+	// the metadata factory (DestroyGlobalMetadataFactory)
 	internal static unsafe CMetadataFactory* g_pMetadataFactory = InitMetadataFactory((CMetadataFactory*)StaticConstruct(8u));
-	// std::vector<EVG_REPORT_T> {proxy, first, last, end, allocator} (hza)
+	// std::vector<EVG_REPORT_T> {proxy, first, last, end, allocator} (DestroyGlobalEvgReports)
 	internal static unsafe age* g_vecEvgReport = (age*)StaticConstruct(20u);
-	// std::list<CPlayBackMedia*> (ief)
+	// std::list<CPlayBackMedia*> (DestroyGlobalPlayBackMediaList)
 	internal static unsafe _Container_base12* g_lstPlayBackMedia = (_Container_base12*)ListConstruct(12u);
-	// std::map<CString, std::list<LIST_NME_FILE_INFO>>, the folder file lists (egd)
+	// std::map<CString, std::list<LIST_NME_FILE_INFO>>, the folder file lists (DestroyGlobalNmeFileListMap)
 	internal static unsafe qs* g_mapNmeFileList = (qs*)TreeConstruct(36u, 0);
-	// std::map<__int64, std::list<CString>> (dib)
+	// std::map<__int64, std::list<CString>> (DestroyGlobalStrListMap)
 	internal static unsafe nh* g_mapStrList = (nh*)TreeConstruct(48u, 40);
 
 	internal static unsafe void* StaticConstruct(uint size)
@@ -125,7 +125,7 @@ internal partial class Module1
 	}
 
 	// The list's nodes go through its clear, then the head.
-	internal static unsafe void dtw()
+	internal static unsafe void DestroyGlobalFileInfoList()
 	{
 		oo* b = g_lstFileInfo;
 		if (b != null)
@@ -137,7 +137,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dxy()
+	internal static unsafe void DestroyGlobalMetadataFactory()
 	{
 		CMetadataFactory* b = g_pMetadataFactory;
 		if (b != null)
@@ -147,7 +147,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void hza()
+	internal static unsafe void DestroyGlobalEvgReports()
 	{
 		age* b = g_vecEvgReport;
 		if (b != null)
@@ -159,7 +159,7 @@ internal partial class Module1
 	}
 
 	// The values are plain pointers: the list's plain-data clear frees the nodes, then the head goes.
-	internal static unsafe void ief()
+	internal static unsafe void DestroyGlobalPlayBackMediaList()
 	{
 		_Container_base12* b = g_lstPlayBackMedia;
 		if (b != null)
@@ -172,7 +172,7 @@ internal partial class Module1
 	}
 
 	// ejp destroys every pair and frees the head.
-	internal static unsafe void egd()
+	internal static unsafe void DestroyGlobalNmeFileListMap()
 	{
 		qs* b = g_mapNmeFileList;
 		if (b != null)
@@ -183,23 +183,23 @@ internal partial class Module1
 		}
 	}
 
-	// The holder of the one file-list manager: dez destroys and frees the manager, then the holder
+	// The holder of the one file-list manager: DestroyManagerHolder destroys and frees the manager, then the holder
 	// is left empty.
-	internal static unsafe void dfx()
+	internal static unsafe void DestroyGlobalFileListManager()
 	{
 		fixed (ko* b = &g_apFileListManager)
 		{
-			dez(b);
+			DestroyManagerHolder(b);
 			*(int*)b = 0;
 		}
 	}
 
-	internal static unsafe void dib()
+	internal static unsafe void DestroyGlobalStrListMap()
 	{
 		nh* b = g_mapStrList;
 		if (b != null)
 		{
-			dibErase(*dkl(b));
+			EraseGlobalStrListMap(*dkl(b));
 			delete(*(int*)((nint)b + 8));
 			delete(b);
 			g_mapStrList = null;
@@ -207,11 +207,11 @@ internal partial class Module1
 	}
 
 	// Right subtree first, then down the left: each pair's list is destroyed and its node freed.
-	internal static unsafe void dibErase(ns._Node* node)
+	internal static unsafe void EraseGlobalStrListMap(ns._Node* node)
 	{
 		while (*dkp(node) == 0)
 		{
-			dibErase(*dkt(node));
+			EraseGlobalStrListMap(*dkt(node));
 			ns._Node* left = *dkr(node);
 			DestroyPairValue(dku(node));
 			delete(node);

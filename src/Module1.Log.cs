@@ -2,7 +2,7 @@ internal partial class Module1
 {
     internal static void InitProcessId()
     {
-        cga = MSLib.Diagnostics.NIWDebug.PID;
+        ProcessId = MSLib.Diagnostics.NIWDebug.PID;
     }
 
     internal static unsafe void WriteLog(int nLevel, sbyte* pMsg)

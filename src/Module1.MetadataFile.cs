@@ -5,7 +5,7 @@ internal partial class Module1
 {
 	/// <summary>
 	/// The file-list manager that FileListThreadRun serves, held like the other owners of a
-	/// manager (ecv reads it, eef/MoveFileListManager replace it, dez destroys it).
+	/// manager (GetManager reads it, ResetManager/MoveFileListManager replace it, DestroyManagerHolder destroys it).
 	/// </summary>
 	internal static ko g_apFileListManager;
 
@@ -14,7 +14,7 @@ internal partial class Module1
 	/// and size (+16) are stored with a copy of the data (+8); the times (+32/+36) come from
 	/// UpdateMetaItemTime. Without data the size stays 0.
 	/// </summary>
-	internal static unsafe CMetaItem* dvw(CMetaItem* b, byte* pObj, Meta.METADATA_ITEM_TYPE type, int _pos, int _size)
+	internal static unsafe CMetaItem* ConstructMetaItem(CMetaItem* b, byte* pObj, Meta.METADATA_ITEM_TYPE type, int _pos, int _size)
 	{
 		for (int i = 0; i < 64; i += 4)
 		{
@@ -54,7 +54,7 @@ internal partial class Module1
 	/// section count (+4), item count (+8). Null for a missing file, or when the table the header
 	/// names does not end where the header begins (a file without a tail). The caller deletes it.
 	/// </summary>
-	internal static unsafe tagMMETADATA_TAIL_HEADER* dvt(sbyte* szMNTFileFullPath)
+	internal static unsafe tagMMETADATA_TAIL_HEADER* ReadMetadataTailHeader(sbyte* szMNTFileFullPath)
 	{
 		void* hFile = CreateFileA(szMNTFileFullPath, 2147483648U, 3U, 0, 3U, 0U, 0);
 		if (hFile == null || (int)hFile == -1)
@@ -84,7 +84,7 @@ internal partial class Module1
 	/// header follow the items. The written items are released and the list is emptied. Returns 0
 	/// when a write fails, else 1.
 	/// </summary>
-	internal static unsafe int dyk(CMetadataSave* b, int bFlush)
+	internal static unsafe int WriteMetaItems(CMetadataSave* b, int bFlush)
 	{
 		int hFile = *(int*)((nint)b + 4);
 		CMetaSecHeader* sec = (CMetaSecHeader*)((nint)b + 180);
@@ -98,7 +98,7 @@ internal partial class Module1
 		if (pending > 0)
 		{
 			// The last section only marks the end of the items written so far; the new items take
-			// its place and dzm closes the table again after them.
+			// its place and WriteSectionTable closes the table again after them.
 			int count = *(int*)((nint)sec + 8);
 			if (count > 0)
 			{
@@ -165,10 +165,10 @@ internal partial class Module1
 
 	/// <summary>
 	/// Closes the table with a section that starts at the tail item's end time and points just past
-	/// its data (dyk leaves room for it), then writes all sections at the file pointer. Returns the
+	/// its data (WriteMetaItems leaves room for it), then writes all sections at the file pointer. Returns the
 	/// bytes written.
 	/// </summary>
-	internal static unsafe uint dzm(CMetaSecHeader* b, void* hFile, CMetaItem* pTail)
+	internal static unsafe uint WriteSectionTable(CMetaSecHeader* b, void* hFile, CMetaItem* pTail)
 	{
 		int count = *(int*)((nint)b + 8);
 		if (pTail != null)
@@ -194,7 +194,7 @@ internal partial class Module1
 	/// tm (the closing section is never returned). The index and start time are kept in the seek
 	/// info (+12/+16). Null when tm precedes the sections.
 	/// </summary>
-	internal static unsafe tagMETADATA_SEC_HEADER* dzq(CMetaSecHeader* b, int nStart, uint tm)
+	internal static unsafe tagMETADATA_SEC_HEADER* FindSectionFrom(CMetaSecHeader* b, int nStart, uint tm)
 	{
 		int arr = *(int*)((nint)b + 4);
 		int last = *(int*)((nint)b + 8) - 2;
@@ -224,7 +224,7 @@ internal partial class Module1
 	/// <summary>
 	/// The first section whose start time is at or after tm, or null past the last.
 	/// </summary>
-	internal static unsafe tagMETADATA_SEC_HEADER* dzp(CMetaSecHeader* b, uint tm)
+	internal static unsafe tagMETADATA_SEC_HEADER* FindSectionAtOrAfter(CMetaSecHeader* b, uint tm)
 	{
 		int arr = *(int*)((nint)b + 4);
 		int count = *(int*)((nint)b + 8);
@@ -243,7 +243,7 @@ internal partial class Module1
 	/// Releases the cached items (array at +24, count at +28) and invalidates the cached window
 	/// (+76 = -1 matches no seek time).
 	/// </summary>
-	internal static unsafe void dzz(CMetaItemCenter* b)
+	internal static unsafe void ReleaseCachedItems(CMetaItemCenter* b)
 	{
 		int arr = *(int*)((nint)b + 24);
 		int count = *(int*)((nint)b + 28);
@@ -266,7 +266,7 @@ internal partial class Module1
 	/// Reads dwSize bytes at dwOffset and builds the cached items from the {type, size, data}
 	/// records in them.
 	/// </summary>
-	internal static unsafe void dzx(CMetaItemCenter* b, void* hFile, uint dwOffset, uint dwSize)
+	internal static unsafe void ReadCachedItems(CMetaItemCenter* b, void* hFile, uint dwOffset, uint dwSize)
 	{
 		byte* buf = (byte*)iok(dwSize);
 		uint done = 0U;
@@ -284,7 +284,7 @@ internal partial class Module1
 				break;
 			}
 			CMetaItem* item = (CMetaItem*)@new(64U);
-			dvw(item, buf + pos + 8, (Meta.METADATA_ITEM_TYPE)(*(int*)(buf + pos)), (int)(dwOffset + pos), (int)size);
+			ConstructMetaItem(item, buf + pos + 8, (Meta.METADATA_ITEM_TYPE)(*(int*)(buf + pos)), (int)(dwOffset + pos), (int)size);
 			*(int*)(arr + count * 4) = (int)item;
 			count++;
 			pos += 8U + size;
@@ -298,7 +298,7 @@ internal partial class Module1
 	/// Appends to lstMetaItem the cached items whose start time lies from dwSeekTime up to the end
 	/// of the cached window (+76 plus the span at +80). The items stay owned by the cache.
 	/// </summary>
-	internal static unsafe int dzs(CMetaItemCenter* b, uint dwSeekTime, jd* lstMetaItem)
+	internal static unsafe int CollectCachedItems(CMetaItemCenter* b, uint dwSeekTime, jd* lstMetaItem)
 	{
 		uint end = (uint)(*(int*)((nint)b + 76) + *(int*)((nint)b + 80));
 		int arr = *(int*)((nint)b + 24);
@@ -315,11 +315,11 @@ internal partial class Module1
 		return 1;
 	}
 
-	internal static unsafe CNmdNmtFileListManager* eba()
+	internal static unsafe CNmdNmtFileListManager* GetFileListManager()
 	{
 		fixed (ko* p = &g_apFileListManager)
 		{
-			return ecv(p);
+			return GetManager(p);
 		}
 	}
 
@@ -327,7 +327,7 @@ internal partial class Module1
 	/// The list thread: while the run flag (+552) is set it takes the queued requests (queue at
 	/// +528) in order, and sleeps 10 ms when none is waiting.
 	/// </summary>
-	internal static unsafe void emp(CNmdNmtFileListManager* b)
+	internal static unsafe void RunFileListThread(CNmdNmtFileListManager* b)
 	{
 		qt* queue = (qt*)((nint)b + 528);
 		while (*(int*)((nint)b + 552) != 0)
@@ -347,9 +347,9 @@ internal partial class Module1
 	/// Destructor: stops the list thread and destroys the request queue, the requests still queued
 	/// and then its map. The caller frees the block.
 	/// </summary>
-	internal static unsafe void ejr(CNmdNmtFileListManager* b)
+	internal static unsafe void DestroyFileListManager(CNmdNmtFileListManager* b)
 	{
-		emo(b);
+		StopFileListThread(b);
 		qt* queue = (qt*)((nint)b + 528);
 		while (ene(queue) != 0U)
 		{
@@ -360,7 +360,7 @@ internal partial class Module1
 		*(int*)((nint)queue + 8) = 0;
 	}
 
-	internal static unsafe CRecFileData* dqn(CRecFileData* b, CRecFileData* h)
+	internal static unsafe CRecFileData* CopyRecFileData(CRecFileData* b, CRecFileData* h)
 	{
 		for (int i = 0; i < 20; i += 4)
 		{
@@ -372,7 +372,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe void dqo(CRecFileData* b)
+	internal static unsafe void DestroyRecFileData(CRecFileData* b)
 	{
 		for (int i = 0; i < 20; i += 4)
 		{
@@ -383,14 +383,14 @@ internal partial class Module1
 	/// <summary>
 	/// NMT_FILEINFO (196 bytes) holds its file path as a CString at +0; the rest is plain data.
 	/// </summary>
-	internal static unsafe NMT_FILEINFO* dvk(NMT_FILEINFO* b, NMT_FILEINFO* h)
+	internal static unsafe NMT_FILEINFO* CopyNmtFileInfo(NMT_FILEINFO* b, NMT_FILEINFO* h)
 	{
 		inw((bv*)b, (bv*)h);
 		memmove((void*)((nint)b + 4), (void*)((nint)h + 4), 192U);
 		return b;
 	}
 
-	internal static unsafe void dvl(NMT_FILEINFO* b)
+	internal static unsafe void DestroyNmtFileInfo(NMT_FILEINFO* b)
 	{
 		inx((bv*)b);
 	}

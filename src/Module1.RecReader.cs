@@ -3,7 +3,7 @@ internal partial class Module1
     /// <summary>
     /// Clears only the int at offset 12; the rest of the record is left as it is.
     /// </summary>
-    internal static unsafe _dinfo_file* cxr(_dinfo_file* b)
+    internal static unsafe _dinfo_file* InitDinfoFile(_dinfo_file* b)
     {
         *(int*)((nint)b + 12) = 0;
         return b;
@@ -31,15 +31,15 @@ internal partial class Module1
         return b;
     }
 
-    internal static void cyg()
+    internal static void InitDebugPidD()
     {
-        asr = MSLib.Diagnostics.NIWDebug.PID;
+        DebugPidD = MSLib.Diagnostics.NIWDebug.PID;
     }
 
     /// <summary>
     /// The level is passed through as given. The module tag "REC" is used for both tag arguments.
     /// </summary>
-    internal static unsafe void cyh(int nLevel, sbyte* pMsg)
+    internal static unsafe void WriteDebugLogD(int nLevel, sbyte* pMsg)
     {
         string value;
         string value2;
@@ -53,7 +53,7 @@ internal partial class Module1
     /// nPre, one less than the plain modular difference is returned. For example, nPre = 0xFFFFFFFE
     /// and nCur = 1 gives 3 mod 2^32, minus 1, so 2.
     /// </summary>
-    internal static uint cyj(uint nPre, uint nCur)
+    internal static uint GetTickDiffD(uint nPre, uint nCur)
     {
         if (nCur >= nPre)
         {
@@ -68,7 +68,7 @@ internal partial class Module1
     /// The handle at offset 4 counts as open only when it is neither 0 nor INVALID_HANDLE_VALUE
     /// (all bits set). Both values are what Win32 open calls can leave behind on failure.
     /// </summary>
-    internal unsafe static int cym(CRecReader* b)
+    internal unsafe static int IsRecReaderOpen(CRecReader* b)
     {
         bool value;
         uint num;
@@ -84,7 +84,7 @@ internal partial class Module1
         return value ? 1 : 0;
     }
 
-    internal static unsafe void cyo(CRecReader* b, void* hFile)
+    internal static unsafe void SetRecReaderFile(CRecReader* b, void* hFile)
     {
         *(int*)((nint)b + 4) = (int)(nint)hFile;
     }
@@ -94,7 +94,7 @@ internal partial class Module1
     /// distance from the source to that buffer, so ptr + num walks the destination alongside the
     /// source. The loop has no length limit, so the path must fit the buffer.
     /// </summary>
-    internal static unsafe void cyp(CRecReader* b, sbyte* pFullPath)
+    internal static unsafe void SetRecReaderPath(CRecReader* b, sbyte* pFullPath)
     {
         sbyte* ptr;
         sbyte b2;
@@ -114,7 +114,7 @@ internal partial class Module1
     /// Counts an error by kind: 1, 2 and 3 each bump their own counter at offsets 300, 304 and 308.
     /// Only kind 3 returns 1; unknown kinds are ignored and return 0.
     /// </summary>
-    internal static unsafe int cyr(CRecReader* b, uint ErrorNum)
+    internal static unsafe int CountRecReaderError(CRecReader* b, uint ErrorNum)
     {
         int result;
         if (ErrorNum == 1)
@@ -144,7 +144,7 @@ internal partial class Module1
     /// 30-slot int array starting at offset 124. If the count is 30 or less, exactly that many
     /// slots are summed; a count of 0 gives 0.
     /// </summary>
-    internal static unsafe uint czg(CRecReaderV3* b, _dgop_data* gop_data)
+    internal static unsafe uint GetFrameSizeTotal(CRecReaderV3* b, _dgop_data* gop_data)
     {
         uint result;
         uint num;
@@ -178,7 +178,7 @@ internal partial class Module1
     /// Seeks the file to the start offset stored for the given hour. The table holds 24 ints from
     /// offset 12. Indexes 24 and above are refused with 0 before any memory is read.
     /// </summary>
-    internal static unsafe int czj(CRecReaderV3* b, uint dwHourIdx)
+    internal static unsafe int SeekHour(CRecReaderV3* b, uint dwHourIdx)
     {
         if (dwHourIdx < 24)
         {
@@ -192,7 +192,7 @@ internal partial class Module1
     /// Scans all 60 per-minute entries of an hour record. Any entry above 314572800 bytes (300 *
     /// 1024 * 1024) stops the scan at once with 3. Zero entries never trigger it.
     /// </summary>
-    internal static unsafe uint czl(CRecReaderV3* b, _dinfo_hour* Hour)
+    internal static unsafe uint CheckHourSizes(CRecReaderV3* b, _dinfo_hour* Hour)
     {
         int num;
         num = 0;
@@ -200,7 +200,7 @@ internal partial class Module1
         {
             if ((uint)(*(int*)((nint)Hour + 4 * num)) > 0 && (uint)(*(int*)((nint)Hour + 4 * num)) > 314572800)
             {
-                // 3 is the same code that cyr counts at offset 308 and answers with 1, unlike
+                // 3 is the same code that CountRecReaderError counts at offset 308 and answers with 1, unlike
                 // codes 1 and 2.
                 return 3u;
             }
@@ -214,7 +214,7 @@ internal partial class Module1
     /// Seeks from the file start to dwOffset. SetFilePointer returns 0xFFFFFFFF (-1 as int) on
     /// failure, so both a failed seek and any position below 288 give 0.
     /// </summary>
-    internal static unsafe int czq(CRecReaderV3* b, uint dwOffset)
+    internal static unsafe int SeekData(CRecReaderV3* b, uint dwOffset)
     {
         int num2;
         if (SetFilePointer(*(int*)((nint)b + 4), (int)dwOffset, 0, 0U) >= 288)
@@ -229,10 +229,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same summing rule as czg, applied to the current-format reader. The two must stay in step
+    /// Same summing rule as the V3 reader's GetFrameSizeTotal, applied to the current-format reader. The two must stay in step
     /// because they read the same _dgop_data layout.
     /// </summary>
-    internal static unsafe uint dah(CRecReaderCurrent* b, _dgop_data* gop_data)
+    internal static unsafe uint GetFrameSizeTotal(CRecReaderCurrent* b, _dgop_data* gop_data)
     {
         uint result;
         uint num;
@@ -259,7 +259,7 @@ internal partial class Module1
         return num3;
     }
 
-    internal static unsafe int dak(CRecReaderCurrent* b, uint dwHourIdx)
+    internal static unsafe int SeekHour(CRecReaderCurrent* b, uint dwHourIdx)
     {
         if (dwHourIdx < 24)
         {
@@ -270,9 +270,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same 60-entry, 300 MiB check as czl, applied to the current-format reader.
+    /// Same 60-entry, 300 MiB check as the V3 reader's CheckHourSizes, applied to the current-format reader.
     /// </summary>
-    internal static unsafe uint dam(CRecReaderCurrent* b, _dinfo_hour* Hour)
+    internal static unsafe uint CheckHourSizes(CRecReaderCurrent* b, _dinfo_hour* Hour)
     {
         int num;
         num = 0;
@@ -289,9 +289,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same as czq, except that the smallest accepted position here is 296, not 288.
+    /// Same as the V3 reader's SeekData, except that the smallest accepted position here is 296, not 288.
     /// </summary>
-    internal static unsafe int dar(CRecReaderCurrent* b, uint dwOffset)
+    internal static unsafe int SeekData(CRecReaderCurrent* b, uint dwOffset)
     {
         int num2;
         if (SetFilePointer(*(int*)((nint)b + 4), (int)dwOffset, 0, 0U) >= 296)
@@ -315,7 +315,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int dbw(int* _Time)
+    internal static unsafe int GetTime32D(int* _Time)
     {
         return _time32(_Time);
     }
@@ -325,35 +325,35 @@ internal partial class Module1
         return GetPrivateProfileStringA(lpAppName, lpKeyName, lpDefault, lpReturnedString, nSize, lpFileName);
     }
 
-    internal static unsafe tm* dbx(int* _Time)
+    internal static unsafe tm* ToLocalTime32D(int* _Time)
     {
         return _localtime32(_Time);
     }
 
-    internal static unsafe void dby(ATL.CTrace* b, sbyte* pszFileName, int nLine, uint dwCategory, uint nLevel, sbyte* pszFmt, sbyte* args)
+    internal static unsafe void TraceV(ATL.CTrace* b, sbyte* pszFileName, int nLine, uint dwCategory, uint nLevel, sbyte* pszFmt, sbyte* args)
     {
         AtlTraceVA((uint)(*(int*)((nint)b + 4)), pszFileName, nLine, dwCategory, nLevel, pszFmt, args);
     }
 
-    internal static unsafe ATL.CTraceFileAndLineInfo* dbz(ATL.CTraceFileAndLineInfo* b, sbyte* pszFileName, int nLineNo)
+    internal static unsafe ATL.CTraceFileAndLineInfo* ConstructTraceFileAndLineInfo(ATL.CTraceFileAndLineInfo* b, sbyte* pszFileName, int nLineNo)
     {
         *(int*)b = (int)(nint)pszFileName;
         *(int*)((nint)b + 4) = nLineNo;
         return b;
     }
 
-    internal static unsafe uint dca(ATL.CTraceCategory* b)
+    internal static unsafe uint GetTraceCategory(ATL.CTraceCategory* b)
     {
         return (uint)(*(int*)b);
     }
 
-    internal static unsafe char* dcf(char* _First1, char* _First2, uint _Count)
+    internal static unsafe char* MoveWideChars(char* _First1, char* _First2, uint _Count)
     {
         // _Count is in characters, so << 1 turns it into bytes for memmove (2 bytes per char).
         return (char*)memmove(_First1, _First2, _Count << 1);
     }
 
-    internal static unsafe void dcg(char* _Left, char* _Right)
+    internal static unsafe void AssignWideChar(char* _Left, char* _Right)
     {
         *(short*)_Left = *(short*)_Right;
     }
@@ -393,17 +393,17 @@ internal partial class Module1
         ion((std.exception*)b);
     }
 
-    internal static void ddb()
+    internal static void InitDebugPidE()
     {
-        avg = MSLib.Diagnostics.NIWDebug.PID;
+        DebugPidE = MSLib.Diagnostics.NIWDebug.PID;
     }
 
-    internal static void ddc()
+    internal static void CalcInnerSizeE()
     {
         auz = avc - avb - 40;
     }
 
-    internal static void ddd()
+    internal static void CalcNetSizeE()
     {
         auw = auz - auy;
     }
@@ -413,7 +413,7 @@ internal partial class Module1
     /// third is the capacity. With capacity 100: positions 10 and 30 give 80, and equal positions
     /// give the whole 100.
     /// </summary>
-    internal static unsafe int ddp(CRingBuffer* b)
+    internal static unsafe int GetRingFreeSize(CRingBuffer* b)
     {
         int num3;
         int num4;
@@ -427,10 +427,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Used space, the counterpart of ddp. With capacity 100, positions 10 and 30 give 20, and
+    /// Used space, the counterpart of GetRingFreeSize. With capacity 100, positions 10 and 30 give 20, and
     /// equal positions give 0. For any state the two results add up to the capacity.
     /// </summary>
-    internal static unsafe int ddq(CRingBuffer* b)
+    internal static unsafe int GetRingUsedSize(CRingBuffer* b)
     {
         int num;
         int num3;
@@ -448,7 +448,7 @@ internal partial class Module1
     /// <summary>
     /// Starts the ring empty with a capacity of 1. The int at offset 12 holds the iok(1) result.
     /// </summary>
-    internal static unsafe CRingBuffer* ddt(CRingBuffer* b)
+    internal static unsafe CRingBuffer* ConstructRingBuffer(CRingBuffer* b)
     {
         *(int*)b = 0;
         *(int*)((nint)b + 4) = 0;
@@ -461,7 +461,7 @@ internal partial class Module1
     /// Empties the ring by resetting both positions. The capacity and the int at offset 12 are left
     /// alone.
     /// </summary>
-    internal static unsafe void ddu(CRingBuffer* b)
+    internal static unsafe void ResetRingBuffer(CRingBuffer* b)
     {
         *(int*)b = 0;
         *(int*)((nint)b + 4) = 0;
@@ -553,7 +553,7 @@ internal partial class Module1
         return b;
     }
 
-    internal static unsafe std.ko* dey(std.ko* b, CNmdNmtFileListManager* _Ptr)
+    internal static unsafe std.ko* ConstructManagerHolder(std.ko* b, CNmdNmtFileListManager* _Ptr)
     {
         *(int*)b = (int)(nint)_Ptr;
         return b;
@@ -563,13 +563,13 @@ internal partial class Module1
     /// Destroys and frees the owned manager. A null pointer is left untouched, so an empty holder
     /// is fine.
     /// </summary>
-    internal static unsafe void dez(std.ko* b)
+    internal static unsafe void DestroyManagerHolder(std.ko* b)
     {
         CNmdNmtFileListManager* ptr;
         ptr = (CNmdNmtFileListManager*)*(int*)b;
         if (ptr != null)
         {
-            ejr(ptr);
+            DestroyFileListManager(ptr);
             delete(ptr);
         }
     }
@@ -596,9 +596,9 @@ internal partial class Module1
     /// Always destroys the object. Bit 0 of h decides whether its memory is also freed, so callers
     /// that own the storage pass it clear.
     /// </summary>
-    internal static unsafe void* dfd(CNmdNmtFileListManager* b, uint h)
+    internal static unsafe void* DeleteFileListManager(CNmdNmtFileListManager* b, uint h)
     {
-        ejr(b);
+        DestroyFileListManager(b);
         if ((h & 1u) != 0)
         {
             delete(b);
@@ -672,9 +672,9 @@ internal partial class Module1
         return 2147483647u;
     }
 
-    internal static unsafe void dfr()
+    internal static unsafe void RegisterFileListManagerExitHandler()
     {
-        _atexit_m(&dfx);
+        _atexit_m(&DestroyGlobalFileListManager);
     }
 
     internal static unsafe void dft(std.la* _Alval, std._Container_proxy* _Pdest)
@@ -713,7 +713,7 @@ internal partial class Module1
         return (char*)memmove(_S1, _S2, _N << 1);
     }
 
-    internal static unsafe _ExpendGop_data* dgc(_ExpendGop_data* b)
+    internal static unsafe _ExpendGop_data* InitExpendGopData(_ExpendGop_data* b)
     {
         *(int*)b = 0;
         *(int*)((nint)b + 4) = 0;
@@ -722,15 +722,15 @@ internal partial class Module1
         return b;
     }
 
-    internal static void dgm()
+    internal static void InitDebugPidF()
     {
-        azj = MSLib.Diagnostics.NIWDebug.PID;
+        DebugPidF = MSLib.Diagnostics.NIWDebug.PID;
     }
 
     /// <summary>
-    /// Same logging as cyh; the two must stay in step.
+    /// Same logging as WriteDebugLogD; the two must stay in step.
     /// </summary>
-    internal static unsafe void dgn(int nLevel, sbyte* pMsg)
+    internal static unsafe void WriteDebugLogF(int nLevel, sbyte* pMsg)
     {
         string value;
         string value2;
@@ -740,9 +740,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same wrap rule as cyj, including the extra -1 after a wrap.
+    /// Same wrap rule as GetTickDiffD, including the extra -1 after a wrap.
     /// </summary>
-    internal static uint dgp(uint nPre, uint nCur)
+    internal static uint GetTickDiffF(uint nPre, uint nCur)
     {
         if (nCur >= nPre)
         {
@@ -756,7 +756,7 @@ internal partial class Module1
     /// StandardDate and DaylightDate. When all four match there is no switch date and 0 is
     /// returned; otherwise the result is 1 only when DaylightBias (offset 168) is non-zero.
     /// </summary>
-    internal unsafe static int dgq(_TIME_ZONE_INFORMATION* tz)
+    internal unsafe static int HasDaylightSavingC(_TIME_ZONE_INFORMATION* tz)
     {
         int result;
         if (*(ushort*)((nint)tz + 154) == *(ushort*)((nint)tz + 70) && *(ushort*)((nint)tz + 156) == *(ushort*)((nint)tz + 72) && *(ushort*)((nint)tz + 158) == *(ushort*)((nint)tz + 74) && *(ushort*)((nint)tz + 160) == *(ushort*)((nint)tz + 76))
@@ -776,11 +776,11 @@ internal partial class Module1
 
     /// <summary>
     /// DaylightBias is in minutes, so * 60 turns it into seconds. A bias of -60 adds 3600 seconds
-    /// for each unit dgw returns.
+    /// for each unit IsDaylightTimeC returns.
     /// </summary>
-    internal static unsafe int dgx(int utc, _TIME_ZONE_INFORMATION* tz)
+    internal static unsafe int ConvertUtcToLocalSecondsC(int utc, _TIME_ZONE_INFORMATION* tz)
     {
-        return utc - dgw(utc, tz) * *(int*)((nint)tz + 168) * 60;
+        return utc - IsDaylightTimeC(utc, tz) * *(int*)((nint)tz + 168) * 60;
     }
 
     /// <summary>
@@ -788,7 +788,7 @@ internal partial class Module1
     /// month 1 to 12, day 1 to 31, hour below 24, and minute and second below 60. Day-of-week and
     /// milliseconds are not checked.
     /// </summary>
-    internal static unsafe int dgz(_SYSTEMTIME* pST)
+    internal static unsafe int IsValidSystemTimeB(_SYSTEMTIME* pST)
     {
         ushort num;
         ushort num2;
@@ -813,30 +813,30 @@ internal partial class Module1
     /// _tzset must run first so that _timezone reflects the TZ setting. _timezone is seconds west
     /// of UTC, so subtracting it moves UTC to local time.
     /// </summary>
-    internal static unsafe void dhb(int tUtc, _SYSTEMTIME* pstLocal)
+    internal static unsafe void UtcToLocalSystemTimeC(int tUtc, _SYSTEMTIME* pstLocal)
     {
         _tzset();
         int* timezone = __timezone();
         tUtc = tUtc - *timezone;
-        dgy(tUtc, pstLocal);
+        SecondsToSystemTimeC(tUtc, pstLocal);
     }
 
-    internal static unsafe void dhe(_SYSTEMTIME* pstUtc, _SYSTEMTIME* pstLocal)
+    internal static unsafe void UtcSystemTimeToLocal(_SYSTEMTIME* pstUtc, _SYSTEMTIME* pstLocal)
     {
-        dhc(dha(pstUtc), pstLocal);
+        UtcSecondsToLocalSystemTime(SystemTimeToSeconds(pstUtc), pstLocal);
     }
 
-    internal static void dhf()
+    internal static void CalcInnerSizeF()
     {
         ayw = ayz - ayy - 40;
     }
 
-    internal static void dhg()
+    internal static void CalcNetSizeF()
     {
         ayt = ayw - ayv;
     }
 
-    internal static unsafe void dhl(CESBRecorder* b, uint tStart, uint tEnd)
+    internal static unsafe void SetEsbTimeRange(CESBRecorder* b, uint tStart, uint tEnd)
     {
         *(int*)((nint)b + 1188508) = (int)tStart;
         *(int*)((nint)b + 1188512) = (int)tEnd;
@@ -846,7 +846,7 @@ internal partial class Module1
     /// A disconnect takes priority and sets 93/4. Otherwise 92/0 is set only when an ID is present
     /// at offset 40 and bStatus is 1. In every other case both codes are cleared.
     /// </summary>
-    internal unsafe static void dhq(CESBRecorder* b, int bStatus, int bDisconnect)
+    internal unsafe static void SetEsbStatus(CESBRecorder* b, int bStatus, int bDisconnect)
     {
         if (bDisconnect == 1)
         {
@@ -866,9 +866,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Writes the same pair of status-code fields that dhq sets.
+    /// Writes the same pair of status-code fields that SetEsbStatus sets.
     /// </summary>
-    internal static unsafe void dhr(CESBRecorder* b, int nLog, int nSubLog)
+    internal static unsafe void SetEsbLog(CESBRecorder* b, int nLog, int nSubLog)
     {
         *(int*)((nint)b + 1188544) = nLog;
         *(int*)((nint)b + 1188548) = nSubLog;
@@ -879,33 +879,33 @@ internal partial class Module1
         *(int*)((nint)b + 1188540) = 1;
     }
 
-    internal static unsafe void dhy(CESBRecorder* b, uint dwMID)
+    internal static unsafe void SetEsbMID(CESBRecorder* b, uint dwMID)
     {
         *(int*)((nint)b + 40) = (int)dwMID;
     }
 
-    internal unsafe static void dhz(CESBRecorder* b, uint nTrackID, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool bDST)
+    internal unsafe static void SetEsbTrackID(CESBRecorder* b, uint nTrackID, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool bDST)
     {
         *(int*)((nint)b + 827760) = (int)nTrackID;
         *(int*)((nint)b + 827764) = (bDST ? 1 : 0);
     }
 
-    internal static unsafe void dia()
+    internal static unsafe void RegisterStrListMapExitHandler()
     {
-        _atexit_m(&dib);
+        _atexit_m(&DestroyGlobalStrListMap);
     }
 
-    internal static unsafe int dic(tm* _Tm)
+    internal static unsafe int MakeTime32(tm* _Tm)
     {
         return _mktime32(_Tm);
     }
 
-    internal static unsafe int did(int* _Time)
+    internal static unsafe int GetTime32F(int* _Time)
     {
         return _time32(_Time);
     }
 
-    internal static unsafe tm* die(int* _Time)
+    internal static unsafe tm* ToLocalTime32F(int* _Time)
     {
         return _localtime32(_Time);
     }
@@ -917,7 +917,7 @@ internal partial class Module1
     /// <summary>
     /// Length in bytes up to the first zero. An empty string gives 0.
     /// </summary>
-    internal static unsafe uint dig(sbyte* _First)
+    internal static unsafe uint CharsLength(sbyte* _First)
     {
         sbyte* ptr;
         ptr = _First;
@@ -933,12 +933,12 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal unsafe static bool dih(int* _Left, int* _Right)
+    internal unsafe static bool EqualIntTypes(int* _Left, int* _Right)
     {
         return *_Left == *_Right;
     }
 
-    internal static int dii()
+    internal static int GetEof()
     {
         return -1;
     }
@@ -1053,7 +1053,7 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal unsafe static bool dkg(ATL.bv* str1, ATL.bv* str2)
+    internal unsafe static bool StringEquals(ATL.bv* str1, ATL.bv* str2)
     {
         return ipj(str1, inv((ATL.ca*)str2)) == 0;
     }
@@ -1287,7 +1287,7 @@ internal partial class Module1
     /// <summary>
     /// Swaps two single bytes in place.
     /// </summary>
-    internal unsafe static void dna(sbyte* _Left, sbyte* _Right)
+    internal unsafe static void SwapChars(sbyte* _Left, sbyte* _Right)
     {
         sbyte b;
         b = *_Left;

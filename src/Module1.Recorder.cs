@@ -561,13 +561,13 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Both ring buffers are passed to ddu before the flag at 828280 is set. The suspend tick and
+    /// Both ring buffers are passed to ResetRingBuffer before the flag at 828280 is set. The suspend tick and
     /// marker are recorded only when bSuspend is nonzero.
     /// </summary>
     internal static void fiv(CRecorder* pThis, int bSuspend)
     {
-        ddu((CRingBuffer*)((int)pThis + 684));
-        ddu((CRingBuffer*)((int)pThis + 668));
+        ResetRingBuffer((CRingBuffer*)((int)pThis + 684));
+        ResetRingBuffer((CRingBuffer*)((int)pThis + 668));
         if (bSuspend != 0)
         {
             *(int*)((int)pThis + 3312) = (int)GetTickCount();

@@ -17,7 +17,7 @@ internal partial class Module1
 	/// Seconds since 1970 to a _SYSTEMTIME, taken as it is (no zone). wDayOfWeek is filled
 	/// (1970-01-01 was a Thursday, 4) and wMilliseconds is 0.
 	/// </summary>
-	internal static unsafe void dva(int t,_SYSTEMTIME* pST)
+	internal static unsafe void SecondsToSystemTime(int t,_SYSTEMTIME* pST)
 	{
 		int days = t/86400;
 		int secs = t%86400;
@@ -53,20 +53,20 @@ internal partial class Module1
 		*(ushort*)((nint)pST+14) = 0;
 	}
 
-	internal static unsafe void ibr(int t,_SYSTEMTIME* pST)
+	internal static unsafe void SecondsToSystemTimeB(int t,_SYSTEMTIME* pST)
 	{
-		dva(t,pST);
+		SecondsToSystemTime(t,pST);
 	}
 
-	internal static unsafe void dgy(int t,_SYSTEMTIME* pST)
+	internal static unsafe void SecondsToSystemTimeC(int t,_SYSTEMTIME* pST)
 	{
-		dva(t,pST);
+		SecondsToSystemTime(t,pST);
 	}
 
 	/// <summary>
 	/// _SYSTEMTIME to seconds since 1970, no zone applied; wDayOfWeek and wMilliseconds are not read.
 	/// </summary>
-	internal static unsafe int dha(_SYSTEMTIME* pST)
+	internal static unsafe int SystemTimeToSeconds(_SYSTEMTIME* pST)
 	{
 		int year = *(ushort*)pST;
 		int month = *(ushort*)((nint)pST+2);
@@ -87,9 +87,9 @@ internal partial class Module1
 		return days*86400+*(ushort*)((nint)pST+8)*3600+*(ushort*)((nint)pST+10)*60+*(ushort*)((nint)pST+12);
 	}
 
-	internal static unsafe void dhc(int t,_SYSTEMTIME* pstLocal)
+	internal static unsafe void UtcSecondsToLocalSystemTime(int t,_SYSTEMTIME* pstLocal)
 	{
-		dhb(t,pstLocal);
+		UtcToLocalSystemTimeC(t,pstLocal);
 	}
 
 	/// <summary>
@@ -101,7 +101,7 @@ internal partial class Module1
 	{
 		if(*(ushort*)pRule != 0)
 		{
-			return dha(pRule);
+			return SystemTimeToSeconds(pRule);
 		}
 		_SYSTEMTIME st;
 		int month = *(ushort*)((nint)pRule+2);
@@ -111,7 +111,7 @@ internal partial class Module1
 		*(ushort*)((nint)(&st)+8) = *(ushort*)((nint)pRule+8);
 		*(ushort*)((nint)(&st)+10) = *(ushort*)((nint)pRule+10);
 		*(ushort*)((nint)(&st)+12) = *(ushort*)((nint)pRule+12);
-		int first = dha(&st);
+		int first = SystemTimeToSeconds(&st);
 		int firstDayOfWeek = (first/86400%7+11)%7;
 		int day = 1+(*(ushort*)((nint)pRule+4)-firstDayOfWeek+7)%7+(*(ushort*)((nint)pRule+6)-1)*7;
 		while(day > SystemTimeMonthDays(nYear,month))
@@ -128,7 +128,7 @@ internal partial class Module1
 	/// plus StandardBias (+84) or DaylightBias (+168). South of the equator the period spans the
 	/// new year, so start comes after end.
 	/// </summary>
-	internal static unsafe int duy(int utc,_TIME_ZONE_INFORMATION* tz)
+	internal static unsafe int IsDaylightTime(int utc,_TIME_ZONE_INFORMATION* tz)
 	{
 		if(*(ushort*)((nint)tz+70) == 0 || *(ushort*)((nint)tz+154) == 0)
 		{
@@ -136,7 +136,7 @@ internal partial class Module1
 		}
 		int bias = *(int*)tz;
 		_SYSTEMTIME st;
-		dva(utc-bias*60,&st);
+		SecondsToSystemTime(utc-bias*60,&st);
 		int year = *(ushort*)(&st);
 		int start = DaylightRuleTime((_SYSTEMTIME*)((nint)tz+152),year)+(bias+*(int*)((nint)tz+84))*60;
 		int end = DaylightRuleTime((_SYSTEMTIME*)((nint)tz+68),year)+(bias+*(int*)((nint)tz+168))*60;
@@ -147,14 +147,14 @@ internal partial class Module1
 		return (utc >= start || utc < end) ? 1 : 0;
 	}
 
-	internal static unsafe int ibp(int utc,_TIME_ZONE_INFORMATION* tz)
+	internal static unsafe int IsDaylightTimeB(int utc,_TIME_ZONE_INFORMATION* tz)
 	{
-		return duy(utc,tz);
+		return IsDaylightTime(utc,tz);
 	}
 
-	internal static unsafe int dgw(int utc,_TIME_ZONE_INFORMATION* tz)
+	internal static unsafe int IsDaylightTimeC(int utc,_TIME_ZONE_INFORMATION* tz)
 	{
-		return duy(utc,tz);
+		return IsDaylightTime(utc,tz);
 	}
 
 	internal static uint GetTickElapsed(uint nPre,uint nCur)
@@ -236,11 +236,11 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void MarkPreRecordGops(CRecorder* b,_SYSTEMTIME* pstGOP,uint dwEvent,long i64PreRec)
 	{
-		long tEvent = (long)dha(pstGOP)*10000000L+*(ushort*)((nint)pstGOP+14)*10000L;
+		long tEvent = (long)SystemTimeToSeconds(pstGOP)*10000000L+*(ushort*)((nint)pstGOP+14)*10000L;
 		_gop_buffer* gop = GetFirstGop(b,(_gop_buffer*)((nint)b+3324));
 		while(gop != null && (nint)gop != (nint)b+16104)
 		{
-			long tGop = (long)dha((_SYSTEMTIME*)gop)*10000000L+*(ushort*)((nint)gop+14)*10000L;
+			long tGop = (long)SystemTimeToSeconds((_SYSTEMTIME*)gop)*10000000L+*(ushort*)((nint)gop+14)*10000L;
 			if(tGop >= tEvent-i64PreRec && tGop <= tEvent)
 			{
 				*(int*)((nint)gop+2944) = (int)((uint)(*(int*)((nint)gop+2944))|dwEvent);

@@ -281,7 +281,7 @@ internal partial class Module1
 
 	internal static void InitializeRecorderProcessId()
 	{
-		bcw = NIWDebug.PID;
+		RecorderProcessId = NIWDebug.PID;
 	}
 
 	/// <summary>
@@ -538,11 +538,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Registers dtw to run at process exit through the CRT atexit list.
+	/// Registers DestroyGlobalFileInfoList to run at process exit through the CRT atexit list.
 	/// </summary>
-	internal static unsafe void RegisterExitHandler()
+	internal static unsafe void RegisterFileInfoListExitHandler()
 	{
-		Module1._atexit_m((delegate*<void>)(&Module1.dtw));
+		Module1._atexit_m((delegate*<void>)(&Module1.DestroyGlobalFileInfoList));
 	}
 
 	internal static unsafe _record_event_info** ForwardEventInfo(_record_event_info** _Val)
@@ -746,7 +746,7 @@ internal partial class Module1
 
 	internal static void InitializeMetadataProcessId()
 	{
-		bhj = NIWDebug.PID;
+		MetadataProcessId = NIWDebug.PID;
 	}
 
 	internal static unsafe void WriteMetadataLog(int nLevel, sbyte* pMsg)
@@ -791,7 +791,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe int ConvertUtcToLocalSeconds(int utc, _TIME_ZONE_INFORMATION* tz)
 	{
-		return utc - Module1.duy(utc, tz) * *(int*)((byte*)tz + 168) * 60;
+		return utc - Module1.IsDaylightTime(utc, tz) * *(int*)((byte*)tz + 168) * 60;
 	}
 
 	/// <summary>
@@ -804,7 +804,7 @@ internal partial class Module1
 		Module1._tzset();
 		int* ptr = Module1.__timezone();
 		tUtc -= *ptr;
-		Module1.dva(tUtc, pstLocal);
+		Module1.SecondsToSystemTime(tUtc, pstLocal);
 	}
 
 	/// <summary>
@@ -968,7 +968,7 @@ internal partial class Module1
 
 	internal static unsafe uint WriteSectionHeader(CMetaItemCenter* b, void* hFile, CMetaItem* pTail)
 	{
-		return Module1.dzm((CMetaSecHeader*)((byte*)b + 4), hFile, pTail);
+		return Module1.WriteSectionTable((CMetaSecHeader*)((byte*)b + 4), hFile, pTail);
 	}
 
 	internal static unsafe int GetCenterSectionCount(CMetaItemCenter* b)
@@ -982,7 +982,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe int ReadMetadataTailCount(sbyte* szMNTFileFullPath)
 	{
-		tagMMETADATA_TAIL_HEADER* ptr = Module1.dvt(szMNTFileFullPath);
+		tagMMETADATA_TAIL_HEADER* ptr = Module1.ReadMetadataTailHeader(szMNTFileFullPath);
 		if (ptr != null)
 		{
 			int num = *(int*)((byte*)ptr + 8);
@@ -1064,7 +1064,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				result = Module1.dvw(ptr, pObj, type, _pos, _size);
+				result = Module1.ConstructMetaItem(ptr, pObj, type, _pos, _size);
 				flag = true;
 			}
 			else
@@ -1083,9 +1083,9 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void RegisterFactoryExitHandler()
+	internal static unsafe void RegisterMetadataFactoryExitHandler()
 	{
-		Module1._atexit_m((delegate*<void>)(&Module1.dxy));
+		Module1._atexit_m((delegate*<void>)(&Module1.DestroyGlobalMetadataFactory));
 	}
 
 	internal static unsafe void* GetMetadataFileHandle(CMetadataSave* b)
@@ -1095,7 +1095,7 @@ internal partial class Module1
 
 	internal static unsafe int SaveMetadata(CMetadataSave* b)
 	{
-		return Module1.dyk(b, 0);
+		return Module1.WriteMetaItems(b, 0);
 	}
 
 	/// <summary>
@@ -1148,13 +1148,13 @@ internal partial class Module1
 		int num = *(int*)((byte*)b + 12);
 		if (num == 0)
 		{
-			return Module1.dzq(b, 0, (uint)nSec);
+			return Module1.FindSectionFrom(b, 0, (uint)nSec);
 		}
 		if (*(int*)((byte*)b + 16) < nSec)
 		{
-			return Module1.dzq(b, num, (uint)nSec);
+			return Module1.FindSectionFrom(b, num, (uint)nSec);
 		}
-		return Module1.dzq(b, 0, (uint)nSec);
+		return Module1.FindSectionFrom(b, 0, (uint)nSec);
 	}
 
 	/// <summary>
@@ -1167,13 +1167,13 @@ internal partial class Module1
 		uint num = (uint)(*(int*)((byte*)b + 76));
 		if (num <= dwSeekTime && (uint)(*(int*)((byte*)b + 80) + (int)num) > dwSeekTime)
 		{
-			return Module1.dzs(b, dwSeekTime, lstMetaItem);
+			return Module1.CollectCachedItems(b, dwSeekTime, lstMetaItem);
 		}
 		// On a miss the cache is reset before the sections for the seek time and for seek time +
 		// span are looked up.
-		Module1.dzz(b);
+		Module1.ReleaseCachedItems(b);
 		tagMETADATA_SEC_HEADER* ptr = Module1.FindSection((CMetaSecHeader*)((byte*)b + 4), (int)dwSeekTime);
-		tagMETADATA_SEC_HEADER* ptr2 = Module1.dzp((CMetaSecHeader*)((byte*)b + 4), (uint)(*(int*)((byte*)b + 80)) + dwSeekTime);
+		tagMETADATA_SEC_HEADER* ptr2 = Module1.FindSectionAtOrAfter((CMetaSecHeader*)((byte*)b + 4), (uint)(*(int*)((byte*)b + 80)) + dwSeekTime);
 		if (ptr == null)
 		{
 			return 0;
@@ -1192,9 +1192,9 @@ internal partial class Module1
 		{
 			return 0;
 		}
-		Module1.dzx(b, hFile, (uint)num2, (uint)num3);
+		Module1.ReadCachedItems(b, hFile, (uint)num2, (uint)num3);
 		*(int*)((byte*)b + 76) = (int)dwSeekTime;
-		return Module1.dzs(b, dwSeekTime, lstMetaItem);
+		return Module1.CollectCachedItems(b, dwSeekTime, lstMetaItem);
 	}
 
 	internal static unsafe void SetCurrentTrack(CMetaIO* b)
@@ -1399,7 +1399,7 @@ internal partial class Module1
 		{
 			if (ptr3 != null)
 			{
-				Module1.ejr(ptr3);
+				Module1.DestroyFileListManager(ptr3);
 				Module1.delete((void*)ptr3);
 			}
 		}

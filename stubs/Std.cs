@@ -1849,7 +1849,7 @@ internal partial class Module1
 		while (node != head)
 		{
 			std.ky._Node* next = *(std.ky._Node**)node;
-			dqo((CRecFileData*)((nint)node + 8));
+			DestroyRecFileData((CRecFileData*)((nint)node + 8));
 			delete((void*)node);
 			node = next;
 		}
@@ -1956,7 +1956,7 @@ internal partial class Module1
 	internal static unsafe void eot(std.ri* b)
 	{
 		int* slot = (int*)(*(int*)((nint)b + 4) + *(int*)((nint)b + 12) * 4);
-		ejy((ReqFileListAccess*)*slot);
+		DestroyReqFileListAccess((ReqFileListAccess*)*slot);
 		delete((void*)*slot);
 		*slot = 0;
 		uint off = (uint)(*(int*)((nint)b + 12)) + 1u;
@@ -2210,7 +2210,7 @@ internal partial class Module1
 		while (node != head)
 		{
 			int next = *(int*)node;
-			dvl((NMT_FILEINFO*)(node + 8));
+			DestroyNmtFileInfo((NMT_FILEINFO*)(node + 8));
 			delete((void*)node);
 			node = next;
 		}

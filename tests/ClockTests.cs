@@ -20,9 +20,9 @@ public unsafe class ClockTests
 		// 2024-10-27 00:30 UTC is 02:30 summer time in Berlin, an hour that the clock repeats.
 		int autumn = 1729989000;
 		int spring = (int)new DateTimeOffset(2024, 3, 31, 1, 0, 0, TimeSpan.Zero).ToUnixTimeSeconds();
-		ToLocal[] toLocal = { Module1.UtcToLocalSystemTime, Module1.UtcToLocalSystemTimeB, Module1.dhb };
-		Now[] now = { Module1.GetTime, Module1.GetTime32, Module1.GetTime32B, Module1.GetTime32C, Module1.dbw, Module1.did, Module1.eib };
-		Local[] local = { Module1.GetLocalTime, Module1.ToLocalTime32, Module1.ToLocalTime32B, Module1.ToLocalTime32C, Module1.dbx, Module1.die, Module1.eic };
+		ToLocal[] toLocal = { Module1.UtcToLocalSystemTime, Module1.UtcToLocalSystemTimeB, Module1.UtcToLocalSystemTimeC };
+		Now[] now = { Module1.GetTime, Module1.GetTime32, Module1.GetTime32B, Module1.GetTime32C, Module1.GetTime32D, Module1.GetTime32F, Module1.GetTime32G };
+		Local[] local = { Module1.GetLocalTime, Module1.ToLocalTime32, Module1.ToLocalTime32B, Module1.ToLocalTime32C, Module1.ToLocalTime32D, Module1.ToLocalTime32F, Module1.ToLocalTime32G };
 		try
 		{
 			foreach (var (zone, hours, julyHour) in new[] { ("Asia/Tokyo", 9, 21), ("Europe/Berlin", 1, 14) })
@@ -37,7 +37,7 @@ public unsafe class ClockTests
 					Assert.Equal($"2024-07-15 {12 + hours}:34:56 1", Text(loc));
 				}
 				Set(utc, 2024, 7, 15, 12, 34, 56);
-				Module1.dhe(utc, loc);
+				Module1.UtcSystemTimeToLocal(utc, loc);
 				Assert.Equal($"2024-07-15 {12 + hours}:34:56 1", Text(loc));
 				foreach (var f in now)
 				{
@@ -51,9 +51,9 @@ public unsafe class ClockTests
 					int t = july;
 					tm* p = f(&t);
 					Assert.Equal((julyHour, 34, 15, 6, 124), (p->tm_hour, p->tm_min, p->tm_mday, p->tm_mon, p->tm_year));
-					Assert.Equal(july, Module1.dic(p));
+					Assert.Equal(july, Module1.MakeTime32(p));
 					t = autumn;
-					Assert.Equal(autumn, Module1.dic(f(&t)));
+					Assert.Equal(autumn, Module1.MakeTime32(f(&t)));
 				}
 			}
 		}
@@ -69,23 +69,23 @@ public unsafe class ClockTests
 		Set((_SYSTEMTIME*)(tz + 152), 0, 3, 0, 5, 2, 0, 0);
 		*(int*)(tz + 168) = -60;
 		var zi = (_TIME_ZONE_INFORMATION*)tz;
-		Assert.Equal((1, 1, 1), (Module1.HasDaylightSaving(zi), Module1.HasDaylightSavingB(zi), Module1.dgq(zi)));
-		foreach (var f in new Adjust[] { Module1.ConvertUtcToLocalSeconds, Module1.AdjustForDaylight, Module1.dgx })
+		Assert.Equal((1, 1, 1), (Module1.HasDaylightSaving(zi), Module1.HasDaylightSavingB(zi), Module1.HasDaylightSavingC(zi)));
+		foreach (var f in new Adjust[] { Module1.ConvertUtcToLocalSeconds, Module1.ConvertUtcToLocalSecondsB, Module1.ConvertUtcToLocalSecondsC })
 		{
 			Assert.Equal(july + 3600, f(july, zi));
 			Assert.Equal(jan, f(jan, zi));
 			Assert.Equal((spring - 1, spring + 3600), (f(spring - 1, zi), f(spring, zi)));
 		}
 		*(int*)(tz + 168) = 0;
-		Assert.Equal((0, 0, 0), (Module1.HasDaylightSaving(zi), Module1.HasDaylightSavingB(zi), Module1.dgq(zi)));
+		Assert.Equal((0, 0, 0), (Module1.HasDaylightSaving(zi), Module1.HasDaylightSavingB(zi), Module1.HasDaylightSavingC(zi)));
 		*(int*)(tz + 168) = -60;
 		Set((_SYSTEMTIME*)(tz + 152), 0, 10, 0, 5, 3, 0, 0);
-		Assert.Equal((0, 0, 0), (Module1.HasDaylightSaving(zi), Module1.HasDaylightSavingB(zi), Module1.dgq(zi)));
+		Assert.Equal((0, 0, 0), (Module1.HasDaylightSaving(zi), Module1.HasDaylightSavingB(zi), Module1.HasDaylightSavingC(zi)));
 
 		foreach (var (y, mo, d, h, ms, ok) in new[] { (1979, 6, 1, 0, 0, 0), (2024, 13, 1, 0, 0, 0), (2024, 5, 1, 24, 0, 0), (2024, 2, 29, 23, 59, 1) })
 		{
 			Set(utc, y, mo, d, h, ms, ms);
-			Assert.Equal((ok, ok), (Module1.IsValidSystemTime(utc), Module1.dgz(utc)));
+			Assert.Equal((ok, ok), (Module1.IsValidSystemTime(utc), Module1.IsValidSystemTimeB(utc)));
 		}
 
 		var rec = (CRecorder*)n.Alloc(1188448);

@@ -13,11 +13,11 @@ public unsafe class DriveTests
 		var file = (CRecFileData*)n.Alloc(32);
 		*(sbyte**)((byte*)file + 16) = n.Str("D:\\rec");
 		Assert.Equal(3, Module1.GetDriveIndex(file));
-		Assert.Equal((sbyte)'D', Module1.ejg(file));
+		Assert.Equal((sbyte)'D', Module1.GetDriveLetter(file));
 		uint mask = Module1.ConvRecDriveToRecMask((sbyte)Module1.GetDriveIndex(file));
 		Assert.Equal(8u, mask);
-		Assert.Equal(1, Module1.ejj(file, mask | 1u));
-		Assert.Equal(0, Module1.ejj(file, ~mask));
+		Assert.Equal(1, Module1.IsOnRecDrive(file, mask | 1u));
+		Assert.Equal(0, Module1.IsOnRecDrive(file, ~mask));
 
 		uint[,] map = { { 1, 4 }, { 2, 1 }, { 4, 2 }, { 8, 8 }, { 48, 64 }, { 112, 32 }, { 2048, 2048 }, { 4096, 4096 }, { 0xFFFFFFFF, 0xFFFFFFFF }, { 3, 0 }, { 32, 0 }, { 200, 0 } };
 		for (int i = 0; i < map.GetLength(0); i++)

@@ -13,14 +13,14 @@ public unsafe class ExitHookTests
 		fixed (std.ko* g = &Module1.g_apFileListManager)
 		{
 			bool[] nulls = { Module1.g_lstFileInfo == null, Module1.g_vecEvgReport == null, Module1.g_lstPlayBackMedia == null,
-				Module1.g_pMetadataFactory == null, Module1.g_mapNmeFileList == null, Module1.ecv(g) == null, Module1.g_mapStrList == null };
+				Module1.g_pMetadataFactory == null, Module1.g_mapNmeFileList == null, Module1.GetManager(g) == null, Module1.g_mapStrList == null };
 			for (int i = 0; i < 7; i++) mask |= nulls[i] ? 1 << i : 0;
 		}
 		gone.Add(mask);
 	}
 
 	[Fact]
-	public void ExitListRunsEachDestructorOnceLastFirstAndEieRestoresTheFilter()
+	public void ExitListRunsEachDestructorOnceLastFirstAndTheFilterIsRestored()
 	{
 		var lst = Module1.g_lstFileInfo; var vec = Module1.g_vecEvgReport; var media = Module1.g_lstPlayBackMedia;
 		var factory = Module1.g_pMetadataFactory; var nme = Module1.g_mapNmeFileList; var str = Module1.g_mapStrList;
@@ -31,11 +31,11 @@ public unsafe class ExitHookTests
 		Module1.g_mapNmeFileList = (std.qs*)Module1.TreeConstruct(32u, 0);
 		Module1.g_mapStrList = (std.nh*)Module1.TreeConstruct(48u, 40);
 		fixed (std.ko* g = &Module1.g_apFileListManager)
-			Module1.dey(g, (CNmdNmtFileListManager*)Module1.StaticConstruct(556u));
+			Module1.ConstructManagerHolder(g, (CNmdNmtFileListManager*)Module1.StaticConstruct(556u));
 
 		gone.Clear();
-		foreach (Action register in new Action[] { Module1.RegisterExitHandler, Module1.RegisterExitHandlerC, Module1.RegisterExitHandlerB,
-			Module1.RegisterFactoryExitHandler, Module1.efg, Module1.dfr, Module1.dia })
+		foreach (Action register in new Action[] { Module1.RegisterFileInfoListExitHandler, Module1.RegisterEvgReportsExitHandler, Module1.RegisterPlayBackMediaListExitHandler,
+			Module1.RegisterMetadataFactoryExitHandler, Module1.RegisterNmeFileListMapExitHandler, Module1.RegisterFileListManagerExitHandler, Module1.RegisterStrListMapExitHandler })
 		{
 			Module1._atexit_m(&Probe);
 			register();
@@ -49,7 +49,7 @@ public unsafe class ExitHookTests
 
 		IntPtr previous = Module1.PreviousExceptionFilter, current = Module1.SetUnhandledExceptionFilter(IntPtr.Zero);
 		Module1.PreviousExceptionFilter = (IntPtr)0x1234;
-		Assert.Equal(1, Module1.eie());
+		Assert.Equal(1, Module1.RestoreExceptionFilter());
 		Assert.Equal((IntPtr)0x1234, Module1.SetUnhandledExceptionFilter(current));
 		Module1.PreviousExceptionFilter = previous;
 	}

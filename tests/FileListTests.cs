@@ -6,13 +6,13 @@ using Xunit;
 public unsafe class FileListTests
 {
 	[Fact]
-	public void ElnCutsThePathAtItsParentFolder()
+	public void GetOneLevelUpFolderCutsThePathAtItsParentFolder()
 	{
 		using var n = new Native();
 		foreach (var (path, parent) in new[] { ("C:\\Rec\\A", "C:\\Rec"), ("C:\\Rec\\A\\", "C:\\Rec") })
 		{
 			sbyte* up = (sbyte*)n.Alloc(64);
-			Module1.eln(null, n.Str(path), up);
+			Module1.GetOneLevelUpFolder(null, n.Str(path), up);
 			Assert.Equal(parent, Native.Read(up));
 		}
 	}
@@ -34,11 +34,11 @@ public unsafe class FileListTests
 	static void Served(Native n, CNmdNmtFileListManager* m)
 	{
 		var req = (ReqFileListAccess*)n.Alloc(12);
-		Module1.ejx(req);
+		Module1.ConstructReqFileListAccess(req);
 		*(int*)req = 3;
 		var queue = (std.qt*)((byte*)m + 528);
 		Module1.eng(queue, req);
-		Module1.ejy(req);
+		Module1.DestroyReqFileListAccess(req);
 		var sw = Stopwatch.StartNew();
 		while (Module1.ene(queue) != 0u && sw.ElapsedMilliseconds < 5000) Thread.Sleep(5);
 		Assert.Equal(0u, Module1.ene(queue));
@@ -56,7 +56,7 @@ public unsafe class FileListTests
 			return (LIST_NME_FILE_INFO*)p;
 		}
 		foreach (var (a, da, b, db, same) in new[] { ("b", 1, "a", 1, 1), ("a", 1, "a", 1, 1), ("a", 1, "b", 1, 0), ("b", 1, "a", 2, 0) })
-			Assert.Equal(same, Module1.elj(null, Info(a, da), Info(b, db)));
+			Assert.Equal(same, Module1.IsSameDayAndNotBefore(null, Info(a, da), Info(b, db)));
 		Assert.True(Module1.compare_nmefileinfo(Info("a", 0), Info("b", 0)));
 		Assert.False(Module1.compare_nmefileinfo(Info("b", 0), Info("a", 0)));
 		Assert.False(Module1.compare_nmefileinfo(Info("a", 0), Info("a", 0)));
@@ -65,8 +65,8 @@ public unsafe class FileListTests
 		Directory.CreateDirectory(dir);
 		string file = Path.Combine(dir, "a.nmt");
 		File.WriteAllBytes(file, new byte[] { 0, 0, 0, 0, 0, 0, 0, 0, 7, 0, 0, 0 });
-		Assert.Equal(7, Module1.eli(null, n.Str(file)));
-		Assert.Equal(0, Module1.eli(null, n.Str(file + "x")));
+		Assert.Equal(7, Module1.ReadMetadataTailCount(null, n.Str(file)));
+		Assert.Equal(0, Module1.ReadMetadataTailCount(null, n.Str(file + "x")));
 		Directory.Delete(dir, true);
 
 		byte* src = n.Alloc(40), dst = n.Alloc(40);
@@ -76,7 +76,7 @@ public unsafe class FileListTests
 			sbyte* s = n.Str("s" + i);
 			Module1.inw((ATL.bv*)(src + 8 + 4 * i), (ATL.bv*)&s);
 		}
-		Module1.eje(data, 11); Module1.ejk(data, 22); Module1.ejm(data, 33);
+		Module1.SetLastRecord(data, 11); Module1.SetStreamLength(data, 22); Module1.SetStreamLengthHighPart(data, 33);
 		Module1.eia(null, (CRecFileData*)(dst + 8), data);
 		var copy = (CRecFileData*)(dst + 8);
 		for (int i = 0; i < 5; i++)
@@ -84,7 +84,7 @@ public unsafe class FileListTests
 			Assert.Equal("s" + i, Native.Read(((sbyte**)copy)[i]));
 			Assert.True(((sbyte**)copy)[i] != ((sbyte**)data)[i]);
 		}
-		Assert.Equal(new[] { 11, 22, 33 }, new[] { Module1.ejf(copy), Module1.ejl(copy), Module1.ejn(copy) });
+		Assert.Equal(new[] { 11, 22, 33 }, new[] { Module1.GetLastRecord(copy), Module1.GetStreamLength(copy), Module1.GetStreamLengthHighPart(copy) });
 		Module1.ehk((std.ky._Node*)src);
 		Module1.ehk((std.ky._Node*)dst);
 		for (int i = 0; i < 5; i++)
@@ -93,25 +93,25 @@ public unsafe class FileListTests
 		fixed (std.ko* g = &Module1.g_apFileListManager)
 		{
 			var m1 = New();
-			Module1.dey(g, m1);
+			Module1.ConstructManagerHolder(g, m1);
 			Run(m1);
 			Served(n, m1);
 			int h = *(int*)((byte*)m1 + 548);
 			var m2 = New();
 			std.ko other;
-			Module1.dey(&other, m2);
+			Module1.ConstructManagerHolder(&other, m2);
 			var sw = Stopwatch.StartNew();
 			Module1.MoveFileListManager(g, &other);
 			Assert.True(sw.ElapsedMilliseconds < 5000);
 			Assert.Equal(0xFFFFFFFFu, Module1.WaitForSingleObject(h, 0u));
-			Assert.True(Module1.ecv(g) == m2 && *(int*)&other == 0);
+			Assert.True(Module1.GetManager(g) == m2 && *(int*)&other == 0);
 			Run(m2);
 			Module1.MoveFileListManager(g, g);
-			Assert.True(Module1.ecv(g) == m2);
+			Assert.True(Module1.GetManager(g) == m2);
 			Served(n, m2);
 			sw.Restart();
-			Module1.eef(g, null);
-			Assert.True(sw.ElapsedMilliseconds < 5000 && Module1.ecv(g) == null);
+			Module1.ResetManager(g, null);
+			Assert.True(sw.ElapsedMilliseconds < 5000 && Module1.GetManager(g) == null);
 		}
 	}
 }

@@ -31,7 +31,7 @@ public unsafe class FileTests
 
 			Assert.Equal("mp4", Native.Read(Module1.GetFileExt(n.Str("a.mp4"))));
 			Assert.True(Module1.GetFileExt(n.Str("ab")) == null);
-			Assert.Equal(new[] { 5u, 0u }, new[] { Module1.dig(n.Str("a.mp4")), Module1.dig(n.Str("")) });
+			Assert.Equal(new[] { 5u, 0u }, new[] { Module1.CharsLength(n.Str("a.mp4")), Module1.CharsLength(n.Str("")) });
 
 			string ini = Path.Combine(dir, "s.ini");
 			File.WriteAllText(ini, "[Rec]\r\nPath = D:\\rec\r\n[Other]\r\nSize=9\r\n");

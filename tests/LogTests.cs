@@ -12,7 +12,7 @@ public unsafe class LogTests
 	{
 		using var n = new Native();
 		Log[] logs = { Module1.WriteLog, Module1.WriteRecorderLog, Module1.WriteMetadataLog, Module1.WriteDebugLog,
-			Module1.WriteDebugLogB, Module1.WriteDebugLogC, Module1.cyh, Module1.dgn, Module1.eio };
+			Module1.WriteDebugLogB, Module1.WriteDebugLogC, Module1.WriteDebugLogD, Module1.WriteDebugLogF, Module1.WriteDebugLogG };
 		var trace = (ATL.CTrace*)n.Alloc(8);
 		var info = (ATL.CTraceFileAndLineInfo*)n.Alloc(8);
 		var cat = (ATL.CTraceCategory*)n.Alloc(4);
@@ -32,8 +32,8 @@ public unsafe class LogTests
 				log(5, n.Str("frame 12 late"));
 				log(1, n.Str(""));
 			}
-			Assert.True(info == Module1.dbz(info, n.Str("rec.cpp"), 42));
-			Module1.dby(trace, *(sbyte**)info, ((int*)info)[1], Module1.dca(cat), 3, n.Str("%s=%d"), (sbyte*)args);
+			Assert.True(info == Module1.ConstructTraceFileAndLineInfo(info, n.Str("rec.cpp"), 42));
+			Module1.TraceV(trace, *(sbyte**)info, ((int*)info)[1], Module1.GetTraceCategory(cat), 3, n.Str("%s=%d"), (sbyte*)args);
 		}
 		finally { Console.SetError(old); }
 		string[] lines = err.ToString().Split(new[] { Environment.NewLine }, StringSplitOptions.None);
@@ -47,16 +47,16 @@ public unsafe class LogTests
 		Assert.Equal("rec.cpp(42): [category 0x40, level 3] n=5", lines[logs.Length * 3]);
 
 		int pid = Process.GetCurrentProcess().Id;
-		Pid(ref Module1.cga, Module1.InitProcessId, pid);
-		Pid(ref Module1.bcw, Module1.InitializeRecorderProcessId, pid);
-		Pid(ref Module1.bhj, Module1.InitializeMetadataProcessId, pid);
-		Pid(ref Module1.chp, Module1.InitDebugPid, pid);
-		Pid(ref Module1.ckx, Module1.InitDebugPidB, pid);
-		Pid(ref Module1.cmu, Module1.InitDebugPidC, pid);
-		Pid(ref Module1.asr, Module1.cyg, pid);
-		Pid(ref Module1.avg, Module1.ddb, pid);
-		Pid(ref Module1.azj, Module1.dgm, pid);
-		Pid(ref Module1.bjv, Module1.ein, pid);
+		Pid(ref Module1.ProcessId, Module1.InitProcessId, pid);
+		Pid(ref Module1.RecorderProcessId, Module1.InitializeRecorderProcessId, pid);
+		Pid(ref Module1.MetadataProcessId, Module1.InitializeMetadataProcessId, pid);
+		Pid(ref Module1.DebugPid, Module1.InitDebugPid, pid);
+		Pid(ref Module1.DebugPidB, Module1.InitDebugPidB, pid);
+		Pid(ref Module1.DebugPidC, Module1.InitDebugPidC, pid);
+		Pid(ref Module1.DebugPidD, Module1.InitDebugPidD, pid);
+		Pid(ref Module1.DebugPidE, Module1.InitDebugPidE, pid);
+		Pid(ref Module1.DebugPidF, Module1.InitDebugPidF, pid);
+		Pid(ref Module1.DebugPidG, Module1.InitDebugPidG, pid);
 	}
 
 	static void Pid(ref int global, Action init, int pid)

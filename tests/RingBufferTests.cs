@@ -7,7 +7,7 @@ public unsafe class RingBufferTests
 	{
 		using var n = new Native();
 		var ring = (CRingBuffer*)n.Alloc(16);
-		Module1.ddt(ring);
+		Module1.ConstructRingBuffer(ring);
 		Assert.Equal(1, ((int*)ring)[2]);
 		Assert.NotEqual(0, ((int*)ring)[3]);
 		((int*)ring)[2] = 100;
@@ -15,11 +15,11 @@ public unsafe class RingBufferTests
 		{
 			((int*)ring)[0] = a;
 			((int*)ring)[1] = c;
-			Assert.Equal(free, Module1.ddp(ring));
-			Assert.Equal(100 - free, Module1.ddq(ring));
+			Assert.Equal(free, Module1.GetRingFreeSize(ring));
+			Assert.Equal(100 - free, Module1.GetRingUsedSize(ring));
 		}
-		Module1.ddu(ring);
-		Assert.Equal(0, Module1.ddq(ring));
+		Module1.ResetRingBuffer(ring);
+		Assert.Equal(0, Module1.GetRingUsedSize(ring));
 
 		var rec = (CRecorder*)Module1.@new(1188448u);
 		int* r = (int*)rec;

@@ -42,9 +42,9 @@ public unsafe class ThreadStopTests
 		Assert.Equal(0xFFFFFFFFu, Module1.WaitForSingleObject(ev, 0u));
 		fixed (std.ko* g = &Module1.g_apFileListManager)
 		{
-			Module1.dey(g, (CNmdNmtFileListManager*)m);
-			Stops(() => Module1.emo((CNmdNmtFileListManager*)m), (int*)(m + 552), (int*)(m + 548), &Module1.FileListThreadRun, null);
-			Module1.dey(g, null);
+			Module1.ConstructManagerHolder(g, (CNmdNmtFileListManager*)m);
+			Stops(() => Module1.StopFileListThread((CNmdNmtFileListManager*)m), (int*)(m + 552), (int*)(m + 548), &Module1.FileListThreadRun, null);
+			Module1.ConstructManagerHolder(g, null);
 		}
 		foreach (int at in new[] { 216, 180 })
 		{

@@ -7,7 +7,7 @@ public unsafe class TickTests
 	public void TickDifferencesWrapCompareAlignAndChainSizes()
 	{
 		Func<uint, uint, uint>[] diffs = { Module1.GetTickDifference, Module1.GetElapsedTicks, Module1.GetElapsed, Module1.GetTickDiff,
-			Module1.GetTickDiffB, Module1.GetTickDiffC, Module1.cyj, Module1.dgp, Module1.eiq };
+			Module1.GetTickDiffB, Module1.GetTickDiffC, Module1.GetTickDiffD, Module1.GetTickDiffF, Module1.GetTickDiffG };
 		foreach (var d in diffs)
 		{
 			Assert.Equal(0x1Fu, d(0xFFFFFFF0u, 0x10u));
@@ -30,9 +30,9 @@ public unsafe class TickTests
 		Pair(ref Module1.chf, ref Module1.che, ref Module1.chb, ref Module1.chc, ref Module1.cgz, Module1.CalcInnerSize, Module1.CalcNetSize);
 		Pair(ref Module1.ckn, ref Module1.ckm, ref Module1.ckj, ref Module1.ckk, ref Module1.ckh, Module1.CalcInnerSizeB, Module1.CalcNetSizeB);
 		Pair(ref Module1.cmk, ref Module1.cmj, ref Module1.cmg, ref Module1.cmh, ref Module1.cme, Module1.CalcInnerSizeC, Module1.CalcNetSizeC);
-		Pair(ref Module1.avc, ref Module1.avb, ref Module1.auy, ref Module1.auz, ref Module1.auw, Module1.ddc, Module1.ddd);
-		Pair(ref Module1.ayz, ref Module1.ayy, ref Module1.ayv, ref Module1.ayw, ref Module1.ayt, Module1.dhf, Module1.dhg);
-		Pair(ref Module1.bjl, ref Module1.bjk, ref Module1.bjh, ref Module1.bji, ref Module1.bjf, Module1.eiy, Module1.eiz);
+		Pair(ref Module1.avc, ref Module1.avb, ref Module1.auy, ref Module1.auz, ref Module1.auw, Module1.CalcInnerSizeE, Module1.CalcNetSizeE);
+		Pair(ref Module1.ayz, ref Module1.ayy, ref Module1.ayv, ref Module1.ayw, ref Module1.ayt, Module1.CalcInnerSizeF, Module1.CalcNetSizeF);
+		Pair(ref Module1.bjl, ref Module1.bjk, ref Module1.bjh, ref Module1.bji, ref Module1.bjf, Module1.CalcInnerSizeG, Module1.CalcNetSizeG);
 		Pair(ref Module1.bgz, ref Module1.bgy, ref Module1.bgv, ref Module1.bgw, ref Module1.bgt, () =>
 		{
 			Module1.ComputeAudioIndexFrameInterval();
