@@ -640,17 +640,17 @@ internal partial class Module1
 
 	internal unsafe static void gqv(std.adm* b)
 	{
-		Module1.iod((std._Container_base12*)b);
+		Module1.DestroyContainerBase((std._Container_base12*)b);
 	}
 
 	internal unsafe static void gqw(std.adn* b)
 	{
-		Module1.iod((std._Container_base12*)b);
+		Module1.DestroyContainerBase((std._Container_base12*)b);
 	}
 
 	internal unsafe static void gqx(std.ado* b)
 	{
-		Module1.iod((std._Container_base12*)b);
+		Module1.DestroyContainerBase((std._Container_base12*)b);
 	}
 
 	/// <summary>
@@ -665,12 +665,12 @@ internal partial class Module1
 
 	internal unsafe static void gqy(std.adp* b)
 	{
-		Module1.iod((std._Container_base12*)b);
+		Module1.DestroyContainerBase((std._Container_base12*)b);
 	}
 
 	internal unsafe static void gqz(std.adq* b)
 	{
-		Module1.iod((std._Container_base12*)b);
+		Module1.DestroyContainerBase((std._Container_base12*)b);
 	}
 
 	internal unsafe static std.wh* flq(std.wh* b)
@@ -1089,7 +1089,7 @@ internal partial class Module1
 
 	internal unsafe static std.adm* gua(std.adm* b, std.ty _Parg)
 	{
-		Module1.ioc((std._Container_base12*)b);
+		Module1.ConstructContainerBase((std._Container_base12*)b);
 		return b;
 	}
 
@@ -1100,7 +1100,7 @@ internal partial class Module1
 
 	internal unsafe static std.adn* gue(std.adn* b, std.ql _Parg)
 	{
-		Module1.ioc((std._Container_base12*)b);
+		Module1.ConstructContainerBase((std._Container_base12*)b);
 		return b;
 	}
 
@@ -1142,7 +1142,7 @@ internal partial class Module1
 
 	internal unsafe static std.ado* gun(std.ado* b, std.ql _Parg)
 	{
-		Module1.ioc((std._Container_base12*)b);
+		Module1.ConstructContainerBase((std._Container_base12*)b);
 		return b;
 	}
 
@@ -1180,7 +1180,7 @@ internal partial class Module1
 
 	internal unsafe static std.adp* guw(std.adp* b, std.ql _Parg)
 	{
-		Module1.ioc((std._Container_base12*)b);
+		Module1.ConstructContainerBase((std._Container_base12*)b);
 		return b;
 	}
 
@@ -1235,7 +1235,7 @@ internal partial class Module1
 
 	internal unsafe static std.adq* gvi(std.adq* b, std.uj _Parg)
 	{
-		Module1.ioc((std._Container_base12*)b);
+		Module1.ConstructContainerBase((std._Container_base12*)b);
 		return b;
 	}
 

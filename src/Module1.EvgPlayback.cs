@@ -200,7 +200,7 @@ internal partial class Module1
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b+4) = 0;
-		cxu((std._Iterator_base12*)b,(std._Iterator_base12*)h);
+		AssignIteratorBase((std._Iterator_base12*)b,(std._Iterator_base12*)h);
 		return b;
 	}
 
@@ -221,7 +221,7 @@ internal partial class Module1
 		// calling this again does nothing.
 		if(*(int*)((nint)b+4) != 0)
 		{
-			ioe((std._Container_base12*)b);
+			OrphanAllIterators((std._Container_base12*)b);
 			delete(*(int*)((nint)b+4));
 		}
 		*(int*)((nint)b+4) = 0;
@@ -891,28 +891,28 @@ internal partial class Module1
 
 	internal static unsafe std.ib* AssignIterator(std.ib* b,std.ib* h)
 	{
-		cxu((std._Iterator_base12*)b,(std._Iterator_base12*)h);
+		AssignIteratorBase((std._Iterator_base12*)b,(std._Iterator_base12*)h);
 		*(int*)((nint)b+8) = *(int*)((nint)h+8);
 		return b;
 	}
 
 	internal static unsafe std.ic* AssignIterator(std.ic* b,std.ic* h)
 	{
-		cxu((std._Iterator_base12*)b,(std._Iterator_base12*)h);
+		AssignIteratorBase((std._Iterator_base12*)b,(std._Iterator_base12*)h);
 		*(int*)((nint)b+8) = *(int*)((nint)h+8);
 		return b;
 	}
 
 	internal static unsafe std.ie* AssignIterator(std.ie* b,std.ie* h)
 	{
-		cxu((std._Iterator_base12*)b,(std._Iterator_base12*)h);
+		AssignIteratorBase((std._Iterator_base12*)b,(std._Iterator_base12*)h);
 		*(int*)((nint)b+8) = *(int*)((nint)h+8);
 		return b;
 	}
 
 	internal static unsafe std.ig* AssignIterator(std.ig* b,std.ig* h)
 	{
-		cxu((std._Iterator_base12*)b,(std._Iterator_base12*)h);
+		AssignIteratorBase((std._Iterator_base12*)b,(std._Iterator_base12*)h);
 		return b;
 	}
 
@@ -1095,21 +1095,21 @@ internal partial class Module1
 
 	internal static unsafe std.aha* AssignIterator(std.aha* b,std.aha* h)
 	{
-		cxu((std._Iterator_base12*)b,(std._Iterator_base12*)h);
+		AssignIteratorBase((std._Iterator_base12*)b,(std._Iterator_base12*)h);
 		*(int*)((nint)b+8) = *(int*)((nint)h+8);
 		return b;
 	}
 
 	internal static unsafe std.aen* AssignIterator(std.aen* b,std.aen* h)
 	{
-		cxu((std._Iterator_base12*)b,(std._Iterator_base12*)h);
+		AssignIteratorBase((std._Iterator_base12*)b,(std._Iterator_base12*)h);
 		*(int*)((nint)b+8) = *(int*)((nint)h+8);
 		return b;
 	}
 
 	internal static unsafe std.ahb* AssignIterator(std.ahb* b,std.ahb* h)
 	{
-		cxu((std._Iterator_base12*)b,(std._Iterator_base12*)h);
+		AssignIteratorBase((std._Iterator_base12*)b,(std._Iterator_base12*)h);
 		*(int*)((nint)b+8) = *(int*)((nint)h+8);
 		return b;
 	}
@@ -1119,13 +1119,13 @@ internal partial class Module1
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b+4) = 0;
-		cxu((std._Iterator_base12*)b,(std._Iterator_base12*)h);
+		AssignIteratorBase((std._Iterator_base12*)b,(std._Iterator_base12*)h);
 		return b;
 	}
 
 	internal static unsafe std.ahc* AssignIterator(std.ahc* b,std.ahc* h)
 	{
-		cxu((std._Iterator_base12*)b,(std._Iterator_base12*)h);
+		AssignIteratorBase((std._Iterator_base12*)b,(std._Iterator_base12*)h);
 		return b;
 	}
 
@@ -1138,28 +1138,28 @@ internal partial class Module1
 
 	internal static unsafe std.zd* AssignIterator(std.zd* b,std.zd* h)
 	{
-		cxu((std._Iterator_base12*)b,(std._Iterator_base12*)h);
+		AssignIteratorBase((std._Iterator_base12*)b,(std._Iterator_base12*)h);
 		*(int*)((nint)b+8) = *(int*)((nint)h+8);
 		return b;
 	}
 
 	internal static unsafe std.ze* AssignIterator(std.ze* b,std.ze* h)
 	{
-		cxu((std._Iterator_base12*)b,(std._Iterator_base12*)h);
+		AssignIteratorBase((std._Iterator_base12*)b,(std._Iterator_base12*)h);
 		*(int*)((nint)b+8) = *(int*)((nint)h+8);
 		return b;
 	}
 
 	internal static unsafe std.aaq* AssignIterator(std.aaq* b,std.aaq* h)
 	{
-		cxu((std._Iterator_base12*)b,(std._Iterator_base12*)h);
+		AssignIteratorBase((std._Iterator_base12*)b,(std._Iterator_base12*)h);
 		*(int*)((nint)b+8) = *(int*)((nint)h+8);
 		return b;
 	}
 
 	internal static unsafe std.aaz* AssignIterator(std.aaz* b,std.aaz* h)
 	{
-		cxu((std._Iterator_base12*)b,(std._Iterator_base12*)h);
+		AssignIteratorBase((std._Iterator_base12*)b,(std._Iterator_base12*)h);
 		return b;
 	}
 

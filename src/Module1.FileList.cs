@@ -514,7 +514,7 @@ return (sbyte*)retval;
     {
         if (b != _Right)
         {
-            iqb((std._Container_base12 *)b, (std._Container_base12 *)_Right);
+            SwapAllIterators((std._Container_base12 *)b, (std._Container_base12 *)_Right);
             int num = *(int *)((nint)b + 4);
             *(int *)((nint)b + 4) = *(int *)((nint)_Right + 4);
             *(int *)((nint)_Right + 4) = num;
@@ -536,21 +536,21 @@ return (sbyte*)retval;
 
     internal static unsafe std.jz* egq(std.jz* b, std.jz *h)
     {
-        cxu((std._Iterator_base12 *)b, (std._Iterator_base12 *)h);
+        AssignIteratorBase((std._Iterator_base12 *)b, (std._Iterator_base12 *)h);
         *(int *)((nint)b + 8) = *(int *)((nint)h + 8);
         return b;
     }
 
     internal static unsafe std.kj* egr(std.kj *b, std.kj *h)
     {
-        cxu((std._Iterator_base12 *)b, (std._Iterator_base12 *)h);
+        AssignIteratorBase((std._Iterator_base12 *)b, (std._Iterator_base12 *)h);
         *(int *)((nint)b + 8) = *(int *)((nint)h + 8);
         return b;
     }
 
     internal static unsafe std.kk* egs(std.kk *b, std.kk *h)
     {
-        cxu((std._Iterator_base12 *)b, (std._Iterator_base12 *)h);
+        AssignIteratorBase((std._Iterator_base12 *)b, (std._Iterator_base12 *)h);
         return b;
     }
 
@@ -661,7 +661,7 @@ return (sbyte*)retval;
 
     internal static unsafe std.jy* ehg(std.jy *b, std.jy *h)
     {
-        cxu((std._Iterator_base12 *)b, (std._Iterator_base12 *)h);
+        AssignIteratorBase((std._Iterator_base12 *)b, (std._Iterator_base12 *)h);
         *(int *)((nint)b + 8) = *(int *)((nint)h + 8);
         return b;
     }
@@ -885,7 +885,7 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
 
     internal static unsafe sbyte GetDriveLetter(CRecFileData *_This)
     {
-        return ipm((ATL.ca *)((nint)_This + 16), 0U);
+        return CStringGetAt((ATL.ca *)((nint)_This + 16), 0U);
     }
 
     /// <summary>
@@ -896,7 +896,7 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
     {
         // Takes the first character of the drive string, subtracts 'A' and tests that bit in the
         // mask, so drive 'C' checks bit 2.
-        return ((1 << (int)(ipm((ATL.ca *)((nint)_This + 16), 0U) - 65) & (int)dwRecDriveMask) != 0) ? 1 : 0;
+        return ((1 << (int)(CStringGetAt((ATL.ca *)((nint)_This + 16), 0U) - 65) & (int)dwRecDriveMask) != 0) ? 1 : 0;
     }
 
     internal static unsafe void SetStreamLength(CRecFileData *_This, int dwStreamLength)
@@ -930,11 +930,11 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
     /// </summary>
     internal static unsafe CRecFileData* AssignRecFileData(CRecFileData *_This, CRecFileData *_r)
     {
-        ipy((ATL.bv *)_This, (ATL.bv *)_r);
-        ipy((ATL.bv *)((nint)_This + 4), (ATL.bv *)((nint)_r + 4));
-        ipy((ATL.bv *)((nint)_This + 8), (ATL.bv *)((nint)_r + 8));
-        ipy((ATL.bv *)((nint)_This + 12), (ATL.bv *)((nint)_r + 12));
-        ipy((ATL.bv *)((nint)_This + 16), (ATL.bv *)((nint)_r + 16));
+        CStringAssign((ATL.bv *)_This, (ATL.bv *)_r);
+        CStringAssign((ATL.bv *)((nint)_This + 4), (ATL.bv *)((nint)_r + 4));
+        CStringAssign((ATL.bv *)((nint)_This + 8), (ATL.bv *)((nint)_r + 8));
+        CStringAssign((ATL.bv *)((nint)_This + 12), (ATL.bv *)((nint)_r + 12));
+        CStringAssign((ATL.bv *)((nint)_This + 16), (ATL.bv *)((nint)_r + 16));
         *(int *)((nint)_This + 20) = *(int *)((nint)_r + 20);
         *(int *)((nint)_This + 24) = *(int *)((nint)_r + 24);
         *(int *)((nint)_This + 28) = *(int *)((nint)_r + 28);
@@ -946,13 +946,13 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
     /// </summary>
     internal static unsafe ReqFileListAccess* ConstructReqFileListAccess(ReqFileListAccess *_This)
     {
-        inw((ATL.bv *)((nint)_This + 4));
+        CStringConstruct((ATL.bv *)((nint)_This + 4));
         return _This;
     }
 
     internal static unsafe void DestroyReqFileListAccess(ReqFileListAccess *_This)
     {
-        inx((ATL.bv *)((nint)_This + 4));
+        CStringDestruct((ATL.bv *)((nint)_This + 4));
     }
 
     internal static unsafe void ekt(std.rd* b)
@@ -962,28 +962,28 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
 
     internal static unsafe std.qy* ela(std.qy *_This, std.qy *_SrcIter)
     {
-        cxu((std._Iterator_base12 *)_This, (std._Iterator_base12 *)_SrcIter);
+        AssignIteratorBase((std._Iterator_base12 *)_This, (std._Iterator_base12 *)_SrcIter);
         *(int *)((nint)_This + 8) = *(int *)((nint)_SrcIter + 8);
         return _This;
     }
 
     internal static unsafe std.qz* elb(std.qz *_This, std.qz *_SrcIter)
     {
-        cxu((std._Iterator_base12 *)_This, (std._Iterator_base12 *)_SrcIter);
+        AssignIteratorBase((std._Iterator_base12 *)_This, (std._Iterator_base12 *)_SrcIter);
         *(int *)((nint)_This + 8) = *(int *)((nint)_SrcIter + 8);
         return _This;
     }
 
     internal static unsafe std.ra* elc(std.ra *_This, std.ra *_SrcIter)
     {
-        cxu((std._Iterator_base12 *)_This, (std._Iterator_base12 *)_SrcIter);
+        AssignIteratorBase((std._Iterator_base12 *)_This, (std._Iterator_base12 *)_SrcIter);
         *(int *)((nint)_This + 8) = *(int *)((nint)_SrcIter + 8);
         return _This;
     }
 
     internal static unsafe std.rb* eld(std.rb *_This, std.rb *_SrcIter)
     {
-        cxu((std._Iterator_base12 *)_This, (std._Iterator_base12 *)_SrcIter);
+        AssignIteratorBase((std._Iterator_base12 *)_This, (std._Iterator_base12 *)_SrcIter);
         return _This;
     }
 
@@ -1100,7 +1100,7 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
         *(int *)((nint)_This + 4) = 0;
         // The two fields are cleared before the iterator is registered from _r, so the base starts
         // empty.
-        cxu((std._Iterator_base12 *)_This, (std._Iterator_base12 *)_r);
+        AssignIteratorBase((std._Iterator_base12 *)_This, (std._Iterator_base12 *)_r);
         return _This;
     }
 
@@ -1123,7 +1123,7 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
     internal static unsafe ReqFileListAccess* AssignReqFileListAccess(ReqFileListAccess *_This, ReqFileListAccess *_r)
     {
         *(int *)_This = *(int *)_r;
-        ipy((ATL.bv *)((nint)_This + 4), (ATL.bv *)((nint)_r + 4));
+        CStringAssign((ATL.bv *)((nint)_This + 4), (ATL.bv *)((nint)_r + 4));
         *(int *)((nint)_This + 8) = *(int *)((nint)_r + 8);
         return _This;
     }
@@ -1245,7 +1245,7 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
     {
         *(int *)_This = 0;
         *(int *)((nint)_This + 4) = 0;
-        cxu((std._Iterator_base12 *)_This, (std._Iterator_base12 *)_r);
+        AssignIteratorBase((std._Iterator_base12 *)_This, (std._Iterator_base12 *)_r);
         return _This;
     }
 
@@ -1267,7 +1267,7 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool eoo(std.ql *b, ATL.bv *_Left, ATL.bv *_Right)
     {
-        return ipj(_Left, inv((ATL.ca *)_Right)) < 0;
+        return CStringCompare(_Left, CStringGetString((ATL.ca *)_Right)) < 0;
     }
 
     internal static unsafe uint eor(std.ri *b)

@@ -111,7 +111,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The handle at offset 0 is released with iob when the type byte is 40 and with free
+    /// The handle at offset 0 is released with DeleteArray when the type byte is 40 and with free
     /// otherwise. It is zeroed afterwards so it cannot be released twice.
     /// </summary>
     internal static unsafe void FreePlayBackMediaBuffer(CPlayBackMedia* b)
@@ -123,7 +123,7 @@ internal partial class Module1
             h = (UInt32)(*(Int32*)((Byte*)b));
             if (h != 0U)
             {
-                iob(h);
+                DeleteArray(h);
                 *(Int32*)((Byte*)b) = 0;
             }
         }
@@ -1019,17 +1019,17 @@ internal partial class Module1
         std.ya* putbackSlot;
         UInt32 file;
 
-        if (irn((std.ik*)b) != null && (UInt32)(irm((std.ik*)b))
-            < (UInt32)(irn((std.ik*)b)))
+        if (StreambufGptr((std.ik*)b) != null && (UInt32)(StreambufEback((std.ik*)b))
+            < (UInt32)(StreambufGptr((std.ik*)b)))
         {
             if ((Byte)(65535 == _Meta
                            ? 1
                            : 0) != 0
-                || (Byte)(*(UInt16*)(((Byte*)(irn((std.ik*)b))) - 2) == _Meta
+                || (Byte)(*(UInt16*)(((Byte*)(StreambufGptr((std.ik*)b))) - 2) == _Meta
                               ? 1
                               : 0) != 0)
             {
-                irr((std.ik*)b);
+                StreambufGndec((std.ik*)b);
                 if (((UInt32)(_Meta)) != 65535)
                 {
                     return (UInt16)(((UInt16)(_Meta)));
@@ -1061,7 +1061,7 @@ internal partial class Module1
                     return (UInt16)(((UInt16)(_Meta)));
                 }
             }
-            if ((Int32)irn((std.ik*)b) != (Int32)putbackSlot)
+            if ((Int32)StreambufGptr((std.ik*)b) != (Int32)putbackSlot)
             {
                 *(UInt16*)((Byte*)putbackSlot) = _Meta;
                 gfv(b);
@@ -1097,7 +1097,7 @@ internal partial class Module1
 
                 *(SByte*)((Byte*)b + 80) = 1;
                 *(SByte*)((Byte*)b + 74) = 0;
-                irz((std.ik*)b);
+                StreambufInit((std.ik*)b);
                 *(Int32*)((Byte*)b + 84) = (Int32)stream;
                 *(Int32*)((Byte*)b + 76) = ccj;
                 *(Int32*)((Byte*)b + 68) = 0;
@@ -1113,16 +1113,16 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void fvg(std.ya* b, std.locale* _Loc)
     {
-        std.hn* codecvt = gwl(_Loc);
+        std.hn* codecvt = UseCodecvtFacet(_Loc);
 
-        if (iqu((std.codecvt_base*)codecvt))
+        if (CodecvtAlwaysNoconv((std.codecvt_base*)codecvt))
         {
             *(Int32*)((Byte*)b + 68) = 0;
         }
         else
         {
             *(Int32*)((Byte*)b + 68) = (Int32)codecvt;
-            irz((std.ik*)b);
+            StreambufInit((std.ik*)b);
         }
     }
 

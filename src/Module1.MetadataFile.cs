@@ -24,7 +24,7 @@ internal partial class Module1
 		*(int*)((nint)b + 12) = _pos;
 		if (pObj != null && _size > 0)
 		{
-			int num = iok((uint)_size);
+			int num = NewArray((uint)_size);
 			memmove((void*)num, pObj, (uint)_size);
 			*(int*)((nint)b + 8) = num;
 			*(int*)((nint)b + 16) = _size;
@@ -104,12 +104,12 @@ internal partial class Module1
 			{
 				count--;
 			}
-			int arr = iok((uint)((count + pending + 1) * 16));
+			int arr = NewArray((uint)((count + pending + 1) * 16));
 			int old = *(int*)((nint)sec + 4);
 			if (old != 0)
 			{
 				memmove((void*)arr, (void*)old, (uint)(count * 16));
-				iob((uint)old);
+				DeleteArray((uint)old);
 			}
 			*(int*)((nint)sec + 4) = arr;
 			int* rec = stackalloc int[2];
@@ -255,7 +255,7 @@ internal partial class Module1
 		}
 		if (arr != 0)
 		{
-			iob((uint)arr);
+			DeleteArray((uint)arr);
 		}
 		*(int*)((nint)b + 24) = 0;
 		*(int*)((nint)b + 28) = 0;
@@ -268,12 +268,12 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void ReadCachedItems(CMetaItemCenter* b, void* hFile, uint dwOffset, uint dwSize)
 	{
-		byte* buf = (byte*)iok(dwSize);
+		byte* buf = (byte*)NewArray(dwSize);
 		uint done = 0U;
 		SetFilePointer((int)hFile, (int)dwOffset, 0, 0U);
 		ReadFile((int)hFile, buf, dwSize, &done, null);
 		// A record takes at least 8 bytes, which bounds the number of items.
-		int arr = iok(dwSize / 8U * 4U + 4U);
+		int arr = NewArray(dwSize / 8U * 4U + 4U);
 		int count = 0;
 		uint pos = 0U;
 		while (pos + 8U <= done)
@@ -289,7 +289,7 @@ internal partial class Module1
 			count++;
 			pos += 8U + size;
 		}
-		iob((void*)buf);
+		DeleteArray((void*)buf);
 		*(int*)((nint)b + 24) = arr;
 		*(int*)((nint)b + 28) = count;
 	}
@@ -364,7 +364,7 @@ internal partial class Module1
 	{
 		for (int i = 0; i < 20; i += 4)
 		{
-			inw((bv*)((nint)b + i), (bv*)((nint)h + i));
+			CStringConstruct((bv*)((nint)b + i), (bv*)((nint)h + i));
 		}
 		*(int*)((nint)b + 20) = *(int*)((nint)h + 20);
 		*(int*)((nint)b + 24) = *(int*)((nint)h + 24);
@@ -376,7 +376,7 @@ internal partial class Module1
 	{
 		for (int i = 0; i < 20; i += 4)
 		{
-			inx((bv*)((nint)b + i));
+			CStringDestruct((bv*)((nint)b + i));
 		}
 	}
 
@@ -385,13 +385,13 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe NMT_FILEINFO* CopyNmtFileInfo(NMT_FILEINFO* b, NMT_FILEINFO* h)
 	{
-		inw((bv*)b, (bv*)h);
+		CStringConstruct((bv*)b, (bv*)h);
 		memmove((void*)((nint)b + 4), (void*)((nint)h + 4), 192U);
 		return b;
 	}
 
 	internal static unsafe void DestroyNmtFileInfo(NMT_FILEINFO* b)
 	{
-		inx((bv*)b);
+		CStringDestruct((bv*)b);
 	}
 }

@@ -21,7 +21,7 @@ internal partial class Module1
     {
         *(int*)b = 0;
         *(int*)((nint)b + 4) = 0;
-        cxu(b, _Right);
+        AssignIteratorBase(b, _Right);
         return b;
     }
 
@@ -367,11 +367,11 @@ internal partial class Module1
 
     internal static unsafe void dck(std.runtime_error* b)
     {
-        ion((std.exception*)b);
+        DestroyException((std.exception*)b);
     }
 
     /// <summary>
-    /// Copies the locale pointer, then calls iof on it.
+    /// Copies the locale pointer, then calls LocaleIncref on it.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
     internal static unsafe std.locale* dcm(std.locale* b, std.locale* _Right)
@@ -379,18 +379,18 @@ internal partial class Module1
         int num;
         num = *(int*)_Right;
         *(int*)b = num;
-        iof(num);
+        LocaleIncref(num);
         return b;
     }
 
     internal static unsafe void dco(std.system_error* b)
     {
-        ion((std.exception*)b);
+        DestroyException((std.exception*)b);
     }
 
     internal static unsafe void dcq(std.ios_base.failure* b)
     {
-        ion((std.exception*)b);
+        DestroyException((std.exception*)b);
     }
 
     internal static void InitDebugPidE()
@@ -446,14 +446,14 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Starts the ring empty with a capacity of 1. The int at offset 12 holds the iok(1) result.
+    /// Starts the ring empty with a capacity of 1. The int at offset 12 holds the NewArray(1) result.
     /// </summary>
     internal static unsafe CRingBuffer* ConstructRingBuffer(CRingBuffer* b)
     {
         *(int*)b = 0;
         *(int*)((nint)b + 4) = 0;
         *(int*)((nint)b + 8) = 1;
-        *(int*)((nint)b + 12) = iok(1u);
+        *(int*)((nint)b + 12) = NewArray(1u);
         return b;
     }
 
@@ -486,7 +486,7 @@ internal partial class Module1
     {
         *(int*)b = 0;
         *(int*)((nint)b + 4) = 0;
-        cxu((std._Iterator_base12*)b, (std._Iterator_base12*)h);
+        AssignIteratorBase((std._Iterator_base12*)b, (std._Iterator_base12*)h);
         return b;
     }
 
@@ -495,7 +495,7 @@ internal partial class Module1
     {
         *(int*)b = 0;
         *(int*)((nint)b + 4) = 0;
-        cxu((std._Iterator_base12*)b, (std._Iterator_base12*)h);
+        AssignIteratorBase((std._Iterator_base12*)b, (std._Iterator_base12*)h);
         return b;
     }
 
@@ -504,7 +504,7 @@ internal partial class Module1
     {
         *(int*)b = 0;
         *(int*)((nint)b + 4) = 0;
-        cxu((std._Iterator_base12*)b, (std._Iterator_base12*)h);
+        AssignIteratorBase((std._Iterator_base12*)b, (std._Iterator_base12*)h);
         return b;
     }
 
@@ -513,7 +513,7 @@ internal partial class Module1
     {
         *(int*)b = 0;
         *(int*)((nint)b + 4) = 0;
-        cxu((std._Iterator_base12*)b, (std._Iterator_base12*)h);
+        AssignIteratorBase((std._Iterator_base12*)b, (std._Iterator_base12*)h);
         return b;
     }
 
@@ -950,12 +950,12 @@ internal partial class Module1
         return b;
     }
 
-    internal static unsafe void dij(std._Iterator_base12* b)
+    internal static unsafe void OrphanIterator(std._Iterator_base12* b)
     {
         *(int*)b = 0;
     }
 
-    internal unsafe static std._Iterator_base12** dil(std._Iterator_base12* b)
+    internal unsafe static std._Iterator_base12** GetNextIteratorSlot(std._Iterator_base12* b)
     {
         return (std._Iterator_base12**)((nint)b + 4);
     }
@@ -977,28 +977,28 @@ internal partial class Module1
 
     internal unsafe static std.mx* diw(std.mx* b, std.mx* h)
     {
-        cxu((std._Iterator_base12*)b, (std._Iterator_base12*)h);
+        AssignIteratorBase((std._Iterator_base12*)b, (std._Iterator_base12*)h);
         *(int*)((nint)b + 8) = *(int*)((nint)h + 8);
         return b;
     }
 
     internal unsafe static std.na* dix(std.na* b, std.na* h)
     {
-        cxu((std._Iterator_base12*)b, (std._Iterator_base12*)h);
+        AssignIteratorBase((std._Iterator_base12*)b, (std._Iterator_base12*)h);
         *(int*)((nint)b + 8) = *(int*)((nint)h + 8);
         return b;
     }
 
     internal unsafe static std.nd* diy(std.nd* b, std.nd* h)
     {
-        cxu((std._Iterator_base12*)b, (std._Iterator_base12*)h);
+        AssignIteratorBase((std._Iterator_base12*)b, (std._Iterator_base12*)h);
         *(int*)((nint)b + 8) = *(int*)((nint)h + 8);
         return b;
     }
 
     internal unsafe static std.ne* diz(std.ne* b, std.ne* h)
     {
-        cxu((std._Iterator_base12*)b, (std._Iterator_base12*)h);
+        AssignIteratorBase((std._Iterator_base12*)b, (std._Iterator_base12*)h);
         return b;
     }
 
@@ -1007,7 +1007,7 @@ internal partial class Module1
     {
         *(int*)b = 0;
         *(int*)((nint)b + 4) = 0;
-        cxu((std._Iterator_base12*)b, (std._Iterator_base12*)h);
+        AssignIteratorBase((std._Iterator_base12*)b, (std._Iterator_base12*)h);
         return b;
     }
 
@@ -1048,14 +1048,14 @@ internal partial class Module1
     {
         *(int*)b = 0;
         *(int*)((nint)b + 4) = 0;
-        cxu((std._Iterator_base12*)b, (std._Iterator_base12*)h);
+        AssignIteratorBase((std._Iterator_base12*)b, (std._Iterator_base12*)h);
         return b;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal unsafe static bool StringEquals(ATL.bv* str1, ATL.bv* str2)
     {
-        return ipj(str1, inv((ATL.ca*)str2)) == 0;
+        return CStringCompare(str1, CStringGetString((ATL.ca*)str2)) == 0;
     }
 
     internal static unsafe std.ns._Node** dki(std.nh* b)
@@ -1256,21 +1256,21 @@ internal partial class Module1
 
     internal unsafe static std.no* dmr(std.no* b, std.no* h)
     {
-        cxu((std._Iterator_base12*)b, (std._Iterator_base12*)h);
+        AssignIteratorBase((std._Iterator_base12*)b, (std._Iterator_base12*)h);
         *(int*)((nint)b + 8) = *(int*)((nint)h + 8);
         return b;
     }
 
     internal unsafe static std.nq* dms(std.nq* b, std.nq* h)
     {
-        cxu((std._Iterator_base12*)b, (std._Iterator_base12*)h);
+        AssignIteratorBase((std._Iterator_base12*)b, (std._Iterator_base12*)h);
         *(int*)((nint)b + 8) = *(int*)((nint)h + 8);
         return b;
     }
 
     internal unsafe static std.nr* dmt(std.nr* b, std.nr* h)
     {
-        cxu((std._Iterator_base12*)b, (std._Iterator_base12*)h);
+        AssignIteratorBase((std._Iterator_base12*)b, (std._Iterator_base12*)h);
         return b;
     }
 
@@ -1307,7 +1307,7 @@ internal partial class Module1
 
     internal unsafe static void dnf(std.nx* _Alval, std.nv._Node* _Pdest)
     {
-        inx((ATL.bv*)((nint)_Pdest + 8));
+        CStringDestruct((ATL.bv*)((nint)_Pdest + 8));
     }
 
     internal static unsafe long* dng(std.ni* _Val)
@@ -1342,7 +1342,7 @@ internal partial class Module1
             // A null destination skips the copy but still counts as success.
             if (_Pdest != null)
             {
-                inw(_Pdest, _Src);
+                CStringConstruct(_Pdest, _Src);
             }
             flag = true;
         }

@@ -70,7 +70,7 @@ internal unsafe partial class Module1
     {
         if (pData != null)
         {
-            iob((void*)pData);
+            DeleteArray((void*)pData);
         }
     }
 
@@ -153,28 +153,28 @@ internal unsafe partial class Module1
     /// </summary>
     internal static std.ux* fdl(std.ux* pThis, std.ux* pOther)
     {
-        cxu((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
+        AssignIteratorBase((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
         *(int*)((int)pThis + 8) = *(int*)((int)pOther + 8);
         return pThis;
     }
 
     internal static std.uy* fdn(std.uy* pThis, std.uy* pOther)
     {
-        cxu((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
+        AssignIteratorBase((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
         *(int*)((int)pThis + 8) = *(int*)((int)pOther + 8);
         return pThis;
     }
 
     internal static std.uz* fdq(std.uz* pThis, std.uz* pOther)
     {
-        cxu((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
+        AssignIteratorBase((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
         *(int*)((int)pThis + 8) = *(int*)((int)pOther + 8);
         return pThis;
     }
 
     internal static std.va* fdt(std.va* pThis, std.va* pOther)
     {
-        cxu((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
+        AssignIteratorBase((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
         return pThis;
     }
 
@@ -242,32 +242,32 @@ internal unsafe partial class Module1
 
     internal static std.vb* fel(std.vb* pThis, std.vb* pOther)
     {
-        cxu((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
+        AssignIteratorBase((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
         *(int*)((int)pThis + 8) = *(int*)((int)pOther + 8);
         return pThis;
     }
 
     internal static std.vc* feo(std.vc* pThis, std.vc* pOther)
     {
-        cxu((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
+        AssignIteratorBase((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
         *(int*)((int)pThis + 8) = *(int*)((int)pOther + 8);
         return pThis;
     }
 
     internal static std.vd* fer(std.vd* pThis, std.vd* pOther)
     {
-        cxu((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
+        AssignIteratorBase((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
         return pThis;
     }
 
     /// <summary>
-    /// The first two fields are zeroed before cxu copies from pOther.
+    /// The first two fields are zeroed before AssignIteratorBase copies from pOther.
     /// </summary>
     internal static std.vd* fes(std.vd* pThis, std.vd* pOther)
     {
         *(int*)pThis = 0;
         *(int*)((int)pThis + 4) = 0;
-        cxu((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
+        AssignIteratorBase((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
         return pThis;
     }
 
@@ -278,7 +278,7 @@ internal unsafe partial class Module1
 
     internal static void ffd(std.vg* pThis)
     {
-        inx((ATL.bv*)pThis);
+        CStringDestruct((ATL.bv*)pThis);
     }
 
     internal static void ffe(std.vh* pThis)
@@ -288,7 +288,7 @@ internal unsafe partial class Module1
 
     internal static void ffg(std.vj* pThis)
     {
-        inx((ATL.bv*)pThis);
+        CStringDestruct((ATL.bv*)pThis);
     }
 
     internal static void ffq(std.vn* pThis)
@@ -474,7 +474,7 @@ internal unsafe partial class Module1
     {
         *(int*)pThis = 0;
         *(int*)((int)pThis + 4) = 0;
-        cxu((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
+        AssignIteratorBase((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
         return pThis;
     }
 
@@ -854,14 +854,14 @@ internal unsafe partial class Module1
 
     internal static std.vy* fkt(std.vy* pThis, std.vy* pOther)
     {
-        cxu((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
+        AssignIteratorBase((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
         *(int*)((int)pThis + 8) = *(int*)((int)pOther + 8);
         return pThis;
     }
 
     internal static std.vz* fkw(std.vz* pThis, std.vz* pOther)
     {
-        cxu((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
+        AssignIteratorBase((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
         *(int*)((int)pThis + 8) = *(int*)((int)pOther + 8);
         return pThis;
     }
@@ -870,20 +870,20 @@ internal unsafe partial class Module1
     {
         *(int*)pThis = 0;
         *(int*)((int)pThis + 4) = 0;
-        cxu((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
+        AssignIteratorBase((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
         return pThis;
     }
 
     internal static std.wa* fkz(std.wa* pThis, std.wa* pOther)
     {
-        cxu((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
+        AssignIteratorBase((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
         *(int*)((int)pThis + 8) = *(int*)((int)pOther + 8);
         return pThis;
     }
 
     internal static std.wb* fla(std.wb* pThis, std.wb* pOther)
     {
-        cxu((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
+        AssignIteratorBase((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
         return pThis;
     }
 
@@ -896,7 +896,7 @@ internal unsafe partial class Module1
     {
         *(int*)pThis = 0;
         *(int*)((int)pThis + 4) = 0;
-        cxu((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
+        AssignIteratorBase((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
         return pThis;
     }
 
@@ -1019,13 +1019,13 @@ internal unsafe partial class Module1
 
     internal static CRsFileTime* InitRsFileTime(CRsFileTime* pThis)
     {
-        inw((ATL.bv*)pThis);
+        CStringConstruct((ATL.bv*)pThis);
         return pThis;
     }
 
     internal static void DestroyRsFileTime(CRsFileTime* pThis)
     {
-        inx((ATL.bv*)pThis);
+        CStringDestruct((ATL.bv*)pThis);
     }
 
     /// <summary>
@@ -1084,7 +1084,7 @@ internal unsafe partial class Module1
     {
         *(int*)pThis = 0;
         *(int*)((int)pThis + 4) = 0;
-        cxu((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
+        AssignIteratorBase((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
         return pThis;
     }
 

@@ -20,7 +20,7 @@ internal partial class Module1
 		{
 			if (_Ptr != null)
 			{
-				Module1.inw(_Ptr, _Val);
+				Module1.CStringConstruct(_Ptr, _Val);
 			}
 			flag = true;
 		}
@@ -35,7 +35,7 @@ internal partial class Module1
 
 	internal static unsafe void DestroyStringNode(nx* b, nv._Node* _Ptr)
 	{
-		Module1.inx((bv*)((byte*)_Ptr + 8));
+		Module1.CStringDestruct((bv*)((byte*)_Ptr + 8));
 	}
 
 	internal static unsafe uint GetContainerSize(nh* b)
@@ -136,7 +136,7 @@ internal partial class Module1
 		{
 			if (_Ptr != null)
 			{
-				Module1.inw(_Ptr, _Val);
+				Module1.CStringConstruct(_Ptr, _Val);
 			}
 			flag = true;
 		}
@@ -151,7 +151,7 @@ internal partial class Module1
 
 	internal static unsafe void DestroyNodeString(nv._Node* _Ptr)
 	{
-		Module1.inx((bv*)((byte*)_Ptr + 8));
+		Module1.CStringDestruct((bv*)((byte*)_Ptr + 8));
 	}
 
 	internal static unsafe mx* ForwardEntry(mx* _Arg)
@@ -184,7 +184,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void* DeleteStringNode(nv._Node* b, uint h)
 	{
-		Module1.inx((bv*)((byte*)b + 8));
+		Module1.CStringDestruct((bv*)((byte*)b + 8));
 		if ((h & 1U) != 0U)
 		{
 			Module1.delete((void*)b);
@@ -194,7 +194,7 @@ internal partial class Module1
 
 	internal static unsafe void DisposeStringNode(nv._Node* b)
 	{
-		Module1.inx((bv*)((byte*)b + 8));
+		Module1.CStringDestruct((bv*)((byte*)b + 8));
 	}
 
 	internal static unsafe ns._Node* AllocateNodes(nu* b, uint _Count)
@@ -230,7 +230,7 @@ internal partial class Module1
 		{
 			if (_Pdest != null)
 			{
-				Module1.inw(_Pdest, _Src);
+				Module1.CStringConstruct(_Pdest, _Src);
 			}
 			flag = true;
 		}
@@ -261,7 +261,7 @@ internal partial class Module1
 		{
 			if (_Ptr != null)
 			{
-				Module1.inw(_Ptr, _Val);
+				Module1.CStringConstruct(_Ptr, _Val);
 			}
 			flag = true;
 		}
@@ -330,7 +330,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe int GetDriveIndex(CRecFileData* b)
 	{
-		return Module1.ipm((ca*)((byte*)b + 16), 0) - 65;
+		return Module1.CStringGetAt((ca*)((byte*)b + 16), 0) - 65;
 	}
 
 	/// <summary>
@@ -375,7 +375,7 @@ internal partial class Module1
 	{
 		*(int*)b = 0;
 		*(int*)((byte*)b + 4) = 0;
-		Module1.cxu((_Iterator_base12*)b, (_Iterator_base12*)h);
+		Module1.AssignIteratorBase((_Iterator_base12*)b, (_Iterator_base12*)h);
 		return b;
 	}
 
@@ -384,7 +384,7 @@ internal partial class Module1
 	{
 		*(int*)b = 0;
 		*(int*)((byte*)b + 4) = 0;
-		Module1.cxu((_Iterator_base12*)b, (_Iterator_base12*)h);
+		Module1.AssignIteratorBase((_Iterator_base12*)b, (_Iterator_base12*)h);
 		return b;
 	}
 
@@ -662,7 +662,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool StringEquals(bv* str1, sbyte* psz2)
 	{
-		return Module1.ipj(str1, psz2) == 0;
+		return Module1.CStringCompare(str1, psz2) == 0;
 	}
 
 	internal static unsafe int CopyFile(sbyte* lpExistingFileName, sbyte* lpNewFileName, int bFailIfExists)
@@ -739,7 +739,7 @@ internal partial class Module1
 		uint num = (uint)(*(int*)((byte*)b + 8));
 		if (num != 0U)
 		{
-			Module1.iob(num);
+			Module1.DeleteArray(num);
 			*(int*)((byte*)b + 8) = 0;
 		}
 	}
@@ -911,13 +911,13 @@ internal partial class Module1
 		uint num = (uint)(*(int*)((byte*)b + 8));
 		if (num != 0U)
 		{
-			Module1.iob(num);
+			Module1.DeleteArray(num);
 			*(int*)((byte*)b + 8) = 0;
 		}
 		uint num2 = (uint)(*(int*)((byte*)b + 52));
 		if (num2 != 0U)
 		{
-			Module1.iob(num2);
+			Module1.DeleteArray(num2);
 			*(int*)((byte*)b + 52) = 0;
 		}
 		uint num3 = (uint)(*(int*)((byte*)b + 24));
@@ -927,7 +927,7 @@ internal partial class Module1
 			uint num4 = (uint)(*(int*)((byte*)ptr + 8));
 			if (num4 != 0U)
 			{
-				Module1.iob(num4);
+				Module1.DeleteArray(num4);
 				*(int*)((byte*)ptr + 8) = 0;
 			}
 			Module1.delete((void*)ptr);
@@ -944,7 +944,7 @@ internal partial class Module1
 		uint num = (uint)(*(int*)((byte*)b + 8));
 		if (num != 0U)
 		{
-			Module1.iob(num);
+			Module1.DeleteArray(num);
 			*(int*)((byte*)b + 8) = 0;
 		}
 		if ((h & 1U) != 0U)
@@ -1015,7 +1015,7 @@ internal partial class Module1
 			uint num2 = (uint)(*(int*)((byte*)ptr + 8));
 			if (num2 != 0U)
 			{
-				Module1.iob(num2);
+				Module1.DeleteArray(num2);
 				*(int*)((byte*)ptr + 8) = 0;
 			}
 			Module1.delete((void*)ptr);
@@ -1025,7 +1025,7 @@ internal partial class Module1
 
 	internal static unsafe byte* AllocateMetadataBuffer(CMetadataFactory* b, int nSize)
 	{
-		return (byte*)Module1.iok((uint)nSize);
+		return (byte*)Module1.NewArray((uint)nSize);
 	}
 
 	/// <summary>
@@ -1037,7 +1037,7 @@ internal partial class Module1
 		uint num = (uint)(*(int*)ppData);
 		if (num != 0U)
 		{
-			Module1.iob(num);
+			Module1.DeleteArray(num);
 			*(int*)ppData = 0;
 		}
 	}
@@ -1046,7 +1046,7 @@ internal partial class Module1
 	{
 		if (pData != null)
 		{
-			Module1.iob((void*)pData);
+			Module1.DeleteArray((void*)pData);
 		}
 	}
 
@@ -1205,7 +1205,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool StringNotEquals(bv* str1, sbyte* psz2)
 	{
-		return Module1.ipj(str1, psz2) != 0;
+		return Module1.CStringCompare(str1, psz2) != 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -1213,7 +1213,7 @@ internal partial class Module1
 	{
 		// The right operand is passed as a raw character pointer. The result is negative when str1
 		// orders first.
-		return Module1.ipj(str1, Module1.inv((ca*)str2)) < 0;
+		return Module1.CStringCompare(str1, Module1.CStringGetString((ca*)str2)) < 0;
 	}
 
 	internal static unsafe bx* AssignString(bx* b, bx* _Right)
@@ -1298,7 +1298,7 @@ internal partial class Module1
 	{
 		*(int*)b = 0;
 		*(int*)((byte*)b + 4) = 0;
-		Module1.cxu((_Iterator_base12*)b, (_Iterator_base12*)h);
+		Module1.AssignIteratorBase((_Iterator_base12*)b, (_Iterator_base12*)h);
 		return b;
 	}
 
@@ -1307,7 +1307,7 @@ internal partial class Module1
 	{
 		*(int*)b = 0;
 		*(int*)((byte*)b + 4) = 0;
-		Module1.cxu((_Iterator_base12*)b, (_Iterator_base12*)h);
+		Module1.AssignIteratorBase((_Iterator_base12*)b, (_Iterator_base12*)h);
 		return b;
 	}
 

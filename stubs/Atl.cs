@@ -48,26 +48,26 @@ internal partial class Module1
 		return d;
 	}
 
-	internal static unsafe ATL.bv* inw(ATL.bv* b)
+	internal static unsafe ATL.bv* CStringConstruct(ATL.bv* b)
 	{
 		sbyte nul = 0;
 		*(sbyte**)b = AtlDup(&nul);
 		return b;
 	}
 
-	internal static unsafe ATL.bv* inw(ATL.bv* b, ATL.bv* src)
+	internal static unsafe ATL.bv* CStringConstruct(ATL.bv* b, ATL.bv* src)
 	{
 		*(sbyte**)b = AtlDup(*(sbyte**)src);
 		return b;
 	}
 
-	internal static unsafe void inx(ATL.bv* b)
+	internal static unsafe void CStringDestruct(ATL.bv* b)
 	{
 		free(*(sbyte**)b);
 		*(int*)b = 0;
 	}
 
-	internal static unsafe ATL.bv* ipy(ATL.bv* b, ATL.bv* src)
+	internal static unsafe ATL.bv* CStringAssign(ATL.bv* b, ATL.bv* src)
 	{
 		if (b != src)
 		{
@@ -78,13 +78,13 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe sbyte* inv(ATL.ca* b)
+	internal static unsafe sbyte* CStringGetString(ATL.ca* b)
 	{
 		return *(sbyte**)b;
 	}
 
 	// Ordinal, byte by byte like strcmp: negative, 0 or positive.
-	internal static unsafe int ipj(ATL.bv* b, sbyte* s)
+	internal static unsafe int CStringCompare(ATL.bv* b, sbyte* s)
 	{
 		byte* p = *(byte**)b;
 		byte* q = (byte*)s;
@@ -96,7 +96,7 @@ internal partial class Module1
 		return *p - *q;
 	}
 
-	internal static unsafe sbyte ipm(ATL.ca* b, uint i)
+	internal static unsafe sbyte CStringGetAt(ATL.ca* b, uint i)
 	{
 		return (*(sbyte**)b)[i];
 	}

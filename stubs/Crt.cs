@@ -49,11 +49,11 @@ internal partial class Module1
 
 	internal static unsafe void free(uint p) { CrtFree((void*)p); }
 
-	internal static unsafe int iok(uint n) { return (int)CrtAlloc(n); }
+	internal static unsafe int NewArray(uint n) { return (int)CrtAlloc(n); }
 
-	internal static unsafe void iob(void* p) { CrtFree(p); }
+	internal static unsafe void DeleteArray(void* p) { CrtFree(p); }
 
-	internal static unsafe void iob(uint p) { CrtFree((void*)p); }
+	internal static unsafe void DeleteArray(uint p) { CrtFree((void*)p); }
 
 	internal static unsafe void* memmove(void* dst, void* src, uint n)
 	{
@@ -290,7 +290,7 @@ internal partial class Module1
 	}
 
 	// std::exception: +4 the message, +8 nonzero when the message is a copy the exception owns.
-	internal static unsafe void ion(std.exception* b)
+	internal static unsafe void DestroyException(std.exception* b)
 	{
 		if (*(byte*)((nint)b + 8) != 0) CrtFree((void*)*(int*)((nint)b + 4));
 		*(int*)((nint)b + 4) = 0;
@@ -298,7 +298,7 @@ internal partial class Module1
 	}
 
 	// A locale is one pointer to its counted implementation block (reference count at +0).
-	internal static unsafe void iof(int impl)
+	internal static unsafe void LocaleIncref(int impl)
 	{
 		if (impl != 0) Interlocked.Increment(ref *(int*)impl);
 	}
@@ -307,7 +307,7 @@ internal partial class Module1
 	// {+0 vtable, +4 references, +8 always_noconv byte}; it converts, so the byte is 0.
 	static unsafe std.hn* crtCodecvt;
 
-	internal static unsafe std.hn* gwl(std.locale* loc)
+	internal static unsafe std.hn* UseCodecvtFacet(std.locale* loc)
 	{
 		if (crtCodecvt == null)
 		{
@@ -318,23 +318,23 @@ internal partial class Module1
 		return crtCodecvt;
 	}
 
-	internal static unsafe bool iqu(std.codecvt_base* f)
+	internal static unsafe bool CodecvtAlwaysNoconv(std.codecvt_base* f)
 	{
 		return *(byte*)((nint)f + 8) != 0;
 	}
 
 	// Container: +0 proxy {+0 container, +4 first iterator}; iterator {+0 proxy, +4 next iterator}.
-	internal static unsafe void ioc(std._Container_base12* b)
+	internal static unsafe void ConstructContainerBase(std._Container_base12* b)
 	{
 		*(int*)b = 0;
 	}
 
-	internal static unsafe void iod(std._Container_base12* b)
+	internal static unsafe void DestroyContainerBase(std._Container_base12* b)
 	{
-		ioe(b);
+		OrphanAllIterators(b);
 	}
 
-	internal static unsafe void ioe(std._Container_base12* b)
+	internal static unsafe void OrphanAllIterators(std._Container_base12* b)
 	{
 		int proxy = *(int*)b;
 		if (proxy == 0) return;
@@ -345,7 +345,7 @@ internal partial class Module1
 		*(int*)(proxy + 4) = 0;
 	}
 
-	internal static unsafe void iqb(std._Container_base12* b, std._Container_base12* r)
+	internal static unsafe void SwapAllIterators(std._Container_base12* b, std._Container_base12* r)
 	{
 		int p = *(int*)b;
 		*(int*)b = *(int*)r;
@@ -355,22 +355,22 @@ internal partial class Module1
 	}
 
 	// basic_streambuf: +4 get-area first, +8 get-area next, +12 get-area end, +16/+20/+24 the same for the put area.
-	internal static unsafe char* irm(std.ik* b)
+	internal static unsafe char* StreambufEback(std.ik* b)
 	{
 		return *(char**)((nint)b + 4);
 	}
 
-	internal static unsafe char* irn(std.ik* b)
+	internal static unsafe char* StreambufGptr(std.ik* b)
 	{
 		return *(char**)((nint)b + 8);
 	}
 
-	internal static unsafe char* irr(std.ik* b)
+	internal static unsafe char* StreambufGndec(std.ik* b)
 	{
 		return --*(char**)((nint)b + 8);
 	}
 
-	internal static unsafe void irz(std.ik* b)
+	internal static unsafe void StreambufInit(std.ik* b)
 	{
 		for (int i = 4; i < 28; i += 4) *(int*)((nint)b + i) = 0;
 	}

@@ -1620,7 +1620,7 @@ internal partial class Module1
 	/// _Right. Iterators are not chained to their container, so the next-iterator word stays as
 	/// the constructors leave it.
 	/// </summary>
-	internal static unsafe std._Iterator_base12* cxu(std._Iterator_base12* b, std._Iterator_base12* _Right)
+	internal static unsafe std._Iterator_base12* AssignIteratorBase(std._Iterator_base12* b, std._Iterator_base12* _Right)
 	{
 		*(int*)b = *(int*)_Right;
 		return b;
@@ -1833,7 +1833,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void dis(std.nc* b)
 	{
-		dij((std._Iterator_base12*)b);
+		OrphanIterator((std._Iterator_base12*)b);
 	}
 
 	// List clear: frees every node after destroying its value, and leaves the head linked to
@@ -1865,7 +1865,7 @@ internal partial class Module1
 		while (node != head)
 		{
 			std.nv._Node* next = *(std.nv._Node**)node;
-			inx((ATL.bv*)((nint)node + 8));
+			CStringDestruct((ATL.bv*)((nint)node + 8));
 			delete((void*)node);
 			node = next;
 		}
@@ -1899,8 +1899,8 @@ internal partial class Module1
 		eqj(list);
 		delete((void*)*(int*)((nint)list + 4));
 		*(int*)((nint)list + 4) = 0;
-		iod((std._Container_base12*)list);
-		inx((ATL.bv*)b);
+		DestroyContainerBase((std._Container_base12*)list);
+		CStringDestruct((ATL.bv*)b);
 	}
 
 	internal static unsafe void eod(std.rp* b)
@@ -2000,7 +2000,7 @@ internal partial class Module1
 		// Elements never move, so _Val may be an element of this queue.
 		nint p = (nint)@new(12u);
 		*(int*)p = *(int*)_Val;
-		inw((ATL.bv*)(p + 4), (ATL.bv*)((nint)_Val + 4));
+		CStringConstruct((ATL.bv*)(p + 4), (ATL.bv*)((nint)_Val + 4));
 		*(int*)(p + 8) = *(int*)((nint)_Val + 8);
 		*(int*)(*(int*)((nint)b + 4) + (int)((off + size) % mapSize) * 4) = (int)p;
 		*(int*)((nint)b + 16) = (int)(size + 1u);
@@ -2085,7 +2085,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void djm(std.ng* b, std.ng* _Right)
 	{
-		ioc((std._Container_base12*)b);
+		ConstructContainerBase((std._Container_base12*)b);
 		int head = (int)@new(12u);
 		*(int*)head = head;
 		*(int*)(head + 4) = head;
@@ -2095,7 +2095,7 @@ internal partial class Module1
 		for (int node = *(int*)end; node != end; node = *(int*)node)
 		{
 			int ptr = (int)@new(12u);
-			inw((ATL.bv*)(ptr + 8), (ATL.bv*)(node + 8));
+			CStringConstruct((ATL.bv*)(ptr + 8), (ATL.bv*)(node + 8));
 			int prev = *(int*)(head + 4);
 			*(int*)ptr = head;
 			*(int*)(ptr + 4) = prev;
@@ -2118,7 +2118,7 @@ internal partial class Module1
 		}
 		*(int*)((nint)b + 4) = 0;
 		*(int*)((nint)b + 8) = 0;
-		iod((std._Container_base12*)b);
+		DestroyContainerBase((std._Container_base12*)b);
 	}
 
 	/// <summary>
@@ -2298,12 +2298,12 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void ffh(std.vk* pThis)
 	{
-		inx((ATL.bv*)pThis);
+		CStringDestruct((ATL.bv*)pThis);
 	}
 
 	internal static unsafe void ffr(std.vo* pThis)
 	{
-		inx((ATL.bv*)pThis);
+		CStringDestruct((ATL.bv*)pThis);
 	}
 
 	// vector<_playfile_t> {proxy, first, last, end, allocator}, 168-byte elements.
@@ -2406,7 +2406,7 @@ internal partial class Module1
 			ReportVectorMoveRange(b, first, (EVG_REPORT_T*)(*(int*)((nint)b + 8)), ptr);
 			if (first != null)
 			{
-				ioe((std._Container_base12*)b);
+				OrphanAllIterators((std._Container_base12*)b);
 				delete((void*)first);
 			}
 			*(int*)((nint)b + 12) = (int)ptr + (int)(cap * 32u);
@@ -2462,7 +2462,7 @@ internal partial class Module1
 
 	// deque<tagMetaDataFrameMain*> {proxy, map +4, mapsize +8, offset +12, size +16}: blocks of
 	// four pointers; element n of the map sits in block n / 4 (wrapping at mapsize), slot n % 4.
-	// Its iterator is {owner, next, offset}: the containers here carry no proxy (ioc leaves the
+	// Its iterator is {owner, next, offset}: the containers here carry no proxy (ConstructContainerBase leaves the
 	// word 0), so the owner word holds the deque itself.
 
 	/// <summary>
@@ -2568,12 +2568,12 @@ internal partial class Module1
 	// list<CPlayBackMedia*> iterators {proxy, next, node} and their reverse_iterator wrappers.
 
 	/// <summary>
-	/// Destroys the reverse iterator's base iterator. Iterators are never put on a chain (see cxu),
+	/// Destroys the reverse iterator's base iterator. Iterators are never put on a chain (see AssignIteratorBase),
 	/// so it only drops the owner.
 	/// </summary>
 	internal static unsafe void idd(std.agy* b)
 	{
-		dij((std._Iterator_base12*)b);
+		OrphanIterator((std._Iterator_base12*)b);
 	}
 
 	internal static unsafe void idw(std.agy* b, std.agy* h)
@@ -2625,7 +2625,7 @@ internal partial class Module1
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
 
-	// Unlinks from the container's proxy chain (as ioe walks it) every iterator whose pointer at offset 8
+	// Unlinks from the container's proxy chain (as OrphanAllIterators walks it) every iterator whose pointer at offset 8
 	// lies in [_First, _Last].
 	static unsafe void OrphanIteratorRange(void* cont, uint _First, uint _Last)
 	{
@@ -2660,7 +2660,7 @@ internal partial class Module1
 		}
 	}
 
-	// Iterator constructors {proxy, next iterator, pointer}: the owner is the container's proxy word (as cxu copies it).
+	// Iterator constructors {proxy, next iterator, pointer}: the owner is the container's proxy word (as AssignIteratorBase copies it).
 	internal static unsafe std.jm* ddy(std.jm* b, sbyte* _Parg, std._Container_base12* _Pstring)
 	{
 		*(int*)b = _Pstring != null ? *(int*)_Pstring : 0;
@@ -2935,7 +2935,7 @@ internal partial class Module1
 			{
 				gka((std.ys*)((nint)b + 16), (_playfile_t*)first, capacity);
 			}
-			ioe((std._Container_base12*)b);
+			OrphanAllIterators((std._Container_base12*)b);
 			*(int*)((nint)b + 12) = ptr + (int)(newCapacity * 168);
 			*(int*)((nint)b + 8) = ptr + (int)(size * 168);
 			*(int*)((nint)b + 4) = ptr;
@@ -2960,7 +2960,7 @@ internal partial class Module1
 				gma(b, (_timefile_t*)first, (_timefile_t*)(*(int*)((nint)b + 8)));
 				gmd((std.zg*)((nint)b + 16), (_timefile_t*)first, capacity);
 			}
-			ioe((std._Container_base12*)b);
+			OrphanAllIterators((std._Container_base12*)b);
 			*(int*)((nint)b + 12) = ptr + (int)(newCapacity * 192);
 			*(int*)((nint)b + 8) = ptr + (int)(size * 192);
 			*(int*)((nint)b + 4) = ptr;
@@ -2985,7 +2985,7 @@ internal partial class Module1
 				goy(b, (_time_record*)first, (_time_record*)(*(int*)((nint)b + 8)));
 				gkg((std.yv*)((nint)b + 16), (_time_record*)first, capacity);
 			}
-			ioe((std._Container_base12*)b);
+			OrphanAllIterators((std._Container_base12*)b);
 			*(int*)((nint)b + 12) = ptr + (int)(newCapacity * 24);
 			*(int*)((nint)b + 8) = ptr + (int)(size * 24);
 			*(int*)((nint)b + 4) = ptr;
@@ -3093,12 +3093,12 @@ internal partial class Module1
 	// releases the key's characters; the rest of the value holds no resources.
 	internal static unsafe void har(std.abt* _Alval, std.xt* _Pdest)
 	{
-		inx((ATL.bv*)_Pdest);
+		CStringDestruct((ATL.bv*)_Pdest);
 	}
 
 	internal static unsafe void haw(std.acb* _Alval, std.xx* _Pdest)
 	{
-		inx((ATL.bv*)_Pdest);
+		CStringDestruct((ATL.bv*)_Pdest);
 	}
 
 	static unsafe void EraseStringSet(int node)
@@ -3107,7 +3107,7 @@ internal partial class Module1
 		{
 			EraseStringSet(*(int*)(node + 8));
 			int next = *(int*)node;
-			inx((ATL.bv*)(node + 12));
+			CStringDestruct((ATL.bv*)(node + 12));
 			delete((void*)node);
 			node = next;
 		}
@@ -3125,7 +3125,7 @@ internal partial class Module1
 		*(int*)node = head;
 		*(int*)(node + 4) = _Wherenode;
 		*(int*)(node + 8) = head;
-		inw((ATL.bv*)(node + 12), (ATL.bv*)(_Rootnode + 12));
+		CStringConstruct((ATL.bv*)(node + 12), (ATL.bv*)(_Rootnode + 12));
 		*(sbyte*)(node + 16) = *(sbyte*)(_Rootnode + 16);
 		*(sbyte*)(node + 17) = 0;
 		*(int*)node = CopySetNodes(head, *(int*)_Rootnode, node);
@@ -3162,7 +3162,7 @@ internal partial class Module1
 		if (b != _Right)
 		{
 			int head = *(int*)((nint)b + 8);
-			ioe((std._Container_base12*)b);
+			OrphanAllIterators((std._Container_base12*)b);
 			EraseStringSet(*(int*)(head + 4));
 			*(int*)(head + 4) = head;
 			*(int*)head = head;
@@ -3175,7 +3175,7 @@ internal partial class Module1
 	// Tree copy constructor: own proxy and comparator, a fresh head node (black, nil), then the copy.
 	internal static unsafe void gcw(std.xr* b, std.xr* _Right)
 	{
-		ioc((std._Container_base12*)b);
+		ConstructContainerBase((std._Container_base12*)b);
 		*(sbyte*)((nint)b + 4) = *(sbyte*)((nint)_Right + 4);
 		int head = (int)hap(1u, 0);
 		*(int*)head = head;
@@ -3188,7 +3188,7 @@ internal partial class Module1
 		CopySetTree(b, _Right);
 	}
 
-	// The filebuf's one-character putback: the get area (first +4, next +8, end +12, as irm/irn read it)
+	// The filebuf's one-character putback: the get area (first +4, next +8, end +12, as StreambufEback/StreambufGptr read it)
 	// becomes the wide-character slot at offset 72 alone.
 	internal static unsafe void gfv(std.ya* b)
 	{

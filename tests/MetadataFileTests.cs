@@ -55,7 +55,7 @@ public unsafe class MetadataFileTests
 	static void Close(byte* b)
 	{
 		Module1.ReleaseCachedItems((CMetaItemCenter*)(b + 176));
-		Module1.iob((uint)((int*)b)[46]);
+		Module1.DeleteArray((uint)((int*)b)[46]);
 		Module1.CloseHandle(((int*)b)[1]);
 		Module1.CloseHandle(((int*)b)[2]);
 	}
