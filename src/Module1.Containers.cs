@@ -37,131 +37,131 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void gka(std.ys* b, _playfile_t* _Ptr, uint _Unnamed_parameter2)
+	internal unsafe static void Deallocate(std.ys* b, _playfile_t* _Ptr, uint _Unnamed_parameter2)
 	{
 		Module1.delete(_Ptr);
 	}
 
-	internal unsafe static std.acv._Node** gkc(std.acv._Node* _Pnode)
+	internal unsafe static std.acv._Node** GetNextNode(std.acv._Node* _Pnode)
 	{
 		return (std.acv._Node**)_Pnode;
 	}
 
-	internal unsafe static std.acv._Node** gkd(std.acv._Node* _Pnode)
+	internal unsafe static std.acv._Node** GetPrevNode(std.acv._Node* _Pnode)
 	{
 		return (std.acv._Node**)((nint)_Pnode + 4);
 	}
 
-	internal unsafe static void gkg(std.yv* b, _time_record* _Ptr, uint _Unnamed_parameter2)
+	internal unsafe static void Deallocate(std.yv* b, _time_record* _Ptr, uint _Unnamed_parameter2)
 	{
 		Module1.delete(_Ptr);
 	}
 
-	internal unsafe static void gkh(std.acw* b, std.acv._Node* _Ptr, uint _Unnamed_parameter2)
+	internal unsafe static void Deallocate(std.acw* b, std.acv._Node* _Ptr, uint _Unnamed_parameter2)
 	{
 		Module1.delete(_Ptr);
 	}
 
-	internal unsafe static std.acv._Node* gki(std.acw* b, uint _Count)
+	internal unsafe static std.acv._Node* Allocate(std.acw* b, uint _Count)
 	{
 		return gyo(_Count, 0);
 	}
 
-	internal unsafe static sbyte* gkm(std.abo._Node* _Pnode)
+	internal unsafe static sbyte* GetNodeIsNil(std.abo._Node* _Pnode)
 	{
 		return (sbyte*)((nint)_Pnode + 21);
 	}
 
-	internal unsafe static std.abo._Node** gkn(std.abo._Node* _Pnode)
+	internal unsafe static std.abo._Node** GetLeftNode(std.abo._Node* _Pnode)
 	{
 		return (std.abo._Node**)_Pnode;
 	}
 
-	internal unsafe static std.yf* gko(std.abo._Node* _Pnode)
+	internal unsafe static std.yf* GetNodeValue(std.abo._Node* _Pnode)
 	{
 		return (std.yf*)((nint)_Pnode + 12);
 	}
 
 	[SpecialName]
-	internal unsafe static std.abk* gcl(std.abk* b, std.abk* h)
+	internal unsafe static std.abk* ConstructAllocator(std.abk* b, std.abk* h)
 	{
 		return b;
 	}
 
-	internal unsafe static void gkq(std.acx* b, std.abo._Node* _Ptr, uint _Unnamed_parameter2)
+	internal unsafe static void Deallocate(std.acx* b, std.abo._Node* _Ptr, uint _Unnamed_parameter2)
 	{
 		Module1.delete(_Ptr);
 	}
 
-	internal unsafe static std.acy._Node** gkw(std.acy._Node* _Pnode)
+	internal unsafe static std.acy._Node** GetNextNode(std.acy._Node* _Pnode)
 	{
 		return (std.acy._Node**)_Pnode;
 	}
 
-	internal unsafe static std.acy._Node** gkx(std.acy._Node* _Pnode)
+	internal unsafe static std.acy._Node** GetPrevNode(std.acy._Node* _Pnode)
 	{
 		return (std.acy._Node**)((nint)_Pnode + 4);
 	}
 
-	internal unsafe static void gla(std.acz* b, std.acy._Node* _Ptr, uint _Unnamed_parameter2)
+	internal unsafe static void Deallocate(std.acz* b, std.acy._Node* _Ptr, uint _Unnamed_parameter2)
 	{
 		Module1.delete(_Ptr);
 	}
 
-	internal unsafe static std.acy._Node* glb(std.acz* b, uint _Count)
+	internal unsafe static std.acy._Node* Allocate(std.acz* b, uint _Count)
 	{
 		return gyv(_Count, 0);
 	}
 
-	internal unsafe static sbyte* glf(std.abr._Node* _Pnode)
+	internal unsafe static sbyte* GetNodeIsNil(std.abr._Node* _Pnode)
 	{
 		return (sbyte*)((nint)_Pnode + 17);
 	}
 
-	internal unsafe static std.abr._Node** glg(std.abr._Node* _Pnode)
+	internal unsafe static std.abr._Node** GetLeftNode(std.abr._Node* _Pnode)
 	{
 		return (std.abr._Node**)_Pnode;
 	}
 
-	internal unsafe static std.abr._Node** glh(std.abr._Node* _Pnode)
+	internal unsafe static std.abr._Node** GetParentNode(std.abr._Node* _Pnode)
 	{
 		return (std.abr._Node**)((nint)_Pnode + 4);
 	}
 
-	internal unsafe static std.abr._Node** gli(std.abr._Node* _Pnode)
+	internal unsafe static std.abr._Node** GetRightNode(std.abr._Node* _Pnode)
 	{
 		return (std.abr._Node**)((nint)_Pnode + 8);
 	}
 
-	internal unsafe static void glk(std.ada* b, std.abr._Node* _Ptr, uint _Unnamed_parameter2)
+	internal unsafe static void Deallocate(std.ada* b, std.abr._Node* _Ptr, uint _Unnamed_parameter2)
 	{
 		Module1.delete(_Ptr);
 	}
 
-	internal unsafe static std.abx._Node** glp(std.abx._Node* _Pnode)
+	internal unsafe static std.abx._Node** GetLeftNode(std.abx._Node* _Pnode)
 	{
 		return (std.abx._Node**)_Pnode;
 	}
 
-	internal unsafe static std.xt* glq(std.abx._Node* _Pnode)
+	internal unsafe static std.xt* GetNodeValue(std.abx._Node* _Pnode)
 	{
 		return (std.xt*)((nint)_Pnode + 12);
 	}
 
 	[SpecialName]
-	internal unsafe static std.abt* gdm(std.abt* b, std.abt* h)
+	internal unsafe static std.abt* ConstructAllocator(std.abt* b, std.abt* h)
 	{
 		return b;
 	}
 
-	internal unsafe static void gls(std.adb* b, std.abx._Node* _Ptr, uint _Unnamed_parameter2)
+	internal unsafe static void Deallocate(std.adb* b, std.abx._Node* _Ptr, uint _Unnamed_parameter2)
 	{
 		Module1.delete(_Ptr);
 	}
 
-	internal unsafe static std.uy* fxp(std.uy* b, std.abx._Node* _Pnode, std.aby* _Plist)
+	internal unsafe static std.uy* ConstructIterator(std.uy* b, std.abx._Node* _Pnode, std.aby* _Plist)
 	{
-		fyx((std.uz*)b, _Pnode, _Plist);
+		ConstructIterator((std.uz*)b, _Pnode, _Plist);
 		return b;
 	}
 
@@ -170,7 +170,7 @@ internal partial class Module1
 		return (uint)((*(int*)((nint)b + 12) - *(int*)((nint)b + 4)) / 192);
 	}
 
-	internal unsafe static uint glz(std.xu* b)
+	internal unsafe static uint MaxSize(std.xu* b)
 	{
 		return 22369621u;
 	}
@@ -206,7 +206,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void gmd(std.zg* b, _timefile_t* _Ptr, uint _Unnamed_parameter2)
+	internal unsafe static void Deallocate(std.zg* b, _timefile_t* _Ptr, uint _Unnamed_parameter2)
 	{
 		Module1.delete(_Ptr);
 	}
@@ -222,91 +222,91 @@ internal partial class Module1
 		return (uint)(*(int*)((nint)b + 8)) < (uint)(*(int*)((nint)_Right + 8));
 	}
 
-	internal unsafe static std.adc._Node** gmm(std.adc._Node* _Pnode)
+	internal unsafe static std.adc._Node** GetNextNode(std.adc._Node* _Pnode)
 	{
 		return (std.adc._Node**)_Pnode;
 	}
 
-	internal unsafe static std.adc._Node** gmn(std.adc._Node* _Pnode)
+	internal unsafe static std.adc._Node** GetPrevNode(std.adc._Node* _Pnode)
 	{
 		return (std.adc._Node**)((nint)_Pnode + 4);
 	}
 
-	internal unsafe static void gmq(std.ade* b, std.adc._Node* _Ptr, uint _Unnamed_parameter2)
+	internal unsafe static void Deallocate(std.ade* b, std.adc._Node* _Ptr, uint _Unnamed_parameter2)
 	{
 		Module1.delete(_Ptr);
 	}
 
-	internal unsafe static std.adc._Node* gmr(std.ade* b, uint _Count)
+	internal unsafe static std.adc._Node* Allocate(std.ade* b, uint _Count)
 	{
 		return gze(_Count, 0);
 	}
 
-	internal unsafe static std.acf._Node** gmv(std.acf._Node* _Pnode)
+	internal unsafe static std.acf._Node** GetLeftNode(std.acf._Node* _Pnode)
 	{
 		return (std.acf._Node**)_Pnode;
 	}
 
-	internal unsafe static std.xx* gmw(std.acf._Node* _Pnode)
+	internal unsafe static std.xx* GetNodeValue(std.acf._Node* _Pnode)
 	{
 		return (std.xx*)((nint)_Pnode + 12);
 	}
 
 	[SpecialName]
-	internal unsafe static std.acb* geo(std.acb* b, std.acb* h)
+	internal unsafe static std.acb* ConstructAllocator(std.acb* b, std.acb* h)
 	{
 		return b;
 	}
 
-	internal unsafe static void gmy(std.adf* b, std.acf._Node* _Ptr, uint _Unnamed_parameter2)
+	internal unsafe static void Deallocate(std.adf* b, std.acf._Node* _Ptr, uint _Unnamed_parameter2)
 	{
 		Module1.delete(_Ptr);
 	}
 
-	internal unsafe static std.vi* fxu(std.vi* b, std.acf._Node* _Pnode, std.acg* _Plist)
+	internal unsafe static std.vi* ConstructIterator(std.vi* b, std.acf._Node* _Pnode, std.acg* _Plist)
 	{
-		fzb((std.vl*)b, _Pnode, _Plist);
+		ConstructIterator((std.vl*)b, _Pnode, _Plist);
 		return b;
 	}
 
-	internal unsafe static std.adg._Node** gnh(std.adg._Node* _Pnode)
+	internal unsafe static std.adg._Node** GetNextNode(std.adg._Node* _Pnode)
 	{
 		return (std.adg._Node**)_Pnode;
 	}
 
-	internal unsafe static std.adg._Node** gni(std.adg._Node* _Pnode)
+	internal unsafe static std.adg._Node** GetPrevNode(std.adg._Node* _Pnode)
 	{
 		return (std.adg._Node**)((nint)_Pnode + 4);
 	}
 
-	internal unsafe static void gnl(std.adh* b, std.adg._Node* _Ptr, uint _Unnamed_parameter2)
+	internal unsafe static void Deallocate(std.adh* b, std.adg._Node* _Ptr, uint _Unnamed_parameter2)
 	{
 		Module1.delete(_Ptr);
 	}
 
-	internal unsafe static std.adg._Node* gnm(std.adh* b, uint _Count)
+	internal unsafe static std.adg._Node* Allocate(std.adh* b, uint _Count)
 	{
 		return gzk(_Count, 0);
 	}
 
-	internal unsafe static std.acj._Node** gns(std.acj._Node* _Pnode)
+	internal unsafe static std.acj._Node** GetPrevNode(std.acj._Node* _Pnode)
 	{
 		return (std.acj._Node**)((nint)_Pnode + 4);
 	}
 
-	internal unsafe static _camdatarem_info_t** gnt(std.acj._Node* _Pnode)
+	internal unsafe static _camdatarem_info_t** GetNodeValue(std.acj._Node* _Pnode)
 	{
 		return (_camdatarem_info_t**)((nint)_Pnode + 8);
 	}
 
-	internal unsafe static std.acj._Node* gnw(std.ack* b, uint _Count)
+	internal unsafe static std.acj._Node* Allocate(std.ack* b, uint _Count)
 	{
 		return gzp(_Count, 0);
 	}
 
-	internal unsafe static std.vq* fya(std.vq* b, std.acj._Node* _Pnode, std.aci* _Plist)
+	internal unsafe static std.vq* ConstructIterator(std.vq* b, std.acj._Node* _Pnode, std.aci* _Plist)
 	{
-		fzf((std.vr*)b, _Pnode, _Plist);
+		ConstructIterator((std.vr*)b, _Pnode, _Plist);
 		return b;
 	}
 
@@ -315,44 +315,44 @@ internal partial class Module1
 		return (std.acj._Node*)(*(int*)((nint)b + 8));
 	}
 
-	internal unsafe static std.vv* fhi(std.vv* b, std.abf._Node* _Pnode, std.abg* _Plist)
+	internal unsafe static std.vv* ConstructIterator(std.vv* b, std.abf._Node* _Pnode, std.abg* _Plist)
 	{
-		fhk((std.vw*)b, _Pnode, _Plist);
+		ConstructIterator((std.vw*)b, _Pnode, _Plist);
 		return b;
 	}
 
-	internal unsafe static _bookmark_info* god(std.acl._Node* _Pnode)
+	internal unsafe static _bookmark_info* GetNodeValue(std.acl._Node* _Pnode)
 	{
 		return (_bookmark_info*)((nint)_Pnode + 8);
 	}
 
-	internal unsafe static std.acl._Node* gog(std.acn* b, uint _Count)
+	internal unsafe static std.acl._Node* Allocate(std.acn* b, uint _Count)
 	{
 		return gzu(_Count, 0);
 	}
 
-	internal unsafe static std.vz* fkr(std.vz* b, std.acl._Node* _Pnode, std.acm* _Plist)
+	internal unsafe static std.vz* ConstructIterator(std.vz* b, std.acl._Node* _Pnode, std.acm* _Plist)
 	{
-		fku((std.wa*)b, _Pnode, _Plist);
+		ConstructIterator((std.wa*)b, _Pnode, _Plist);
 		return b;
 	}
 
-	internal unsafe static std.adi._Node** gom(std.adi._Node* _Pnode)
+	internal unsafe static std.adi._Node** GetNextNode(std.adi._Node* _Pnode)
 	{
 		return (std.adi._Node**)_Pnode;
 	}
 
-	internal unsafe static std.adi._Node** gon(std.adi._Node* _Pnode)
+	internal unsafe static std.adi._Node** GetPrevNode(std.adi._Node* _Pnode)
 	{
 		return (std.adi._Node**)((nint)_Pnode + 4);
 	}
 
-	internal unsafe static void gor(std.adj* b, std.adi._Node* _Ptr, uint _Unnamed_parameter2)
+	internal unsafe static void Deallocate(std.adj* b, std.adi._Node* _Ptr, uint _Unnamed_parameter2)
 	{
 		Module1.delete(_Ptr);
 	}
 
-	internal unsafe static std.adi._Node* gos(std.adj* b, uint _Count)
+	internal unsafe static std.adi._Node* Allocate(std.adj* b, uint _Count)
 	{
 		return gzz(_Count, 0);
 	}
@@ -408,14 +408,14 @@ internal partial class Module1
 		return (uint)((*(int*)((nint)b + 12) - *(int*)((nint)b + 4)) / 24);
 	}
 
-	internal unsafe static uint gow(std.wj* b)
+	internal unsafe static uint MaxSize(std.wj* b)
 	{
 		// 178956970 records of 24 bytes is 4294967280 bytes, the largest count that fits in 32
 		// bits.
 		return 178956970u;
 	}
 
-	internal unsafe static std.yv* gox(std.wj* b, std.yv* h)
+	internal unsafe static std.yv* ConvertAllocator(std.wj* b, std.yv* h)
 	{
 		return h;
 	}
@@ -455,7 +455,7 @@ internal partial class Module1
 		return (uint)(*(int*)((nint)b + 12) - *(int*)((nint)b + 4) >> 2);
 	}
 
-	internal unsafe static uint gpd(std.wk* b)
+	internal unsafe static uint MaxSize(std.wk* b)
 	{
 		return 1073741823u;
 	}
@@ -488,29 +488,29 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void gph(std.aal* b, uint* _Ptr, uint _Unnamed_parameter2)
+	internal unsafe static void Deallocate(std.aal* b, uint* _Ptr, uint _Unnamed_parameter2)
 	{
 		Module1.delete(_Ptr);
 	}
 
-	internal unsafe static sbyte* gpk(std.acr._Node* _Pnode)
+	internal unsafe static sbyte* GetNodeIsNil(std.acr._Node* _Pnode)
 	{
 		return (sbyte*)((nint)_Pnode + 17);
 	}
 
-	internal unsafe static std.acr._Node** gpl(std.acr._Node* _Pnode)
+	internal unsafe static std.acr._Node** GetLeftNode(std.acr._Node* _Pnode)
 	{
 		return (std.acr._Node**)_Pnode;
 	}
 
-	internal unsafe static void gpn(std.adk* b, std.acr._Node* _Ptr, uint _Unnamed_parameter2)
+	internal unsafe static void Deallocate(std.adk* b, std.acr._Node* _Ptr, uint _Unnamed_parameter2)
 	{
 		Module1.delete(_Ptr);
 	}
 
-	internal unsafe static std.wn* fxj(std.wn* b, std.abo._Node* _Pnode, std.abp* _Plist)
+	internal unsafe static std.wn* ConstructIterator(std.wn* b, std.abo._Node* _Pnode, std.abp* _Plist)
 	{
-		fyr((std.wo*)b, _Pnode, _Plist);
+		ConstructIterator((std.wo*)b, _Pnode, _Plist);
 		return b;
 	}
 
@@ -549,9 +549,9 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static std.yk* gpu(std.yk* b, std.act._Node* _Pnode, std.abe* _Plist)
+	internal unsafe static std.yk* ConstructIterator(std.yk* b, std.act._Node* _Pnode, std.abe* _Plist)
 	{
-		fyo((std.aap*)b, _Pnode, _Plist);
+		ConstructIterator((std.aap*)b, _Pnode, _Plist);
 		return b;
 	}
 
@@ -560,9 +560,9 @@ internal partial class Module1
 		return (std.act._Node*)(*(int*)((nint)b + 8));
 	}
 
-	internal unsafe static std.zd* gqa(std.zd* b, std.acy._Node* _Pnode, std.abq* _Plist)
+	internal unsafe static std.zd* ConstructIterator(std.zd* b, std.acy._Node* _Pnode, std.abq* _Plist)
 	{
-		fyt((std.aaq*)b, _Pnode, _Plist);
+		ConstructIterator((std.aaq*)b, _Pnode, _Plist);
 		return b;
 	}
 
@@ -571,9 +571,9 @@ internal partial class Module1
 		return (std.acy._Node*)(*(int*)((nint)b + 8));
 	}
 
-	internal unsafe static std.zn* gqe(std.zn* b, std.adc._Node* _Pnode, std.aca* _Plist)
+	internal unsafe static std.zn* ConstructIterator(std.zn* b, std.adc._Node* _Pnode, std.aca* _Plist)
 	{
-		fyy((std.aat*)b, _Pnode, _Plist);
+		ConstructIterator((std.aat*)b, _Pnode, _Plist);
 		return b;
 	}
 
@@ -582,9 +582,9 @@ internal partial class Module1
 		return (std.adc._Node*)(*(int*)((nint)b + 8));
 	}
 
-	internal unsafe static std.zt* gqi(std.zt* b, std.adg._Node* _Pnode, std.ach* _Plist)
+	internal unsafe static std.zt* ConstructIterator(std.zt* b, std.adg._Node* _Pnode, std.ach* _Plist)
 	{
-		fzd((std.aav*)b, _Pnode, _Plist);
+		ConstructIterator((std.aav*)b, _Pnode, _Plist);
 		return b;
 	}
 
@@ -593,9 +593,9 @@ internal partial class Module1
 		return (std.adg._Node*)(*(int*)((nint)b + 8));
 	}
 
-	internal unsafe static std.aah* gqm(std.aah* b, std.adi._Node* _Pnode, std.aco* _Plist)
+	internal unsafe static std.aah* ConstructIterator(std.aah* b, std.adi._Node* _Pnode, std.aco* _Plist)
 	{
-		fzg((std.aaw*)b, _Pnode, _Plist);
+		ConstructIterator((std.aaw*)b, _Pnode, _Plist);
 		return b;
 	}
 
@@ -656,7 +656,7 @@ internal partial class Module1
 	/// <summary>
 	/// Zeroes both words of the two-word object so it starts with no pointers set.
 	/// </summary>
-	internal unsafe static std.va* fzs(std.va* b)
+	internal unsafe static std.va* ConstructIterator(std.va* b)
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b + 4) = 0;
@@ -673,70 +673,70 @@ internal partial class Module1
 		Module1.DestroyContainerBase((std._Container_base12*)b);
 	}
 
-	internal unsafe static std.wh* flq(std.wh* b)
+	internal unsafe static std.wh* ConstructIterator(std.wh* b)
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b + 4) = 0;
 		return b;
 	}
 
-	internal unsafe static std.wi* gac(std.wi* b)
+	internal unsafe static std.wi* ConstructIterator(std.wi* b)
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b + 4) = 0;
 		return b;
 	}
 
-	internal unsafe static std.wt* fnd(std.wt* b)
+	internal unsafe static std.wt* ConstructIterator(std.wt* b)
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b + 4) = 0;
 		return b;
 	}
 
-	internal unsafe static std.ki* def(std.ki* b)
+	internal unsafe static std.ki* ConstructIterator(std.ki* b)
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b + 4) = 0;
 		return b;
 	}
 
-	internal unsafe static uint grb(std.wu* b)
+	internal unsafe static uint MaxSize(std.wu* b)
 	{
 		return 1073741823u;
 	}
 
-	internal unsafe static _networkdrive_t** grc(std.act._Node* _Pnode)
+	internal unsafe static _networkdrive_t** GetNodeValue(std.act._Node* _Pnode)
 	{
 		return (_networkdrive_t**)((nint)_Pnode + 8);
 	}
 
-	internal unsafe static uint grd(std.jh* b)
+	internal unsafe static uint MaxSize(std.jh* b)
 	{
 		return 1073741823u;
 	}
 
-	internal unsafe static uint gre(std.wv* b)
+	internal unsafe static uint MaxSize(std.wv* b)
 	{
 		return 1073741823u;
 	}
 
-	internal unsafe static _playfile_t* grf(std.ys* b, uint _Count)
+	internal unsafe static _playfile_t* Allocate(std.ys* b, uint _Count)
 	{
 		return hah(_Count, 0);
 	}
 
-	internal unsafe static uint grg(std.ys* b)
+	internal unsafe static uint MaxSize(std.ys* b)
 	{
 		return 25565281u;
 	}
 
-	internal unsafe static _time_record* gri(std.yv* b, uint _Count)
+	internal unsafe static _time_record* Allocate(std.yv* b, uint _Count)
 	{
 		return hai(_Count, 0);
 	}
 
-	internal unsafe static uint grj(std.yv* b)
+	internal unsafe static uint MaxSize(std.yv* b)
 	{
 		return 178956970u;
 	}
@@ -750,32 +750,32 @@ internal partial class Module1
 		return (std.abo._Node**)(*(int*)((nint)b + 8) + 4);
 	}
 
-	internal unsafe static sbyte* grm(std.abo._Node* _Pnode)
+	internal unsafe static sbyte* GetNodeColor(std.abo._Node* _Pnode)
 	{
 		return (sbyte*)((nint)_Pnode + 20);
 	}
 
-	internal unsafe static std.abo._Node** grn(std.abo._Node* _Pnode)
+	internal unsafe static std.abo._Node** GetParentNode(std.abo._Node* _Pnode)
 	{
 		return (std.abo._Node**)((nint)_Pnode + 4);
 	}
 
-	internal unsafe static std.abo._Node** gro(std.abo._Node* _Pnode)
+	internal unsafe static std.abo._Node** GetRightNode(std.abo._Node* _Pnode)
 	{
 		return (std.abo._Node**)((nint)_Pnode + 8);
 	}
 
-	internal unsafe static std.abo._Node* grr(std.acx* b, uint _Count)
+	internal unsafe static std.abo._Node* Allocate(std.acx* b, uint _Count)
 	{
 		return ham(_Count, 0);
 	}
 
-	internal unsafe static uint grs(std.wy* b)
+	internal unsafe static uint MaxSize(std.wy* b)
 	{
 		return 1073741823u;
 	}
 
-	internal unsafe static MEDIA_METADATA_HEADER** grt(std.acy._Node* _Pnode)
+	internal unsafe static MEDIA_METADATA_HEADER** GetNodeValue(std.acy._Node* _Pnode)
 	{
 		return (MEDIA_METADATA_HEADER**)((nint)_Pnode + 8);
 	}
@@ -791,12 +791,12 @@ internal partial class Module1
 		return *(uint*)((nint)b + 12);
 	}
 
-	internal unsafe static sbyte* grv(std.abr._Node* _Pnode)
+	internal unsafe static sbyte* GetNodeColor(std.abr._Node* _Pnode)
 	{
 		return (sbyte*)((nint)_Pnode + 16);
 	}
 
-	internal unsafe static std.abr._Node* grz(std.ada* b, uint _Count)
+	internal unsafe static std.abr._Node* Allocate(std.ada* b, uint _Count)
 	{
 		return hap(_Count, 0);
 	}
@@ -806,47 +806,47 @@ internal partial class Module1
 		return (std.abx._Node**)(*(int*)((nint)b + 8) + 4);
 	}
 
-	internal unsafe static sbyte* gsc(std.abx._Node* _Pnode)
+	internal unsafe static sbyte* GetNodeColor(std.abx._Node* _Pnode)
 	{
 		return (sbyte*)((nint)_Pnode + 36);
 	}
 
-	internal unsafe static sbyte* gsd(std.abx._Node* _Pnode)
+	internal unsafe static sbyte* GetNodeIsNil(std.abx._Node* _Pnode)
 	{
 		return (sbyte*)((nint)_Pnode + 37);
 	}
 
-	internal unsafe static std.abx._Node** gse(std.abx._Node* _Pnode)
+	internal unsafe static std.abx._Node** GetParentNode(std.abx._Node* _Pnode)
 	{
 		return (std.abx._Node**)((nint)_Pnode + 4);
 	}
 
-	internal unsafe static std.abx._Node** gsf(std.abx._Node* _Pnode)
+	internal unsafe static std.abx._Node** GetRightNode(std.abx._Node* _Pnode)
 	{
 		return (std.abx._Node**)((nint)_Pnode + 8);
 	}
 
-	internal unsafe static std.abx._Node* gsh(std.adb* b, uint _Count)
+	internal unsafe static std.abx._Node* Allocate(std.adb* b, uint _Count)
 	{
 		return hat(_Count, 0);
 	}
 
-	internal unsafe static _timefile_t* gsj(std.zg* b, uint _Count)
+	internal unsafe static _timefile_t* Allocate(std.zg* b, uint _Count)
 	{
 		return hau(_Count, 0);
 	}
 
-	internal unsafe static uint gsk(std.zg* b)
+	internal unsafe static uint MaxSize(std.zg* b)
 	{
 		return 22369621u;
 	}
 
-	internal unsafe static uint gsl(std.xv* b)
+	internal unsafe static uint MaxSize(std.xv* b)
 	{
 		return 1073741823u;
 	}
 
-	internal unsafe static int* gsm(std.adc._Node* _Pnode)
+	internal unsafe static int* GetNodeValue(std.adc._Node* _Pnode)
 	{
 		return (int*)((nint)_Pnode + 8);
 	}
@@ -856,87 +856,87 @@ internal partial class Module1
 		return (std.acf._Node**)(*(int*)((nint)b + 8) + 4);
 	}
 
-	internal unsafe static sbyte* gsp(std.acf._Node* _Pnode)
+	internal unsafe static sbyte* GetNodeColor(std.acf._Node* _Pnode)
 	{
 		return (sbyte*)((nint)_Pnode + 20);
 	}
 
-	internal unsafe static sbyte* gsq(std.acf._Node* _Pnode)
+	internal unsafe static sbyte* GetNodeIsNil(std.acf._Node* _Pnode)
 	{
 		return (sbyte*)((nint)_Pnode + 21);
 	}
 
-	internal unsafe static std.acf._Node** gsr(std.acf._Node* _Pnode)
+	internal unsafe static std.acf._Node** GetParentNode(std.acf._Node* _Pnode)
 	{
 		return (std.acf._Node**)((nint)_Pnode + 4);
 	}
 
-	internal unsafe static std.acf._Node** gss(std.acf._Node* _Pnode)
+	internal unsafe static std.acf._Node** GetRightNode(std.acf._Node* _Pnode)
 	{
 		return (std.acf._Node**)((nint)_Pnode + 8);
 	}
 
-	internal unsafe static std.acf._Node* gsu(std.adf* b, uint _Count)
+	internal unsafe static std.acf._Node* Allocate(std.adf* b, uint _Count)
 	{
 		return hay(_Count, 0);
 	}
 
-	internal unsafe static uint gsw(std.xy* b)
+	internal unsafe static uint MaxSize(std.xy* b)
 	{
 		return 1073741823u;
 	}
 
-	internal unsafe static _thumbnail_info_t** gsx(std.adg._Node* _Pnode)
+	internal unsafe static _thumbnail_info_t** GetNodeValue(std.adg._Node* _Pnode)
 	{
 		return (_thumbnail_info_t**)((nint)_Pnode + 8);
 	}
 
-	internal unsafe static uint gsy(std.xz* b)
+	internal unsafe static uint MaxSize(std.xz* b)
 	{
 		return 1073741823u;
 	}
 
-	internal unsafe static uint gsz(std.yc* b)
+	internal unsafe static uint MaxSize(std.yc* b)
 	{
 		return 178956970u;
 	}
 
-	internal unsafe static uint gta(std.yd* b)
+	internal unsafe static uint MaxSize(std.yd* b)
 	{
 		return 1073741823u;
 	}
 
-	internal unsafe static _timerec_req_t** gtb(std.adi._Node* _Pnode)
+	internal unsafe static _timerec_req_t** GetNodeValue(std.adi._Node* _Pnode)
 	{
 		return (_timerec_req_t**)((nint)_Pnode + 8);
 	}
 
-	internal unsafe static uint* gtc(std.aal* b, uint _Count)
+	internal unsafe static uint* Allocate(std.aal* b, uint _Count)
 	{
 		return haz(_Count, 0);
 	}
 
-	internal unsafe static uint gtd(std.aal* b)
+	internal unsafe static uint MaxSize(std.aal* b)
 	{
 		return 1073741823u;
 	}
 
-	internal unsafe static sbyte* gtf(std.acr._Node* _Pnode)
+	internal unsafe static sbyte* GetNodeColor(std.acr._Node* _Pnode)
 	{
 		return (sbyte*)((nint)_Pnode + 16);
 	}
 
-	internal unsafe static std.acr._Node** gtg(std.acr._Node* _Pnode)
+	internal unsafe static std.acr._Node** GetParentNode(std.acr._Node* _Pnode)
 	{
 		return (std.acr._Node**)((nint)_Pnode + 4);
 	}
 
-	internal unsafe static std.acr._Node** gth(std.acr._Node* _Pnode)
+	internal unsafe static std.acr._Node** GetRightNode(std.acr._Node* _Pnode)
 	{
 		return (std.acr._Node**)((nint)_Pnode + 8);
 	}
 
-	internal unsafe static std.acr._Node* gtk(std.adk* b, uint _Count)
+	internal unsafe static std.acr._Node* Allocate(std.adk* b, uint _Count)
 	{
 		return hbd(_Count, 0);
 	}
@@ -951,33 +951,33 @@ internal partial class Module1
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
 
-	internal unsafe static std.yl* fxg(std.yl* b, std.act._Node* _Pnode, std.abe* _Plist)
+	internal unsafe static std.yl* ConstructIterator(std.yl* b, std.act._Node* _Pnode, std.abe* _Plist)
 	{
-		fyo((std.aap*)b, _Pnode, _Plist);
+		ConstructIterator((std.aap*)b, _Pnode, _Plist);
 		return b;
 	}
 
-	internal unsafe static std.ze* fxm(std.ze* b, std.acy._Node* _Pnode, std.abq* _Plist)
+	internal unsafe static std.ze* ConstructIterator(std.ze* b, std.acy._Node* _Pnode, std.abq* _Plist)
 	{
-		fyt((std.aaq*)b, _Pnode, _Plist);
+		ConstructIterator((std.aaq*)b, _Pnode, _Plist);
 		return b;
 	}
 
-	internal unsafe static std.zo* fxr(std.zo* b, std.adc._Node* _Pnode, std.aca* _Plist)
+	internal unsafe static std.zo* ConstructIterator(std.zo* b, std.adc._Node* _Pnode, std.aca* _Plist)
 	{
-		fyy((std.aat*)b, _Pnode, _Plist);
+		ConstructIterator((std.aat*)b, _Pnode, _Plist);
 		return b;
 	}
 
-	internal unsafe static std.zu* fxy(std.zu* b, std.adg._Node* _Pnode, std.ach* _Plist)
+	internal unsafe static std.zu* ConstructIterator(std.zu* b, std.adg._Node* _Pnode, std.ach* _Plist)
 	{
-		fzd((std.aav*)b, _Pnode, _Plist);
+		ConstructIterator((std.aav*)b, _Pnode, _Plist);
 		return b;
 	}
 
-	internal unsafe static std.aai* fyi(std.aai* b, std.adi._Node* _Pnode, std.aco* _Plist)
+	internal unsafe static std.aai* ConstructIterator(std.aai* b, std.adi._Node* _Pnode, std.aco* _Plist)
 	{
-		fzg((std.aaw*)b, _Pnode, _Plist);
+		ConstructIterator((std.aaw*)b, _Pnode, _Plist);
 		return b;
 	}
 
@@ -991,66 +991,66 @@ internal partial class Module1
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
 
-	internal unsafe static std.ig* dep(std.ig* b)
+	internal unsafe static std.ig* ConstructIterator(std.ig* b)
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b + 4) = 0;
 		return b;
 	}
 
-	internal unsafe static std.vm* fzv(std.vm* b)
+	internal unsafe static std.vm* ConstructIterator(std.vm* b)
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b + 4) = 0;
 		return b;
 	}
 
-	internal unsafe static std.vs* fzz(std.vs* b)
+	internal unsafe static std.vs* ConstructIterator(std.vs* b)
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b + 4) = 0;
 		return b;
 	}
 
-	internal unsafe static std.vx* fhm(std.vx* b)
+	internal unsafe static std.vx* ConstructIterator(std.vx* b)
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b + 4) = 0;
 		return b;
 	}
 
-	internal unsafe static std.wb* fkx(std.wb* b)
+	internal unsafe static std.wb* ConstructIterator(std.wb* b)
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b + 4) = 0;
 		return b;
 	}
 
-	internal unsafe static std.wp* fzn(std.wp* b)
+	internal unsafe static std.wp* ConstructIterator(std.wp* b)
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b + 4) = 0;
 		return b;
 	}
 
-	internal unsafe static std.aax* fzi(std.aax* b)
+	internal unsafe static std.aax* ConstructIterator(std.aax* b)
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b + 4) = 0;
 		return b;
 	}
 
-	internal unsafe static uint gtr(std.yg* b)
+	internal unsafe static uint MaxSize(std.yg* b)
 	{
 		return 1073741823u;
 	}
 
-	internal unsafe static uint gts(std.ke* b)
+	internal unsafe static uint MaxSize(std.ke* b)
 	{
 		return 1073741823u;
 	}
 
-	internal unsafe static uint gtt(std.yo* b)
+	internal unsafe static uint MaxSize(std.yo* b)
 	{
 		return 1073741823u;
 	}
@@ -1093,7 +1093,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static uint gub(std.yz* b)
+	internal unsafe static uint MaxSize(std.yz* b)
 	{
 		return 1073741823u;
 	}
@@ -1146,7 +1146,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static uint guo(std.zj* b)
+	internal unsafe static uint MaxSize(std.zj* b)
 	{
 		return 1073741823u;
 	}
@@ -1184,22 +1184,22 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static uint gux(std.zp* b)
+	internal unsafe static uint MaxSize(std.zp* b)
 	{
 		return 1073741823u;
 	}
 
-	internal unsafe static uint guy(std.zv* b)
+	internal unsafe static uint MaxSize(std.zv* b)
 	{
 		return 1073741823u;
 	}
 
-	internal unsafe static uint guz(std.zz* b)
+	internal unsafe static uint MaxSize(std.zz* b)
 	{
 		return 178956970u;
 	}
 
-	internal unsafe static uint gva(std.aad* b)
+	internal unsafe static uint MaxSize(std.aad* b)
 	{
 		return 1073741823u;
 	}
@@ -1244,28 +1244,28 @@ internal partial class Module1
 		return (std.acr._Node*)(*(int*)((nint)b + 8));
 	}
 
-	internal unsafe static std.aay* fzl(std.aay* b)
+	internal unsafe static std.aay* ConstructIterator(std.aay* b)
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b + 4) = 0;
 		return b;
 	}
 
-	internal unsafe static std.aaz* fzp(std.aaz* b)
+	internal unsafe static std.aaz* ConstructIterator(std.aaz* b)
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b + 4) = 0;
 		return b;
 	}
 
-	internal unsafe static std.abb* fzt(std.abb* b)
+	internal unsafe static std.abb* ConstructIterator(std.abb* b)
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b + 4) = 0;
 		return b;
 	}
 
-	internal unsafe static std.abc* fzx(std.abc* b)
+	internal unsafe static std.abc* ConstructIterator(std.abc* b)
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b + 4) = 0;

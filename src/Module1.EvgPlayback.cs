@@ -1187,7 +1187,7 @@ internal partial class Module1
 
 	internal static unsafe std.aha* ConstructIterator(std.aha* b,std.acv._Node* _Pnode,std.abj* _Plist)
 	{
-		ifk((std.ahb*)b,_Pnode,_Plist);
+		ConstructIterator((std.ahb*)b,_Pnode,_Plist);
 		return b;
 	}
 
@@ -1216,7 +1216,7 @@ internal partial class Module1
 
 	internal static unsafe std.aen* ConstructIterator(std.aen* b,std.acv._Node* _Pnode,std.abj* _Plist)
 	{
-		ifk((std.ahb*)b,_Pnode,_Plist);
+		ConstructIterator((std.ahb*)b,_Pnode,_Plist);
 		return b;
 	}
 

@@ -16,19 +16,19 @@ unsafe internal partial class Module1
         eeh(b);
     }
 
-    internal static unsafe std.ky._Node** eda(std.ky._Node* _Pnode)
+    internal static unsafe std.ky._Node** GetNextNode(std.ky._Node* _Pnode)
     {
         return (std.ky._Node**)_Pnode;
     }
 
-    internal static unsafe std.ju* dfa(std.ju *b)
+    internal static unsafe std.ju* ConstructAllocator(std.ju *b)
     {
         return b;
     }
 
-    internal static unsafe std.jy* ebt(std.jy *b, std.ky._Node *_Pnode, std.kp *_Plist)
+    internal static unsafe std.jy* ConstructIterator(std.jy *b, std.ky._Node *_Pnode, std.kp *_Plist)
     {
-        deh((std.kj *)b, _Pnode, _Plist);
+        ConstructIterator((std.kj *)b, _Pnode, _Plist);
         return b;
     }
 
@@ -50,9 +50,9 @@ unsafe internal partial class Module1
         return b;
     }
 
-    internal static unsafe std.pt* ebu(std.pt *b, std.qf._Node *_Pnode, std.qg *_Plist)
+    internal static unsafe std.pt* ConstructIterator(std.pt *b, std.qf._Node *_Pnode, std.qg *_Plist)
     {
-        ebx((std.pv *)b, _Pnode, _Plist);
+        ConstructIterator((std.pv *)b, _Pnode, _Plist);
         return b;
     }
 
@@ -62,9 +62,9 @@ unsafe internal partial class Module1
         return b;
     }
 
-    internal static unsafe std.px* ebv(std.px *b, std.kw._Node *_Pnode, std.kn *_Plist)
+    internal static unsafe std.px* ConstructIterator(std.px *b, std.kw._Node *_Pnode, std.kn *_Plist)
     {
-        ebw((std.py *)b, _Pnode, _Plist);
+        ConstructIterator((std.py *)b, _Pnode, _Plist);
         return b;
     }
 
@@ -97,37 +97,37 @@ retval = (sbyte *)b;
 return (sbyte*)retval;
     }
 
-    internal static unsafe void edm(std.ji* b, sbyte* _Ptr, uint __unnamed001)
+    internal static unsafe void Deallocate(std.ji* b, sbyte* _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe std.kw._Node** eds(std.kw._Node* _Pnode)
+    internal static unsafe std.kw._Node** GetPrevNode(std.kw._Node* _Pnode)
     {
         return (std.kw._Node**)((nint)_Pnode + 4);
     }
 
-    internal static unsafe CMetaItem** edt(std.kw._Node* _Pnode)
+    internal static unsafe CMetaItem** GetNodeValue(std.kw._Node* _Pnode)
     {
         return (CMetaItem**)((nint)_Pnode + 8);
     }
 
-    internal static unsafe void edw(std.kx* b, std.kw._Node* _Ptr, uint __unnamed001)
+    internal static unsafe void Deallocate(std.kx* b, std.kw._Node* _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe std.kw._Node* edx(std.kx *b, uint _Count)
+    internal static unsafe std.kw._Node* Allocate(std.kx *b, uint _Count)
     {
         return eft(_Count, 0U);
     }
 
-    internal static unsafe NMT_FILEINFO* eea(std.qf._Node *_Pnode)
+    internal static unsafe NMT_FILEINFO* GetNodeValue(std.qf._Node *_Pnode)
     {
         return (NMT_FILEINFO *)((nint)_Pnode + 8);
     }
 
-    internal static unsafe std.qf._Node* eed(std.qh *b, uint _Count)
+    internal static unsafe std.qf._Node* Allocate(std.qh *b, uint _Count)
     {
         return efy(_Count, 0U);
     }
@@ -163,29 +163,29 @@ return (sbyte*)retval;
         *(CNmdNmtFileListManager **)b = _Ptr;
     }
 
-    internal static unsafe std.ky._Node** eej(std.ky._Node* _Pnode)
+    internal static unsafe std.ky._Node** GetPrevNode(std.ky._Node* _Pnode)
     {
         return (std.ky._Node**)((nint)_Pnode + 4);
     }
 
-    internal static unsafe CRecFileData* eek(std.ky._Node* _Pnode)
+    internal static unsafe CRecFileData* GetNodeValue(std.ky._Node* _Pnode)
     {
         return (CRecFileData*)((nint)_Pnode + 8);
     }
 
-    internal static unsafe void een(std.kz* b, std.ky._Node* _Ptr, uint __unnamed001)
+    internal static unsafe void Deallocate(std.kz* b, std.ky._Node* _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe std.ky._Node* eeo(std.kz* b, uint _Count)
+    internal static unsafe std.ky._Node* Allocate(std.kz* b, uint _Count)
     {
         return egb(_Count, 0U);
     }
 
-    internal static unsafe std.jz* dea(std.jz* b, std.ky._Node *_Pnode, std.kp *_Plist)
+    internal static unsafe std.jz* ConstructIterator(std.jz* b, std.ky._Node *_Pnode, std.kp *_Plist)
     {
-        deh((std.kj *)b, _Pnode, _Plist);
+        ConstructIterator((std.kj *)b, _Pnode, _Plist);
         return b;
     }
 
@@ -194,9 +194,9 @@ return (sbyte*)retval;
         return *(std.ky._Node **)((nint)b + 8);
     }
 
-    internal static unsafe std.pu* ebs(std.pu *b, std.qf._Node *_Pnode, std.qg *_Plist)
+    internal static unsafe std.pu* ConstructIterator(std.pu *b, std.qf._Node *_Pnode, std.qg *_Plist)
     {
-        ebx((std.pv *)b, _Pnode, _Plist);
+        ConstructIterator((std.pv *)b, _Pnode, _Plist);
         return b;
     }
 
@@ -205,9 +205,9 @@ return (sbyte*)retval;
         return *(std.qf._Node **)((nint)b + 8);
     }
 
-    internal static unsafe std.lj* ebr(std.lj* b, std.kw._Node *_Pnode, std.kn *_Plist)
+    internal static unsafe std.lj* ConstructIterator(std.lj* b, std.kw._Node *_Pnode, std.kn *_Plist)
     {
-        ebw((std.py *)b, _Pnode, _Plist);
+        ConstructIterator((std.py *)b, _Pnode, _Plist);
         return b;
     }
 
@@ -216,7 +216,7 @@ return (sbyte*)retval;
         return *(std.kw._Node **)((nint)b + 8);
     }
 
-    internal static unsafe uint eew(std.bx *b)
+    internal static unsafe uint MaxSize(std.bx *b)
     {
         return 4294967294U;
     }
@@ -264,17 +264,17 @@ return (sbyte*)retval;
         return false;
     }
 
-    internal static unsafe uint efa(std.jd *b)
+    internal static unsafe uint MaxSize(std.jd *b)
     {
         return 1073741823U;
     }
 
-    internal static unsafe uint efb(std.qa *b)
+    internal static unsafe uint MaxSize(std.qa *b)
     {
         return 21913098U;
     }
 
-    internal static unsafe std.kk* del(std.kk *_This)
+    internal static unsafe std.kk* ConstructIterator(std.kk *_This)
     {
         *(int *)_This = 0;
         *(int *)((nint)_This + 4) = 0;
@@ -295,17 +295,17 @@ return (sbyte*)retval;
         return _This;
     }
 
-    internal static unsafe uint efd(std.ji *b)
+    internal static unsafe uint MaxSize(std.ji *b)
     {
         return uint.MaxValue;
     }
 
-    internal static unsafe uint efe(std.jq *b)
+    internal static unsafe uint MaxSize(std.jq *b)
     {
         return 1073741823U;
     }
 
-    internal static unsafe uint eff(std.qb *b)
+    internal static unsafe uint MaxSize(std.qb *b)
     {
         return 21913098U;
     }
@@ -326,7 +326,7 @@ return (sbyte*)retval;
         DestroyNmtFileInfo((NMT_FILEINFO *)((nint)_Pdest + 8));
     }
 
-    internal static unsafe std.la* efm(std.la *b, std.ji* h)
+    internal static unsafe std.la* ConvertAllocator(std.la *b, std.ji* h)
     {
         return b;
     }
@@ -377,12 +377,12 @@ return (sbyte*)retval;
         }
     }
 
-    internal static unsafe std.kx* efr(std.kx *b, std.jq* h)
+    internal static unsafe std.kx* ConvertAllocator(std.kx *b, std.jq* h)
     {
         return b;
     }
 
-    internal static unsafe std.la* efs(std.la *b, std.kx* h)
+    internal static unsafe std.la* ConvertAllocator(std.la *b, std.kx* h)
     {
         return b;
     }
@@ -418,22 +418,22 @@ return (sbyte*)retval;
         }
     }
 
-    internal static unsafe std.qh* efw(std.qh *b, std.qb *h)
+    internal static unsafe std.qh* ConvertAllocator(std.qh *b, std.qb *h)
     {
         return b;
     }
 
-    internal static unsafe std.la* efx(std.la *b, std.qh* h)
+    internal static unsafe std.la* ConvertAllocator(std.la *b, std.qh* h)
     {
         return b;
     }
 
-    internal static unsafe std.kz* efz(std.kz *b, std.ju *h)
+    internal static unsafe std.kz* ConvertAllocator(std.kz *b, std.ju *h)
     {
         return b;
     }
 
-    internal static unsafe std.la* ega(std.la *b, std.kz *h)
+    internal static unsafe std.la* ConvertAllocator(std.la *b, std.kz *h)
     {
         return b;
     }
@@ -529,32 +529,32 @@ return (sbyte*)retval;
         DestroyRecFileData((CRecFileData *)((nint)_Ptr + 8));
     }
 
-    internal static unsafe uint egp(std.jf *b)
+    internal static unsafe uint MaxSize(std.jf *b)
     {
         return 134217727U;
     }
 
-    internal static unsafe std.jz* egq(std.jz* b, std.jz *h)
+    internal static unsafe std.jz* AssignIterator(std.jz* b, std.jz *h)
     {
         AssignIteratorBase((std._Iterator_base12 *)b, (std._Iterator_base12 *)h);
         *(int *)((nint)b + 8) = *(int *)((nint)h + 8);
         return b;
     }
 
-    internal static unsafe std.kj* egr(std.kj *b, std.kj *h)
+    internal static unsafe std.kj* AssignIterator(std.kj *b, std.kj *h)
     {
         AssignIteratorBase((std._Iterator_base12 *)b, (std._Iterator_base12 *)h);
         *(int *)((nint)b + 8) = *(int *)((nint)h + 8);
         return b;
     }
 
-    internal static unsafe std.kk* egs(std.kk *b, std.kk *h)
+    internal static unsafe std.kk* AssignIterator(std.kk *b, std.kk *h)
     {
         AssignIteratorBase((std._Iterator_base12 *)b, (std._Iterator_base12 *)h);
         return b;
     }
 
-    internal static unsafe uint egt(std.ju *b)
+    internal static unsafe uint MaxSize(std.ju *b)
     {
         return 134217727U;
     }
@@ -659,7 +659,7 @@ return (sbyte*)retval;
         DestroyRecFileData((CRecFileData *)((nint)_Ptr + 8));
     }
 
-    internal static unsafe std.jy* ehg(std.jy *b, std.jy *h)
+    internal static unsafe std.jy* AssignIterator(std.jy *b, std.jy *h)
     {
         AssignIteratorBase((std._Iterator_base12 *)b, (std._Iterator_base12 *)h);
         *(int *)((nint)b + 8) = *(int *)((nint)h + 8);
@@ -723,7 +723,7 @@ return (sbyte*)retval;
     {
     }
 
-    internal static unsafe std.bidirectional_iterator_tag* eht(std.bidirectional_iterator_tag *_This, std.jy* h)
+    internal static unsafe std.bidirectional_iterator_tag* ConvertAllocator(std.bidirectional_iterator_tag *_This, std.jy* h)
     {
         return _This;
     }
@@ -960,28 +960,28 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
         ekv((std.rf *)b);
     }
 
-    internal static unsafe std.qy* ela(std.qy *_This, std.qy *_SrcIter)
+    internal static unsafe std.qy* AssignIterator(std.qy *_This, std.qy *_SrcIter)
     {
         AssignIteratorBase((std._Iterator_base12 *)_This, (std._Iterator_base12 *)_SrcIter);
         *(int *)((nint)_This + 8) = *(int *)((nint)_SrcIter + 8);
         return _This;
     }
 
-    internal static unsafe std.qz* elb(std.qz *_This, std.qz *_SrcIter)
+    internal static unsafe std.qz* AssignIterator(std.qz *_This, std.qz *_SrcIter)
     {
         AssignIteratorBase((std._Iterator_base12 *)_This, (std._Iterator_base12 *)_SrcIter);
         *(int *)((nint)_This + 8) = *(int *)((nint)_SrcIter + 8);
         return _This;
     }
 
-    internal static unsafe std.ra* elc(std.ra *_This, std.ra *_SrcIter)
+    internal static unsafe std.ra* AssignIterator(std.ra *_This, std.ra *_SrcIter)
     {
         AssignIteratorBase((std._Iterator_base12 *)_This, (std._Iterator_base12 *)_SrcIter);
         *(int *)((nint)_This + 8) = *(int *)((nint)_SrcIter + 8);
         return _This;
     }
 
-    internal static unsafe std.rb* eld(std.rb *_This, std.rb *_SrcIter)
+    internal static unsafe std.rb* AssignIterator(std.rb *_This, std.rb *_SrcIter)
     {
         AssignIteratorBase((std._Iterator_base12 *)_This, (std._Iterator_base12 *)_SrcIter);
         return _This;
@@ -1094,7 +1094,7 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
     }
 
     [SpecialName]
-    internal static unsafe std.rb* emj(std.rb *_This, std.rb *_r)
+    internal static unsafe std.rb* ConstructIterator(std.rb *_This, std.rb *_r)
     {
         *(int *)_This = 0;
         *(int *)((nint)_This + 4) = 0;
@@ -1241,7 +1241,7 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
     }
 
     [SpecialName]
-    internal static unsafe std.qx* eof(std.qx *_This, std.qx *_r)
+    internal static unsafe std.qx* ConstructIterator(std.qx *_This, std.qx *_r)
     {
         *(int *)_This = 0;
         *(int *)((nint)_This + 4) = 0;
@@ -1254,12 +1254,12 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
         return *(std.ru._Node ***)((nint)b + 8);
     }
 
-    internal static unsafe ATL.bv* eom(std.ru._Node *_Pnode)
+    internal static unsafe ATL.bv* GetNodeKey(std.ru._Node *_Pnode)
     {
         return (ATL.bv *)((nint)_Pnode + 12);
     }
 
-    internal static unsafe std.rq* eon(std.rq *b)
+    internal static unsafe std.rq* ConstructAllocator(std.rq *b)
     {
         return b;
     }
@@ -1275,9 +1275,9 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
         return *(uint *)((nint)b + 16);
     }
 
-    internal static unsafe std.qu* eob(std.qu *b, std.ru._Node *_Pnode, std.rv *_Plist)
+    internal static unsafe std.qu* ConstructIterator(std.qu *b, std.ru._Node *_Pnode, std.rv *_Plist)
     {
-        eoe((std.qw *)b, _Pnode, _Plist);
+        ConstructIterator((std.qw *)b, _Pnode, _Plist);
         return b;
     }
 
@@ -1302,40 +1302,40 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
         eqj(b);
     }
 
-    internal static unsafe std.rx._Node** epf(std.rx._Node* _Pnode)
+    internal static unsafe std.rx._Node** GetNextNode(std.rx._Node* _Pnode)
     {
         return (std.rx._Node**)_Pnode;
     }
 
-    internal static unsafe std.rx._Node** epg(std.rx._Node* _Pnode)
+    internal static unsafe std.rx._Node** GetPrevNode(std.rx._Node* _Pnode)
     {
         return (std.rx._Node**)((nint)_Pnode + 4);
     }
 
-    internal static unsafe LIST_NME_FILE_INFO* eph(std.rx._Node *_Pnode)
+    internal static unsafe LIST_NME_FILE_INFO* GetNodeValue(std.rx._Node *_Pnode)
     {
         return (LIST_NME_FILE_INFO *)((nint)_Pnode + 8);
     }
 
-    internal static unsafe std.rl* epi(std.rl *b)
+    internal static unsafe std.rl* ConstructAllocator(std.rl *b)
     {
         return b;
     }
 
     [SpecialName]
-    internal static unsafe std.rl* epi(std.rl *b, std.rl *_r)
+    internal static unsafe std.rl* ConstructAllocator(std.rl *b, std.rl *_r)
     {
         return b;
     }
 
-    internal static unsafe void epj(std.rz *b, std.rx._Node *_Ptr, uint __unnamed001)
+    internal static unsafe void Deallocate(std.rz *b, std.rx._Node *_Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe std.qy* enu(std.qy *b, std.rx._Node *_Pnode, std.ry *_Plist)
+    internal static unsafe std.qy* ConstructIterator(std.qy *b, std.rx._Node *_Pnode, std.ry *_Plist)
     {
-        emi((std.ra *)b, _Pnode, _Plist);
+        ConstructIterator((std.ra *)b, _Pnode, _Plist);
         return b;
     }
 
@@ -1344,23 +1344,23 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
         return *(std.rx._Node **)((nint)b + 8);
     }
 
-    internal static unsafe std.ru._Node** eps(std.ru._Node* _Pnode)
+    internal static unsafe std.ru._Node** GetLeftNode(std.ru._Node* _Pnode)
     {
         return (std.ru._Node**)_Pnode;
     }
 
-    internal static unsafe std.rj* ept(std.ru._Node *_Pnode)
+    internal static unsafe std.rj* GetNodeValue(std.ru._Node *_Pnode)
     {
         return (std.rj *)((nint)_Pnode + 12);
     }
 
     [SpecialName]
-    internal static unsafe std.rq* eon(std.rq *b, std.rq *_r)
+    internal static unsafe std.rq* ConstructAllocator(std.rq *b, std.rq *_r)
     {
         return b;
     }
 
-    internal static unsafe void epv(std.sg *b, std.ru._Node *_Ptr, uint __unnamed001)
+    internal static unsafe void Deallocate(std.sg *b, std.ru._Node *_Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
@@ -1371,18 +1371,18 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
         return *(int *)((nint)b + 16) == 0;
     }
 
-    internal static unsafe std.sa* eqd(std.sa *b)
+    internal static unsafe std.sa* ConstructAllocator(std.sa *b)
     {
         return b;
     }
 
     [SpecialName]
-    internal static unsafe std.sa* eqd(std.sa *b, std.sa *_r)
+    internal static unsafe std.sa* ConstructAllocator(std.sa *b, std.sa *_r)
     {
         return b;
     }
 
-    internal static unsafe void eqe(std.sa *b, ReqFileListAccess *_Ptr, uint __unnamed001)
+    internal static unsafe void Deallocate(std.sa *b, ReqFileListAccess *_Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }

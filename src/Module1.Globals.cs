@@ -209,11 +209,11 @@ internal partial class Module1
 	// Right subtree first, then down the left: each pair's list is destroyed and its node freed.
 	internal static unsafe void EraseGlobalStrListMap(ns._Node* node)
 	{
-		while (*dkp(node) == 0)
+		while (*GetNodeIsNil(node) == 0)
 		{
-			EraseGlobalStrListMap(*dkt(node));
-			ns._Node* left = *dkr(node);
-			DestroyPairValue(dku(node));
+			EraseGlobalStrListMap(*GetRightNode(node));
+			ns._Node* left = *GetLeftNode(node);
+			DestroyPairValue(GetNodeValue(node));
 			delete(node);
 			node = left;
 		}

@@ -1146,7 +1146,7 @@ internal partial class Module1
         return false;
     }
 
-    internal static unsafe Int32 fvo(std.yb* b)
+    internal static unsafe Int32 MaxSize(std.yb* b)
     {
         return 9;
     }

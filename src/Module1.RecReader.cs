@@ -17,7 +17,7 @@ internal partial class Module1
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std._Iterator_base12* cxt(std._Iterator_base12* b, std._Iterator_base12* _Right)
+    internal static unsafe std._Iterator_base12* ConstructIterator(std._Iterator_base12* b, std._Iterator_base12* _Right)
     {
         *(int*)b = 0;
         *(int*)((nint)b + 4) = 0;
@@ -26,7 +26,7 @@ internal partial class Module1
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.bt* cxx(std.bt* b, std.bt* h)
+    internal static unsafe std.bt* ConstructAllocator(std.bt* b, std.bt* h)
     {
         return b;
     }
@@ -358,7 +358,7 @@ internal partial class Module1
         *(short*)_Left = *(short*)_Right;
     }
 
-    internal static unsafe std._Container_proxy* dch(std._Container_proxy* b)
+    internal static unsafe std._Container_proxy* ConstructIterator(std._Container_proxy* b)
     {
         *(int*)b = 0;
         *(int*)((nint)b + 4) = 0;
@@ -482,7 +482,7 @@ internal partial class Module1
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.ki* def(std.ki* b, std.ki* h)
+    internal static unsafe std.ki* ConstructIterator(std.ki* b, std.ki* h)
     {
         *(int*)b = 0;
         *(int*)((nint)b + 4) = 0;
@@ -491,7 +491,7 @@ internal partial class Module1
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.kk* del(std.kk* b, std.kk* h)
+    internal static unsafe std.kk* ConstructIterator(std.kk* b, std.kk* h)
     {
         *(int*)b = 0;
         *(int*)((nint)b + 4) = 0;
@@ -500,7 +500,7 @@ internal partial class Module1
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.ia* den(std.ia* b, std.ia* h)
+    internal static unsafe std.ia* ConstructIterator(std.ia* b, std.ia* h)
     {
         *(int*)b = 0;
         *(int*)((nint)b + 4) = 0;
@@ -509,7 +509,7 @@ internal partial class Module1
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.ig* dep(std.ig* b, std.ig* h)
+    internal static unsafe std.ig* ConstructIterator(std.ig* b, std.ig* h)
     {
         *(int*)b = 0;
         *(int*)((nint)b + 4) = 0;
@@ -518,7 +518,7 @@ internal partial class Module1
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.ji* deq(std.ji* b, std.ji* h)
+    internal static unsafe std.ji* ConstructAllocator(std.ji* b, std.ji* h)
     {
         return b;
     }
@@ -542,13 +542,13 @@ internal partial class Module1
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.jn* dew(std.jn* b, std.jn* h)
+    internal static unsafe std.jn* ConstructAllocator(std.jn* b, std.jn* h)
     {
         return b;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.jq* dex(std.jq* b, std.jq* h)
+    internal static unsafe std.jq* ConstructAllocator(std.jq* b, std.jq* h)
     {
         return b;
     }
@@ -575,19 +575,19 @@ internal partial class Module1
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.ju* dfa(std.ju* b, std.ju* h)
+    internal static unsafe std.ju* ConstructAllocator(std.ju* b, std.ju* h)
     {
         return b;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.ka* dfb(std.ka* b, std.ka* h)
+    internal static unsafe std.ka* ConstructAllocator(std.ka* b, std.ka* h)
     {
         return b;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.ke* dfc(std.ke* b, std.ke* h)
+    internal static unsafe std.ke* ConstructAllocator(std.ke* b, std.ke* h)
     {
         return b;
     }
@@ -639,17 +639,17 @@ internal partial class Module1
         return (char*)result;
     }
 
-    internal static unsafe void dfi(std.jn* b, char* _Ptr, uint __unnamed001)
+    internal static unsafe void Deallocate(std.jn* b, char* _Ptr, uint __unnamed001)
     {
         delete(_Ptr);
     }
 
-    internal static unsafe void dfj(std.la* b, std._Container_proxy* _Ptr, uint __unnamed001)
+    internal static unsafe void Deallocate(std.la* b, std._Container_proxy* _Ptr, uint __unnamed001)
     {
         delete(_Ptr);
     }
 
-    internal static unsafe std._Container_proxy* dfk(std.la* b, uint _Count)
+    internal static unsafe std._Container_proxy* Allocate(std.la* b, uint _Count)
     {
         return dfv(_Count, 0);
     }
@@ -657,17 +657,17 @@ internal partial class Module1
     /// <summary>
     /// Largest length allowed for this string type.
     /// </summary>
-    internal static unsafe uint dfm(std.bz* b)
+    internal static unsafe uint MaxSize(std.bz* b)
     {
         return 2147483646u;
     }
 
-    internal static unsafe char* dfp(std.jn* b, uint _Count)
+    internal static unsafe char* Allocate(std.jn* b, uint _Count)
     {
         return dfw(_Count, 0);
     }
 
-    internal static unsafe uint dfq(std.jn* b)
+    internal static unsafe uint MaxSize(std.jn* b)
     {
         return 2147483647u;
     }
@@ -681,7 +681,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe std.la* dfu(std.la* b, std.jn* h)
+    internal static unsafe std.la* ConvertAllocator(std.la* b, std.jn* h)
     {
         return b;
     }
@@ -690,7 +690,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe std._Container_proxy* dga(std._Container_proxy* _Arg)
+    internal static unsafe std._Container_proxy* Forward(std._Container_proxy* _Arg)
     {
         return _Arg;
     }
@@ -943,7 +943,7 @@ internal partial class Module1
         return -1;
     }
 
-    internal unsafe static std._Iterator_base12* cxt(std._Iterator_base12* b)
+    internal unsafe static std._Iterator_base12* ConstructIterator(std._Iterator_base12* b)
     {
         *(int*)b = 0;
         *(int*)((nint)b + 4) = 0;
@@ -975,35 +975,35 @@ internal partial class Module1
         djn((std.ng*)((nint)b + 8));
     }
 
-    internal unsafe static std.mx* diw(std.mx* b, std.mx* h)
+    internal unsafe static std.mx* AssignIterator(std.mx* b, std.mx* h)
     {
         AssignIteratorBase((std._Iterator_base12*)b, (std._Iterator_base12*)h);
         *(int*)((nint)b + 8) = *(int*)((nint)h + 8);
         return b;
     }
 
-    internal unsafe static std.na* dix(std.na* b, std.na* h)
+    internal unsafe static std.na* AssignIterator(std.na* b, std.na* h)
     {
         AssignIteratorBase((std._Iterator_base12*)b, (std._Iterator_base12*)h);
         *(int*)((nint)b + 8) = *(int*)((nint)h + 8);
         return b;
     }
 
-    internal unsafe static std.nd* diy(std.nd* b, std.nd* h)
+    internal unsafe static std.nd* AssignIterator(std.nd* b, std.nd* h)
     {
         AssignIteratorBase((std._Iterator_base12*)b, (std._Iterator_base12*)h);
         *(int*)((nint)b + 8) = *(int*)((nint)h + 8);
         return b;
     }
 
-    internal unsafe static std.ne* diz(std.ne* b, std.ne* h)
+    internal unsafe static std.ne* AssignIterator(std.ne* b, std.ne* h)
     {
         AssignIteratorBase((std._Iterator_base12*)b, (std._Iterator_base12*)h);
         return b;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal unsafe static std.ne* djd(std.ne* b, std.ne* h)
+    internal unsafe static std.ne* ConstructIterator(std.ne* b, std.ne* h)
     {
         *(int*)b = 0;
         *(int*)((nint)b + 4) = 0;
@@ -1044,7 +1044,7 @@ internal partial class Module1
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal unsafe static std.nr* dkf(std.nr* b, std.nr* h)
+    internal unsafe static std.nr* ConstructIterator(std.nr* b, std.nr* h)
     {
         *(int*)b = 0;
         *(int*)((nint)b + 4) = 0;
@@ -1076,14 +1076,14 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The bytes at offsets 40 and 41 of a node are two separate flags (see dkp).
+    /// The bytes at offsets 40 and 41 of a node are two separate flags (see GetNodeIsNil).
     /// </summary>
-    internal static unsafe sbyte* dko(std.ns._Node* _Pnode)
+    internal static unsafe sbyte* GetNodeColor(std.ns._Node* _Pnode)
     {
         return (sbyte*)_Pnode + 40L;
     }
 
-    internal static unsafe sbyte* dkp(std.ns._Node* _Pnode)
+    internal static unsafe sbyte* GetNodeIsNil(std.ns._Node* _Pnode)
     {
         return (sbyte*)_Pnode + 41L;
     }
@@ -1091,27 +1091,27 @@ internal partial class Module1
     /// <summary>
     /// A node's key is a 64-bit value at offset 16; dkx orders by it.
     /// </summary>
-    internal static unsafe long* dkq(std.ns._Node* _Pnode)
+    internal static unsafe long* GetNodeKey(std.ns._Node* _Pnode)
     {
         return (long*)((nint)_Pnode + 16);
     }
 
-    internal static unsafe std.ns._Node** dkr(std.ns._Node* _Pnode)
+    internal static unsafe std.ns._Node** GetLeftNode(std.ns._Node* _Pnode)
     {
         return (std.ns._Node**)_Pnode;
     }
 
-    internal static unsafe std.ns._Node** dks(std.ns._Node* _Pnode)
+    internal static unsafe std.ns._Node** GetParentNode(std.ns._Node* _Pnode)
     {
         return (std.ns._Node**)((nint)_Pnode + 4);
     }
 
-    internal static unsafe std.ns._Node** dkt(std.ns._Node* _Pnode)
+    internal static unsafe std.ns._Node** GetRightNode(std.ns._Node* _Pnode)
     {
         return (std.ns._Node**)((nint)_Pnode + 8);
     }
 
-    internal static unsafe std.ni* dku(std.ns._Node* _Pnode)
+    internal static unsafe std.ni* GetNodeValue(std.ns._Node* _Pnode)
     {
         return (std.ni*)((nint)_Pnode + 16);
     }
@@ -1122,7 +1122,7 @@ internal partial class Module1
         return *_Left < *_Right;
     }
 
-    internal unsafe static void dky(std.nu* b, std.ns._Node* _Ptr, uint __unnamed001)
+    internal unsafe static void Deallocate(std.nu* b, std.ns._Node* _Ptr, uint __unnamed001)
     {
         delete(_Ptr);
     }
@@ -1132,35 +1132,35 @@ internal partial class Module1
         djr(b);
     }
 
-    internal static unsafe std.nv._Node** dlg(std.nv._Node* _Pnode)
+    internal static unsafe std.nv._Node** GetNextNode(std.nv._Node* _Pnode)
     {
         return (std.nv._Node**)_Pnode;
     }
 
-    internal static unsafe std.nv._Node** dlh(std.nv._Node* _Pnode)
+    internal static unsafe std.nv._Node** GetPrevNode(std.nv._Node* _Pnode)
     {
         return (std.nv._Node**)((nint)_Pnode + 4);
     }
 
-    internal static unsafe std.nj* dli(std.nj* b)
+    internal static unsafe std.nj* ConstructAllocator(std.nj* b)
     {
         return b;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.nj* dli(std.nj* b, std.nj* h)
+    internal static unsafe std.nj* ConstructAllocator(std.nj* b, std.nj* h)
     {
         return b;
     }
 
-    internal unsafe static void dlj(std.nx* b, std.nv._Node* _Ptr, uint __unnamed001)
+    internal unsafe static void Deallocate(std.nx* b, std.nv._Node* _Ptr, uint __unnamed001)
     {
         delete(_Ptr);
     }
 
-    internal unsafe static std.mx* djt(std.mx* b, std.ns._Node* _Pnode, std.nt* _Plist)
+    internal unsafe static std.mx* ConstructIterator(std.mx* b, std.ns._Node* _Pnode, std.nt* _Plist)
     {
-        djc((std.nd*)b, _Pnode, _Plist);
+        ConstructIterator((std.nd*)b, _Pnode, _Plist);
         return b;
     }
 
@@ -1179,26 +1179,26 @@ internal partial class Module1
         return (ATL.bv*)dmf((std.no*)b);
     }
 
-    internal unsafe static std.nv._Node* dly(std.nx* b, uint _Count)
+    internal unsafe static std.nv._Node* Allocate(std.nx* b, uint _Count)
     {
         return dnm(_Count, 0);
     }
 
-    internal unsafe static std.na* djb(std.na* b, std.ns._Node* _Pnode, std.nt* _Plist)
+    internal unsafe static std.na* ConstructIterator(std.na* b, std.ns._Node* _Pnode, std.nt* _Plist)
     {
-        djc((std.nd*)b, _Pnode, _Plist);
+        ConstructIterator((std.nd*)b, _Pnode, _Plist);
         return b;
     }
 
-    internal unsafe static std.nn* dme(std.nn* b, std.nv._Node* _Pnode, std.nw* _Plist)
+    internal unsafe static std.nn* ConstructIterator(std.nn* b, std.nv._Node* _Pnode, std.nw* _Plist)
     {
-        dkd((std.nq*)b, _Pnode, _Plist);
+        ConstructIterator((std.nq*)b, _Pnode, _Plist);
         return b;
     }
 
-    internal unsafe static std.no* dka(std.no* b, std.nv._Node* _Pnode, std.nw* _Plist)
+    internal unsafe static std.no* ConstructIterator(std.no* b, std.nv._Node* _Pnode, std.nw* _Plist)
     {
-        dkd((std.nq*)b, _Pnode, _Plist);
+        ConstructIterator((std.nq*)b, _Pnode, _Plist);
         return b;
     }
 
@@ -1207,7 +1207,7 @@ internal partial class Module1
         return (std.nv._Node*)*(int*)((nint)b + 8);
     }
 
-    internal unsafe static std.ne* djd(std.ne* b)
+    internal unsafe static std.ne* ConstructIterator(std.ne* b)
     {
         *(int*)b = 0;
         *(int*)((nint)b + 4) = 0;
@@ -1217,24 +1217,24 @@ internal partial class Module1
     /// <summary>
     /// Largest element count this container accepts.
     /// </summary>
-    internal static unsafe uint dmh(std.ng* b)
+    internal static unsafe uint MaxSize(std.ng* b)
     {
         return 1073741823u;
     }
 
-    internal static unsafe ATL.bv* dmi(std.nv._Node* _Pnode)
+    internal static unsafe ATL.bv* GetNodeValue(std.nv._Node* _Pnode)
     {
         return (ATL.bv*)((nint)_Pnode + 8);
     }
 
-    internal unsafe static std.nr* dkf(std.nr* b)
+    internal unsafe static std.nr* ConstructIterator(std.nr* b)
     {
         *(int*)b = 0;
         *(int*)((nint)b + 4) = 0;
         return b;
     }
 
-    internal static unsafe uint dmk(std.nj* b)
+    internal static unsafe uint MaxSize(std.nj* b)
     {
         return 1073741823u;
     }
@@ -1254,21 +1254,21 @@ internal partial class Module1
         return !dmv(b, _Right);
     }
 
-    internal unsafe static std.no* dmr(std.no* b, std.no* h)
+    internal unsafe static std.no* AssignIterator(std.no* b, std.no* h)
     {
         AssignIteratorBase((std._Iterator_base12*)b, (std._Iterator_base12*)h);
         *(int*)((nint)b + 8) = *(int*)((nint)h + 8);
         return b;
     }
 
-    internal unsafe static std.nq* dms(std.nq* b, std.nq* h)
+    internal unsafe static std.nq* AssignIterator(std.nq* b, std.nq* h)
     {
         AssignIteratorBase((std._Iterator_base12*)b, (std._Iterator_base12*)h);
         *(int*)((nint)b + 8) = *(int*)((nint)h + 8);
         return b;
     }
 
-    internal unsafe static std.nr* dmt(std.nr* b, std.nr* h)
+    internal unsafe static std.nr* AssignIterator(std.nr* b, std.nr* h)
     {
         AssignIteratorBase((std._Iterator_base12*)b, (std._Iterator_base12*)h);
         return b;
@@ -1295,7 +1295,7 @@ internal partial class Module1
         *_Right = b;
     }
 
-    internal static unsafe std.ni* dnb(std.ni* _Val)
+    internal static unsafe std.ni* Move(std.ni* _Val)
     {
         return _Val;
     }
@@ -1315,12 +1315,12 @@ internal partial class Module1
         return (long*)_Val;
     }
 
-    internal static unsafe std.ng* dnh(std.ng* _Arg)
+    internal static unsafe std.ng* Forward(std.ng* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe ATL.bv* dni(ATL.bv* _Val)
+    internal static unsafe ATL.bv* Move(ATL.bv* _Val)
     {
         return _Val;
     }
@@ -1355,17 +1355,17 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.nx* dnk(std.nx* b, std.nj* h)
+    internal static unsafe std.nx* ConvertAllocator(std.nx* b, std.nj* h)
     {
         return b;
     }
 
-    internal static unsafe std.la* dnl(std.la* b, std.nx* h)
+    internal static unsafe std.la* ConvertAllocator(std.la* b, std.nx* h)
     {
         return b;
     }
 
-    internal static unsafe std.ng* dnn(std.ng* _Arg)
+    internal static unsafe std.ng* Move(std.ng* _Arg)
     {
         return _Arg;
     }

@@ -151,28 +151,28 @@ internal unsafe partial class Module1
     /// <summary>
     /// Copies the iterator base first, then the extra field at offset 8.
     /// </summary>
-    internal static std.ux* fdl(std.ux* pThis, std.ux* pOther)
+    internal static std.ux* AssignIterator(std.ux* pThis, std.ux* pOther)
     {
         AssignIteratorBase((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
         *(int*)((int)pThis + 8) = *(int*)((int)pOther + 8);
         return pThis;
     }
 
-    internal static std.uy* fdn(std.uy* pThis, std.uy* pOther)
+    internal static std.uy* AssignIterator(std.uy* pThis, std.uy* pOther)
     {
         AssignIteratorBase((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
         *(int*)((int)pThis + 8) = *(int*)((int)pOther + 8);
         return pThis;
     }
 
-    internal static std.uz* fdq(std.uz* pThis, std.uz* pOther)
+    internal static std.uz* AssignIterator(std.uz* pThis, std.uz* pOther)
     {
         AssignIteratorBase((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
         *(int*)((int)pThis + 8) = *(int*)((int)pOther + 8);
         return pThis;
     }
 
-    internal static std.va* fdt(std.va* pThis, std.va* pOther)
+    internal static std.va* AssignIterator(std.va* pThis, std.va* pOther)
     {
         AssignIteratorBase((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
         return pThis;
@@ -240,21 +240,21 @@ internal unsafe partial class Module1
         return 0;
     }
 
-    internal static std.vb* fel(std.vb* pThis, std.vb* pOther)
+    internal static std.vb* AssignIterator(std.vb* pThis, std.vb* pOther)
     {
         AssignIteratorBase((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
         *(int*)((int)pThis + 8) = *(int*)((int)pOther + 8);
         return pThis;
     }
 
-    internal static std.vc* feo(std.vc* pThis, std.vc* pOther)
+    internal static std.vc* AssignIterator(std.vc* pThis, std.vc* pOther)
     {
         AssignIteratorBase((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
         *(int*)((int)pThis + 8) = *(int*)((int)pOther + 8);
         return pThis;
     }
 
-    internal static std.vd* fer(std.vd* pThis, std.vd* pOther)
+    internal static std.vd* AssignIterator(std.vd* pThis, std.vd* pOther)
     {
         AssignIteratorBase((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
         return pThis;
@@ -263,7 +263,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// The first two fields are zeroed before AssignIteratorBase copies from pOther.
     /// </summary>
-    internal static std.vd* fes(std.vd* pThis, std.vd* pOther)
+    internal static std.vd* ConstructIterator(std.vd* pThis, std.vd* pOther)
     {
         *(int*)pThis = 0;
         *(int*)((int)pThis + 4) = 0;
@@ -470,7 +470,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static std.vx* fhm(std.vx* pThis, std.vx* pOther)
+    internal static std.vx* ConstructIterator(std.vx* pThis, std.vx* pOther)
     {
         *(int*)pThis = 0;
         *(int*)((int)pThis + 4) = 0;
@@ -852,21 +852,21 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static std.vy* fkt(std.vy* pThis, std.vy* pOther)
+    internal static std.vy* AssignIterator(std.vy* pThis, std.vy* pOther)
     {
         AssignIteratorBase((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
         *(int*)((int)pThis + 8) = *(int*)((int)pOther + 8);
         return pThis;
     }
 
-    internal static std.vz* fkw(std.vz* pThis, std.vz* pOther)
+    internal static std.vz* AssignIterator(std.vz* pThis, std.vz* pOther)
     {
         AssignIteratorBase((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
         *(int*)((int)pThis + 8) = *(int*)((int)pOther + 8);
         return pThis;
     }
 
-    internal static std.wb* fkx(std.wb* pThis, std.wb* pOther)
+    internal static std.wb* ConstructIterator(std.wb* pThis, std.wb* pOther)
     {
         *(int*)pThis = 0;
         *(int*)((int)pThis + 4) = 0;
@@ -874,14 +874,14 @@ internal unsafe partial class Module1
         return pThis;
     }
 
-    internal static std.wa* fkz(std.wa* pThis, std.wa* pOther)
+    internal static std.wa* AssignIterator(std.wa* pThis, std.wa* pOther)
     {
         AssignIteratorBase((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
         *(int*)((int)pThis + 8) = *(int*)((int)pOther + 8);
         return pThis;
     }
 
-    internal static std.wb* fla(std.wb* pThis, std.wb* pOther)
+    internal static std.wb* AssignIterator(std.wb* pThis, std.wb* pOther)
     {
         AssignIteratorBase((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
         return pThis;
@@ -892,7 +892,7 @@ internal unsafe partial class Module1
         fwv((std.ye*)pThis);
     }
 
-    internal static std.wh* flq(std.wh* pThis, std.wh* pOther)
+    internal static std.wh* ConstructIterator(std.wh* pThis, std.wh* pOther)
     {
         *(int*)pThis = 0;
         *(int*)((int)pThis + 4) = 0;
@@ -1080,7 +1080,7 @@ internal unsafe partial class Module1
         return (void*)pThis;
     }
 
-    internal static std.wt* fnd(std.wt* pThis, std.wt* pOther)
+    internal static std.wt* ConstructIterator(std.wt* pThis, std.wt* pOther)
     {
         *(int*)pThis = 0;
         *(int*)((int)pThis + 4) = 0;

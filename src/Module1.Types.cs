@@ -84,7 +84,7 @@ internal struct CPlaybackStepInfo
 {
 }
 
-// 0xFFFFFFFF / 32 in egp/egt; five CStrings and three ints
+// 0xFFFFFFFF / 32 in the max sizes of its lists; five CStrings and three ints
 [StructLayout(LayoutKind.Sequential, Size = 32)]
 internal struct CRecFileData
 {
@@ -162,7 +162,7 @@ internal struct MEDIA_VIDEO_HEADER
 {
 }
 
-// 0xFFFFFFFF / 196 in efb/eff
+// 0xFFFFFFFF / 196 in the max sizes of its lists
 [StructLayout(LayoutKind.Sequential, Size = 196)]
 internal struct NMT_FILEINFO
 {

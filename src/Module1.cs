@@ -414,7 +414,7 @@ internal partial class Module1
 
 	internal static unsafe oi* InitFileInfoIterator(oi* b, oz._Node* _Pnode, oy* _Plist)
 	{
-		Module1.drz((ok*)b, _Pnode, _Plist);
+		Module1.ConstructIterator((ok*)b, _Pnode, _Plist);
 		return b;
 	}
 
@@ -456,7 +456,7 @@ internal partial class Module1
 
 	internal static unsafe oj* InitFileInfoConstIterator(oj* b, oz._Node* _Pnode, oy* _Plist)
 	{
-		Module1.drz((ok*)b, _Pnode, _Plist);
+		Module1.ConstructIterator((ok*)b, _Pnode, _Plist);
 		return b;
 	}
 
@@ -467,7 +467,7 @@ internal partial class Module1
 
 	internal static unsafe op* InitEventIterator(op* b, pb._Node* _Pnode, pa* _Plist)
 	{
-		Module1.drx((ow*)b, _Pnode, _Plist);
+		Module1.ConstructIterator((ow*)b, _Pnode, _Plist);
 		return b;
 	}
 
@@ -509,7 +509,7 @@ internal partial class Module1
 
 	internal static unsafe oq* InitEventConstIterator(oq* b, pb._Node* _Pnode, pa* _Plist)
 	{
-		Module1.drx((ow*)b, _Pnode, _Plist);
+		Module1.ConstructIterator((ow*)b, _Pnode, _Plist);
 		return b;
 	}
 

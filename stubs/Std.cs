@@ -1628,7 +1628,7 @@ internal partial class Module1
 
 	// List iterators {proxy, next iterator, node}: built on a node of the list at _Plist.
 
-	internal static unsafe std.kj* deh(std.kj* b, std.ky._Node* _Pnode, std.kp* _Plist)
+	internal static unsafe std.kj* ConstructIterator(std.kj* b, std.ky._Node* _Pnode, std.kp* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -1636,7 +1636,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.py* ebw(std.py* b, std.kw._Node* _Pnode, std.kn* _Plist)
+	internal static unsafe std.py* ConstructIterator(std.py* b, std.kw._Node* _Pnode, std.kn* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -1644,7 +1644,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.pv* ebx(std.pv* b, std.qf._Node* _Pnode, std.qg* _Plist)
+	internal static unsafe std.pv* ConstructIterator(std.pv* b, std.qf._Node* _Pnode, std.qg* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -1652,7 +1652,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.ra* emi(std.ra* b, std.rx._Node* _Pnode, std.ry* _Plist)
+	internal static unsafe std.ra* ConstructIterator(std.ra* b, std.rx._Node* _Pnode, std.ry* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -1660,7 +1660,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.nq* dkd(std.nq* b, std.nv._Node* _Pnode, std.nw* _Plist)
+	internal static unsafe std.nq* ConstructIterator(std.nq* b, std.nv._Node* _Pnode, std.nw* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -1670,7 +1670,7 @@ internal partial class Module1
 
 	// Tree iterators have the same three words; the node is a tree node.
 
-	internal static unsafe std.qw* eoe(std.qw* b, std.ru._Node* _Pnode, std.rv* _Plist)
+	internal static unsafe std.qw* ConstructIterator(std.qw* b, std.ru._Node* _Pnode, std.rv* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -1678,7 +1678,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.nd* djc(std.nd* b, std.ns._Node* _Pnode, std.nt* _Plist)
+	internal static unsafe std.nd* ConstructIterator(std.nd* b, std.ns._Node* _Pnode, std.nt* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -2070,7 +2070,7 @@ internal partial class Module1
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b + 4) = 0;
-		diw((std.mx*)b, _Val1);
+		AssignIterator((std.mx*)b, _Val1);
 		*(bool*)((nint)b + 12) = *_Val2;
 	}
 
@@ -2146,14 +2146,14 @@ internal partial class Module1
 
 	// Lists {proxy, head, size} with nodes {next, prev, value}; iterators {proxy, next, node}.
 
-	internal static unsafe void drx(std.ow* b, std.pb._Node* _Pnode, std.pa* _Plist)
+	internal static unsafe void ConstructIterator(std.ow* b, std.pb._Node* _Pnode, std.pa* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
 		*(int*)((nint)b + 8) = (int)_Pnode;
 	}
 
-	internal static unsafe void drz(std.ok* b, std.oz._Node* _Pnode, std.oy* _Plist)
+	internal static unsafe void ConstructIterator(std.ok* b, std.oz._Node* _Pnode, std.oy* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -2596,7 +2596,7 @@ internal partial class Module1
 
 	// list<_time_record> iterators {proxy, next, node}; nodes {next, prev, 24-byte record}.
 
-	internal static unsafe void ifk(std.ahb* b, std.acv._Node* _Pnode, std.abj* _Plist)
+	internal static unsafe void ConstructIterator(std.ahb* b, std.acv._Node* _Pnode, std.abj* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -2677,7 +2677,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.vw* fhk(std.vw* b, std.abf._Node* _Pnode, std.abg* _Plist)
+	internal static unsafe std.vw* ConstructIterator(std.vw* b, std.abf._Node* _Pnode, std.abg* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -2685,7 +2685,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.wa* fku(std.wa* b, std.acl._Node* _Pnode, std.acm* _Plist)
+	internal static unsafe std.wa* ConstructIterator(std.wa* b, std.acl._Node* _Pnode, std.acm* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -2693,7 +2693,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.aap* fyo(std.aap* b, std.act._Node* _Pnode, std.abe* _Plist)
+	internal static unsafe std.aap* ConstructIterator(std.aap* b, std.act._Node* _Pnode, std.abe* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -2701,7 +2701,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.wo* fyr(std.wo* b, std.abo._Node* _Pnode, std.abp* _Plist)
+	internal static unsafe std.wo* ConstructIterator(std.wo* b, std.abo._Node* _Pnode, std.abp* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -2709,7 +2709,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.aaq* fyt(std.aaq* b, std.acy._Node* _Pnode, std.abq* _Plist)
+	internal static unsafe std.aaq* ConstructIterator(std.aaq* b, std.acy._Node* _Pnode, std.abq* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -2717,7 +2717,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.uz* fyx(std.uz* b, std.abx._Node* _Pnode, std.aby* _Plist)
+	internal static unsafe std.uz* ConstructIterator(std.uz* b, std.abx._Node* _Pnode, std.aby* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -2725,7 +2725,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.aat* fyy(std.aat* b, std.adc._Node* _Pnode, std.aca* _Plist)
+	internal static unsafe std.aat* ConstructIterator(std.aat* b, std.adc._Node* _Pnode, std.aca* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -2733,7 +2733,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.vl* fzb(std.vl* b, std.acf._Node* _Pnode, std.acg* _Plist)
+	internal static unsafe std.vl* ConstructIterator(std.vl* b, std.acf._Node* _Pnode, std.acg* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -2741,7 +2741,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.aav* fzd(std.aav* b, std.adg._Node* _Pnode, std.ach* _Plist)
+	internal static unsafe std.aav* ConstructIterator(std.aav* b, std.adg._Node* _Pnode, std.ach* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -2749,7 +2749,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.vr* fzf(std.vr* b, std.acj._Node* _Pnode, std.aci* _Plist)
+	internal static unsafe std.vr* ConstructIterator(std.vr* b, std.acj._Node* _Pnode, std.aci* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -2757,7 +2757,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.aaw* fzg(std.aaw* b, std.adi._Node* _Pnode, std.aco* _Plist)
+	internal static unsafe std.aaw* ConstructIterator(std.aaw* b, std.adi._Node* _Pnode, std.aco* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -2926,14 +2926,14 @@ internal partial class Module1
 		if (capacity < size + _Count)
 		{
 			uint newCapacity = gjy(b, size + _Count);
-			int ptr = (int)grf((std.ys*)((nint)b + 16), newCapacity);
+			int ptr = (int)Allocate((std.ys*)((nint)b + 16), newCapacity);
 			for (uint i = 0; i < size; i++)
 			{
 				gwc((std.ys*)((nint)b + 16), ptr + (int)(i * 168), first + (int)(i * 168));
 			}
 			if (first != 0)
 			{
-				gka((std.ys*)((nint)b + 16), (_playfile_t*)first, capacity);
+				Deallocate((std.ys*)((nint)b + 16), (_playfile_t*)first, capacity);
 			}
 			OrphanAllIterators((std._Container_base12*)b);
 			*(int*)((nint)b + 12) = ptr + (int)(newCapacity * 168);
@@ -2950,7 +2950,7 @@ internal partial class Module1
 		if (capacity < size + _Count)
 		{
 			uint newCapacity = gmb(b, size + _Count);
-			int ptr = (int)gsj((std.zg*)((nint)b + 16), newCapacity);
+			int ptr = (int)Allocate((std.zg*)((nint)b + 16), newCapacity);
 			for (uint i = 0; i < size; i++)
 			{
 				gwh((std.zg*)((nint)b + 16), ptr + (int)(i * 192), first + (int)(i * 192));
@@ -2958,7 +2958,7 @@ internal partial class Module1
 			if (first != 0)
 			{
 				gma(b, (_timefile_t*)first, (_timefile_t*)(*(int*)((nint)b + 8)));
-				gmd((std.zg*)((nint)b + 16), (_timefile_t*)first, capacity);
+				Deallocate((std.zg*)((nint)b + 16), (_timefile_t*)first, capacity);
 			}
 			OrphanAllIterators((std._Container_base12*)b);
 			*(int*)((nint)b + 12) = ptr + (int)(newCapacity * 192);
@@ -2975,7 +2975,7 @@ internal partial class Module1
 		if (capacity < size + _Count)
 		{
 			uint newCapacity = goz(b, size + _Count);
-			int ptr = (int)gri((std.yv*)((nint)b + 16), newCapacity);
+			int ptr = (int)Allocate((std.yv*)((nint)b + 16), newCapacity);
 			for (uint i = 0; i < size; i++)
 			{
 				gwp((std.yv*)((nint)b + 16), ptr + (int)(i * 24), first + (int)(i * 24));
@@ -2983,7 +2983,7 @@ internal partial class Module1
 			if (first != 0)
 			{
 				goy(b, (_time_record*)first, (_time_record*)(*(int*)((nint)b + 8)));
-				gkg((std.yv*)((nint)b + 16), (_time_record*)first, capacity);
+				Deallocate((std.yv*)((nint)b + 16), (_time_record*)first, capacity);
 			}
 			OrphanAllIterators((std._Container_base12*)b);
 			*(int*)((nint)b + 12) = ptr + (int)(newCapacity * 24);

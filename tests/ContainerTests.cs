@@ -34,11 +34,11 @@ public unsafe class ContainerTests
 	{
 		using var n = new Native();
 		var al = (std.ack*)n.Alloc(4);
-		int* head = (int*)Module1.gnw(al, 1);
+		int* head = (int*)Module1.Allocate(al, 1);
 		head[0] = head[1] = (int)head;
 		foreach (int x in new[] { 5, 9, 5, 5, 7, 5 })
 		{
-			int* node = (int*)Module1.gnw(al, 1);
+			int* node = (int*)Module1.Allocate(al, 1);
 			node[0] = (int)head; node[1] = head[1]; node[2] = x;
 			*(int*)head[1] = (int)node; head[1] = (int)node;
 		}
@@ -58,9 +58,9 @@ public unsafe class ContainerTests
 	{
 		using var n = new Native();
 		var al = (std.acx*)n.Alloc(4);
-		int* head = (int*)Module1.grr(al, 1);
+		int* head = (int*)Module1.Allocate(al, 1);
 		var node = new int*[7];
-		for (int i = 0; i < 7; i++) node[i] = (int*)Module1.grr(al, 1);
+		for (int i = 0; i < 7; i++) node[i] = (int*)Module1.Allocate(al, 1);
 		for (int i = 0; i < 7; i++)
 		{
 			node[i][0] = i < 3 ? (int)node[2 * i + 1] : (int)head;
