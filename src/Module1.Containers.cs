@@ -7,7 +7,7 @@ internal partial class Module1
 	/// <summary>
 	/// Capacity to grow to for a container of 168-byte elements, given the requested element count.
 	/// </summary>
-	internal unsafe static uint gjy(std.wq* b, uint _Count)
+	internal unsafe static uint GrowTo(std.wq* b, uint _Count)
 	{
 		uint grown;
 		// Capacity in elements is the byte span from the storage start at offset 4 to the storage
@@ -64,7 +64,7 @@ internal partial class Module1
 
 	internal unsafe static std.acv._Node* Allocate(std.acw* b, uint _Count)
 	{
-		return gyo(_Count, 0);
+		return AllocateTimeRecordListNodes(_Count, 0);
 	}
 
 	internal unsafe static sbyte* GetNodeIsNil(std.abo._Node* _Pnode)
@@ -110,7 +110,7 @@ internal partial class Module1
 
 	internal unsafe static std.acy._Node* Allocate(std.acz* b, uint _Count)
 	{
-		return gyv(_Count, 0);
+		return AllocateMetadataHeaderListNodes(_Count, 0);
 	}
 
 	internal unsafe static sbyte* GetNodeIsNil(std.abr._Node* _Pnode)
@@ -165,7 +165,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static uint glx(std.xu* b)
+	internal unsafe static uint GetCapacity(std.xu* b)
 	{
 		return (uint)((*(int*)((nint)b + 12) - *(int*)((nint)b + 4)) / 192);
 	}
@@ -175,7 +175,7 @@ internal partial class Module1
 		return 22369621u;
 	}
 
-	internal unsafe static void gma(std.xu* b, _timefile_t* _First, _timefile_t* _Last)
+	internal unsafe static void DestroyRange(std.xu* b, _timefile_t* _First, _timefile_t* _Last)
 	{
 	}
 
@@ -183,7 +183,7 @@ internal partial class Module1
 	/// Same growth rule as for 168-byte elements, but for 192-byte elements. 22369621 times 192 is
 	/// 4294967232 bytes, the largest count that fits in 32 bits.
 	/// </summary>
-	internal unsafe static uint gmb(std.xu* b, uint _Count)
+	internal unsafe static uint GrowTo(std.xu* b, uint _Count)
 	{
 		uint grown;
 		uint size = (uint)((*(int*)((nint)b + 12) - *(int*)((nint)b + 4)) / 192);
@@ -216,9 +216,9 @@ internal partial class Module1
 	/// position stored at offset 8.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool gmf(std.vc* b, std.vc* _Right)
+	internal unsafe static bool IteratorLess(std.vc* b, std.vc* _Right)
 	{
-		gmg(b, _Right);
+		CheckCompatible(b, _Right);
 		return (uint)(*(int*)((nint)b + 8)) < (uint)(*(int*)((nint)_Right + 8));
 	}
 
@@ -239,7 +239,7 @@ internal partial class Module1
 
 	internal unsafe static std.adc._Node* Allocate(std.ade* b, uint _Count)
 	{
-		return gze(_Count, 0);
+		return AllocateIntListNodes(_Count, 0);
 	}
 
 	internal unsafe static std.acf._Node** GetLeftNode(std.acf._Node* _Pnode)
@@ -286,7 +286,7 @@ internal partial class Module1
 
 	internal unsafe static std.adg._Node* Allocate(std.adh* b, uint _Count)
 	{
-		return gzk(_Count, 0);
+		return AllocateThumbnailListNodes(_Count, 0);
 	}
 
 	internal unsafe static std.acj._Node** GetPrevNode(std.acj._Node* _Pnode)
@@ -301,7 +301,7 @@ internal partial class Module1
 
 	internal unsafe static std.acj._Node* Allocate(std.ack* b, uint _Count)
 	{
-		return gzp(_Count, 0);
+		return AllocateCamDataRemListNodes(_Count, 0);
 	}
 
 	internal unsafe static std.vq* ConstructIterator(std.vq* b, std.acj._Node* _Pnode, std.aci* _Plist)
@@ -310,7 +310,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static std.acj._Node* gny(std.vr* b)
+	internal unsafe static std.acj._Node* GetIteratorNode(std.vr* b)
 	{
 		return (std.acj._Node*)(*(int*)((nint)b + 8));
 	}
@@ -328,7 +328,7 @@ internal partial class Module1
 
 	internal unsafe static std.acl._Node* Allocate(std.acn* b, uint _Count)
 	{
-		return gzu(_Count, 0);
+		return AllocateBookmarkListNodes(_Count, 0);
 	}
 
 	internal unsafe static std.vz* ConstructIterator(std.vz* b, std.acl._Node* _Pnode, std.acm* _Plist)
@@ -354,7 +354,7 @@ internal partial class Module1
 
 	internal unsafe static std.adi._Node* Allocate(std.adj* b, uint _Count)
 	{
-		return gzz(_Count, 0);
+		return AllocateTimeRecReqListNodes(_Count, 0);
 	}
 
 	/// <summary>
@@ -362,7 +362,7 @@ internal partial class Module1
 	/// elements, and offset 12 is the end of storage. The value may point into this same vector, so
 	/// it is handled as an index rather than a pointer.
 	/// </summary>
-	internal unsafe static void iyb(std.wj* b, _time_record* _Val)
+	internal unsafe static void PushBackB(std.wj* b, _time_record* _Val)
 	{
 		uint last = (uint)(*(int*)((nint)b + 8));
 		// True only when the value's address lies inside the used range from first up to, but not
@@ -376,14 +376,14 @@ internal partial class Module1
 			// When full, room for one more element is made before the record is built at the end.
 			if ((int)last == *(int*)((nint)b + 12))
 			{
-				ghd(b, 1u);
+				Reserve(b, 1u);
 			}
 			// The end is reread because growth may have moved the storage.
 			uint end = (uint)(*(int*)((nint)b + 8));
-			ghf(b, end, end);
+			OrphanRange(b, end, end);
 			// The source is rebuilt from the saved index against the current base, for example
 			// index 2 gives first plus 48. Only then is the record copied into the end slot.
-			hab((std.yv*)((nint)b + 16), (_time_record*)(*(int*)((nint)b + 8)), (_time_record*)((int)(index * 24u) + *(int*)((nint)b + 4)));
+			ConstructValue((std.yv*)((nint)b + 16), (_time_record*)(*(int*)((nint)b + 8)), (_time_record*)((int)(index * 24u) + *(int*)((nint)b + 4)));
 			*(int*)((nint)b + 8) = *(int*)((nint)b + 8) + 24;
 		}
 		else
@@ -392,17 +392,17 @@ internal partial class Module1
 			// directly.
 			if ((int)last == *(int*)((nint)b + 12))
 			{
-				ghd(b, 1u);
+				Reserve(b, 1u);
 			}
 			uint end = (uint)(*(int*)((nint)b + 8));
-			ghf(b, end, end);
+			OrphanRange(b, end, end);
 			// The end is advanced by one 24-byte record only after the record has been built.
-			hab((std.yv*)((nint)b + 16), (_time_record*)(*(int*)((nint)b + 8)), _Val);
+			ConstructValue((std.yv*)((nint)b + 16), (_time_record*)(*(int*)((nint)b + 8)), _Val);
 			*(int*)((nint)b + 8) = *(int*)((nint)b + 8) + 24;
 		}
 	}
 
-	internal unsafe static uint gou(std.wj* b)
+	internal unsafe static uint GetCapacity(std.wj* b)
 	{
 		// Capacity in 24-byte records.
 		return (uint)((*(int*)((nint)b + 12) - *(int*)((nint)b + 4)) / 24);
@@ -420,7 +420,7 @@ internal partial class Module1
 		return h;
 	}
 
-	internal unsafe static void goy(std.wj* b, _time_record* _First, _time_record* _Last)
+	internal unsafe static void DestroyRange(std.wj* b, _time_record* _First, _time_record* _Last)
 	{
 	}
 
@@ -428,7 +428,7 @@ internal partial class Module1
 	/// Same growth rule as above for 24-byte records. The result is at least the requested count,
 	/// and the requested count is used when growing by half would pass the cap.
 	/// </summary>
-	internal unsafe static uint goz(std.wj* b, uint _Count)
+	internal unsafe static uint GrowTo(std.wj* b, uint _Count)
 	{
 		uint grown;
 		uint size = (uint)((*(int*)((nint)b + 12) - *(int*)((nint)b + 4)) / 24);
@@ -449,7 +449,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static uint gpc(std.wk* b)
+	internal unsafe static uint GetCapacity(std.wk* b)
 	{
 		// Capacity in 4-byte elements: the byte span shifted right by 2.
 		return (uint)(*(int*)((nint)b + 12) - *(int*)((nint)b + 4) >> 2);
@@ -460,14 +460,14 @@ internal partial class Module1
 		return 1073741823u;
 	}
 
-	internal unsafe static void gpe(std.wk* b, uint* _First, uint* _Last)
+	internal unsafe static void DestroyRange(std.wk* b, uint* _First, uint* _Last)
 	{
 	}
 
 	/// <summary>
 	/// Growth rule for 4-byte elements. 1073741823 times 4 is 4294967292 bytes, the 32-bit limit.
 	/// </summary>
-	internal unsafe static uint gpf(std.wk* b, uint _Count)
+	internal unsafe static uint GrowTo(std.wk* b, uint _Count)
 	{
 		uint grown;
 		uint size = (uint)(*(int*)((nint)b + 12) - *(int*)((nint)b + 4) >> 2);
@@ -518,7 +518,7 @@ internal partial class Module1
 	/// Stores the two values in order into the words at offsets 0 and 4, then returns the
 	/// destination.
 	/// </summary>
-	internal unsafe static std.adl* gpr(std.adl* b, int* _Val1, int* _Val2)
+	internal unsafe static std.adl* ConstructPair(std.adl* b, int* _Val1, int* _Val2)
 	{
 		*(int*)b = *(int*)_Val1;
 		*(int*)((nint)b + 4) = *(int*)_Val2;
@@ -530,22 +530,22 @@ internal partial class Module1
 	/// check.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool gps(std.ws* b, std.ws* _Right)
+	internal unsafe static bool IteratorsDiffer(std.ws* b, std.ws* _Right)
 	{
-		gtm(b, _Right);
+		CheckCompatible(b, _Right);
 		return *(int*)((nint)b + 8) != *(int*)((nint)_Right + 8);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool gpt(std.ws* b, std.ws* _Right)
+	internal unsafe static bool IteratorLess(std.ws* b, std.ws* _Right)
 	{
-		gtm(b, _Right);
+		CheckCompatible(b, _Right);
 		return (uint)(*(int*)((nint)b + 8)) < (uint)(*(int*)((nint)_Right + 8));
 	}
 
-	internal unsafe static std.jl* dfl(std.jl* b, sbyte* _Parg, std._Container_base12* _Pstring)
+	internal unsafe static std.jl* ConstructIterator(std.jl* b, sbyte* _Parg, std._Container_base12* _Pstring)
 	{
-		ddy((std.jm*)b, _Parg, _Pstring);
+		ConstructIterator((std.jm*)b, _Parg, _Pstring);
 		return b;
 	}
 
@@ -555,7 +555,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static std.act._Node* gpx(std.aap* b)
+	internal unsafe static std.act._Node* GetIteratorNode(std.aap* b)
 	{
 		return (std.act._Node*)(*(int*)((nint)b + 8));
 	}
@@ -566,7 +566,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static std.acy._Node* gqd(std.aaq* b)
+	internal unsafe static std.acy._Node* GetIteratorNode(std.aaq* b)
 	{
 		return (std.acy._Node*)(*(int*)((nint)b + 8));
 	}
@@ -577,7 +577,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static std.adc._Node* gqh(std.aat* b)
+	internal unsafe static std.adc._Node* GetIteratorNode(std.aat* b)
 	{
 		return (std.adc._Node*)(*(int*)((nint)b + 8));
 	}
@@ -588,7 +588,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static std.adg._Node* gql(std.aav* b)
+	internal unsafe static std.adg._Node* GetIteratorNode(std.aav* b)
 	{
 		return (std.adg._Node*)(*(int*)((nint)b + 8));
 	}
@@ -599,25 +599,25 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static std.adi._Node* gqp(std.aaw* b)
+	internal unsafe static std.adi._Node* GetIteratorNode(std.aaw* b)
 	{
 		return (std.adi._Node*)(*(int*)((nint)b + 8));
 	}
 
-	internal unsafe static std.aaj* gqq(std.aaj* b, _time_record* _Parg, std._Container_base12* _Pvector)
+	internal unsafe static std.aaj* ConstructIterator(std.aaj* b, _time_record* _Parg, std._Container_base12* _Pvector)
 	{
-		fyl((std.aak*)b, _Parg, _Pvector);
+		ConstructIterator((std.aak*)b, _Parg, _Pvector);
 		return b;
 	}
 
-	internal unsafe static _time_record* gqr(std.aaj* b)
+	internal unsafe static _time_record* DereferenceIterator(std.aaj* b)
 	{
-		return gtn((std.aak*)b);
+		return DereferenceIterator((std.aak*)b);
 	}
 
-	internal unsafe static std.aaj* gqs(std.aaj* b)
+	internal unsafe static std.aaj* IncrementIterator(std.aaj* b)
 	{
-		gto((std.aak*)b);
+		IncrementIterator((std.aak*)b);
 		return b;
 	}
 
@@ -625,30 +625,30 @@ internal partial class Module1
 	/// Inequality by the position at offset 8, after the iterator check.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool gqt(std.aak* b, std.aak* _Right)
+	internal unsafe static bool IteratorsDiffer(std.aak* b, std.aak* _Right)
 	{
-		gtq(b, _Right);
+		CheckCompatible(b, _Right);
 		return *(int*)((nint)b + 8) != *(int*)((nint)_Right + 8);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool gqu(std.aak* b, std.aak* _Right)
+	internal unsafe static bool IteratorLess(std.aak* b, std.aak* _Right)
 	{
-		gtq(b, _Right);
+		CheckCompatible(b, _Right);
 		return (uint)(*(int*)((nint)b + 8)) < (uint)(*(int*)((nint)_Right + 8));
 	}
 
-	internal unsafe static void gqv(std.adm* b)
+	internal unsafe static void DestroyContainer(std.adm* b)
 	{
 		Module1.DestroyContainerBase((std._Container_base12*)b);
 	}
 
-	internal unsafe static void gqw(std.adn* b)
+	internal unsafe static void DestroyContainer(std.adn* b)
 	{
 		Module1.DestroyContainerBase((std._Container_base12*)b);
 	}
 
-	internal unsafe static void gqx(std.ado* b)
+	internal unsafe static void DestroyContainer(std.ado* b)
 	{
 		Module1.DestroyContainerBase((std._Container_base12*)b);
 	}
@@ -663,12 +663,12 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static void gqy(std.adp* b)
+	internal unsafe static void DestroyContainer(std.adp* b)
 	{
 		Module1.DestroyContainerBase((std._Container_base12*)b);
 	}
 
-	internal unsafe static void gqz(std.adq* b)
+	internal unsafe static void DestroyContainer(std.adq* b)
 	{
 		Module1.DestroyContainerBase((std._Container_base12*)b);
 	}
@@ -723,7 +723,7 @@ internal partial class Module1
 
 	internal unsafe static _playfile_t* Allocate(std.ys* b, uint _Count)
 	{
-		return hah(_Count, 0);
+		return AllocatePlayFiles(_Count, 0);
 	}
 
 	internal unsafe static uint MaxSize(std.ys* b)
@@ -733,7 +733,7 @@ internal partial class Module1
 
 	internal unsafe static _time_record* Allocate(std.yv* b, uint _Count)
 	{
-		return hai(_Count, 0);
+		return AllocateTimeRecords(_Count, 0);
 	}
 
 	internal unsafe static uint MaxSize(std.yv* b)
@@ -745,7 +745,7 @@ internal partial class Module1
 	/// The container's head node pointer is at offset 8. This returns the address of the link field
 	/// at offset 4 of that head.
 	/// </summary>
-	internal unsafe static std.abo._Node** grl(std.wx* b)
+	internal unsafe static std.abo._Node** GetRoot(std.wx* b)
 	{
 		return (std.abo._Node**)(*(int*)((nint)b + 8) + 4);
 	}
@@ -767,7 +767,7 @@ internal partial class Module1
 
 	internal unsafe static std.abo._Node* Allocate(std.acx* b, uint _Count)
 	{
-		return ham(_Count, 0);
+		return AllocatePlainMapNodes(_Count, 0);
 	}
 
 	internal unsafe static uint MaxSize(std.wy* b)
@@ -780,13 +780,13 @@ internal partial class Module1
 		return (MEDIA_METADATA_HEADER**)((nint)_Pnode + 8);
 	}
 
-	internal unsafe static std.ur* fsf(std.ur* b, std.ur* _Right)
+	internal unsafe static std.ur* Assign(std.ur* b, std.ur* _Right)
 	{
-		gcv((std.xr*)b, (std.xr*)_Right);
+		Assign((std.xr*)b, (std.xr*)_Right);
 		return b;
 	}
 
-	internal unsafe static uint gru(std.xr* b)
+	internal unsafe static uint GetSize(std.xr* b)
 	{
 		return *(uint*)((nint)b + 12);
 	}
@@ -798,10 +798,10 @@ internal partial class Module1
 
 	internal unsafe static std.abr._Node* Allocate(std.ada* b, uint _Count)
 	{
-		return hap(_Count, 0);
+		return AllocateStringSetNodes(_Count, 0);
 	}
 
-	internal unsafe static std.abx._Node** gsb(std.xs* b)
+	internal unsafe static std.abx._Node** GetRoot(std.xs* b)
 	{
 		return (std.abx._Node**)(*(int*)((nint)b + 8) + 4);
 	}
@@ -828,12 +828,12 @@ internal partial class Module1
 
 	internal unsafe static std.abx._Node* Allocate(std.adb* b, uint _Count)
 	{
-		return hat(_Count, 0);
+		return AllocateStringMapNodes(_Count, 0);
 	}
 
 	internal unsafe static _timefile_t* Allocate(std.zg* b, uint _Count)
 	{
-		return hau(_Count, 0);
+		return AllocateTimeFiles(_Count, 0);
 	}
 
 	internal unsafe static uint MaxSize(std.zg* b)
@@ -851,7 +851,7 @@ internal partial class Module1
 		return (int*)((nint)_Pnode + 8);
 	}
 
-	internal unsafe static std.acf._Node** gso(std.xw* b)
+	internal unsafe static std.acf._Node** GetRoot(std.xw* b)
 	{
 		return (std.acf._Node**)(*(int*)((nint)b + 8) + 4);
 	}
@@ -878,7 +878,7 @@ internal partial class Module1
 
 	internal unsafe static std.acf._Node* Allocate(std.adf* b, uint _Count)
 	{
-		return hay(_Count, 0);
+		return AllocateStringPairMapNodes(_Count, 0);
 	}
 
 	internal unsafe static uint MaxSize(std.xy* b)
@@ -913,7 +913,7 @@ internal partial class Module1
 
 	internal unsafe static uint* Allocate(std.aal* b, uint _Count)
 	{
-		return haz(_Count, 0);
+		return AllocateUInts(_Count, 0);
 	}
 
 	internal unsafe static uint MaxSize(std.aal* b)
@@ -938,16 +938,16 @@ internal partial class Module1
 
 	internal unsafe static std.acr._Node* Allocate(std.adk* b, uint _Count)
 	{
-		return hbd(_Count, 0);
+		return AllocatePlainSetNodes(_Count, 0);
 	}
 
 	/// <summary>
 	/// Equality by the position stored at offset 8, after the compatibility check.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool gtl(std.ws* b, std.ws* _Right)
+	internal unsafe static bool IteratorsEqual(std.ws* b, std.ws* _Right)
 	{
-		gtm(b, _Right);
+		CheckCompatible(b, _Right);
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
 
@@ -985,9 +985,9 @@ internal partial class Module1
 	/// Equality by the position at offset 8, after the iterator check.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool gtp(std.aak* b, std.aak* _Right)
+	internal unsafe static bool IteratorsEqual(std.aak* b, std.aak* _Right)
 	{
-		gtq(b, _Right);
+		CheckCompatible(b, _Right);
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
 
@@ -1061,14 +1061,14 @@ internal partial class Module1
 	/// byte at offset 21 is nonzero, which marks the sentinel, and the sentinel itself is never
 	/// freed.
 	/// </summary>
-	internal unsafe static void gtu(std.wx* b, std.abo._Node* _Rootnode)
+	internal unsafe static void EraseSubtree(std.wx* b, std.abo._Node* _Rootnode)
 	{
 		std.abo._Node* node = _Rootnode;
 		if (*(sbyte*)((nint)_Rootnode + 21) == 0)
 		{
 			do
 			{
-				gtu(b, (std.abo._Node*)(*(int*)((nint)node + 8)));
+				EraseSubtree(b, (std.abo._Node*)(*(int*)((nint)node + 8)));
 				// The next node is read before the current node is deleted, because the link
 				// cannot be read after the free.
 				node = (std.abo._Node*)(*(int*)node);
@@ -1082,12 +1082,12 @@ internal partial class Module1
 	/// <summary>
 	/// Returns the address of the link field at offset 8 of the head node.
 	/// </summary>
-	internal unsafe static std.abo._Node** gtw(std.wx* b)
+	internal unsafe static std.abo._Node** GetRightmost(std.wx* b)
 	{
 		return (std.abo._Node**)(*(int*)((nint)b + 8) + 8);
 	}
 
-	internal unsafe static std.adm* gua(std.adm* b, std.ty _Parg)
+	internal unsafe static std.adm* ConstructContainer(std.adm* b, std.ty _Parg)
 	{
 		Module1.ConstructContainerBase((std._Container_base12*)b);
 		return b;
@@ -1098,13 +1098,13 @@ internal partial class Module1
 		return 1073741823u;
 	}
 
-	internal unsafe static std.adn* gue(std.adn* b, std.ql _Parg)
+	internal unsafe static std.adn* ConstructContainer(std.adn* b, std.ql _Parg)
 	{
 		Module1.ConstructContainerBase((std._Container_base12*)b);
 		return b;
 	}
 
-	internal unsafe static std.abr._Node* guf(std.uv* b)
+	internal unsafe static std.abr._Node* GetIteratorNode(std.uv* b)
 	{
 		return (std.abr._Node*)(*(int*)((nint)b + 8));
 	}
@@ -1113,7 +1113,7 @@ internal partial class Module1
 	/// The same subtree teardown, except that the stored value at offset 12 is destroyed before its
 	/// node memory is released. The sentinel flag here is at offset 37.
 	/// </summary>
-	internal unsafe static void gug(std.xs* b, std.abx._Node* _Rootnode)
+	internal unsafe static void EraseSubtree(std.xs* b, std.abx._Node* _Rootnode)
 	{
 		std.abx._Node* node = _Rootnode;
 		if (*(sbyte*)((nint)_Rootnode + 37) == 0)
@@ -1123,7 +1123,7 @@ internal partial class Module1
 			std.xs* allocator = (std.xs*)((nint)b + 17);
 			do
 			{
-				gug(b, (std.abx._Node*)(*(int*)((nint)node + 8)));
+				EraseSubtree(b, (std.abx._Node*)(*(int*)((nint)node + 8)));
 				node = (std.abx._Node*)(*(int*)node);
 				// Order matters: the next link is read first, then the value is destroyed, then
 				// the node is freed.
@@ -1135,12 +1135,12 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static std.abx._Node** gui(std.xs* b)
+	internal unsafe static std.abx._Node** GetRightmost(std.xs* b)
 	{
 		return (std.abx._Node**)(*(int*)((nint)b + 8) + 8);
 	}
 
-	internal unsafe static std.ado* gun(std.ado* b, std.ql _Parg)
+	internal unsafe static std.ado* ConstructContainer(std.ado* b, std.ql _Parg)
 	{
 		Module1.ConstructContainerBase((std._Container_base12*)b);
 		return b;
@@ -1155,7 +1155,7 @@ internal partial class Module1
 	/// Subtree teardown that destroys the value at offset 12 before freeing each node. The sentinel
 	/// flag is at offset 21.
 	/// </summary>
-	internal unsafe static void gup(std.xw* b, std.acf._Node* _Rootnode)
+	internal unsafe static void EraseSubtree(std.xw* b, std.acf._Node* _Rootnode)
 	{
 		std.acf._Node* node = _Rootnode;
 		if (*(sbyte*)((nint)_Rootnode + 21) == 0)
@@ -1163,7 +1163,7 @@ internal partial class Module1
 			std.xw* allocator = (std.xw*)((nint)b + 17);
 			do
 			{
-				gup(b, (std.acf._Node*)(*(int*)((nint)node + 8)));
+				EraseSubtree(b, (std.acf._Node*)(*(int*)((nint)node + 8)));
 				node = (std.acf._Node*)(*(int*)node);
 				haw((std.acb*)allocator, (std.xx*)((nint)_Rootnode + 12));
 				delete((void*)_Rootnode);
@@ -1173,12 +1173,12 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static std.acf._Node** gur(std.xw* b)
+	internal unsafe static std.acf._Node** GetRightmost(std.xw* b)
 	{
 		return (std.acf._Node**)(*(int*)((nint)b + 8) + 8);
 	}
 
-	internal unsafe static std.adp* guw(std.adp* b, std.ql _Parg)
+	internal unsafe static std.adp* ConstructContainer(std.adp* b, std.ql _Parg)
 	{
 		Module1.ConstructContainerBase((std._Container_base12*)b);
 		return b;
@@ -1207,14 +1207,14 @@ internal partial class Module1
 	/// <summary>
 	/// Subtree teardown with no value destruction. The sentinel flag is at offset 17.
 	/// </summary>
-	internal unsafe static void gvb(std.ye* b, std.acr._Node* _Rootnode)
+	internal unsafe static void EraseSubtree(std.ye* b, std.acr._Node* _Rootnode)
 	{
 		std.acr._Node* node = _Rootnode;
 		if (*(sbyte*)((nint)_Rootnode + 17) == 0)
 		{
 			do
 			{
-				gvb(b, (std.acr._Node*)(*(int*)((nint)node + 8)));
+				EraseSubtree(b, (std.acr._Node*)(*(int*)((nint)node + 8)));
 				node = (std.acr._Node*)(*(int*)node);
 				delete((void*)_Rootnode);
 				_Rootnode = node;
@@ -1223,23 +1223,23 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static std.acr._Node** gvd(std.ye* b)
+	internal unsafe static std.acr._Node** GetRightmost(std.ye* b)
 	{
 		return (std.acr._Node**)(*(int*)((nint)b + 8) + 8);
 	}
 
-	internal unsafe static std.acr._Node** gve(std.ye* b)
+	internal unsafe static std.acr._Node** GetRoot(std.ye* b)
 	{
 		return (std.acr._Node**)(*(int*)((nint)b + 8) + 4);
 	}
 
-	internal unsafe static std.adq* gvi(std.adq* b, std.uj _Parg)
+	internal unsafe static std.adq* ConstructContainer(std.adq* b, std.uj _Parg)
 	{
 		Module1.ConstructContainerBase((std._Container_base12*)b);
 		return b;
 	}
 
-	internal unsafe static std.acr._Node* gvj(std.wg* b)
+	internal unsafe static std.acr._Node* GetIteratorNode(std.wg* b)
 	{
 		return (std.acr._Node*)(*(int*)((nint)b + 8));
 	}

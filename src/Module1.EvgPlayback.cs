@@ -126,7 +126,7 @@ internal partial class Module1
 
 	internal static unsafe void MetaFrameQueueInit(std.agc* b,tagMetaDataFrameMain** _Val)
 	{
-		hwf((std.agd*)b,_Val);
+		PushBack((std.agd*)b,_Val);
 	}
 
 	internal static unsafe uint MetaFrameQueueSize(std.agc* b)
@@ -136,12 +136,12 @@ internal partial class Module1
 
 	internal static unsafe tagMetaDataFrameMain** MetaFrameQueueAllocRange(std.agc* b)
 	{
-		return hwh((std.agd*)b);
+		return Front((std.agd*)b);
 	}
 
 	internal static unsafe void MetaFrameQueueThrowLength(std.agc* b)
 	{
-		hwi((std.agd*)b);
+		ThrowLengthError((std.agd*)b);
 	}
 
 	internal static unsafe uint ReportVectorSize(std.age* b)
@@ -173,24 +173,24 @@ internal partial class Module1
 			// before constructing.
 			if((int)num == *(int*)((nint)b+12))
 			{
-				hwp(b,1u);
+				Reserve(b,1u);
 			}
 			uint num3 = (uint)(*(int*)((nint)b+8));
-			hwr(b,num3,num3);
+			OrphanRange(b,num3,num3);
 			// Builds the copy from the element's position in the possibly reallocated buffer,
 			// never from the stale _Val pointer.
-			hyi((std.agf*)((nint)b+16),*(int*)((nint)b+8),(int)(num2*32)+*(int*)((nint)b+4));
+			Construct((std.agf*)((nint)b+16),*(int*)((nint)b+8),(int)(num2*32)+*(int*)((nint)b+4));
 			*(int*)((nint)b+8) = *(int*)((nint)b+8)+32;
 		}
 		else
 		{
 			if((int)num == *(int*)((nint)b+12))
 			{
-				hwp(b,1u);
+				Reserve(b,1u);
 			}
 			uint num4 = (uint)(*(int*)((nint)b+8));
-			hwr(b,num4,num4);
-			hyj((std.agf*)((nint)b+16),*(int*)((nint)b+8),_Val);
+			OrphanRange(b,num4,num4);
+			Construct((std.agf*)((nint)b+16),*(int*)((nint)b+8),_Val);
 			*(int*)((nint)b+8) = *(int*)((nint)b+8)+32;
 		}
 	}
@@ -264,7 +264,7 @@ internal partial class Module1
 
 	internal static unsafe tagMetaDataFrameMain** MetaFrameAllocAllocate(std.agn* b,uint _Count)
 	{
-		return hyv(_Count,0);
+		return AllocateMetaFrames(_Count,0);
 	}
 
 	internal static unsafe void MetaFrameMapDeallocate(std.agt* b,tagMetaDataFrameMain*** _Ptr,uint __unnamed001)
@@ -321,14 +321,14 @@ internal partial class Module1
 
 	internal static unsafe std.agi* ReportIteratorConstruct(std.agi* b,EVG_REPORT_T* _Parg,std._Container_base12* _Pvector)
 	{
-		hwa((std.agj*)b,_Parg,_Pvector);
+		ConstructIterator((std.agj*)b,_Parg,_Pvector);
 		return b;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool ReportIteratorNotEqual(std.agj* b,std.agj* _Right)
 	{
-		hxz(b,_Right);
+		CheckCompatible(b,_Right);
 		// The checked compare runs first, then the element pointers at offset 8 are compared.
 		return (*(int*)((nint)b+8) == *(int*)((nint)_Right+8)) == false;
 	}
@@ -336,7 +336,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool ReportIteratorLess(std.agj* b,std.agj* _Right)
 	{
-		hxz(b,_Right);
+		CheckCompatible(b,_Right);
 		// Ordering uses the element addresses as unsigned values, which holds only for iterators
 		// of the same vector.
 		return (uint)(*(int*)((nint)b+8)) < (uint)(*(int*)((nint)_Right+8));
@@ -344,7 +344,7 @@ internal partial class Module1
 
 	internal static unsafe tagMetaDataFrameMain** MetaFrameIteratorDeref(std.agr* b)
 	{
-		return hyb((std.ags*)b);
+		return DereferenceIterator((std.ags*)b);
 	}
 
 	internal static unsafe uint MetaFrameQueueMaxSize(std.agd* b)
@@ -355,12 +355,12 @@ internal partial class Module1
 
 	internal static unsafe tagMetaDataFrameMain*** MetaFrameMapAllocate(std.agt* b,uint _Count)
 	{
-		return hyy(_Count,0);
+		return AllocateMetaFrameMap(_Count,0);
 	}
 
 	internal static unsafe EVG_REPORT_T* ReportAllocAllocate(std.agf* b,uint _Count)
 	{
-		return hyz(_Count,0);
+		return AllocateReports(_Count,0);
 	}
 
 	internal static unsafe uint ReportAllocMaxSize(std.agf* b)
@@ -371,13 +371,13 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool ReportIteratorEqual(std.agj* b,std.agj* _Right)
 	{
-		hxz(b,_Right);
+		CheckCompatible(b,_Right);
 		return *(int*)((nint)b+8) == *(int*)((nint)_Right+8);
 	}
 
 	internal static unsafe std.agr* MetaFrameIteratorConstruct(std.agr* b,uint _Off,std._Container_base12* _Pdeque)
 	{
-		hyd((std.ags*)b,_Off,_Pdeque);
+		ConstructIterator((std.ags*)b,_Off,_Pdeque);
 		return b;
 	}
 
@@ -461,7 +461,7 @@ internal partial class Module1
 	internal static unsafe tagMetaDataFrameMain*** MoveMetaFrameMap(tagMetaDataFrameMain*** _First,tagMetaDataFrameMain*** _Last,tagMetaDataFrameMain*** _Dest,std.agt* _Al)
 	{
 		std._Scalar_ptr_iterator_tag tag = default(std._Scalar_ptr_iterator_tag);
-		return hzk(_First,_Last,_Dest,_Al,tag);
+		return UninitializedMove(_First,_Last,_Dest,_Al,tag);
 	}
 
 	internal static unsafe void DestroyMetaFrameMapRange(tagMetaDataFrameMain*** _First,tagMetaDataFrameMain*** _Last,std.agt* _Al)
@@ -476,7 +476,7 @@ internal partial class Module1
 	internal static unsafe EVG_REPORT_T* ReportVectorMoveRange(std.age* b,EVG_REPORT_T* _First,EVG_REPORT_T* _Last,EVG_REPORT_T* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return hzw(_First,_Last,_Ptr,(std.agf*)((nint)b+16),0,tag);
+		return UninitializedMove(_First,_Last,_Ptr,(std.agf*)((nint)b+16),0,tag);
 	}
 
 	internal static unsafe void DestroyReportRange(EVG_REPORT_T* _First,EVG_REPORT_T* _Last,std.agf* _Al)
@@ -550,7 +550,7 @@ internal partial class Module1
 	internal static unsafe EVG_REPORT_T* MoveReportRange(EVG_REPORT_T* _First,EVG_REPORT_T* _Last,EVG_REPORT_T* _Dest,std.agf* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return hzw(_First,_Last,_Dest,_Al,0,tag);
+		return UninitializedMove(_First,_Last,_Dest,_Al,0,tag);
 	}
 
 	internal static unsafe void DestroyReportRange(EVG_REPORT_T* _First,EVG_REPORT_T* _Last,std.agf* _Al,std._Nonscalar_ptr_iterator_tag __unnamed003)
@@ -860,7 +860,7 @@ internal partial class Module1
 
 	internal static unsafe void MediaListClear(std.agx* b)
 	{
-		idd((std.agy*)b);
+		DestroyIterator((std.agy*)b);
 	}
 
 	/// <summary>
@@ -948,7 +948,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool ListIteratorIsNull(std.jh* b)
+	internal static unsafe bool IsEmpty(std.jh* b)
 	{
 		return *(int*)((nint)b+8) == 0;
 	}
@@ -956,25 +956,25 @@ internal partial class Module1
 	[SpecialName]
 	internal static unsafe std.agx* ConstructIterator(std.agx* b,std.agx* h)
 	{
-		idw((std.agy*)b,(std.agy*)h);
+		ConstructIterator((std.agy*)b,(std.agy*)h);
 		return b;
 	}
 
 	internal static unsafe std.ib* DecrementIterator(std.ib* b)
 	{
-		idz((std.ic*)b);
+		DecrementIterator((std.ic*)b);
 		return b;
 	}
 
 	internal static unsafe std.agx* DecrementIterator(std.agx* b)
 	{
-		idz((std.ic*)b);
+		DecrementIterator((std.ic*)b);
 		return b;
 	}
 
 	internal static unsafe std.agy* DecrementIterator(std.agy* b)
 	{
-		idz((std.ic*)b);
+		DecrementIterator((std.ic*)b);
 		return b;
 	}
 
@@ -986,7 +986,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool MediaIteratorNotEqual(std.agx* _Left,std.agx* _Right)
 	{
-		return !iei((std.agy*)_Left,(std.agy*)_Right);
+		return !IteratorsEqual((std.agy*)_Left,(std.agy*)_Right);
 	}
 
 	internal static unsafe CPlayBackMedia** ForwardMedia(CPlayBackMedia** _Arg)
@@ -997,7 +997,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool MediaIteratorEqual(std.agx* _Left,std.agx* _Right)
 	{
-		return iei((std.agy*)_Left,(std.agy*)_Right);
+		return IteratorsEqual((std.agy*)_Left,(std.agy*)_Right);
 	}
 
 	internal static unsafe void MediaConstruct(std.ke* _Alval,CPlayBackMedia** _Pdest,CPlayBackMedia** _Src)
@@ -1170,19 +1170,19 @@ internal partial class Module1
 
 	internal static unsafe _time_record* TimeRecordIteratorDeref(std.aha* b)
 	{
-		return igl((std.aen*)b);
+		return DereferenceIterator((std.aen*)b);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool TimeRecordIteratorNotEqual(std.aen* b,std.aen* _Right)
 	{
-		return !ign(b,_Right);
+		return !IteratorsEqual(b,_Right);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool ListIteratorNotEqual(std.ze* b,std.ze* _Right)
 	{
-		return !igp(b,_Right);
+		return !IteratorsEqual(b,_Right);
 	}
 
 	internal static unsafe std.aha* ConstructIterator(std.aha* b,std.acv._Node* _Pnode,std.abj* _Plist)
@@ -1193,7 +1193,7 @@ internal partial class Module1
 
 	internal static unsafe std.aha* IncrementIterator(std.aha* b)
 	{
-		igm((std.aen*)b);
+		IncrementIterator((std.aen*)b);
 		return b;
 	}
 
@@ -1204,7 +1204,7 @@ internal partial class Module1
 
 	internal static unsafe std.zd* DecrementIterator(std.zd* b)
 	{
-		gqc((std.ze*)b);
+		DecrementIterator((std.ze*)b);
 		return b;
 	}
 

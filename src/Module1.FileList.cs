@@ -11,9 +11,9 @@ unsafe internal partial class Module1
         return *(CNmdNmtFileListManager**)b;
     }
 
-    internal static unsafe void ecx(std.jf* b)
+    internal static unsafe void Tidy(std.jf* b)
     {
-        eeh(b);
+        Clear(b);
     }
 
     internal static unsafe std.ky._Node** GetNextNode(std.ky._Node* _Pnode)
@@ -32,21 +32,21 @@ unsafe internal partial class Module1
         return b;
     }
 
-    internal static unsafe std.jy* ebi(std.jy *b)
+    internal static unsafe std.jy* IncrementIterator(std.jy *b)
     {
-        eep((std.jz *)b);
+        IncrementIterator((std.jz *)b);
         return b;
     }
 
-    internal static unsafe std.jy* edb(std.jy *b)
+    internal static unsafe std.jy* DecrementIterator(std.jy *b)
     {
-        eeq((std.jz *)b);
+        DecrementIterator((std.jz *)b);
         return b;
     }
 
-    internal static unsafe std.nn* ebk(std.nn *b)
+    internal static unsafe std.nn* IncrementIterator(std.nn *b)
     {
-        dmp((std.no *)b);
+        IncrementIterator((std.no *)b);
         return b;
     }
 
@@ -56,9 +56,9 @@ unsafe internal partial class Module1
         return b;
     }
 
-    internal static unsafe std.pt* ebm(std.pt *b)
+    internal static unsafe std.pt* IncrementIterator(std.pt *b)
     {
-        ees((std.pu *)b);
+        IncrementIterator((std.pu *)b);
         return b;
     }
 
@@ -68,9 +68,9 @@ unsafe internal partial class Module1
         return b;
     }
 
-    internal static unsafe std.px* ebp(std.px *b)
+    internal static unsafe std.px* IncrementIterator(std.px *b)
     {
-        eeu((std.lj *)b);
+        IncrementIterator((std.lj *)b);
         return b;
     }
 
@@ -78,7 +78,7 @@ unsafe internal partial class Module1
     /// Returns the first character of the string object, choosing between the heap pointer and the
     /// inline buffer by capacity.
     /// </summary>
-    internal static unsafe sbyte* ixu(std.bx *b)
+    internal static unsafe sbyte* GetStringData(std.bx *b)
     {
 sbyte *retval;
 // When the capacity field at offset 24 is 16 or more the text lives in a separate buffer whose
@@ -119,7 +119,7 @@ return (sbyte*)retval;
 
     internal static unsafe std.kw._Node* Allocate(std.kx *b, uint _Count)
     {
-        return eft(_Count, 0U);
+        return AllocateMetaItemListNodes(_Count, 0U);
     }
 
     internal static unsafe NMT_FILEINFO* GetNodeValue(std.qf._Node *_Pnode)
@@ -129,7 +129,7 @@ return (sbyte*)retval;
 
     internal static unsafe std.qf._Node* Allocate(std.qh *b, uint _Count)
     {
-        return efy(_Count, 0U);
+        return AllocateNmtFileInfoListNodes(_Count, 0U);
     }
 
     /// <summary>
@@ -180,7 +180,7 @@ return (sbyte*)retval;
 
     internal static unsafe std.ky._Node* Allocate(std.kz* b, uint _Count)
     {
-        return egb(_Count, 0U);
+        return AllocateRecFileDataListNodes(_Count, 0U);
     }
 
     internal static unsafe std.jz* ConstructIterator(std.jz* b, std.ky._Node *_Pnode, std.kp *_Plist)
@@ -189,7 +189,7 @@ return (sbyte*)retval;
         return b;
     }
 
-    internal static unsafe std.ky._Node* eer(std.kj *b)
+    internal static unsafe std.ky._Node* GetIteratorNode(std.kj *b)
     {
         return *(std.ky._Node **)((nint)b + 8);
     }
@@ -200,7 +200,7 @@ return (sbyte*)retval;
         return b;
     }
 
-    internal static unsafe std.qf._Node* eet(std.pv *b)
+    internal static unsafe std.qf._Node* GetIteratorNode(std.pv *b)
     {
         return *(std.qf._Node **)((nint)b + 8);
     }
@@ -211,7 +211,7 @@ return (sbyte*)retval;
         return b;
     }
 
-    internal static unsafe std.kw._Node* eev(std.py *b)
+    internal static unsafe std.kw._Node* GetIteratorNode(std.py *b)
     {
         return *(std.kw._Node **)((nint)b + 8);
     }
@@ -222,7 +222,7 @@ return (sbyte*)retval;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool eey(std.bx *b, sbyte *_Ptr)
+    internal static unsafe bool IsInside(std.bx *b, sbyte *_Ptr)
     {
         // A null pointer is never treated as inside the string.
         if (_Ptr != null)
@@ -281,14 +281,14 @@ return (sbyte*)retval;
         return _This;
     }
 
-    internal static unsafe std.pw* ebz(std.pw *_This)
+    internal static unsafe std.pw* ConstructIterator(std.pw *_This)
     {
         *(int *)_This = 0;
         *(int *)((nint)_This + 4) = 0;
         return _This;
     }
 
-    internal static unsafe std.pz* eby(std.pz *_This)
+    internal static unsafe std.pz* ConstructIterator(std.pz *_This)
     {
         *(int *)_This = 0;
         *(int *)((nint)_This + 4) = 0;
@@ -316,12 +316,12 @@ return (sbyte*)retval;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool efi(std.bx *_Left, sbyte *_Right)
+    internal static unsafe bool StringNotEquals(std.bx *_Left, sbyte *_Right)
     {
-        return !efj(_Left, _Right);
+        return !StringEquals(_Left, _Right);
     }
 
-    internal static unsafe void efl(std.qh* _Alval, std.qf._Node *_Pdest)
+    internal static unsafe void DestroyValue(std.qh* _Alval, std.qf._Node *_Pdest)
     {
         DestroyNmtFileInfo((NMT_FILEINFO *)((nint)_Pdest + 8));
     }
@@ -331,16 +331,16 @@ return (sbyte*)retval;
         return b;
     }
 
-    internal static unsafe void efn(std.kx* _Alval, std.kw._Node *_Pdest)
+    internal static unsafe void DestroyValue(std.kx* _Alval, std.kw._Node *_Pdest)
     {
     }
 
-    internal static unsafe void efo(std.kz* _Alval, std.ky._Node *_Pdest)
+    internal static unsafe void DestroyValue(std.kz* _Alval, std.ky._Node *_Pdest)
     {
         DestroyRecFileData((CRecFileData *)((nint)_Pdest + 8));
     }
 
-    internal static unsafe CMetaItem** efp(CMetaItem **_Val)
+    internal static unsafe CMetaItem** Move(CMetaItem **_Val)
     {
         return _Val;
     }
@@ -349,7 +349,7 @@ return (sbyte*)retval;
     /// Copies one item pointer into the slot; the finally block frees the slot only if the copy did
     /// not finish.
     /// </summary>
-    internal static unsafe void efq(std.jq *_Alval, CMetaItem **_Pdest, CMetaItem **_Src)
+    internal static unsafe void ConstructValue(std.jq *_Alval, CMetaItem **_Pdest, CMetaItem **_Src)
     {
         CMetaItem **_Pdest2 = _Pdest;
         void *value = (void *)_Pdest;
@@ -387,12 +387,12 @@ return (sbyte*)retval;
         return b;
     }
 
-    internal static unsafe NMT_FILEINFO* efu(NMT_FILEINFO *_Val)
+    internal static unsafe NMT_FILEINFO* Move(NMT_FILEINFO *_Val)
     {
         return _Val;
     }
 
-    internal static unsafe void efv(std.qb *_Alval, NMT_FILEINFO *_Pdest, NMT_FILEINFO *_Src)
+    internal static unsafe void ConstructValue(std.qb *_Alval, NMT_FILEINFO *_Pdest, NMT_FILEINFO *_Src)
     {
         NMT_FILEINFO *_Pdest2 = _Pdest;
         void *value = (void *)_Pdest;
@@ -438,7 +438,7 @@ return (sbyte*)retval;
         return b;
     }
 
-    internal static unsafe void ege(std.jq *b, CMetaItem **_Ptr, CMetaItem **_Val)
+    internal static unsafe void Construct(std.jq *b, CMetaItem **_Ptr, CMetaItem **_Val)
     {
         CMetaItem **_Ptr2 = _Ptr;
         void *value = (void *)_Ptr;
@@ -465,11 +465,11 @@ return (sbyte*)retval;
         }
     }
 
-    internal static unsafe void egf(std.kx *b, std.kw._Node *_Ptr)
+    internal static unsafe void Destroy(std.kx *b, std.kw._Node *_Ptr)
     {
     }
 
-    internal static unsafe void egg(std.qb *b, NMT_FILEINFO *_Ptr, NMT_FILEINFO *_Val)
+    internal static unsafe void Construct(std.qb *b, NMT_FILEINFO *_Ptr, NMT_FILEINFO *_Val)
     {
         NMT_FILEINFO *_Ptr2 = _Ptr;
         void *value = (void *)_Ptr;
@@ -495,13 +495,13 @@ return (sbyte*)retval;
         }
     }
 
-    internal static unsafe void egh(std.qh *b, std.qf._Node *_Ptr)
+    internal static unsafe void Destroy(std.qh *b, std.qf._Node *_Ptr)
     {
         DestroyNmtFileInfo((NMT_FILEINFO *)((nint)_Ptr + 8));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool egi(std.jf *b)
+    internal static unsafe bool IsEmpty(std.jf *b)
     {
         return *(int *)((nint)b + 8) == 0;
     }
@@ -510,7 +510,7 @@ return (sbyte*)retval;
     /// Swaps the two containers' head pointer and size after exchanging their debug iterator
     /// bookkeeping; a container is never swapped with itself.
     /// </summary>
-    internal static unsafe void egj(std.jf *b, std.jf *_Right)
+    internal static unsafe void Swap(std.jf *b, std.jf *_Right)
     {
         if (b != _Right)
         {
@@ -524,7 +524,7 @@ return (sbyte*)retval;
         }
     }
 
-    internal static unsafe void egm(std.kz *b, std.ky._Node *_Ptr)
+    internal static unsafe void Destroy(std.kz *b, std.ky._Node *_Ptr)
     {
         DestroyRecFileData((CRecFileData *)((nint)_Ptr + 8));
     }
@@ -559,17 +559,17 @@ return (sbyte*)retval;
         return 134217727U;
     }
 
-    internal static unsafe CMetaItem** egv(CMetaItem **_Arg)
+    internal static unsafe CMetaItem** Forward(CMetaItem **_Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe NMT_FILEINFO* egw(NMT_FILEINFO *_Arg)
+    internal static unsafe NMT_FILEINFO* Forward(NMT_FILEINFO *_Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void egx(CMetaItem **_Ptr, CMetaItem **_Val)
+    internal static unsafe void ConstructAt(CMetaItem **_Ptr, CMetaItem **_Val)
     {
         CMetaItem **_Ptr2 = _Ptr;
         void *value = (void *)_Ptr;
@@ -596,11 +596,11 @@ return (sbyte*)retval;
         }
     }
 
-    internal static unsafe void egy(std.kw._Node *_Ptr)
+    internal static unsafe void DestroyAt(std.kw._Node *_Ptr)
     {
     }
 
-    internal static unsafe void egz(NMT_FILEINFO *_Ptr, NMT_FILEINFO *_Val)
+    internal static unsafe void ConstructAt(NMT_FILEINFO *_Ptr, NMT_FILEINFO *_Val)
     {
         NMT_FILEINFO *_Ptr2 = _Ptr;
         void *value = (void *)_Ptr;
@@ -626,18 +626,18 @@ return (sbyte*)retval;
         }
     }
 
-    internal static unsafe void eha(std.qf._Node *_Ptr)
+    internal static unsafe void DestroyAt(std.qf._Node *_Ptr)
     {
         DestroyNmtFileInfo((NMT_FILEINFO *)((nint)_Ptr + 8));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ehb(std.ju *b, std.ju *h)
+    internal static unsafe bool AllocatorsEqual(std.ju *b, std.ju *h)
     {
         return true;
     }
 
-    internal static unsafe void ehc(std.ky._Node **_Left, std.ky._Node **_Right)
+    internal static unsafe void SwapNodes(std.ky._Node **_Left, std.ky._Node **_Right)
     {
         int num = *(int *)_Left;
         *(int *)_Left = *(int *)_Right;
@@ -654,7 +654,7 @@ return (sbyte*)retval;
         *(int *)_Right = (int)num;
     }
 
-    internal static unsafe void ehe(std.ky._Node *_Ptr)
+    internal static unsafe void DestroyAt(std.ky._Node *_Ptr)
     {
         DestroyRecFileData((CRecFileData *)((nint)_Ptr + 8));
     }
@@ -670,7 +670,7 @@ return (sbyte*)retval;
     /// Destroys the file info held in the node, and frees the node itself only when bit 0 of h is
     /// set.
     /// </summary>
-    internal static unsafe void* ehh(std.qf._Node *b, uint h)
+    internal static unsafe void* DeleteNode(std.qf._Node *b, uint h)
     {
         DestroyNmtFileInfo((NMT_FILEINFO *)((nint)b + 8));
         if ((h & 1U) != 0U)
@@ -684,7 +684,7 @@ return (sbyte*)retval;
     /// Same pattern for a node holding recording data: the payload is always destroyed, the node
     /// only on bit 0.
     /// </summary>
-    internal static unsafe void* ehi(std.ky._Node *b, uint h)
+    internal static unsafe void* DeleteNode(std.ky._Node *b, uint h)
     {
         DestroyRecFileData((CRecFileData *)((nint)b + 8));
         if ((h & 1U) != 0U)
@@ -694,27 +694,27 @@ return (sbyte*)retval;
         return b;
     }
 
-    internal static unsafe void ehj(std.qf._Node *b)
+    internal static unsafe void DestroyNode(std.qf._Node *b)
     {
         DestroyNmtFileInfo((NMT_FILEINFO *)((nint)b + 8));
     }
 
-    internal static unsafe void ehk(std.ky._Node *b)
+    internal static unsafe void DestroyNode(std.ky._Node *b)
     {
         DestroyRecFileData((CRecFileData *)((nint)b + 8));
     }
 
-    internal static unsafe std.ky._Node** ehn(std.ky._Node **_Arg)
+    internal static unsafe std.ky._Node** Forward(std.ky._Node **_Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe uint* eho(uint *_Arg)
+    internal static unsafe uint* Forward(uint *_Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe CRecFileData* ehp(CRecFileData *_Arg)
+    internal static unsafe CRecFileData* Forward(CRecFileData *_Arg)
     {
         return _Arg;
     }
@@ -728,12 +728,12 @@ return (sbyte*)retval;
         return _This;
     }
 
-    internal static unsafe CRecFileData* ehy(CRecFileData *_Val)
+    internal static unsafe CRecFileData* Move(CRecFileData *_Val)
     {
         return _Val;
     }
 
-    internal static unsafe void ehz(std.ju *_Alval, CRecFileData *_Pdest, CRecFileData *_Src)
+    internal static unsafe void ConstructValue(std.ju *_Alval, CRecFileData *_Pdest, CRecFileData *_Src)
     {
         CRecFileData *_Pdest2 = _Pdest;
         bool flag = false;
@@ -758,7 +758,7 @@ return (sbyte*)retval;
         }
     }
 
-    internal static unsafe void eia(std.ju *b, CRecFileData *_Ptr, CRecFileData *_Val)
+    internal static unsafe void Construct(std.ju *b, CRecFileData *_Ptr, CRecFileData *_Val)
     {
         CRecFileData *_Ptr2 = _Ptr;
         bool flag = false;
@@ -919,9 +919,9 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
         return *(int *)((nint)_This + 28);
     }
 
-    internal static unsafe void ejp(std.qs* b)
+    internal static unsafe void DestroyTree(std.qs* b)
     {
-        emt((std.rh *)b);
+        TidyTree((std.rh *)b);
     }
 
     /// <summary>
@@ -955,9 +955,9 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
         CStringDestruct((ATL.bv *)((nint)_This + 4));
     }
 
-    internal static unsafe void ekt(std.rd* b)
+    internal static unsafe void DestroyPair(std.rd* b)
     {
-        ekv((std.rf *)b);
+        DestroyPair((std.rf *)b);
     }
 
     internal static unsafe std.qy* AssignIterator(std.qy *_This, std.qy *_SrcIter)
@@ -1182,62 +1182,62 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
         return num < 0;
     }
 
-    internal static unsafe uint ene(std.qt* b)
+    internal static unsafe uint GetSize(std.qt* b)
     {
         return *(uint *)((nint)b + 16);
     }
 
-    internal static unsafe ReqFileListAccess* enf(std.qt *b)
+    internal static unsafe ReqFileListAccess* Front(std.qt *b)
     {
-        return eos((std.ri *)b);
+        return Front((std.ri *)b);
     }
 
-    internal static unsafe void eng(std.qt *b, ReqFileListAccess *_Val)
+    internal static unsafe void PushBack(std.qt *b, ReqFileListAccess *_Val)
     {
-        eou((std.ri *)b, _Val);
+        PushBack((std.ri *)b, _Val);
     }
 
-    internal static unsafe void enh(std.qt* b)
+    internal static unsafe void PopFront(std.qt* b)
     {
-        eot((std.ri *)b);
+        PopFront((std.ri *)b);
     }
 
-    internal static unsafe std.rj* enj(std.qu *b)
+    internal static unsafe std.rj* DereferenceIterator(std.qu *b)
     {
-        return eqh((std.qv *)b);
+        return DereferenceIterator((std.qv *)b);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool enm(std.qv *b, std.qv *_Right)
+    internal static unsafe bool IteratorsDiffer(std.qv *b, std.qv *_Right)
     {
-        return !enl(b, _Right);
+        return !IteratorsEqual(b, _Right);
     }
 
-    internal static unsafe uint enr(std.rg *b)
+    internal static unsafe uint GetSize(std.rg *b)
     {
         return *(uint *)((nint)b + 8);
     }
 
-    internal static unsafe LIST_NME_FILE_INFO* env(std.qy *b)
+    internal static unsafe LIST_NME_FILE_INFO* DereferenceIterator(std.qy *b)
     {
-        return enx((std.qz *)b);
+        return DereferenceIterator((std.qz *)b);
     }
 
-    internal static unsafe std.qy* enw(std.qy *b)
+    internal static unsafe std.qy* IncrementIterator(std.qy *b)
     {
-        eny((std.qz *)b);
+        IncrementIterator((std.qz *)b);
         return b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool enz(std.qz *b, std.qz *_Right)
+    internal static unsafe bool IteratorsDiffer(std.qz *b, std.qz *_Right)
     {
-        return !epk(b, _Right);
+        return !IteratorsEqual(b, _Right);
     }
 
-    internal static unsafe void eoa(std.rk* b)
+    internal static unsafe void DestroyPair(std.rk* b)
     {
-        eod((std.rp *)b);
+        DestroyPair((std.rp *)b);
     }
 
     [SpecialName]
@@ -1249,7 +1249,7 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
         return _This;
     }
 
-    internal static unsafe std.ru._Node** eoj(std.rh *b)
+    internal static unsafe std.ru._Node** GetLeftmost(std.rh *b)
     {
         return *(std.ru._Node ***)((nint)b + 8);
     }
@@ -1265,12 +1265,12 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool eoo(std.ql *b, ATL.bv *_Left, ATL.bv *_Right)
+    internal static unsafe bool Less(std.ql *b, ATL.bv *_Left, ATL.bv *_Right)
     {
         return CStringCompare(_Left, CStringGetString((ATL.ca *)_Right)) < 0;
     }
 
-    internal static unsafe uint eor(std.ri *b)
+    internal static unsafe uint GetSize(std.ri *b)
     {
         return *(uint *)((nint)b + 16);
     }
@@ -1281,25 +1281,25 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
         return b;
     }
 
-    internal static unsafe std.rj* eox(std.qu *b)
+    internal static unsafe std.rj* IteratorPointer(std.qu *b)
     {
-        return eqh((std.qv *)b);
+        return DereferenceIterator((std.qv *)b);
     }
 
-    internal static unsafe std.qu* enk(std.qu *b)
+    internal static unsafe std.qu* IncrementIterator(std.qu *b)
     {
-        eqi((std.qv *)b);
+        IncrementIterator((std.qv *)b);
         return b;
     }
 
-    internal static unsafe std.ru._Node* eoy(std.qw *b)
+    internal static unsafe std.ru._Node* GetIteratorNode(std.qw *b)
     {
         return *(std.ru._Node **)((nint)b + 8);
     }
 
-    internal static unsafe void epb(std.rg* b)
+    internal static unsafe void Tidy(std.rg* b)
     {
-        eqj(b);
+        Clear(b);
     }
 
     internal static unsafe std.rx._Node** GetNextNode(std.rx._Node* _Pnode)
@@ -1339,7 +1339,7 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
         return b;
     }
 
-    internal static unsafe std.rx._Node* epl(std.ra *b)
+    internal static unsafe std.rx._Node* GetIteratorNode(std.ra *b)
     {
         return *(std.rx._Node **)((nint)b + 8);
     }
@@ -1366,7 +1366,7 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool epy(std.ri *b)
+    internal static unsafe bool IsEmpty(std.ri *b)
     {
         return *(int *)((nint)b + 16) == 0;
     }

@@ -164,20 +164,20 @@ internal partial class Module1
 		_Container_base12* b = g_lstPlayBackMedia;
 		if (b != null)
 		{
-			eqj((rg*)b);
+			Clear((rg*)b);
 			delete(*(int*)((nint)b + 4));
 			delete(b);
 			g_lstPlayBackMedia = null;
 		}
 	}
 
-	// ejp destroys every pair and frees the head.
+	// DestroyTree destroys every pair and frees the head.
 	internal static unsafe void DestroyGlobalNmeFileListMap()
 	{
 		qs* b = g_mapNmeFileList;
 		if (b != null)
 		{
-			ejp(b);
+			DestroyTree(b);
 			delete(b);
 			g_mapNmeFileList = null;
 		}
@@ -199,7 +199,7 @@ internal partial class Module1
 		nh* b = g_mapStrList;
 		if (b != null)
 		{
-			EraseGlobalStrListMap(*dkl(b));
+			EraseGlobalStrListMap(*GetRoot(b));
 			delete(*(int*)((nint)b + 8));
 			delete(b);
 			g_mapStrList = null;

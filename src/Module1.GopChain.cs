@@ -714,30 +714,30 @@ internal partial class Module1
         *(Int32*)((Byte*)b) = 0;
     }
 
-    internal static unsafe UInt32 fqb(std.wu* b)
+    internal static unsafe UInt32 GetSize(std.wu* b)
     {
         return (UInt32)(*(Int32*)((Byte*)b + 8));
     }
 
-    internal static unsafe UInt32 fqr(std.jh* b)
+    internal static unsafe UInt32 GetSize(std.jh* b)
     {
         return (UInt32)(*(Int32*)((Byte*)b + 8));
     }
 
-    internal static unsafe CPlayBackMedia** fqw(std.ib* b)
+    internal static unsafe CPlayBackMedia** DereferenceIterator(std.ib* b)
     {
-        return gbh((std.ic*)b);
+        return DereferenceIterator((std.ic*)b);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe Boolean fqy(std.ic* b, std.ic* _Right)
+    internal static unsafe Boolean IteratorsDiffer(std.ic* b, std.ic* _Right)
     {
-        return (Byte)(!gbi(b, _Right)
+        return (Byte)(!IteratorsEqual(b, _Right)
                           ? 1
                           : 0) != 0;
     }
 
-    internal static unsafe UInt32 frd(std.wv* b)
+    internal static unsafe UInt32 GetSize(std.wv* b)
     {
         return (UInt32)(*(Int32*)((Byte*)b + 8));
     }
@@ -745,7 +745,7 @@ internal partial class Module1
     /// <summary>
     /// The element size is 168 bytes, so the count is (last - first) / 168.
     /// </summary>
-    internal static unsafe UInt32 fro(std.wq* b)
+    internal static unsafe UInt32 GetSize(std.wq* b)
     {
         UInt32 count = (UInt32)((*(Int32*)((Byte*)b + 8) - *(Int32*)((Byte*)b + 4)) / 168);
 
@@ -757,7 +757,7 @@ internal partial class Module1
     /// reallocation can move the storage, and the source is then found again from the new first
     /// pointer.
     /// </summary>
-    internal static unsafe void frq(std.wq* b, _playfile_t* _Val)
+    internal static unsafe void PushBack(std.wq* b, _playfile_t* _Val)
     {
         UInt32 pos;
         UInt32 last;
@@ -777,68 +777,68 @@ internal partial class Module1
 
             if ((Int32)last == *(Int32*)((Byte*)b + 12))
             {
-                gbv(b, 1U);
+                Reserve(b, 1U);
             }
             pos = (UInt32)(*(Int32*)((Byte*)b + 8));
-            gbx(b, pos, pos);
-            gwc((std.ys*)((Byte*)b + 16), *(Int32*)((Byte*)b + 8), (Int32)(index * 168U) + *(Int32*)((Byte*)b + 4));
+            OrphanRange(b, pos, pos);
+            ConstructValue((std.ys*)((Byte*)b + 16), *(Int32*)((Byte*)b + 8), (Int32)(index * 168U) + *(Int32*)((Byte*)b + 4));
             *(Int32*)((Byte*)b + 8) = *(Int32*)((Byte*)b + 8) + 168;
         }
         else
         {
             if ((Int32)last == *(Int32*)((Byte*)b + 12))
             {
-                gbv(b, 1U);
+                Reserve(b, 1U);
             }
             pos = (UInt32)(*(Int32*)((Byte*)b + 8));
-            gbx(b, pos, pos);
-            gwd((std.ys*)((Byte*)b + 16), *(Int32*)((Byte*)b + 8), _Val);
+            OrphanRange(b, pos, pos);
+            ConstructValue((std.ys*)((Byte*)b + 16), *(Int32*)((Byte*)b + 8), _Val);
             *(Int32*)((Byte*)b + 8) = *(Int32*)((Byte*)b + 8) + 168;
         }
     }
 
-    internal static unsafe UInt32 fsb(std.wy* b)
+    internal static unsafe UInt32 GetSize(std.wy* b)
     {
         return (UInt32)(*(Int32*)((Byte*)b + 8));
     }
 
-    internal static unsafe std.ur* fsg(std.ur* b, std.ur* _Right)
+    internal static unsafe std.ur* ConstructCopy(std.ur* b, std.ur* _Right)
     {
-        gcw((std.xr*)b, (std.xr*)_Right);
+        ConstructCopy((std.xr*)b, (std.xr*)_Right);
 
         return b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe Boolean fsn(std.uu* b, std.uu* _Right)
+    internal static unsafe Boolean IteratorsDiffer(std.uu* b, std.uu* _Right)
     {
-        return (Byte)(!gdf(b, _Right)
+        return (Byte)(!IteratorsEqual(b, _Right)
                           ? 1
                           : 0) != 0;
     }
 
-    internal static unsafe std.xt* fsv(std.ux* b)
+    internal static unsafe std.xt* DereferenceIterator(std.ux* b)
     {
-        return glt((std.uy*)b);
+        return DereferenceIterator((std.uy*)b);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe Boolean fsy(std.uy* b, std.uy* _Right)
+    internal static unsafe Boolean IteratorsDiffer(std.uy* b, std.uy* _Right)
     {
-        return (Byte)(!fsx(b, _Right)
+        return (Byte)(!IteratorsEqual(b, _Right)
                           ? 1
                           : 0) != 0;
     }
 
-    internal static unsafe UInt32 ftd(std.xu* b)
+    internal static unsafe UInt32 GetSize(std.xu* b)
     {
         return (UInt32)((*(Int32*)((Byte*)b + 8) - *(Int32*)((Byte*)b + 4)) / 192);
     }
 
     /// <summary>
-    /// Works the same way as frq with 192-byte elements.
+    /// Works the same way as the PushBack for 168-byte elements, with 192-byte elements.
     /// </summary>
-    internal static unsafe void fte(std.xu* b, _timefile_t* _Val)
+    internal static unsafe void PushBack(std.xu* b, _timefile_t* _Val)
     {
         UInt32 pos;
 
@@ -859,35 +859,35 @@ internal partial class Module1
 
             if ((Int32)last == *(Int32*)((Byte*)b + 12))
             {
-                gds(b, 1U);
+                Reserve(b, 1U);
             }
             pos = (UInt32)(*(Int32*)((Byte*)b + 8));
-            gdu(b, pos, pos);
-            gwh((std.zg*)((Byte*)b + 16), *(Int32*)((Byte*)b + 8), (Int32)(index * 192U) + *(Int32*)((Byte*)b + 4));
+            OrphanRange(b, pos, pos);
+            ConstructValue((std.zg*)((Byte*)b + 16), *(Int32*)((Byte*)b + 8), (Int32)(index * 192U) + *(Int32*)((Byte*)b + 4));
             *(Int32*)((Byte*)b + 8) = *(Int32*)((Byte*)b + 8) + 192;
         }
         else
         {
             if ((Int32)last == *(Int32*)((Byte*)b + 12))
             {
-                gds(b, 1U);
+                Reserve(b, 1U);
             }
             pos = (UInt32)(*(Int32*)((Byte*)b + 8));
-            gdu(b, pos, pos);
-            gwi((std.zg*)((Byte*)b + 16), *(Int32*)((Byte*)b + 8), _Val);
+            OrphanRange(b, pos, pos);
+            ConstructValue((std.zg*)((Byte*)b + 16), *(Int32*)((Byte*)b + 8), _Val);
             *(Int32*)((Byte*)b + 8) = *(Int32*)((Byte*)b + 8) + 192;
         }
     }
 
-    internal static unsafe _timefile_t* ftg(std.vb* b)
+    internal static unsafe _timefile_t* DereferenceIterator(std.vb* b)
     {
-        return gdy((std.vc*)b);
+        return DereferenceIterator((std.vc*)b);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe Boolean fti(std.vc* b, std.vc* _Right)
+    internal static unsafe Boolean IteratorsDiffer(std.vc* b, std.vc* _Right)
     {
-        gmg(b, _Right);
+        CheckCompatible(b, _Right);
 
         return (Byte)((Byte)(*(Int32*)((Byte*)b + 8) == (*(Int32*)((Byte*)_Right + 8))
                                  ? 1
@@ -896,30 +896,30 @@ internal partial class Module1
                           : 0) != 0;
     }
 
-    internal static unsafe UInt32 ftl(std.xv* b)
+    internal static unsafe UInt32 GetSize(std.xv* b)
     {
         return (UInt32)(*(Int32*)((Byte*)b + 8));
     }
 
-    internal static unsafe std.xx* ftv(std.vf* b)
+    internal static unsafe std.xx* DereferenceIterator(std.vf* b)
     {
-        return gmz((std.vi*)b);
+        return DereferenceIterator((std.vi*)b);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe Boolean ftx(std.vi* b, std.vi* _Right)
+    internal static unsafe Boolean IteratorsDiffer(std.vi* b, std.vi* _Right)
     {
-        return (Byte)(!geq(b, _Right)
+        return (Byte)(!IteratorsEqual(b, _Right)
                           ? 1
                           : 0) != 0;
     }
 
-    internal static unsafe UInt32 fua(std.xy* b)
+    internal static unsafe UInt32 GetSize(std.xy* b)
     {
         return (UInt32)(*(Int32*)((Byte*)b + 8));
     }
 
-    internal static unsafe UInt32 fuj(std.xz* b)
+    internal static unsafe UInt32 GetSize(std.xz* b)
     {
         return (UInt32)(*(Int32*)((Byte*)b + 8));
     }
@@ -928,7 +928,7 @@ internal partial class Module1
     /// Removes every node whose value equals the target and lowers the size at offset 8 for each
     /// one. The next node is read before the removed node is deleted.
     /// </summary>
-    internal static unsafe void fun(std.xz* b, _camdatarem_info_t** _Val_arg)
+    internal static unsafe void Remove(std.xz* b, _camdatarem_info_t** _Val_arg)
     {
         std.acj._Node* prev;
         std.acj._Node* head;
@@ -960,21 +960,21 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe _camdatarem_info_t** fuo(std.vp* b)
+    internal static unsafe _camdatarem_info_t** DereferenceIterator(std.vp* b)
     {
-        return gfl((std.vq*)b);
+        return DereferenceIterator((std.vq*)b);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe Boolean fuq(std.vq* b, std.vq* _Right)
+    internal static unsafe Boolean IteratorsDiffer(std.vq* b, std.vq* _Right)
     {
-        return (Byte)(!gfm(b, _Right)
+        return (Byte)(!IteratorsEqual(b, _Right)
                           ? 1
                           : 0) != 0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe Boolean fut(std.vt* b)
+    internal static unsafe Boolean IsOpen(std.vt* b)
     {
         Int32 hasCurrent;
 
@@ -990,7 +990,7 @@ internal partial class Module1
         return (Byte)hasCurrent != 0;
     }
 
-    internal static unsafe void fuw(std.ya* b)
+    internal static unsafe void Lock(std.ya* b)
     {
         UInt32 file = (UInt32)(*(Int32*)((Byte*)b + 84));
 
@@ -1000,7 +1000,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void fux(std.ya* b)
+    internal static unsafe void Unlock(std.ya* b)
     {
         UInt32 file = (UInt32)(*(Int32*)((Byte*)b + 84));
         if (file != 0U)
@@ -1014,7 +1014,7 @@ internal partial class Module1
     /// converter is set at offset 68, then the single-character slot at offset 72. 65535 means end
     /// of input and is returned on failure.
     /// </summary>
-    internal static unsafe UInt16 fuz(std.ya* b, UInt16 _Meta)
+    internal static unsafe UInt16 PutBackFail(std.ya* b, UInt16 _Meta)
     {
         std.ya* putbackSlot;
         UInt32 file;
@@ -1064,7 +1064,7 @@ internal partial class Module1
             if ((Int32)StreambufGptr((std.ik*)b) != (Int32)putbackSlot)
             {
                 *(UInt16*)((Byte*)putbackSlot) = _Meta;
-                gfv(b);
+                SetPutbackArea(b);
                 return (UInt16)(((UInt16)(_Meta)));
             }
         }
@@ -1075,7 +1075,7 @@ internal partial class Module1
     /// Mode 4 means no buffering when both the buffer and the count are empty. The count is shifted
     /// left by 1 because each wide character takes 2 bytes.
     /// </summary>
-    internal static unsafe std.ik* fve(std.ya* b, Char* _Buffer, Int64 _Count)
+    internal static unsafe std.ik* SetBuffer(std.ya* b, Char* _Buffer, Int64 _Count)
     {
         UInt32 file;
         Int32 mode;
@@ -1111,7 +1111,7 @@ internal partial class Module1
     /// A converter that does no conversion is stored as null, so the direct wide-character paths
     /// are used.
     /// </summary>
-    internal static unsafe void fvg(std.ya* b, std.locale* _Loc)
+    internal static unsafe void InitConverter(std.ya* b, std.locale* _Loc)
     {
         std.hn* codecvt = UseCodecvtFacet(_Loc);
 
@@ -1127,10 +1127,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// This converter does nothing: it reports no work and returns 9 for encoding and -1 for
-    /// length.
+    /// This converter does nothing: it reports no work and returns 9 for the maximum length and -1
+    /// for the encoding.
     /// </summary>
-    internal static unsafe Int32 fvl(std.yb* b,
+    internal static unsafe Int32 DoUnshift(std.yb* b,
                                      Int32* __unnamed000,
                                      SByte* _First2,
                                      SByte* __unnamed002,
@@ -1141,56 +1141,56 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe Boolean fvn(std.yb* b)
+    internal static unsafe Boolean DoAlwaysNoconv(std.yb* b)
     {
         return false;
     }
 
-    internal static unsafe Int32 MaxSize(std.yb* b)
+    internal static unsafe Int32 DoMaxLength(std.yb* b)
     {
         return 9;
     }
 
-    internal static unsafe Int32 fvp(std.yb* b)
+    internal static unsafe Int32 DoEncoding(std.yb* b)
     {
         return -1;
     }
 
-    internal static unsafe CUserEventManulaRecord** fvq(std.vu* b)
+    internal static unsafe CUserEventManulaRecord** DereferenceIterator(std.vu* b)
     {
-        return gfx((std.vv*)b);
+        return DereferenceIterator((std.vv*)b);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe Boolean fvs(std.vv* b, std.vv* _Right)
+    internal static unsafe Boolean IteratorsDiffer(std.vv* b, std.vv* _Right)
     {
-        return (Byte)(!gfz(b, _Right)
+        return (Byte)(!IteratorsEqual(b, _Right)
                           ? 1
                           : 0) != 0;
     }
 
-    internal static unsafe _bookmark_info* fvz(std.vy* b)
+    internal static unsafe _bookmark_info* DereferenceIterator(std.vy* b)
     {
-        return ggl((std.vz*)b);
+        return DereferenceIterator((std.vz*)b);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe Boolean fwb(std.vz* b, std.vz* _Right)
+    internal static unsafe Boolean IteratorsDiffer(std.vz* b, std.vz* _Right)
     {
-        return (Byte)(!ggn(b, _Right)
+        return (Byte)(!IteratorsEqual(b, _Right)
                           ? 1
                           : 0) != 0;
     }
 
-    internal static unsafe UInt32 fwe(std.yd* b)
+    internal static unsafe UInt32 GetSize(std.yd* b)
     {
         return (UInt32)(*(Int32*)((Byte*)b + 8));
     }
 
     /// <summary>
-    /// Works the same way as frq with 24-byte elements.
+    /// Works the same way as the PushBack for 168-byte elements, with 24-byte elements.
     /// </summary>
-    internal static unsafe void fwl(std.wj* b, _time_record* _Val)
+    internal static unsafe void PushBack(std.wj* b, _time_record* _Val)
     {
         UInt32 pos;
         UInt32 last;
@@ -1211,22 +1211,22 @@ internal partial class Module1
 
             if ((Int32)last == *(Int32*)((Byte*)b + 12))
             {
-                ghd(b, 1U);
+                Reserve(b, 1U);
             }
             pos = (UInt32)(*(Int32*)((Byte*)b + 8));
-            ghf(b, pos, pos);
-            gwp((std.yv*)((Byte*)b + 16), *(Int32*)((Byte*)b + 8), (Int32)(index * 24U) + *(Int32*)((Byte*)b + 4));
+            OrphanRange(b, pos, pos);
+            ConstructValue((std.yv*)((Byte*)b + 16), *(Int32*)((Byte*)b + 8), (Int32)(index * 24U) + *(Int32*)((Byte*)b + 4));
             *(Int32*)((Byte*)b + 8) = *(Int32*)((Byte*)b + 8) + 24;
         }
         else
         {
             if ((Int32)last == *(Int32*)((Byte*)b + 12))
             {
-                ghd(b, 1U);
+                Reserve(b, 1U);
             }
             pos = (UInt32)(*(Int32*)((Byte*)b + 8));
-            ghf(b, pos, pos);
-            gwq((std.yv*)((Byte*)b + 16), *(Int32*)((Byte*)b + 8), _Val);
+            OrphanRange(b, pos, pos);
+            ConstructValue((std.yv*)((Byte*)b + 16), *(Int32*)((Byte*)b + 8), _Val);
             *(Int32*)((Byte*)b + 8) = *(Int32*)((Byte*)b + 8) + 24;
         }
     }
@@ -1234,7 +1234,7 @@ internal partial class Module1
     /// <summary>
     /// Counts pointer-sized elements: the byte span divided by 4 with a right shift of 2.
     /// </summary>
-    internal static unsafe UInt32 fwr(std.wk* b)
+    internal static unsafe UInt32 GetSize(std.wk* b)
     {
         return (UInt32)(*(Int32*)((Byte*)b + 8) - *(Int32*)((Byte*)b + 4) >> 2);
     }

@@ -332,13 +332,13 @@ internal partial class Module1
 		qt* queue = (qt*)((nint)b + 528);
 		while (*(int*)((nint)b + 552) != 0)
 		{
-			if (ene(queue) == 0U)
+			if (GetSize(queue) == 0U)
 			{
 				Sleep(10U);
 			}
 			else
 			{
-				enh(queue);
+				PopFront(queue);
 			}
 		}
 	}
@@ -351,9 +351,9 @@ internal partial class Module1
 	{
 		StopFileListThread(b);
 		qt* queue = (qt*)((nint)b + 528);
-		while (ene(queue) != 0U)
+		while (GetSize(queue) != 0U)
 		{
-			enh(queue);
+			PopFront(queue);
 		}
 		delete(*(int*)((nint)queue + 4));
 		*(int*)((nint)queue + 4) = 0;

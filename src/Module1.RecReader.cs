@@ -10,7 +10,7 @@ internal partial class Module1
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std._Exception_ptr* cxs(std._Exception_ptr* b, std._Exception_ptr* _Rhs)
+    internal static unsafe std._Exception_ptr* CopyExceptionPtr(std._Exception_ptr* b, std._Exception_ptr* _Rhs)
     {
         __ExceptionPtrCopy(b, _Rhs);
         return b;
@@ -365,7 +365,7 @@ internal partial class Module1
         return b;
     }
 
-    internal static unsafe void dck(std.runtime_error* b)
+    internal static unsafe void DestroyException(std.runtime_error* b)
     {
         DestroyException((std.exception*)b);
     }
@@ -374,7 +374,7 @@ internal partial class Module1
     /// Copies the locale pointer, then calls LocaleIncref on it.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.locale* dcm(std.locale* b, std.locale* _Right)
+    internal static unsafe std.locale* CopyLocale(std.locale* b, std.locale* _Right)
     {
         int num;
         num = *(int*)_Right;
@@ -383,12 +383,12 @@ internal partial class Module1
         return b;
     }
 
-    internal static unsafe void dco(std.system_error* b)
+    internal static unsafe void DestroyException(std.system_error* b)
     {
         DestroyException((std.exception*)b);
     }
 
-    internal static unsafe void dcq(std.ios_base.failure* b)
+    internal static unsafe void DestroyException(std.ios_base.failure* b)
     {
         DestroyException((std.exception*)b);
     }
@@ -476,7 +476,7 @@ internal partial class Module1
         return (x + 3) & -4;
     }
 
-    internal static unsafe uint ddx(std.bz* b)
+    internal static unsafe uint GetStringLength(std.bz* b)
     {
         return (uint)(*(int*)((nint)b + 20));
     }
@@ -527,7 +527,7 @@ internal partial class Module1
     /// Wide string storage: while the capacity at offset 24 is below 8, the characters live inline
     /// at offset 4; from 8 up, offset 4 holds a pointer to the heap buffer.
     /// </summary>
-    internal static unsafe char* det(std.bz* b)
+    internal static unsafe char* GetStringChars(std.bz* b)
     {
         nint result;
         if (8u <= (uint)(*(int*)((nint)b + 24)))
@@ -610,7 +610,7 @@ internal partial class Module1
     /// Stores the new length at offset 20, then writes the terminator at that index. _Newsize must
     /// not exceed the capacity.
     /// </summary>
-    internal static unsafe void dff(std.bz* b, uint _Newsize)
+    internal static unsafe void SetStringEnd(std.bz* b, uint _Newsize)
     {
         char* ptr;
         *(int*)((nint)b + 20) = (int)_Newsize;
@@ -625,7 +625,7 @@ internal partial class Module1
         ptr[_Newsize] = '\0';
     }
 
-    internal static unsafe char* ixo(std.bz* b)
+    internal static unsafe char* GetStringBuffer(std.bz* b)
     {
         nint result;
         if (8u <= (uint)(*(int*)((nint)b + 24)))
@@ -651,7 +651,7 @@ internal partial class Module1
 
     internal static unsafe std._Container_proxy* Allocate(std.la* b, uint _Count)
     {
-        return dfv(_Count, 0);
+        return AllocateProxies(_Count, 0);
     }
 
     /// <summary>
@@ -664,7 +664,7 @@ internal partial class Module1
 
     internal static unsafe char* Allocate(std.jn* b, uint _Count)
     {
-        return dfw(_Count, 0);
+        return AllocateWideChars(_Count, 0);
     }
 
     internal static unsafe uint MaxSize(std.jn* b)
@@ -677,7 +677,7 @@ internal partial class Module1
         _atexit_m(&DestroyGlobalFileListManager);
     }
 
-    internal static unsafe void dft(std.la* _Alval, std._Container_proxy* _Pdest)
+    internal static unsafe void DestroyValue(std.la* _Alval, std._Container_proxy* _Pdest)
     {
     }
 
@@ -686,7 +686,7 @@ internal partial class Module1
         return b;
     }
 
-    internal static unsafe void dfz(std.la* b, std._Container_proxy* _Ptr)
+    internal static unsafe void Destroy(std.la* b, std._Container_proxy* _Ptr)
     {
     }
 
@@ -695,7 +695,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void dgb(std._Container_proxy* _Ptr)
+    internal static unsafe void DestroyAt(std._Container_proxy* _Ptr)
     {
     }
 
@@ -960,19 +960,19 @@ internal partial class Module1
         return (std._Iterator_base12**)((nint)b + 4);
     }
 
-    internal unsafe static void dio(std.my* b)
+    internal unsafe static void DestroyPair(std.my* b)
     {
-        djn((std.ng*)((nint)b + 8));
+        DestroyList((std.ng*)((nint)b + 8));
     }
 
-    internal unsafe static void dip(std.mz* b)
+    internal unsafe static void DestroyPair(std.mz* b)
     {
-        dis((std.nc*)b);
+        DestroyPair((std.nc*)b);
     }
 
-    internal unsafe static void dir(std.nb* b)
+    internal unsafe static void DestroyPair(std.nb* b)
     {
-        djn((std.ng*)((nint)b + 8));
+        DestroyList((std.ng*)((nint)b + 8));
     }
 
     internal unsafe static std.mx* AssignIterator(std.mx* b, std.mx* h)
@@ -1011,36 +1011,36 @@ internal partial class Module1
         return b;
     }
 
-    internal static unsafe uint djo(std.ng* b)
+    internal static unsafe uint GetSize(std.ng* b)
     {
         return (uint)(*(int*)((nint)b + 8));
     }
 
-    internal unsafe static std.ni* dju(std.mx* b)
+    internal unsafe static std.ni* DereferenceIterator(std.mx* b)
     {
-        return (std.ni*)dlz((std.na*)b);
+        return (std.ni*)DereferenceIterator((std.na*)b);
     }
 
-    internal unsafe static std.mx* djv(std.mx* b)
+    internal unsafe static std.mx* IncrementIterator(std.mx* b)
     {
-        dll((std.na*)b);
+        IncrementIterator((std.na*)b);
         return b;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal unsafe static bool djw(std.na* b, std.na* _Right)
+    internal unsafe static bool IteratorsDiffer(std.na* b, std.na* _Right)
     {
-        return !dlm(b, _Right);
+        return !IteratorsEqual(b, _Right);
     }
 
-    internal unsafe static void djx(std.ni* b)
+    internal unsafe static void DestroyPair(std.ni* b)
     {
-        djn((std.ng*)((nint)b + 8));
+        DestroyList((std.ng*)((nint)b + 8));
     }
 
-    internal unsafe static void dkb(std.np* b)
+    internal unsafe static void DestroyPair(std.np* b)
     {
-        djn((std.ng*)((nint)b + 8));
+        DestroyList((std.ng*)((nint)b + 8));
     }
 
     [System.Runtime.CompilerServices.SpecialName]
@@ -1058,19 +1058,19 @@ internal partial class Module1
         return CStringCompare(str1, CStringGetString((ATL.ca*)str2)) == 0;
     }
 
-    internal static unsafe std.ns._Node** dki(std.nh* b)
+    internal static unsafe std.ns._Node** GetLeftmost(std.nh* b)
     {
         return (std.ns._Node**)*(int*)((nint)b + 8);
     }
 
-    internal static unsafe std.ns._Node** dkk(std.nh* b)
+    internal static unsafe std.ns._Node** GetRightmost(std.nh* b)
     {
         // Offset 8 of the container holds the head node. The head's pointer fields are at offsets
         // 0, 4 and 8.
         return (std.ns._Node**)(*(int*)((nint)b + 8) + 8);
     }
 
-    internal static unsafe std.ns._Node** dkl(std.nh* b)
+    internal static unsafe std.ns._Node** GetRoot(std.nh* b)
     {
         return (std.ns._Node**)(*(int*)((nint)b + 8) + 4);
     }
@@ -1089,7 +1089,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// A node's key is a 64-bit value at offset 16; dkx orders by it.
+    /// A node's key is a 64-bit value at offset 16; Less orders by it.
     /// </summary>
     internal static unsafe long* GetNodeKey(std.ns._Node* _Pnode)
     {
@@ -1117,7 +1117,7 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal unsafe static bool dkx(std.ms* b, long* _Left, long* _Right)
+    internal unsafe static bool Less(std.ms* b, long* _Left, long* _Right)
     {
         return *_Left < *_Right;
     }
@@ -1127,9 +1127,9 @@ internal partial class Module1
         delete(_Ptr);
     }
 
-    internal unsafe static void dlc(std.ng* b)
+    internal unsafe static void Tidy(std.ng* b)
     {
-        djr(b);
+        Clear(b);
     }
 
     internal static unsafe std.nv._Node** GetNextNode(std.nv._Node* _Pnode)
@@ -1164,24 +1164,24 @@ internal partial class Module1
         return b;
     }
 
-    internal unsafe static std.ni* dlk(std.mx* b)
+    internal unsafe static std.ni* IteratorPointer(std.mx* b)
     {
-        return (std.ni*)dlz((std.na*)b);
+        return (std.ni*)DereferenceIterator((std.na*)b);
     }
 
-    internal unsafe static std.ns._Node* dln(std.nd* b)
+    internal unsafe static std.ns._Node* GetIteratorNode(std.nd* b)
     {
         return (std.ns._Node*)*(int*)((nint)b + 8);
     }
 
-    internal unsafe static ATL.bv* dls(std.nn* b)
+    internal unsafe static ATL.bv* DereferenceIterator(std.nn* b)
     {
-        return (ATL.bv*)dmf((std.no*)b);
+        return (ATL.bv*)DereferenceIterator((std.no*)b);
     }
 
     internal unsafe static std.nv._Node* Allocate(std.nx* b, uint _Count)
     {
-        return dnm(_Count, 0);
+        return AllocateStringListNodes(_Count, 0);
     }
 
     internal unsafe static std.na* ConstructIterator(std.na* b, std.ns._Node* _Pnode, std.nt* _Plist)
@@ -1202,7 +1202,7 @@ internal partial class Module1
         return b;
     }
 
-    internal static unsafe std.nv._Node* dmg(std.nq* b)
+    internal static unsafe std.nv._Node* GetIteratorNode(std.nq* b)
     {
         return (std.nv._Node*)*(int*)((nint)b + 8);
     }
@@ -1243,15 +1243,15 @@ internal partial class Module1
     /// The container is empty exactly when the count at offset 8 is zero.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool dml(std.ng* b)
+    internal static unsafe bool IsEmpty(std.ng* b)
     {
         return *(int*)((nint)b + 8) == 0;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal unsafe static bool dmq(std.no* b, std.no* _Right)
+    internal unsafe static bool IteratorsDiffer(std.no* b, std.no* _Right)
     {
-        return !dmv(b, _Right);
+        return !IteratorsEqual(b, _Right);
     }
 
     internal unsafe static std.no* AssignIterator(std.no* b, std.no* h)
@@ -1277,10 +1277,10 @@ internal partial class Module1
     /// <summary>
     /// Copies the 64-bit key first, then copy-constructs the second member at offset 8.
     /// </summary>
-    internal unsafe static std.my* dmw(std.my* b, long* _Val1, std.ng* _Val2)
+    internal unsafe static std.my* ConstructPair(std.my* b, long* _Val1, std.ng* _Val2)
     {
         *(long*)b = *_Val1;
-        djm((std.ng*)((nint)b + 8), _Val2);
+        ConstructCopy((std.ng*)((nint)b + 8), _Val2);
         return b;
     }
 
@@ -1300,17 +1300,17 @@ internal partial class Module1
         return _Val;
     }
 
-    internal unsafe static void dnc(std.ny* _Alval, std.ni* _Pdest)
+    internal unsafe static void DestroyValue(std.ny* _Alval, std.ni* _Pdest)
     {
-        djn((std.ng*)((nint)_Pdest + 8));
+        DestroyList((std.ng*)((nint)_Pdest + 8));
     }
 
-    internal unsafe static void dnf(std.nx* _Alval, std.nv._Node* _Pdest)
+    internal unsafe static void DestroyValue(std.nx* _Alval, std.nv._Node* _Pdest)
     {
         CStringDestruct((ATL.bv*)((nint)_Pdest + 8));
     }
 
-    internal static unsafe long* dng(std.ni* _Val)
+    internal static unsafe long* GetKey(std.ni* _Val)
     {
         return (long*)_Val;
     }
@@ -1329,7 +1329,7 @@ internal partial class Module1
     /// Copy-constructs into _Pdest. If the copy throws, flag stays false and the placement delete
     /// runs before the exception continues.
     /// </summary>
-    internal unsafe static void dnj(std.nj* _Alval, ATL.bv* _Pdest, ATL.bv* _Src)
+    internal unsafe static void ConstructValue(std.nj* _Alval, ATL.bv* _Pdest, ATL.bv* _Src)
     {
         void* ptr;
         ATL.bv* ptr2;
@@ -1371,13 +1371,13 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool dno(std.nj* b, std.nj* h)
+    internal static unsafe bool AllocatorsEqual(std.nj* b, std.nj* h)
     {
         return true;
     }
 
-    internal static unsafe void dns(std.ny* b, std.ni* _Ptr)
+    internal static unsafe void Destroy(std.ny* b, std.ni* _Ptr)
     {
-        djn((std.ng*)((nint)_Ptr + 8));
+        DestroyList((std.ng*)((nint)_Ptr + 8));
     }
 }

@@ -138,14 +138,14 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void fdi(std.ur* pThis)
+    internal static void DestroyTree(std.ur* pThis)
     {
-        fsh((std.xr*)pThis);
+        TidyTree((std.xr*)pThis);
     }
 
-    internal static void fdj(std.uw* pThis)
+    internal static void DestroyTree(std.uw* pThis)
     {
-        fsq((std.xs*)pThis);
+        TidyTree((std.xs*)pThis);
     }
 
     /// <summary>
@@ -271,29 +271,29 @@ internal unsafe partial class Module1
         return pThis;
     }
 
-    internal static void ffb(std.ve* pThis)
+    internal static void DestroyTree(std.ve* pThis)
     {
-        ftr((std.xw*)pThis);
+        TidyTree((std.xw*)pThis);
     }
 
-    internal static void ffd(std.vg* pThis)
+    internal static void Destroy(std.vg* pThis)
     {
         CStringDestruct((ATL.bv*)pThis);
     }
 
-    internal static void ffe(std.vh* pThis)
+    internal static void Destroy(std.vh* pThis)
     {
-        ffh((std.vk*)pThis);
+        Destroy((std.vk*)pThis);
     }
 
-    internal static void ffg(std.vj* pThis)
+    internal static void Destroy(std.vj* pThis)
     {
         CStringDestruct((ATL.bv*)pThis);
     }
 
-    internal static void ffq(std.vn* pThis)
+    internal static void Destroy(std.vn* pThis)
     {
-        ffr((std.vo*)pThis);
+        Destroy((std.vo*)pThis);
     }
 
     /// <summary>
@@ -887,9 +887,9 @@ internal unsafe partial class Module1
         return pThis;
     }
 
-    internal static void flh(std.wc* pThis)
+    internal static void DestroyTree(std.wc* pThis)
     {
-        fwv((std.ye*)pThis);
+        TidyTree((std.ye*)pThis);
     }
 
     internal static std.wh* ConstructIterator(std.wh* pThis, std.wh* pOther)
@@ -991,9 +991,9 @@ internal unsafe partial class Module1
         *(int*)phFile = -1;
     }
 
-    internal static void fmc(std.wl* pThis)
+    internal static void DestroyTree(std.wl* pThis)
     {
-        frw((std.wx*)pThis);
+        TidyTree((std.wx*)pThis);
     }
 
     internal static void SetPlaybackAvailable(CPlayback* pThis, int bAvail)
@@ -1013,8 +1013,8 @@ internal unsafe partial class Module1
 
     internal static void ClearPlayFileLists(CPlayback* pThis)
     {
-        frr((std.wq*)((int)pThis + 60));
-        frr((std.wq*)((int)pThis + 184));
+        Clear((std.wq*)((int)pThis + 60));
+        Clear((std.wq*)((int)pThis + 184));
     }
 
     internal static CRsFileTime* InitRsFileTime(CRsFileTime* pThis)
@@ -1049,7 +1049,7 @@ internal unsafe partial class Module1
         {
             if (analyzer != null)
             {
-                created = ConstructAnalyzer(analyzer, (sbyte*)frp((std.wq*)((int)pThis + 60), (uint)(fileCount - 1)));
+                created = ConstructAnalyzer(analyzer, (sbyte*)ElementAt((std.wq*)((int)pThis + 60), (uint)(fileCount - 1)));
             }
             else
             {

@@ -45,13 +45,13 @@ internal partial class Module1
 
 	internal static unsafe mx* InitializeEntry(mx* b)
 	{
-		Module1.dnx((na*)b);
+		Module1.ConstructIterator((na*)b);
 		return b;
 	}
 
 	internal static unsafe mz* ConstructInsertResult(mz* b, mx* _Val1, bool* _Val2)
 	{
-		Module1.dob((nc*)b, _Val1, _Val2);
+		Module1.ConstructPair((nc*)b, _Val1, _Val2);
 		return b;
 	}
 
@@ -81,7 +81,7 @@ internal partial class Module1
 	internal static unsafe nb* ConstructKeyValuePair(nb* b, long* _Val1, ng* _Val2)
 	{
 		*(long*)b = *_Val1;
-		Module1.djm((ng*)((byte*)b + 8), _Val2);
+		Module1.ConstructCopy((ng*)((byte*)b + 8), _Val2);
 		return b;
 	}
 
@@ -117,13 +117,13 @@ internal partial class Module1
 
 	internal static unsafe mz* ConstructInsertResultCopy(mz* b, mx* _Val1, bool* _Val2)
 	{
-		Module1.dpi((nc*)b, _Val1, _Val2);
+		Module1.ConstructPairFrom((nc*)b, _Val1, _Val2);
 		return b;
 	}
 
 	internal static unsafe void DestroyPairValue(ni* _Ptr)
 	{
-		Module1.djn((ng*)((byte*)_Ptr + 8));
+		Module1.DestroyList((ng*)((byte*)_Ptr + 8));
 	}
 
 	internal static unsafe void ConstructString(bv* _Ptr, bv* _Val)
@@ -170,7 +170,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void* DeletePairNode(ni* b, uint h)
 	{
-		Module1.djn((ng*)((byte*)b + 8));
+		Module1.DestroyList((ng*)((byte*)b + 8));
 		if ((h & 1U) != 0U)
 		{
 			Module1.delete((void*)b);
@@ -199,17 +199,17 @@ internal partial class Module1
 
 	internal static unsafe ns._Node* AllocateNodes(nu* b, uint _Count)
 	{
-		return Module1.dpj(_Count, 0U);
+		return Module1.AllocateStrListMapNodes(_Count, 0U);
 	}
 
 	internal static unsafe void ConstructPairFromArgument(ny* _Alval, ni* _Pdest, my* _Src)
 	{
-		Module1.dpl(_Alval, _Pdest, _Src);
+		Module1.ConstructValue(_Alval, _Pdest, _Src);
 	}
 
 	internal static unsafe void ConstructPairFromPair(ny* _Alval, ni* _Pdest, ni* _Src)
 	{
-		Module1.dpk(_Alval, _Pdest, _Src);
+		Module1.ConstructValue(_Alval, _Pdest, _Src);
 	}
 
 	internal static unsafe mx* ForwardEntryArgument(mx* _Arg)
@@ -357,13 +357,13 @@ internal partial class Module1
 
 	internal static unsafe _fileinfo_ex_t* GetFileInfoFromIterator(oi* b)
 	{
-		return Module1.dsl((oj*)b);
+		return Module1.DereferenceIterator((oj*)b);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool FileInfoIteratorsDiffer(oj* b, oj* _Right)
 	{
-		return !Module1.dsm(b, _Right);
+		return !Module1.IteratorsEqual(b, _Right);
 	}
 
 	/// <summary>
@@ -390,7 +390,7 @@ internal partial class Module1
 
 	internal static unsafe void ClearFileInfoList(oo* b)
 	{
-		Module1.dsr(b);
+		Module1.Clear(b);
 	}
 
 	/// <summary>
@@ -420,7 +420,7 @@ internal partial class Module1
 
 	internal static unsafe oi* AdvanceFileInfoIterator(oi* b)
 	{
-		Module1.dta((oj*)b);
+		Module1.IncrementIterator((oj*)b);
 		return b;
 	}
 
@@ -451,7 +451,7 @@ internal partial class Module1
 
 	internal static unsafe oz._Node* AllocateFileInfoNodes(pc* b, uint _Count)
 	{
-		return Module1.dtu(_Count, 0U);
+		return Module1.AllocateFileInfoListNodes(_Count, 0U);
 	}
 
 	internal static unsafe oj* InitFileInfoConstIterator(oj* b, oz._Node* _Pnode, oy* _Plist)
@@ -496,7 +496,7 @@ internal partial class Module1
 
 	internal static unsafe pb._Node* AllocateEventNodes(pd* b, uint _Count)
 	{
-		return Module1.dtv(_Count, 0U);
+		return Module1.AllocateEventInfoListNodes(_Count, 0U);
 	}
 
 	/// <summary>
@@ -1218,7 +1218,7 @@ internal partial class Module1
 
 	internal static unsafe bx* AssignString(bx* b, bx* _Right)
 	{
-		return Module1.eca(b, _Right, 0U, uint.MaxValue);
+		return Module1.AssignString(b, _Right, 0U, uint.MaxValue);
 	}
 
 	/// <summary>
@@ -1262,35 +1262,35 @@ internal partial class Module1
 
 	internal static unsafe CRecFileData* GetRecFileData(jy* b)
 	{
-		return Module1.edc((jz*)b);
+		return Module1.DereferenceIterator((jz*)b);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool RecFileIteratorsDiffer(jz* b, jz* _Right)
 	{
-		return !Module1.edd(b, _Right);
+		return !Module1.IteratorsEqual(b, _Right);
 	}
 
 	internal static unsafe NMT_FILEINFO* GetNmtFileInfo(pt* b)
 	{
-		return Module1.ede((pu*)b);
+		return Module1.DereferenceIterator((pu*)b);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool NmtFileIteratorsDiffer(pu* b, pu* _Right)
 	{
-		return !Module1.edf(b, _Right);
+		return !Module1.IteratorsEqual(b, _Right);
 	}
 
 	internal static unsafe CMetaItem** GetMetaItemFromIterator(px* b)
 	{
-		return Module1.edg((lj*)b);
+		return Module1.DereferenceIterator((lj*)b);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool MetaItemIteratorsDiffer(lj* b, lj* _Right)
 	{
-		return !Module1.edh(b, _Right);
+		return !Module1.IteratorsEqual(b, _Right);
 	}
 
 	[SpecialName]
@@ -1313,7 +1313,7 @@ internal partial class Module1
 
 	internal static unsafe bx* CopyString(bx* b, bx* _Right)
 	{
-		return Module1.eca(b, _Right, 0U, uint.MaxValue);
+		return Module1.AssignString(b, _Right, 0U, uint.MaxValue);
 	}
 
 	/// <summary>
@@ -1341,7 +1341,7 @@ internal partial class Module1
 
 	internal static unsafe void ClearMetaItemList(jd* b)
 	{
-		Module1.edo(b);
+		Module1.Clear(b);
 	}
 
 	internal static unsafe kw._Node** GetRecordNodeNext(kw._Node* _Pnode)
@@ -1356,7 +1356,7 @@ internal partial class Module1
 
 	internal static unsafe void ClearItemList(qa* b)
 	{
-		Module1.eaz(b);
+		Module1.Clear(b);
 	}
 
 	internal static unsafe qf._Node** GetItemNodeNext(qf._Node* _Pnode)

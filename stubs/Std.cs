@@ -1688,60 +1688,60 @@ internal partial class Module1
 
 	// List iterator steps: a node's next link is at offset 0, its previous link at offset 4.
 
-	internal static unsafe std.jz* eep(std.jz* b)
+	internal static unsafe std.jz* IncrementIterator(std.jz* b)
 	{
 		*(int*)((nint)b + 8) = *(int*)*(int*)((nint)b + 8);
 		return b;
 	}
 
-	internal static unsafe std.jz* eeq(std.jz* b)
+	internal static unsafe std.jz* DecrementIterator(std.jz* b)
 	{
 		*(int*)((nint)b + 8) = *(int*)(*(int*)((nint)b + 8) + 4);
 		return b;
 	}
 
-	internal static unsafe std.no* dmp(std.no* b)
+	internal static unsafe std.no* IncrementIterator(std.no* b)
 	{
 		*(int*)((nint)b + 8) = *(int*)*(int*)((nint)b + 8);
 		return b;
 	}
 
-	internal static unsafe std.pu* ees(std.pu* b)
+	internal static unsafe std.pu* IncrementIterator(std.pu* b)
 	{
 		*(int*)((nint)b + 8) = *(int*)*(int*)((nint)b + 8);
 		return b;
 	}
 
-	internal static unsafe std.lj* eeu(std.lj* b)
+	internal static unsafe std.lj* IncrementIterator(std.lj* b)
 	{
 		*(int*)((nint)b + 8) = *(int*)*(int*)((nint)b + 8);
 		return b;
 	}
 
-	internal static unsafe std.qz* eny(std.qz* b)
+	internal static unsafe std.qz* IncrementIterator(std.qz* b)
 	{
 		*(int*)((nint)b + 8) = *(int*)*(int*)((nint)b + 8);
 		return b;
 	}
 
-	internal static unsafe ATL.bv* dmf(std.no* b)
+	internal static unsafe ATL.bv* DereferenceIterator(std.no* b)
 	{
 		return (ATL.bv*)(*(int*)((nint)b + 8) + 8);
 	}
 
-	internal static unsafe LIST_NME_FILE_INFO* enx(std.qz* b)
+	internal static unsafe LIST_NME_FILE_INFO* DereferenceIterator(std.qz* b)
 	{
 		return (LIST_NME_FILE_INFO*)(*(int*)((nint)b + 8) + 8);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dmv(std.no* b, std.no* _Right)
+	internal static unsafe bool IteratorsEqual(std.no* b, std.no* _Right)
 	{
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool epk(std.qz* b, std.qz* _Right)
+	internal static unsafe bool IteratorsEqual(std.qz* b, std.qz* _Right)
 	{
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
@@ -1751,7 +1751,7 @@ internal partial class Module1
 	/// flag 41): the leftmost node of the right subtree, or else the first ancestor reached from
 	/// its left side.
 	/// </summary>
-	internal static unsafe std.na* dll(std.na* b)
+	internal static unsafe std.na* IncrementIterator(std.na* b)
 	{
 		nint node = *(int*)((nint)b + 8);
 		nint next = *(int*)(node + 8);
@@ -1775,13 +1775,13 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.ni* dlz(std.na* b)
+	internal static unsafe std.ni* DereferenceIterator(std.na* b)
 	{
 		return (std.ni*)(*(int*)((nint)b + 8) + 16);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dlm(std.na* b, std.na* _Right)
+	internal static unsafe bool IteratorsEqual(std.na* b, std.na* _Right)
 	{
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
@@ -1791,7 +1791,7 @@ internal partial class Module1
 	/// from 12; a link is taken as the head (nil) when it does not lead back: a real child's parent
 	/// link names its parent, while the root and the head name each other.
 	/// </summary>
-	internal static unsafe std.qv* eqi(std.qv* b)
+	internal static unsafe std.qv* IncrementIterator(std.qv* b)
 	{
 		nint node = *(int*)((nint)b + 8);
 		nint next = *(int*)(node + 8);
@@ -1817,13 +1817,13 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.rj* eqh(std.qv* b)
+	internal static unsafe std.rj* DereferenceIterator(std.qv* b)
 	{
 		return (std.rj*)(*(int*)((nint)b + 8) + 12);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool enl(std.qv* b, std.qv* _Right)
+	internal static unsafe bool IteratorsEqual(std.qv* b, std.qv* _Right)
 	{
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
@@ -1831,7 +1831,7 @@ internal partial class Module1
 	/// <summary>
 	/// Drops the owner of the iterator held first in the pair; the bool needs nothing.
 	/// </summary>
-	internal static unsafe void dis(std.nc* b)
+	internal static unsafe void DestroyPair(std.nc* b)
 	{
 		OrphanIterator((std._Iterator_base12*)b);
 	}
@@ -1839,7 +1839,7 @@ internal partial class Module1
 	// List clear: frees every node after destroying its value, and leaves the head linked to
 	// itself with the size at 0.
 
-	internal static unsafe void eeh(std.jf* b)
+	internal static unsafe void Clear(std.jf* b)
 	{
 		std.ky._Node* head = *(std.ky._Node**)((nint)b + 4);
 		std.ky._Node* node = *(std.ky._Node**)head;
@@ -1855,7 +1855,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void djr(std.ng* b)
+	internal static unsafe void Clear(std.ng* b)
 	{
 		std.nv._Node* head = *(std.nv._Node**)((nint)b + 4);
 		std.nv._Node* node = *(std.nv._Node**)head;
@@ -1874,7 +1874,7 @@ internal partial class Module1
 	/// <summary>
 	/// LIST_NME_FILE_INFO is plain data, so only the nodes are freed.
 	/// </summary>
-	internal static unsafe void eqj(std.rg* b)
+	internal static unsafe void Clear(std.rg* b)
 	{
 		std.rx._Node* head = *(std.rx._Node**)((nint)b + 4);
 		std.rx._Node* node = *(std.rx._Node**)head;
@@ -1893,20 +1893,20 @@ internal partial class Module1
 	/// Destroys a pair of a CString key (offset 0) and a list of LIST_NME_FILE_INFO (offset 4):
 	/// the list's nodes and head go first, then the key.
 	/// </summary>
-	internal static unsafe void ekv(std.rf* b)
+	internal static unsafe void DestroyPair(std.rf* b)
 	{
 		std.rg* list = (std.rg*)((nint)b + 4);
-		eqj(list);
+		Clear(list);
 		delete((void*)*(int*)((nint)list + 4));
 		*(int*)((nint)list + 4) = 0;
 		DestroyContainerBase((std._Container_base12*)list);
 		CStringDestruct((ATL.bv*)b);
 	}
 
-	internal static unsafe void eod(std.rp* b)
+	internal static unsafe void DestroyPair(std.rp* b)
 	{
-		// The same pair layout as ekv's.
-		ekv((std.rf*)b);
+		// The same pair layout as DestroyPair's.
+		DestroyPair((std.rf*)b);
 	}
 
 	/// <summary>
@@ -1914,7 +1914,7 @@ internal partial class Module1
 	/// destroyed and the node freed, then the head. Its nodes carry no nil flag; every nil link
 	/// points at the head.
 	/// </summary>
-	internal static unsafe void emt(std.rh* b)
+	internal static unsafe void TidyTree(std.rh* b)
 	{
 		int head = *(int*)((nint)b + 8);
 		EraseFileListMap(b, *(std.ru._Node**)(head + 4));
@@ -1924,7 +1924,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The subtree teardown of gtu for emt's map, which stops at the head instead of a nil flag.
+	/// The subtree teardown of EraseSubtree for TidyTree's map, which stops at the head instead of a nil flag.
 	/// </summary>
 	internal static unsafe void EraseFileListMap(std.rh* b, std.ru._Node* _Rootnode)
 	{
@@ -1936,7 +1936,7 @@ internal partial class Module1
 			{
 				EraseFileListMap(b, (std.ru._Node*)(*(int*)((nint)node + 8)));
 				node = (std.ru._Node*)(*(int*)node);
-				ekv((std.rf*)((nint)_Rootnode + 12));
+				DestroyPair((std.rf*)((nint)_Rootnode + 12));
 				delete((void*)_Rootnode);
 				_Rootnode = node;
 			}
@@ -1948,12 +1948,12 @@ internal partial class Module1
 	// size}. Each map slot holds one element in its own block, element i of the queue sits in slot
 	// (offset + i) % map size, and a slot is non-null exactly while its element lives.
 
-	internal static unsafe ReqFileListAccess* eos(std.ri* b)
+	internal static unsafe ReqFileListAccess* Front(std.ri* b)
 	{
 		return (ReqFileListAccess*)*(int*)(*(int*)((nint)b + 4) + *(int*)((nint)b + 12) * 4);
 	}
 
-	internal static unsafe void eot(std.ri* b)
+	internal static unsafe void PopFront(std.ri* b)
 	{
 		int* slot = (int*)(*(int*)((nint)b + 4) + *(int*)((nint)b + 12) * 4);
 		DestroyReqFileListAccess((ReqFileListAccess*)*slot);
@@ -1969,7 +1969,7 @@ internal partial class Module1
 		*(int*)((nint)b + 12) = size == 0u ? 0 : (int)off;
 	}
 
-	internal static unsafe void eou(std.ri* b, ReqFileListAccess* _Val)
+	internal static unsafe void PushBack(std.ri* b, ReqFileListAccess* _Val)
 	{
 		uint mapSize = (uint)(*(int*)((nint)b + 8));
 		uint off = (uint)(*(int*)((nint)b + 12));
@@ -2010,45 +2010,45 @@ internal partial class Module1
 	/// std::string == C string: equal lengths and equal characters.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool efj(std.bx* _Left, sbyte* _Right)
+	internal static unsafe bool StringEquals(std.bx* _Left, sbyte* _Right)
 	{
 		uint len = 0u;
 		while (_Right[len] != 0)
 		{
 			len++;
 		}
-		return GetStringLength(_Left) == len && CompareChars(ixu(_Left), _Right, len) == 0;
+		return GetStringLength(_Left) == len && CompareChars(GetStringData(_Left), _Right, len) == 0;
 	}
 
 	// Allocators: _Count elements of the element size; a byte count past 32 bits throws.
 
-	internal static unsafe std._Container_proxy* dfv(uint _Count, uint h)
+	internal static unsafe std._Container_proxy* AllocateProxies(uint _Count, uint h)
 	{
 		return (std._Container_proxy*)@new(checked(_Count * 8u));
 	}
 
-	internal static unsafe char* dfw(uint _Count, uint h)
+	internal static unsafe char* AllocateWideChars(uint _Count, uint h)
 	{
 		return (char*)@new(checked(_Count * 2u));
 	}
 
-	internal static unsafe std.nv._Node* dnm(uint _Count, uint h)
+	internal static unsafe std.nv._Node* AllocateStringListNodes(uint _Count, uint h)
 	{
 		return (std.nv._Node*)@new(checked(_Count * 12u));
 	}
 
-	internal static unsafe std.kw._Node* eft(uint _Count, uint h)
+	internal static unsafe std.kw._Node* AllocateMetaItemListNodes(uint _Count, uint h)
 	{
 		return (std.kw._Node*)@new(checked(_Count * 12u));
 	}
 
-	internal static unsafe std.qf._Node* efy(uint _Count, uint h)
+	internal static unsafe std.qf._Node* AllocateNmtFileInfoListNodes(uint _Count, uint h)
 	{
 		// Two links and an NMT_FILEINFO of 196 bytes.
 		return (std.qf._Node*)@new(checked(_Count * 204u));
 	}
 
-	internal static unsafe std.ky._Node* egb(uint _Count, uint h)
+	internal static unsafe std.ky._Node* AllocateRecFileDataListNodes(uint _Count, uint h)
 	{
 		// Two links and a CRecFileData of 32 bytes.
 		return (std.ky._Node*)@new(checked(_Count * 40u));
@@ -2056,7 +2056,7 @@ internal partial class Module1
 
 	// map<__int64, list<CString>>: tree iterator {proxy, next, node}, pair<iterator, bool> is 16 bytes.
 
-	internal static unsafe void dnx(std.na* b)
+	internal static unsafe void ConstructIterator(std.na* b)
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b + 4) = 0;
@@ -2066,7 +2066,7 @@ internal partial class Module1
 	/// <summary>
 	/// pair<iterator, bool>: the iterator is copied into the first 12 bytes, the flag goes to +12.
 	/// </summary>
-	internal static unsafe void dob(std.nc* b, std.mx* _Val1, bool* _Val2)
+	internal static unsafe void ConstructPair(std.nc* b, std.mx* _Val1, bool* _Val2)
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b + 4) = 0;
@@ -2074,16 +2074,16 @@ internal partial class Module1
 		*(bool*)((nint)b + 12) = *_Val2;
 	}
 
-	internal static unsafe void dpi(std.nc* b, std.mx* _Val1, bool* _Val2)
+	internal static unsafe void ConstructPairFrom(std.nc* b, std.mx* _Val1, bool* _Val2)
 	{
-		dob(b, _Val1, _Val2);
+		ConstructPair(b, _Val1, _Val2);
 	}
 
 	/// <summary>
 	/// Copy-constructs a list of CStrings {proxy, head, size}: a new proxy and head node, then one
 	/// 12-byte node {next, prev, CString} per source element, appended in order.
 	/// </summary>
-	internal static unsafe void djm(std.ng* b, std.ng* _Right)
+	internal static unsafe void ConstructCopy(std.ng* b, std.ng* _Right)
 	{
 		ConstructContainerBase((std._Container_base12*)b);
 		int head = (int)@new(12u);
@@ -2108,12 +2108,12 @@ internal partial class Module1
 	/// <summary>
 	/// Destroys a list of CStrings: each string and node, then the head node and the proxy.
 	/// </summary>
-	internal static unsafe void djn(std.ng* b)
+	internal static unsafe void DestroyList(std.ng* b)
 	{
 		int head = *(int*)((nint)b + 4);
 		if (head != 0)
 		{
-			djr(b);
+			Clear(b);
 			delete((void*)head);
 		}
 		*(int*)((nint)b + 4) = 0;
@@ -2125,23 +2125,23 @@ internal partial class Module1
 	/// Tree nodes of this map are 48 bytes: links at 0/4/8, the 24-byte pair at +16, colour +40,
 	/// nil flag +41.
 	/// </summary>
-	internal static unsafe std.ns._Node* dpj(uint _Count, uint __unnamed001)
+	internal static unsafe std.ns._Node* AllocateStrListMapNodes(uint _Count, uint __unnamed001)
 	{
 		return (std.ns._Node*)@new(checked(_Count * 48u));
 	}
 
-	internal static unsafe void dpk(std.ny* _Alval, std.ni* _Pdest, std.ni* _Src)
+	internal static unsafe void ConstructValue(std.ny* _Alval, std.ni* _Pdest, std.ni* _Src)
 	{
 		if (_Pdest != null)
 		{
 			*(long*)_Pdest = *(long*)_Src;
-			djm((std.ng*)((nint)_Pdest + 8), (std.ng*)((nint)_Src + 8));
+			ConstructCopy((std.ng*)((nint)_Pdest + 8), (std.ng*)((nint)_Src + 8));
 		}
 	}
 
-	internal static unsafe void dpl(std.ny* _Alval, std.ni* _Pdest, std.my* _Src)
+	internal static unsafe void ConstructValue(std.ny* _Alval, std.ni* _Pdest, std.my* _Src)
 	{
-		dpk(_Alval, _Pdest, (std.ni*)_Src);
+		ConstructValue(_Alval, _Pdest, (std.ni*)_Src);
 	}
 
 	// Lists {proxy, head, size} with nodes {next, prev, value}; iterators {proxy, next, node}.
@@ -2160,13 +2160,13 @@ internal partial class Module1
 		*(int*)((nint)b + 8) = (int)_Pnode;
 	}
 
-	internal static unsafe _fileinfo_ex_t* dsl(std.oj* b)
+	internal static unsafe _fileinfo_ex_t* DereferenceIterator(std.oj* b)
 	{
 		return (_fileinfo_ex_t*)(*(int*)((nint)b + 8) + 8);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dsm(std.oj* b, std.oj* _Right)
+	internal static unsafe bool IteratorsEqual(std.oj* b, std.oj* _Right)
 	{
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
@@ -2174,12 +2174,12 @@ internal partial class Module1
 	/// <summary>
 	/// clear(): the head is relinked to itself and the size zeroed, then every node is freed.
 	/// </summary>
-	internal static unsafe void dsr(std.oo* b)
+	internal static unsafe void Clear(std.oo* b)
 	{
-		eqj((std.rg*)b);
+		Clear((std.rg*)b);
 	}
 
-	internal static unsafe void dta(std.oj* b)
+	internal static unsafe void IncrementIterator(std.oj* b)
 	{
 		*(int*)((nint)b + 8) = *(int*)(*(int*)((nint)b + 8));
 	}
@@ -2187,12 +2187,12 @@ internal partial class Module1
 	/// <summary>
 	/// Node of list<_fileinfo_ex_t>: two links and the 325-byte value, padded to 336 bytes.
 	/// </summary>
-	internal static unsafe std.oz._Node* dtu(uint _Count, uint __unnamed001)
+	internal static unsafe std.oz._Node* AllocateFileInfoListNodes(uint _Count, uint __unnamed001)
 	{
 		return (std.oz._Node*)@new(checked(_Count * 336u));
 	}
 
-	internal static unsafe std.pb._Node* dtv(uint _Count, uint __unnamed001)
+	internal static unsafe std.pb._Node* AllocateEventInfoListNodes(uint _Count, uint __unnamed001)
 	{
 		return (std.pb._Node*)@new(checked(_Count * 12u));
 	}
@@ -2200,7 +2200,7 @@ internal partial class Module1
 	/// <summary>
 	/// clear() of list<NMT_FILEINFO>: each value is destroyed before its node is freed.
 	/// </summary>
-	internal static unsafe void eaz(std.qa* b)
+	internal static unsafe void Clear(std.qa* b)
 	{
 		int head = *(int*)((nint)b + 4);
 		int node = *(int*)head;
@@ -2219,40 +2219,40 @@ internal partial class Module1
 	/// <summary>
 	/// clear() of list<CMetaItem*>: the nodes are freed, the items they point to are not.
 	/// </summary>
-	internal static unsafe void edo(std.jd* b)
+	internal static unsafe void Clear(std.jd* b)
 	{
-		eqj((std.rg*)b);
+		Clear((std.rg*)b);
 	}
 
-	internal static unsafe CRecFileData* edc(std.jz* b)
+	internal static unsafe CRecFileData* DereferenceIterator(std.jz* b)
 	{
 		return (CRecFileData*)(*(int*)((nint)b + 8) + 8);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool edd(std.jz* b, std.jz* _Right)
+	internal static unsafe bool IteratorsEqual(std.jz* b, std.jz* _Right)
 	{
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
 
-	internal static unsafe NMT_FILEINFO* ede(std.pu* b)
+	internal static unsafe NMT_FILEINFO* DereferenceIterator(std.pu* b)
 	{
 		return (NMT_FILEINFO*)(*(int*)((nint)b + 8) + 8);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool edf(std.pu* b, std.pu* _Right)
+	internal static unsafe bool IteratorsEqual(std.pu* b, std.pu* _Right)
 	{
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
 
-	internal static unsafe CMetaItem** edg(std.lj* b)
+	internal static unsafe CMetaItem** DereferenceIterator(std.lj* b)
 	{
 		return (CMetaItem**)(*(int*)((nint)b + 8) + 8);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool edh(std.lj* b, std.lj* _Right)
+	internal static unsafe bool IteratorsEqual(std.lj* b, std.lj* _Right)
 	{
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
@@ -2262,7 +2262,7 @@ internal partial class Module1
 	/// capacity +24}. A longer text than the capacity gets a new heap block (at least half again
 	/// the old capacity); assigning a string to itself keeps the chosen part in place.
 	/// </summary>
-	internal static unsafe std.bx* eca(std.bx* b, std.bx* _Right, uint _Roff, uint _Count)
+	internal static unsafe std.bx* AssignString(std.bx* b, std.bx* _Right, uint _Roff, uint _Count)
 	{
 		uint num = (uint)(*(int*)((nint)_Right + 20)) - _Roff;
 		if (_Count < num)
@@ -2296,19 +2296,19 @@ internal partial class Module1
 	/// <summary>
 	/// The part of the pair whose first member is a CString: destroying it destroys that string.
 	/// </summary>
-	internal static unsafe void ffh(std.vk* pThis)
+	internal static unsafe void Destroy(std.vk* pThis)
 	{
 		CStringDestruct((ATL.bv*)pThis);
 	}
 
-	internal static unsafe void ffr(std.vo* pThis)
+	internal static unsafe void Destroy(std.vo* pThis)
 	{
 		CStringDestruct((ATL.bv*)pThis);
 	}
 
 	// vector<_playfile_t> {proxy, first, last, end, allocator}, 168-byte elements.
 
-	internal static unsafe _playfile_t* frp(std.wq* b, uint _Pos)
+	internal static unsafe _playfile_t* ElementAt(std.wq* b, uint _Pos)
 	{
 		return (_playfile_t*)(*(int*)((nint)b + 4) + (int)(_Pos * 168u));
 	}
@@ -2316,7 +2316,7 @@ internal partial class Module1
 	/// <summary>
 	/// clear(): the elements hold no resources, so last goes back to first and the storage stays.
 	/// </summary>
-	internal static unsafe void frr(std.wq* b)
+	internal static unsafe void Clear(std.wq* b)
 	{
 		*(int*)((nint)b + 8) = *(int*)((nint)b + 4);
 	}
@@ -2324,67 +2324,67 @@ internal partial class Module1
 	// Tree destructors: tree {proxy, ?, head +8, size +12}, nodes {left, parent, right, value...}.
 	// The subtree from the root (head->parent) is erased, the head node freed, then the proxy.
 
-	internal static unsafe void frw(std.wx* b)
+	internal static unsafe void TidyTree(std.wx* b)
 	{
 		int head = *(int*)((nint)b + 8);
-		gtu(b, (std.abo._Node*)(*(int*)(head + 4)));
+		EraseSubtree(b, (std.abo._Node*)(*(int*)(head + 4)));
 		*(int*)((nint)b + 12) = 0;
 		delete((void*)head);
 		*(int*)((nint)b + 8) = 0;
-		gqv((std.adm*)b);
+		DestroyContainer((std.adm*)b);
 	}
 
 	/// <summary>
 	/// set<CString>: nodes hold the string at +12, colour +16, nil flag +17.
 	/// </summary>
-	internal static unsafe void fsh(std.xr* b)
+	internal static unsafe void TidyTree(std.xr* b)
 	{
 		int head = *(int*)((nint)b + 8);
 		EraseStringSet(*(int*)(head + 4));
 		*(int*)((nint)b + 12) = 0;
 		delete((void*)head);
 		*(int*)((nint)b + 8) = 0;
-		gqw((std.adn*)b);
+		DestroyContainer((std.adn*)b);
 	}
 
-	internal static unsafe void fsq(std.xs* b)
+	internal static unsafe void TidyTree(std.xs* b)
 	{
 		int head = *(int*)((nint)b + 8);
-		gug(b, (std.abx._Node*)(*(int*)(head + 4)));
+		EraseSubtree(b, (std.abx._Node*)(*(int*)(head + 4)));
 		*(int*)((nint)b + 12) = 0;
 		delete((void*)head);
 		*(int*)((nint)b + 8) = 0;
-		gqx((std.ado*)b);
+		DestroyContainer((std.ado*)b);
 	}
 
-	internal static unsafe void ftr(std.xw* b)
+	internal static unsafe void TidyTree(std.xw* b)
 	{
 		int head = *(int*)((nint)b + 8);
-		gup(b, (std.acf._Node*)(*(int*)(head + 4)));
+		EraseSubtree(b, (std.acf._Node*)(*(int*)(head + 4)));
 		*(int*)((nint)b + 12) = 0;
 		delete((void*)head);
 		*(int*)((nint)b + 8) = 0;
-		gqy((std.adp*)b);
+		DestroyContainer((std.adp*)b);
 	}
 
-	internal static unsafe void fwv(std.ye* b)
+	internal static unsafe void TidyTree(std.ye* b)
 	{
 		int head = *(int*)((nint)b + 8);
-		gvb(b, (std.acr._Node*)(*(int*)(head + 4)));
+		EraseSubtree(b, (std.acr._Node*)(*(int*)(head + 4)));
 		*(int*)((nint)b + 12) = 0;
 		delete((void*)head);
 		*(int*)((nint)b + 8) = 0;
-		gqz((std.adq*)b);
+		DestroyContainer((std.adq*)b);
 	}
 
-	internal static unsafe void gqc(std.ze* b)
+	internal static unsafe void DecrementIterator(std.ze* b)
 	{
 		*(int*)((nint)b + 8) = *(int*)(*(int*)((nint)b + 8) + 4);
 	}
 
 	// vector<EVG_REPORT_T> {proxy, first +4, last +8, end +12, allocator +16}, 32-byte elements.
 
-	internal static unsafe void hwa(std.agj* b, EVG_REPORT_T* _Parg, std._Container_base12* _Pvector)
+	internal static unsafe void ConstructIterator(std.agj* b, EVG_REPORT_T* _Parg, std._Container_base12* _Pvector)
 	{
 		*(int*)b = _Pvector != null ? *(int*)_Pvector : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -2395,13 +2395,13 @@ internal partial class Module1
 	/// Makes room for _Count more reports: when the size would pass the capacity, the storage
 	/// moves to a block of the ReportVectorGrowTo size and the old block is freed.
 	/// </summary>
-	internal static unsafe void hwp(std.age* b, uint _Count)
+	internal static unsafe void Reserve(std.age* b, uint _Count)
 	{
 		uint size = ReportVectorSize(b);
 		if (ReportVectorCapacity(b) < size + _Count)
 		{
 			uint cap = ReportVectorGrowTo(b, size + _Count);
-			EVG_REPORT_T* ptr = hyz(cap, 0u);
+			EVG_REPORT_T* ptr = AllocateReports(cap, 0u);
 			EVG_REPORT_T* first = (EVG_REPORT_T*)(*(int*)((nint)b + 4));
 			ReportVectorMoveRange(b, first, (EVG_REPORT_T*)(*(int*)((nint)b + 8)), ptr);
 			if (first != null)
@@ -2419,17 +2419,17 @@ internal partial class Module1
 	/// Orphans the iterators on the proxy's chain (+4, linked through +4) whose element pointer
 	/// lies in [_First, _Last].
 	/// </summary>
-	internal static unsafe void hwr(std.age* b, uint _First, uint _Last)
+	internal static unsafe void OrphanRange(std.age* b, uint _First, uint _Last)
 	{
 		OrphanIteratorRange(b, _First, _Last);
 	}
 
-	internal static unsafe void hxz(std.agj* b, std.agj* _Right)
+	internal static unsafe void CheckCompatible(std.agj* b, std.agj* _Right)
 	{
 		CheckSameContainer(b, _Right);
 	}
 
-	internal static unsafe void hyi(std.agf* b, int _Ptr, int _Val)
+	internal static unsafe void Construct(std.agf* b, int _Ptr, int _Val)
 	{
 		if (_Ptr != 0)
 		{
@@ -2437,12 +2437,12 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void hyj(std.agf* b, int _Ptr, EVG_REPORT_T* _Val)
+	internal static unsafe void Construct(std.agf* b, int _Ptr, EVG_REPORT_T* _Val)
 	{
-		hyi(b, _Ptr, (int)_Val);
+		Construct(b, _Ptr, (int)_Val);
 	}
 
-	internal static unsafe EVG_REPORT_T* hyz(uint _Count, uint __unnamed001)
+	internal static unsafe EVG_REPORT_T* AllocateReports(uint _Count, uint __unnamed001)
 	{
 		return (EVG_REPORT_T*)@new(checked(_Count * 32u));
 	}
@@ -2450,11 +2450,11 @@ internal partial class Module1
 	/// <summary>
 	/// Copies the reports of [_First, _Last) into raw storage at _Dest and returns its new end.
 	/// </summary>
-	internal static unsafe EVG_REPORT_T* hzw(EVG_REPORT_T* _First, EVG_REPORT_T* _Last, EVG_REPORT_T* _Dest, std.agf* _Al, uint __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	internal static unsafe EVG_REPORT_T* UninitializedMove(EVG_REPORT_T* _First, EVG_REPORT_T* _Last, EVG_REPORT_T* _Dest, std.agf* _Al, uint __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
 	{
 		for (; _First != _Last; _First = (EVG_REPORT_T*)((nint)_First + 32))
 		{
-			hyi(_Al, (int)_Dest, (int)_First);
+			Construct(_Al, (int)_Dest, (int)_First);
 			_Dest = (EVG_REPORT_T*)((nint)_Dest + 32);
 		}
 		return _Dest;
@@ -2469,7 +2469,7 @@ internal partial class Module1
 	/// push_back. When a new block would be needed and the map has no spare entry, the map grows
 	/// (8 entries, then doubling) with the first block moved to entry 0.
 	/// </summary>
-	internal static unsafe void hwf(std.agd* b, tagMetaDataFrameMain** _Val)
+	internal static unsafe void PushBack(std.agd* b, tagMetaDataFrameMain** _Val)
 	{
 		uint off = (uint)(*(int*)((nint)b + 12) + *(int*)((nint)b + 16));
 		uint mapsize = (uint)(*(int*)((nint)b + 8));
@@ -2477,7 +2477,7 @@ internal partial class Module1
 		{
 			uint newsize = mapsize != 0u ? mapsize * 2u : 8u;
 			tagMetaDataFrameMain*** map = (tagMetaDataFrameMain***)(*(int*)((nint)b + 4));
-			tagMetaDataFrameMain*** newmap = hyy(newsize, 0u);
+			tagMetaDataFrameMain*** newmap = AllocateMetaFrameMap(newsize, 0u);
 			uint first = mapsize != 0u ? (uint)(*(int*)((nint)b + 12)) / 4u % mapsize : 0u;
 			tagMetaDataFrameMain*** end = MoveMetaFrameMap((tagMetaDataFrameMain***)((nint)map + (int)(first * 4u)), (tagMetaDataFrameMain***)((nint)map + (int)(mapsize * 4u)), newmap, null);
 			end = MoveMetaFrameMap(map, (tagMetaDataFrameMain***)((nint)map + (int)(first * 4u)), end, null);
@@ -2501,7 +2501,7 @@ internal partial class Module1
 		int* slot = (int*)(*(int*)((nint)b + 4) + (int)(block * 4u));
 		if (*slot == 0)
 		{
-			*slot = (int)hyv(4u, 0u);
+			*slot = (int)AllocateMetaFrames(4u, 0u);
 		}
 		*(int*)(*slot + (int)((off & 3u) * 4u)) = *(int*)_Val;
 		*(int*)((nint)b + 16) = *(int*)((nint)b + 16) + 1;
@@ -2510,7 +2510,7 @@ internal partial class Module1
 	/// <summary>
 	/// front(): the element at the deque's offset.
 	/// </summary>
-	internal static unsafe tagMetaDataFrameMain** hwh(std.agd* b)
+	internal static unsafe tagMetaDataFrameMain** Front(std.agd* b)
 	{
 		uint off = (uint)(*(int*)((nint)b + 12));
 		uint block = off / 4u;
@@ -2521,12 +2521,12 @@ internal partial class Module1
 		return (tagMetaDataFrameMain**)(*(int*)(*(int*)((nint)b + 4) + (int)(block * 4u)) + (int)((off & 3u) * 4u));
 	}
 
-	internal static unsafe void hwi(std.agd* b)
+	internal static unsafe void ThrowLengthError(std.agd* b)
 	{
 		throw new InvalidOperationException("deque<T> too long");
 	}
 
-	internal static unsafe tagMetaDataFrameMain** hyb(std.ags* b)
+	internal static unsafe tagMetaDataFrameMain** DereferenceIterator(std.ags* b)
 	{
 		int deque = *(int*)b;
 		uint off = (uint)(*(int*)((nint)b + 8));
@@ -2538,19 +2538,19 @@ internal partial class Module1
 		return (tagMetaDataFrameMain**)(*(int*)(*(int*)(deque + 4) + (int)(block * 4u)) + (int)((off & 3u) * 4u));
 	}
 
-	internal static unsafe void hyd(std.ags* b, uint _Off, std._Container_base12* _Pdeque)
+	internal static unsafe void ConstructIterator(std.ags* b, uint _Off, std._Container_base12* _Pdeque)
 	{
 		*(int*)b = (int)_Pdeque;
 		*(int*)((nint)b + 4) = 0;
 		*(int*)((nint)b + 8) = (int)_Off;
 	}
 
-	internal static unsafe tagMetaDataFrameMain** hyv(uint _Count, uint __unnamed001)
+	internal static unsafe tagMetaDataFrameMain** AllocateMetaFrames(uint _Count, uint __unnamed001)
 	{
 		return (tagMetaDataFrameMain**)@new(checked(_Count * 4u));
 	}
 
-	internal static unsafe tagMetaDataFrameMain*** hyy(uint _Count, uint __unnamed001)
+	internal static unsafe tagMetaDataFrameMain*** AllocateMetaFrameMap(uint _Count, uint __unnamed001)
 	{
 		return (tagMetaDataFrameMain***)@new(checked(_Count * 4u));
 	}
@@ -2558,7 +2558,7 @@ internal partial class Module1
 	/// <summary>
 	/// Moves map entries (plain pointers) as one block copy; returns the end of the destination.
 	/// </summary>
-	internal static unsafe tagMetaDataFrameMain*** hzk(tagMetaDataFrameMain*** _First, tagMetaDataFrameMain*** _Last, tagMetaDataFrameMain*** _Dest, std.agt* _Al, std._Scalar_ptr_iterator_tag __unnamed004)
+	internal static unsafe tagMetaDataFrameMain*** UninitializedMove(tagMetaDataFrameMain*** _First, tagMetaDataFrameMain*** _Last, tagMetaDataFrameMain*** _Dest, std.agt* _Al, std._Scalar_ptr_iterator_tag __unnamed004)
 	{
 		uint count = (uint)((nint)_Last - (nint)_First) / 4u;
 		memmove((void*)_Dest, (void*)_First, count * 4u);
@@ -2571,25 +2571,25 @@ internal partial class Module1
 	/// Destroys the reverse iterator's base iterator. Iterators are never put on a chain (see AssignIteratorBase),
 	/// so it only drops the owner.
 	/// </summary>
-	internal static unsafe void idd(std.agy* b)
+	internal static unsafe void DestroyIterator(std.agy* b)
 	{
 		OrphanIterator((std._Iterator_base12*)b);
 	}
 
-	internal static unsafe void idw(std.agy* b, std.agy* h)
+	internal static unsafe void ConstructIterator(std.agy* b, std.agy* h)
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b + 4) = 0;
 		AssignIterator((std.ic*)b, (std.ic*)h);
 	}
 
-	internal static unsafe void idz(std.ic* b)
+	internal static unsafe void DecrementIterator(std.ic* b)
 	{
 		*(int*)((nint)b + 8) = *(int*)(*(int*)((nint)b + 8) + 4);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool iei(std.agy* _Left, std.agy* _Right)
+	internal static unsafe bool IteratorsEqual(std.agy* _Left, std.agy* _Right)
 	{
 		return *(int*)((nint)_Left + 8) == *(int*)((nint)_Right + 8);
 	}
@@ -2603,24 +2603,24 @@ internal partial class Module1
 		*(int*)((nint)b + 8) = (int)_Pnode;
 	}
 
-	internal static unsafe _time_record* igl(std.aen* b)
+	internal static unsafe _time_record* DereferenceIterator(std.aen* b)
 	{
 		return (_time_record*)(*(int*)((nint)b + 8) + 8);
 	}
 
-	internal static unsafe void igm(std.aen* b)
+	internal static unsafe void IncrementIterator(std.aen* b)
 	{
 		*(int*)((nint)b + 8) = *(int*)(*(int*)((nint)b + 8));
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool ign(std.aen* b, std.aen* _Right)
+	internal static unsafe bool IteratorsEqual(std.aen* b, std.aen* _Right)
 	{
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool igp(std.ze* b, std.ze* _Right)
+	internal static unsafe bool IteratorsEqual(std.ze* b, std.ze* _Right)
 	{
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
@@ -2661,7 +2661,7 @@ internal partial class Module1
 	}
 
 	// Iterator constructors {proxy, next iterator, pointer}: the owner is the container's proxy word (as AssignIteratorBase copies it).
-	internal static unsafe std.jm* ddy(std.jm* b, sbyte* _Parg, std._Container_base12* _Pstring)
+	internal static unsafe std.jm* ConstructIterator(std.jm* b, sbyte* _Parg, std._Container_base12* _Pstring)
 	{
 		*(int*)b = _Pstring != null ? *(int*)_Pstring : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -2669,7 +2669,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.aak* fyl(std.aak* b, _time_record* _Parg, std._Container_base12* _Pvector)
+	internal static unsafe std.aak* ConstructIterator(std.aak* b, _time_record* _Parg, std._Container_base12* _Pvector)
 	{
 		*(int*)b = _Pvector != null ? *(int*)_Pvector : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -2766,113 +2766,113 @@ internal partial class Module1
 	}
 
 	// Dereference: list nodes keep the value at offset 8, tree nodes at 12, vector iterators point at it.
-	internal static unsafe CPlayBackMedia** gbh(std.ic* b)
+	internal static unsafe CPlayBackMedia** DereferenceIterator(std.ic* b)
 	{
 		return (CPlayBackMedia**)(*(int*)((nint)b + 8) + 8);
 	}
 
-	internal static unsafe _camdatarem_info_t** gfl(std.vq* b)
+	internal static unsafe _camdatarem_info_t** DereferenceIterator(std.vq* b)
 	{
 		return (_camdatarem_info_t**)(*(int*)((nint)b + 8) + 8);
 	}
 
-	internal static unsafe CUserEventManulaRecord** gfx(std.vv* b)
+	internal static unsafe CUserEventManulaRecord** DereferenceIterator(std.vv* b)
 	{
 		return (CUserEventManulaRecord**)(*(int*)((nint)b + 8) + 8);
 	}
 
-	internal static unsafe _bookmark_info* ggl(std.vz* b)
+	internal static unsafe _bookmark_info* DereferenceIterator(std.vz* b)
 	{
 		return (_bookmark_info*)(*(int*)((nint)b + 8) + 8);
 	}
 
-	internal static unsafe std.xt* glt(std.uy* b)
+	internal static unsafe std.xt* DereferenceIterator(std.uy* b)
 	{
 		return (std.xt*)(*(int*)((nint)b + 8) + 12);
 	}
 
-	internal static unsafe std.xx* gmz(std.vi* b)
+	internal static unsafe std.xx* DereferenceIterator(std.vi* b)
 	{
 		return (std.xx*)(*(int*)((nint)b + 8) + 12);
 	}
 
-	internal static unsafe _timefile_t* gdy(std.vc* b)
+	internal static unsafe _timefile_t* DereferenceIterator(std.vc* b)
 	{
 		return (_timefile_t*)(*(int*)((nint)b + 8));
 	}
 
-	internal static unsafe _time_record* gtn(std.aak* b)
+	internal static unsafe _time_record* DereferenceIterator(std.aak* b)
 	{
 		return (_time_record*)(*(int*)((nint)b + 8));
 	}
 
 	// Increment of a 24-byte vector iterator.
-	internal static unsafe void gto(std.aak* b)
+	internal static unsafe void IncrementIterator(std.aak* b)
 	{
 		*(int*)((nint)b + 8) = *(int*)((nint)b + 8) + 24;
 	}
 
 	// Equality: the same node or element.
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool fsx(std.uy* b, std.uy* _Right)
+	internal static unsafe bool IteratorsEqual(std.uy* b, std.uy* _Right)
 	{
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool gbi(std.ic* b, std.ic* _Right)
+	internal static unsafe bool IteratorsEqual(std.ic* b, std.ic* _Right)
 	{
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool gdf(std.uu* b, std.uu* _Right)
+	internal static unsafe bool IteratorsEqual(std.uu* b, std.uu* _Right)
 	{
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool geq(std.vi* b, std.vi* _Right)
+	internal static unsafe bool IteratorsEqual(std.vi* b, std.vi* _Right)
 	{
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool gfm(std.vq* b, std.vq* _Right)
+	internal static unsafe bool IteratorsEqual(std.vq* b, std.vq* _Right)
 	{
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool gfz(std.vv* b, std.vv* _Right)
+	internal static unsafe bool IteratorsEqual(std.vv* b, std.vv* _Right)
 	{
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool ggn(std.vz* b, std.vz* _Right)
+	internal static unsafe bool IteratorsEqual(std.vz* b, std.vz* _Right)
 	{
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
 
 	// Compatibility checks that run before two vector iterators are compared.
-	internal static unsafe void gmg(std.vc* b, std.vc* _Right)
+	internal static unsafe void CheckCompatible(std.vc* b, std.vc* _Right)
 	{
 		CheckSameContainer(b, _Right);
 	}
 
-	internal static unsafe void gtm(std.ws* b, std.ws* _Right)
+	internal static unsafe void CheckCompatible(std.ws* b, std.ws* _Right)
 	{
 		CheckSameContainer(b, _Right);
 	}
 
-	internal static unsafe void gtq(std.aak* b, std.aak* _Right)
+	internal static unsafe void CheckCompatible(std.aak* b, std.aak* _Right)
 	{
 		CheckSameContainer(b, _Right);
 	}
 
 	// Element construction in place: a plain copy of the element's bytes.
-	internal static unsafe void gwc(std.ys* _Alval, int _Pdest, int _Src)
+	internal static unsafe void ConstructValue(std.ys* _Alval, int _Pdest, int _Src)
 	{
 		if (_Pdest != 0)
 		{
@@ -2880,12 +2880,12 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void gwd(std.ys* _Alval, int _Pdest, _playfile_t* _Src)
+	internal static unsafe void ConstructValue(std.ys* _Alval, int _Pdest, _playfile_t* _Src)
 	{
-		gwc(_Alval, _Pdest, (int)_Src);
+		ConstructValue(_Alval, _Pdest, (int)_Src);
 	}
 
-	internal static unsafe void gwh(std.zg* _Alval, int _Pdest, int _Src)
+	internal static unsafe void ConstructValue(std.zg* _Alval, int _Pdest, int _Src)
 	{
 		if (_Pdest != 0)
 		{
@@ -2893,12 +2893,12 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void gwi(std.zg* _Alval, int _Pdest, _timefile_t* _Src)
+	internal static unsafe void ConstructValue(std.zg* _Alval, int _Pdest, _timefile_t* _Src)
 	{
-		gwh(_Alval, _Pdest, (int)_Src);
+		ConstructValue(_Alval, _Pdest, (int)_Src);
 	}
 
-	internal static unsafe void gwp(std.yv* _Alval, int _Pdest, int _Src)
+	internal static unsafe void ConstructValue(std.yv* _Alval, int _Pdest, int _Src)
 	{
 		if (_Pdest != 0)
 		{
@@ -2906,30 +2906,30 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void gwq(std.yv* _Alval, int _Pdest, _time_record* _Src)
+	internal static unsafe void ConstructValue(std.yv* _Alval, int _Pdest, _time_record* _Src)
 	{
-		gwp(_Alval, _Pdest, (int)_Src);
+		ConstructValue(_Alval, _Pdest, (int)_Src);
 	}
 
-	internal static unsafe void hab(std.yv* _Alval, _time_record* _Pdest, _time_record* _Src)
+	internal static unsafe void ConstructValue(std.yv* _Alval, _time_record* _Pdest, _time_record* _Src)
 	{
-		gwp(_Alval, (int)_Pdest, (int)_Src);
+		ConstructValue(_Alval, (int)_Pdest, (int)_Src);
 	}
 
 	// push_back's room check: when fewer than _Count free slots remain, the storage moves to a block of the
 	// grown capacity, the elements are copied over, the old block is freed and all iterators are orphaned.
-	internal static unsafe void gbv(std.wq* b, uint _Count)
+	internal static unsafe void Reserve(std.wq* b, uint _Count)
 	{
 		int first = *(int*)((nint)b + 4);
-		uint size = fro(b);
+		uint size = GetSize(b);
 		uint capacity = (uint)((*(int*)((nint)b + 12) - first) / 168);
 		if (capacity < size + _Count)
 		{
-			uint newCapacity = gjy(b, size + _Count);
+			uint newCapacity = GrowTo(b, size + _Count);
 			int ptr = (int)Allocate((std.ys*)((nint)b + 16), newCapacity);
 			for (uint i = 0; i < size; i++)
 			{
-				gwc((std.ys*)((nint)b + 16), ptr + (int)(i * 168), first + (int)(i * 168));
+				ConstructValue((std.ys*)((nint)b + 16), ptr + (int)(i * 168), first + (int)(i * 168));
 			}
 			if (first != 0)
 			{
@@ -2942,22 +2942,22 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void gds(std.xu* b, uint _Count)
+	internal static unsafe void Reserve(std.xu* b, uint _Count)
 	{
 		int first = *(int*)((nint)b + 4);
-		uint size = ftd(b);
-		uint capacity = glx(b);
+		uint size = GetSize(b);
+		uint capacity = GetCapacity(b);
 		if (capacity < size + _Count)
 		{
-			uint newCapacity = gmb(b, size + _Count);
+			uint newCapacity = GrowTo(b, size + _Count);
 			int ptr = (int)Allocate((std.zg*)((nint)b + 16), newCapacity);
 			for (uint i = 0; i < size; i++)
 			{
-				gwh((std.zg*)((nint)b + 16), ptr + (int)(i * 192), first + (int)(i * 192));
+				ConstructValue((std.zg*)((nint)b + 16), ptr + (int)(i * 192), first + (int)(i * 192));
 			}
 			if (first != 0)
 			{
-				gma(b, (_timefile_t*)first, (_timefile_t*)(*(int*)((nint)b + 8)));
+				DestroyRange(b, (_timefile_t*)first, (_timefile_t*)(*(int*)((nint)b + 8)));
 				Deallocate((std.zg*)((nint)b + 16), (_timefile_t*)first, capacity);
 			}
 			OrphanAllIterators((std._Container_base12*)b);
@@ -2967,22 +2967,22 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void ghd(std.wj* b, uint _Count)
+	internal static unsafe void Reserve(std.wj* b, uint _Count)
 	{
 		int first = *(int*)((nint)b + 4);
 		uint size = (uint)((*(int*)((nint)b + 8) - first) / 24);
-		uint capacity = gou(b);
+		uint capacity = GetCapacity(b);
 		if (capacity < size + _Count)
 		{
-			uint newCapacity = goz(b, size + _Count);
+			uint newCapacity = GrowTo(b, size + _Count);
 			int ptr = (int)Allocate((std.yv*)((nint)b + 16), newCapacity);
 			for (uint i = 0; i < size; i++)
 			{
-				gwp((std.yv*)((nint)b + 16), ptr + (int)(i * 24), first + (int)(i * 24));
+				ConstructValue((std.yv*)((nint)b + 16), ptr + (int)(i * 24), first + (int)(i * 24));
 			}
 			if (first != 0)
 			{
-				goy(b, (_time_record*)first, (_time_record*)(*(int*)((nint)b + 8)));
+				DestroyRange(b, (_time_record*)first, (_time_record*)(*(int*)((nint)b + 8)));
 				Deallocate((std.yv*)((nint)b + 16), (_time_record*)first, capacity);
 			}
 			OrphanAllIterators((std._Container_base12*)b);
@@ -2993,98 +2993,98 @@ internal partial class Module1
 	}
 
 	// push_back's iterator invalidation for the slots it is about to fill.
-	internal static unsafe void gbx(std.wq* b, uint _First, uint _Last)
+	internal static unsafe void OrphanRange(std.wq* b, uint _First, uint _Last)
 	{
 		OrphanIteratorRange(b, _First, _Last);
 	}
 
-	internal static unsafe void gdu(std.xu* b, uint _First, uint _Last)
+	internal static unsafe void OrphanRange(std.xu* b, uint _First, uint _Last)
 	{
 		OrphanIteratorRange(b, _First, _Last);
 	}
 
-	internal static unsafe void ghf(std.wj* b, uint _First, uint _Last)
+	internal static unsafe void OrphanRange(std.wj* b, uint _First, uint _Last)
 	{
 		OrphanIteratorRange(b, _First, _Last);
 	}
 
 	// Allocation of _Count elements or nodes (node = links + value, rounded to 4 bytes).
-	internal static unsafe std.acv._Node* gyo(uint _Count, uint _Unnamed)
+	internal static unsafe std.acv._Node* AllocateTimeRecordListNodes(uint _Count, uint _Unnamed)
 	{
 		return (std.acv._Node*)@new(checked(_Count * 32u));
 	}
 
-	internal static unsafe std.acy._Node* gyv(uint _Count, uint _Unnamed)
+	internal static unsafe std.acy._Node* AllocateMetadataHeaderListNodes(uint _Count, uint _Unnamed)
 	{
 		return (std.acy._Node*)@new(checked(_Count * 12u));
 	}
 
-	internal static unsafe std.adc._Node* gze(uint _Count, uint _Unnamed)
+	internal static unsafe std.adc._Node* AllocateIntListNodes(uint _Count, uint _Unnamed)
 	{
 		return (std.adc._Node*)@new(checked(_Count * 12u));
 	}
 
-	internal static unsafe std.adg._Node* gzk(uint _Count, uint _Unnamed)
+	internal static unsafe std.adg._Node* AllocateThumbnailListNodes(uint _Count, uint _Unnamed)
 	{
 		return (std.adg._Node*)@new(checked(_Count * 12u));
 	}
 
-	internal static unsafe std.acj._Node* gzp(uint _Count, uint _Unnamed)
+	internal static unsafe std.acj._Node* AllocateCamDataRemListNodes(uint _Count, uint _Unnamed)
 	{
 		return (std.acj._Node*)@new(checked(_Count * 12u));
 	}
 
-	internal static unsafe std.acl._Node* gzu(uint _Count, uint _Unnamed)
+	internal static unsafe std.acl._Node* AllocateBookmarkListNodes(uint _Count, uint _Unnamed)
 	{
 		return (std.acl._Node*)@new(checked(_Count * 12u));
 	}
 
-	internal static unsafe std.adi._Node* gzz(uint _Count, uint _Unnamed)
+	internal static unsafe std.adi._Node* AllocateTimeRecReqListNodes(uint _Count, uint _Unnamed)
 	{
 		return (std.adi._Node*)@new(checked(_Count * 12u));
 	}
 
-	internal static unsafe _playfile_t* hah(uint _Count, uint _Unnamed)
+	internal static unsafe _playfile_t* AllocatePlayFiles(uint _Count, uint _Unnamed)
 	{
 		return (_playfile_t*)@new(checked(_Count * 168u));
 	}
 
-	internal static unsafe _time_record* hai(uint _Count, uint _Unnamed)
+	internal static unsafe _time_record* AllocateTimeRecords(uint _Count, uint _Unnamed)
 	{
 		return (_time_record*)@new(checked(_Count * 24u));
 	}
 
-	internal static unsafe std.abo._Node* ham(uint _Count, uint _Unnamed)
+	internal static unsafe std.abo._Node* AllocatePlainMapNodes(uint _Count, uint _Unnamed)
 	{
 		return (std.abo._Node*)@new(checked(_Count * 24u));
 	}
 
-	internal static unsafe std.abr._Node* hap(uint _Count, uint _Unnamed)
+	internal static unsafe std.abr._Node* AllocateStringSetNodes(uint _Count, uint _Unnamed)
 	{
 		return (std.abr._Node*)@new(checked(_Count * 20u));
 	}
 
-	internal static unsafe std.abx._Node* hat(uint _Count, uint _Unnamed)
+	internal static unsafe std.abx._Node* AllocateStringMapNodes(uint _Count, uint _Unnamed)
 	{
 		return (std.abx._Node*)@new(checked(_Count * 40u));
 	}
 
-	internal static unsafe _timefile_t* hau(uint _Count, uint _Unnamed)
+	internal static unsafe _timefile_t* AllocateTimeFiles(uint _Count, uint _Unnamed)
 	{
 		return (_timefile_t*)@new(checked(_Count * 192u));
 	}
 
-	internal static unsafe std.acf._Node* hay(uint _Count, uint _Unnamed)
+	internal static unsafe std.acf._Node* AllocateStringPairMapNodes(uint _Count, uint _Unnamed)
 	{
 		return (std.acf._Node*)@new(checked(_Count * 24u));
 	}
 
-	internal static unsafe uint* haz(uint _Count, uint _Unnamed)
+	internal static unsafe uint* AllocateUInts(uint _Count, uint _Unnamed)
 	{
 		return (uint*)@new(checked(_Count * 4u));
 	}
 
-	internal static unsafe std.acr._Node* hbd(uint _Count, uint _Unnamed)
+	internal static unsafe std.acr._Node* AllocatePlainSetNodes(uint _Count, uint _Unnamed)
 	{
 		return (std.acr._Node*)@new(checked(_Count * 20u));
 	}
@@ -3113,7 +3113,7 @@ internal partial class Module1
 		}
 	}
 
-	// Copies the subtree of _Rootnode (set<CString> nodes as in fsh) below _Wherenode; nil links become
+	// Copies the subtree of _Rootnode (set<CString> nodes as in TidyTree) below _Wherenode; nil links become
 	// the destination head.
 	static unsafe int CopySetNodes(int head, int _Rootnode, int _Wherenode)
 	{
@@ -3121,7 +3121,7 @@ internal partial class Module1
 		{
 			return head;
 		}
-		int node = (int)hap(1u, 0);
+		int node = (int)AllocateStringSetNodes(1u, 0);
 		*(int*)node = head;
 		*(int*)(node + 4) = _Wherenode;
 		*(int*)(node + 8) = head;
@@ -3157,7 +3157,7 @@ internal partial class Module1
 	}
 
 	// Tree assignment (set::operator= calls it): drop b's nodes, then copy _Right's.
-	internal static unsafe void gcv(std.xr* b, std.xr* _Right)
+	internal static unsafe void Assign(std.xr* b, std.xr* _Right)
 	{
 		if (b != _Right)
 		{
@@ -3173,11 +3173,11 @@ internal partial class Module1
 	}
 
 	// Tree copy constructor: own proxy and comparator, a fresh head node (black, nil), then the copy.
-	internal static unsafe void gcw(std.xr* b, std.xr* _Right)
+	internal static unsafe void ConstructCopy(std.xr* b, std.xr* _Right)
 	{
 		ConstructContainerBase((std._Container_base12*)b);
 		*(sbyte*)((nint)b + 4) = *(sbyte*)((nint)_Right + 4);
-		int head = (int)hap(1u, 0);
+		int head = (int)AllocateStringSetNodes(1u, 0);
 		*(int*)head = head;
 		*(int*)(head + 4) = head;
 		*(int*)(head + 8) = head;
@@ -3190,7 +3190,7 @@ internal partial class Module1
 
 	// The filebuf's one-character putback: the get area (first +4, next +8, end +12, as StreambufEback/StreambufGptr read it)
 	// becomes the wide-character slot at offset 72 alone.
-	internal static unsafe void gfv(std.ya* b)
+	internal static unsafe void SetPutbackArea(std.ya* b)
 	{
 		int slot = (int)((nint)b + 72);
 		*(int*)((nint)b + 4) = slot;

@@ -11,12 +11,12 @@ public unsafe class ContainerTests
 		for (int k = 0; k < 2; k++)
 		{
 			var v = (std.wj*)n.Alloc(20);
-			delegate*<std.wj*, _time_record*, void> push = k == 0 ? &Module1.iyb : &Module1.fwl;
+			delegate*<std.wj*, _time_record*, void> push = k == 0 ? &Module1.PushBackB : &Module1.PushBack;
 			for (int i = 0; i < 28; i++) push(v, (_time_record*)(src + 6 * i));
-			Assert.Equal(28u, Module1.gou(v));
+			Assert.Equal(28u, Module1.GetCapacity(v));
 			push(v, (_time_record*)((int*)v)[1]); // element 0 while full: its old block is freed
 			for (int i = 28; i < 39; i++) push(v, (_time_record*)(src + 6 * i));
-			Assert.Equal(42u, Module1.gou(v));
+			Assert.Equal(42u, Module1.GetCapacity(v));
 			int* first = ((int**)v)[1];
 			Assert.Equal(40 * 24, ((int*)v)[2] - (int)first);
 			for (int i = 0; i < 40 * 6; i++)
@@ -25,8 +25,8 @@ public unsafe class ContainerTests
 		}
 		var w = (std.wq*)n.Alloc(20);
 		((int*)w)[1] = 4096; ((int*)w)[3] = 4096 + 10 * 168;
-		Assert.Equal(15u, Module1.gjy(w, 11));
-		Assert.Equal(20u, Module1.gjy(w, 20));
+		Assert.Equal(15u, Module1.GrowTo(w, 11));
+		Assert.Equal(20u, Module1.GrowTo(w, 20));
 	}
 
 	[Fact]
@@ -45,8 +45,8 @@ public unsafe class ContainerTests
 		var list = (std.xz*)n.Alloc(12);
 		((int*)list)[1] = (int)head; ((int*)list)[2] = 6;
 		var target = (_camdatarem_info_t*)5;
-		Module1.fun(list, &target);
-		Assert.Equal(2u, Module1.fuj(list));
+		Module1.Remove(list, &target);
+		Assert.Equal(2u, Module1.GetSize(list));
 		int* a = (int*)head[0], b = (int*)a[0];
 		Assert.Equal(new[] { 9, 7, (int)head, (int)a, (int)b, (int)b }, new[] { a[2], b[2], b[0], b[1], head[1], a[0] });
 		Assert.Equal((int)head, a[1]);
@@ -71,7 +71,7 @@ public unsafe class ContainerTests
 		head[0] = (int)node[3]; head[1] = (int)node[0]; head[2] = (int)node[6]; head[5] = 0x101;
 		var tree = (std.wx*)n.Alloc(16);
 		((int*)tree)[2] = (int)head; ((int*)tree)[3] = 7;
-		Module1.gtu(tree, (std.abo._Node*)node[0]);
+		Module1.EraseSubtree(tree, (std.abo._Node*)node[0]);
 		Assert.Equal(new[] { (int)node[3], (int)node[0], (int)node[6], 0x101, (int)head }, new[] { head[0], head[1], head[2], head[5], ((int*)tree)[2] });
 		Module1.delete(head);
 	}
@@ -86,7 +86,7 @@ public unsafe class ContainerTests
 		Assert.Equal(new[] { 20u, 10u }, new[] { Module1.GetStringLength(s20), Module1.GetStringLength(s10) });
 		Assert.Equal("abcdefghij0123456789", Native.Read(Module1.GetStringChars(s20)));
 		Assert.Equal("abcdefghij", Native.Read(Module1.GetStringChars(s10)));
-		Assert.True(Module1.efi(s20, n.Str("abcdefghij")) && !Module1.efi(s10, n.Str("abcdefghij")));
+		Assert.True(Module1.StringNotEquals(s20, n.Str("abcdefghij")) && !Module1.StringNotEquals(s10, n.Str("abcdefghij")));
 		var c20 = new ATL.bv { m_pszData = Module1.GetStringChars(s20) };
 		var c10 = new ATL.bv { m_pszData = Module1.GetStringChars(s10) };
 		Assert.True(Module1.StringLess(&c10, &c20) && !Module1.StringLess(&c20, &c10) && !Module1.StringLess(&c10, &c10));
@@ -100,11 +100,11 @@ public unsafe class ContainerTests
 		var file = (_iobuf*)n.Alloc(32);
 		file->_flag = 1;
 		((int*)buf)[21] = (int)file; // FILE at +84, no converter at +68: ungetwc
-		Assert.Equal('X', (char)Module1.fuz(buf, 'X'));
+		Assert.Equal('X', (char)Module1.PutBackFail(buf, 'X'));
 		Assert.Equal(new[] { 'X', (char)2 }, new[] { *(char*)file->_ptr, (char)file->_cnt });
 		Module1.CrtFree(file->_base);
 		((int*)buf)[17] = 1; // a converter: the put-back slot at +72 becomes the get area
-		Assert.Equal('Y', (char)Module1.fuz(buf, 'Y'));
+		Assert.Equal('Y', (char)Module1.PutBackFail(buf, 'Y'));
 		Assert.Equal(new[] { (int)buf + 72, 'Y' }, new[] { ((int*)buf)[2], *(char*)((byte*)buf + 72) });
 	}
 

@@ -37,11 +37,11 @@ public unsafe class FileListTests
 		Module1.ConstructReqFileListAccess(req);
 		*(int*)req = 3;
 		var queue = (std.qt*)((byte*)m + 528);
-		Module1.eng(queue, req);
+		Module1.PushBack(queue, req);
 		Module1.DestroyReqFileListAccess(req);
 		var sw = Stopwatch.StartNew();
-		while (Module1.ene(queue) != 0u && sw.ElapsedMilliseconds < 5000) Thread.Sleep(5);
-		Assert.Equal(0u, Module1.ene(queue));
+		while (Module1.GetSize(queue) != 0u && sw.ElapsedMilliseconds < 5000) Thread.Sleep(5);
+		Assert.Equal(0u, Module1.GetSize(queue));
 	}
 
 	[Fact]
@@ -61,13 +61,13 @@ public unsafe class FileListTests
 		Assert.False(Module1.compare_nmefileinfo(Info("b", 0), Info("a", 0)));
 		Assert.False(Module1.compare_nmefileinfo(Info("a", 0), Info("a", 0)));
 
-		string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-		Directory.CreateDirectory(dir);
-		string file = Path.Combine(dir, "a.nmt");
+		string DestroyPair = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+		Directory.CreateDirectory(DestroyPair);
+		string file = Path.Combine(DestroyPair, "a.nmt");
 		File.WriteAllBytes(file, new byte[] { 0, 0, 0, 0, 0, 0, 0, 0, 7, 0, 0, 0 });
 		Assert.Equal(7, Module1.ReadMetadataTailCount(null, n.Str(file)));
 		Assert.Equal(0, Module1.ReadMetadataTailCount(null, n.Str(file + "x")));
-		Directory.Delete(dir, true);
+		Directory.Delete(DestroyPair, true);
 
 		byte* src = n.Alloc(40), dst = n.Alloc(40);
 		var data = (CRecFileData*)(src + 8);
@@ -77,7 +77,7 @@ public unsafe class FileListTests
 			Module1.CStringConstruct((ATL.bv*)(src + 8 + 4 * i), (ATL.bv*)&s);
 		}
 		Module1.SetLastRecord(data, 11); Module1.SetStreamLength(data, 22); Module1.SetStreamLengthHighPart(data, 33);
-		Module1.eia(null, (CRecFileData*)(dst + 8), data);
+		Module1.Construct(null, (CRecFileData*)(dst + 8), data);
 		var copy = (CRecFileData*)(dst + 8);
 		for (int i = 0; i < 5; i++)
 		{
@@ -85,8 +85,8 @@ public unsafe class FileListTests
 			Assert.True(((sbyte**)copy)[i] != ((sbyte**)data)[i]);
 		}
 		Assert.Equal(new[] { 11, 22, 33 }, new[] { Module1.GetLastRecord(copy), Module1.GetStreamLength(copy), Module1.GetStreamLengthHighPart(copy) });
-		Module1.ehk((std.ky._Node*)src);
-		Module1.ehk((std.ky._Node*)dst);
+		Module1.DestroyNode((std.ky._Node*)src);
+		Module1.DestroyNode((std.ky._Node*)dst);
 		for (int i = 0; i < 5; i++)
 			Assert.Equal(0, ((int*)data)[i] | ((int*)copy)[i]);
 
