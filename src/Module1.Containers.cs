@@ -1127,7 +1127,7 @@ internal partial class Module1
 				node = (std.abx._Node*)(*(int*)node);
 				// Order matters: the next link is read first, then the value is destroyed, then
 				// the node is freed.
-				har((std.abt*)allocator, (std.xt*)((nint)_Rootnode + 12));
+				DestroyValue((std.abt*)allocator, (std.xt*)((nint)_Rootnode + 12));
 				delete((void*)_Rootnode);
 				_Rootnode = node;
 			}
@@ -1165,7 +1165,7 @@ internal partial class Module1
 			{
 				EraseSubtree(b, (std.acf._Node*)(*(int*)((nint)node + 8)));
 				node = (std.acf._Node*)(*(int*)node);
-				haw((std.acb*)allocator, (std.xx*)((nint)_Rootnode + 12));
+				DestroyValue((std.acb*)allocator, (std.xx*)((nint)_Rootnode + 12));
 				delete((void*)_Rootnode);
 				_Rootnode = node;
 			}

@@ -124,7 +124,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void MetaFrameQueueInit(std.agc* b,tagMetaDataFrameMain** _Val)
+	internal static unsafe void MetaFrameQueuePushBack(std.agc* b,tagMetaDataFrameMain** _Val)
 	{
 		PushBack((std.agd*)b,_Val);
 	}
@@ -134,7 +134,7 @@ internal partial class Module1
 		return (uint)(*(int*)((nint)b+16));
 	}
 
-	internal static unsafe tagMetaDataFrameMain** MetaFrameQueueAllocRange(std.agc* b)
+	internal static unsafe tagMetaDataFrameMain** MetaFrameQueueFront(std.agc* b)
 	{
 		return Front((std.agd*)b);
 	}
@@ -858,7 +858,7 @@ internal partial class Module1
 		return (CPlaybackFrameInfo*)((nint)b+30340);
 	}
 
-	internal static unsafe void MediaListClear(std.agx* b)
+	internal static unsafe void DestroyIterator(std.agx* b)
 	{
 		DestroyIterator((std.agy*)b);
 	}

@@ -163,7 +163,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The cache-check thread (CacheCheckProc) runs this until StopRecorderThread clears +828356.
+	/// The cache-check thread (CacheCheckProc) runs this until StopCacheCheckThread clears +828356.
 	/// Each round trims the cache (TrimGopCache), runs the no-GOP watchdog (CheckNoGop) and the camera-data removal
 	/// step (ProcessCameraDataRemoval), which sleeps 10 or 50 ms, so the loop does not spin.
 	/// </summary>

@@ -43,7 +43,7 @@ internal partial class Module1
 		return (uint)(*(int*)((byte*)b + 12));
 	}
 
-	internal static unsafe mx* InitializeEntry(mx* b)
+	internal static unsafe mx* ConstructIterator(mx* b)
 	{
 		Module1.ConstructIterator((na*)b);
 		return b;
@@ -338,7 +338,7 @@ internal partial class Module1
 	/// 5000 ms, and the handle is closed and zeroed even if that wait times out. A second call
 	/// finds a zero handle and only clears the field again.
 	/// </summary>
-	internal static unsafe void StopRecorderThread(CRecorder* b)
+	internal static unsafe void StopCacheCheckThread(CRecorder* b)
 	{
 		*(int*)((byte*)b + 828356) = 0;
 		uint num = (uint)(*(int*)((byte*)b + 828368));
@@ -1334,7 +1334,7 @@ internal partial class Module1
 		return (sbyte*)num;
 	}
 
-	internal static unsafe ji* InitRecordAllocator(ji* b)
+	internal static unsafe ji* InitCharAllocator(ji* b)
 	{
 		return b;
 	}
@@ -1344,12 +1344,12 @@ internal partial class Module1
 		Module1.Clear(b);
 	}
 
-	internal static unsafe kw._Node** GetRecordNodeNext(kw._Node* _Pnode)
+	internal static unsafe kw._Node** GetMetaItemNodeNext(kw._Node* _Pnode)
 	{
 		return (kw._Node**)_Pnode;
 	}
 
-	internal static unsafe jq* InitRecordListAllocator(jq* b)
+	internal static unsafe jq* InitMetaItemAllocator(jq* b)
 	{
 		return b;
 	}

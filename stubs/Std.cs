@@ -3091,12 +3091,12 @@ internal partial class Module1
 
 	// Tree values keyed by a CString at offset 0 (the map pairs vg/vj destroy the same way): destroying one
 	// releases the key's characters; the rest of the value holds no resources.
-	internal static unsafe void har(std.abt* _Alval, std.xt* _Pdest)
+	internal static unsafe void DestroyValue(std.abt* _Alval, std.xt* _Pdest)
 	{
 		CStringDestruct((ATL.bv*)_Pdest);
 	}
 
-	internal static unsafe void haw(std.acb* _Alval, std.xx* _Pdest)
+	internal static unsafe void DestroyValue(std.acb* _Alval, std.xx* _Pdest)
 	{
 		CStringDestruct((ATL.bv*)_Pdest);
 	}

@@ -51,7 +51,7 @@ public unsafe class EvgTests
 		for (int i = 0; i < 3; i++)
 		{
 			tagMetaDataFrameMain* f = frames + i;
-			Module1.MetaFrameQueueInit(q, &f);
+			Module1.MetaFrameQueuePushBack(q, &f);
 		}
 		Assert.Equal(3u, Module1.MetaFrameQueueSize(q));
 		Assert.False(Module1.MetaFrameQueueEmpty((std.agd*)q));

@@ -95,13 +95,13 @@ public unsafe class RecorderTests
 			Assert.Equal(0, *(int*)(b + 24764));
 			Assert.Equal(5260, *(int*)(b + 24664));
 			w.Restart();
-			Module1.StopRecorderThread(rec);
+			Module1.StopCacheCheckThread(rec);
 			Assert.True(w.ElapsedMilliseconds < 2000);
 			Assert.Equal(0, *(int*)(b + 828368));
 		}
 		finally
 		{
-			Module1.StopRecorderThread(rec);
+			Module1.StopCacheCheckThread(rec);
 			Module1.g_dwMaxChannelAlloc = saved;
 			Module1.FreeGopChain(rec, (_gop_buffer*)(b + 3324));
 		}

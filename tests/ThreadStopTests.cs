@@ -34,7 +34,7 @@ public unsafe class ThreadStopTests
 		byte* r = n.Alloc(1188448), p = n.Alloc(30532), m = n.Alloc(556);
 		var rec = (CRecorder*)r;
 		var pb = (CPlayback*)p;
-		Stops(() => Module1.StopRecorderThread(rec), (int*)(r + 828356), (int*)(r + 828368), &Module1.CacheCheckProc, r);
+		Stops(() => Module1.StopCacheCheckThread(rec), (int*)(r + 828356), (int*)(r + 828368), &Module1.CacheCheckProc, r);
 		Stops(() => Module1.fhv(rec), (int*)(r + 24692), (int*)(r + 24704), &Loop, r + 24692);
 		int ev = *(int*)(r + 828268) = (int)Module1.CreateThread(&Done, null);
 		Stops(() => Module1.fpu(rec), (int*)(r + 828260), (int*)(r + 828264), &Loop, r + 828260);
