@@ -415,7 +415,7 @@ internal partial class Module1
 		return 178956970u;
 	}
 
-	internal unsafe static std.yv* ConvertAllocator(std.wj* b, std.yv* h)
+	internal unsafe static std.yv* GetAllocator(std.wj* b, std.yv* h)
 	{
 		return h;
 	}

@@ -723,7 +723,7 @@ return (sbyte*)retval;
     {
     }
 
-    internal static unsafe std.bidirectional_iterator_tag* ConvertAllocator(std.bidirectional_iterator_tag *_This, std.jy* h)
+    internal static unsafe std.bidirectional_iterator_tag* GetIteratorCategory(std.bidirectional_iterator_tag *_This, std.jy* h)
     {
         return _This;
     }
