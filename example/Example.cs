@@ -65,10 +65,10 @@ internal static unsafe class Example
 		{
 			*(int*)(header + 17) = t;
 			*(int*)(header + 21) = t + 30;
-			Module1.MetaItemListPushBack((std.jd*)(save + 36), Module1.CreateMetaItem(factory, header, Meta.METADATA_ITEM_TYPE.META_TYPE_MAIN, 0, 25));
+			Module1.MetaItemListPushBack((std.MetaItemList*)(save + 36), Module1.CreateMetaItem(factory, header, Meta.METADATA_ITEM_TYPE.META_TYPE_MAIN, 0, 25));
 		}
 		Console.WriteLine("SaveMetadata = {0}, items in the tail: {1}", Module1.SaveMetadata((CMetadataSave*)save), Module1.ReadMetadataTailCount(CStr(mnt)));
-		var found = (std.jd*)Zeroed(12);
+		var found = (std.MetaItemList*)Zeroed(12);
 		((int*)found)[1] = EmptyListHead();
 		int ok2 = Module1.ReadMetaItemsAt((CMetadataSave*)save, 150, found);
 		int first = *(int*)((int*)found)[1];

@@ -7,7 +7,7 @@ internal partial class Module1
 	/// <summary>
 	/// Capacity to grow to for a container of 168-byte elements, given the requested element count.
 	/// </summary>
-	internal unsafe static uint GrowTo(std.wq* b, uint _Count)
+	internal unsafe static uint GrowTo(std.PlayFileVector* b, uint _Count)
 	{
 		uint grown;
 		// Capacity in elements is the byte span from the storage start at offset 4 to the storage
@@ -37,49 +37,49 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void Deallocate(std.ys* b, _playfile_t* _Ptr, uint _Unnamed_parameter2)
+	internal unsafe static void Deallocate(std.PlayFileAllocator* b, _playfile_t* _Ptr, uint _Unnamed_parameter2)
 	{
 		Module1.delete(_Ptr);
 	}
 
-	internal unsafe static std.acv._Node** GetNextNode(std.acv._Node* _Pnode)
+	internal unsafe static std.TimeRecordListNod._Node** GetNextNode(std.TimeRecordListNod._Node* _Pnode)
 	{
-		return (std.acv._Node**)_Pnode;
+		return (std.TimeRecordListNod._Node**)_Pnode;
 	}
 
-	internal unsafe static std.acv._Node** GetPrevNode(std.acv._Node* _Pnode)
+	internal unsafe static std.TimeRecordListNod._Node** GetPrevNode(std.TimeRecordListNod._Node* _Pnode)
 	{
-		return (std.acv._Node**)((nint)_Pnode + 4);
+		return (std.TimeRecordListNod._Node**)((nint)_Pnode + 4);
 	}
 
-	internal unsafe static void Deallocate(std.yv* b, _time_record* _Ptr, uint _Unnamed_parameter2)
-	{
-		Module1.delete(_Ptr);
-	}
-
-	internal unsafe static void Deallocate(std.acw* b, std.acv._Node* _Ptr, uint _Unnamed_parameter2)
+	internal unsafe static void Deallocate(std.TimeRecordAllocator* b, _time_record* _Ptr, uint _Unnamed_parameter2)
 	{
 		Module1.delete(_Ptr);
 	}
 
-	internal unsafe static std.acv._Node* Allocate(std.acw* b, uint _Count)
+	internal unsafe static void Deallocate(std.TimeRecordListNodeAllocator* b, std.TimeRecordListNod._Node* _Ptr, uint _Unnamed_parameter2)
+	{
+		Module1.delete(_Ptr);
+	}
+
+	internal unsafe static std.TimeRecordListNod._Node* Allocate(std.TimeRecordListNodeAllocator* b, uint _Count)
 	{
 		return AllocateTimeRecordListNodes(_Count, 0);
 	}
 
-	internal unsafe static sbyte* GetNodeIsNil(std.abo._Node* _Pnode)
+	internal unsafe static sbyte* GetNodeIsNil(std.PlainMapNod._Node* _Pnode)
 	{
 		return (sbyte*)((nint)_Pnode + 21);
 	}
 
-	internal unsafe static std.abo._Node** GetLeftNode(std.abo._Node* _Pnode)
+	internal unsafe static std.PlainMapNod._Node** GetLeftNode(std.PlainMapNod._Node* _Pnode)
 	{
-		return (std.abo._Node**)_Pnode;
+		return (std.PlainMapNod._Node**)_Pnode;
 	}
 
-	internal unsafe static std.yf* GetNodeValue(std.abo._Node* _Pnode)
+	internal unsafe static std.PlainMapValue* GetNodeValue(std.PlainMapNod._Node* _Pnode)
 	{
-		return (std.yf*)((nint)_Pnode + 12);
+		return (std.PlainMapValue*)((nint)_Pnode + 12);
 	}
 
 	[SpecialName]
@@ -88,94 +88,94 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static void Deallocate(std.acx* b, std.abo._Node* _Ptr, uint _Unnamed_parameter2)
+	internal unsafe static void Deallocate(std.PlainMapNodeAllocator* b, std.PlainMapNod._Node* _Ptr, uint _Unnamed_parameter2)
 	{
 		Module1.delete(_Ptr);
 	}
 
-	internal unsafe static std.acy._Node** GetNextNode(std.acy._Node* _Pnode)
+	internal unsafe static std.MetadataHeaderListNod._Node** GetNextNode(std.MetadataHeaderListNod._Node* _Pnode)
 	{
-		return (std.acy._Node**)_Pnode;
+		return (std.MetadataHeaderListNod._Node**)_Pnode;
 	}
 
-	internal unsafe static std.acy._Node** GetPrevNode(std.acy._Node* _Pnode)
+	internal unsafe static std.MetadataHeaderListNod._Node** GetPrevNode(std.MetadataHeaderListNod._Node* _Pnode)
 	{
-		return (std.acy._Node**)((nint)_Pnode + 4);
+		return (std.MetadataHeaderListNod._Node**)((nint)_Pnode + 4);
 	}
 
-	internal unsafe static void Deallocate(std.acz* b, std.acy._Node* _Ptr, uint _Unnamed_parameter2)
+	internal unsafe static void Deallocate(std.MetadataHeaderListNodeAllocator* b, std.MetadataHeaderListNod._Node* _Ptr, uint _Unnamed_parameter2)
 	{
 		Module1.delete(_Ptr);
 	}
 
-	internal unsafe static std.acy._Node* Allocate(std.acz* b, uint _Count)
+	internal unsafe static std.MetadataHeaderListNod._Node* Allocate(std.MetadataHeaderListNodeAllocator* b, uint _Count)
 	{
 		return AllocateMetadataHeaderListNodes(_Count, 0);
 	}
 
-	internal unsafe static sbyte* GetNodeIsNil(std.abr._Node* _Pnode)
+	internal unsafe static sbyte* GetNodeIsNil(std.StringSetNod._Node* _Pnode)
 	{
 		return (sbyte*)((nint)_Pnode + 17);
 	}
 
-	internal unsafe static std.abr._Node** GetLeftNode(std.abr._Node* _Pnode)
+	internal unsafe static std.StringSetNod._Node** GetLeftNode(std.StringSetNod._Node* _Pnode)
 	{
-		return (std.abr._Node**)_Pnode;
+		return (std.StringSetNod._Node**)_Pnode;
 	}
 
-	internal unsafe static std.abr._Node** GetParentNode(std.abr._Node* _Pnode)
+	internal unsafe static std.StringSetNod._Node** GetParentNode(std.StringSetNod._Node* _Pnode)
 	{
-		return (std.abr._Node**)((nint)_Pnode + 4);
+		return (std.StringSetNod._Node**)((nint)_Pnode + 4);
 	}
 
-	internal unsafe static std.abr._Node** GetRightNode(std.abr._Node* _Pnode)
+	internal unsafe static std.StringSetNod._Node** GetRightNode(std.StringSetNod._Node* _Pnode)
 	{
-		return (std.abr._Node**)((nint)_Pnode + 8);
+		return (std.StringSetNod._Node**)((nint)_Pnode + 8);
 	}
 
-	internal unsafe static void Deallocate(std.ada* b, std.abr._Node* _Ptr, uint _Unnamed_parameter2)
+	internal unsafe static void Deallocate(std.StringSetNodeAllocator* b, std.StringSetNod._Node* _Ptr, uint _Unnamed_parameter2)
 	{
 		Module1.delete(_Ptr);
 	}
 
-	internal unsafe static std.abx._Node** GetLeftNode(std.abx._Node* _Pnode)
+	internal unsafe static std.StringMapNod._Node** GetLeftNode(std.StringMapNod._Node* _Pnode)
 	{
-		return (std.abx._Node**)_Pnode;
+		return (std.StringMapNod._Node**)_Pnode;
 	}
 
-	internal unsafe static std.xt* GetNodeValue(std.abx._Node* _Pnode)
+	internal unsafe static std.StringMapValue* GetNodeValue(std.StringMapNod._Node* _Pnode)
 	{
-		return (std.xt*)((nint)_Pnode + 12);
+		return (std.StringMapValue*)((nint)_Pnode + 12);
 	}
 
 	[SpecialName]
-	internal unsafe static std.abt* ConstructAllocator(std.abt* b, std.abt* h)
+	internal unsafe static std.StringMapValueAllocator* ConstructAllocator(std.StringMapValueAllocator* b, std.StringMapValueAllocator* h)
 	{
 		return b;
 	}
 
-	internal unsafe static void Deallocate(std.adb* b, std.abx._Node* _Ptr, uint _Unnamed_parameter2)
+	internal unsafe static void Deallocate(std.StringMapNodeAllocator* b, std.StringMapNod._Node* _Ptr, uint _Unnamed_parameter2)
 	{
 		Module1.delete(_Ptr);
 	}
 
-	internal unsafe static std.uy* ConstructIterator(std.uy* b, std.abx._Node* _Pnode, std.aby* _Plist)
+	internal unsafe static std.StringMapConstIterator* ConstructIterator(std.StringMapConstIterator* b, std.StringMapNod._Node* _Pnode, std.StringMapVal* _Plist)
 	{
-		ConstructIterator((std.uz*)b, _Pnode, _Plist);
+		ConstructIterator((std.StringMapIteratorBase*)b, _Pnode, _Plist);
 		return b;
 	}
 
-	internal unsafe static uint GetCapacity(std.xu* b)
+	internal unsafe static uint GetCapacity(std.TimeFileVector* b)
 	{
 		return (uint)((*(int*)((nint)b + 12) - *(int*)((nint)b + 4)) / 192);
 	}
 
-	internal unsafe static uint MaxSize(std.xu* b)
+	internal unsafe static uint MaxSize(std.TimeFileVector* b)
 	{
 		return 22369621u;
 	}
 
-	internal unsafe static void DestroyRange(std.xu* b, _timefile_t* _First, _timefile_t* _Last)
+	internal unsafe static void DestroyRange(std.TimeFileVector* b, _timefile_t* _First, _timefile_t* _Last)
 	{
 	}
 
@@ -183,7 +183,7 @@ internal partial class Module1
 	/// Same growth rule as for 168-byte elements, but for 192-byte elements. 22369621 times 192 is
 	/// 4294967232 bytes, the largest count that fits in 32 bits.
 	/// </summary>
-	internal unsafe static uint GrowTo(std.xu* b, uint _Count)
+	internal unsafe static uint GrowTo(std.TimeFileVector* b, uint _Count)
 	{
 		uint grown;
 		uint size = (uint)((*(int*)((nint)b + 12) - *(int*)((nint)b + 4)) / 192);
@@ -206,7 +206,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void Deallocate(std.zg* b, _timefile_t* _Ptr, uint _Unnamed_parameter2)
+	internal unsafe static void Deallocate(std.TimeFileAllocator* b, _timefile_t* _Ptr, uint _Unnamed_parameter2)
 	{
 		Module1.delete(_Ptr);
 	}
@@ -216,143 +216,143 @@ internal partial class Module1
 	/// position stored at offset 8.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IteratorLess(std.vc* b, std.vc* _Right)
+	internal unsafe static bool IteratorLess(std.TimeFileVectorConstIterator* b, std.TimeFileVectorConstIterator* _Right)
 	{
 		CheckCompatible(b, _Right);
 		return (uint)(*(int*)((nint)b + 8)) < (uint)(*(int*)((nint)_Right + 8));
 	}
 
-	internal unsafe static std.adc._Node** GetNextNode(std.adc._Node* _Pnode)
+	internal unsafe static std.IntListNod._Node** GetNextNode(std.IntListNod._Node* _Pnode)
 	{
-		return (std.adc._Node**)_Pnode;
+		return (std.IntListNod._Node**)_Pnode;
 	}
 
-	internal unsafe static std.adc._Node** GetPrevNode(std.adc._Node* _Pnode)
+	internal unsafe static std.IntListNod._Node** GetPrevNode(std.IntListNod._Node* _Pnode)
 	{
-		return (std.adc._Node**)((nint)_Pnode + 4);
+		return (std.IntListNod._Node**)((nint)_Pnode + 4);
 	}
 
-	internal unsafe static void Deallocate(std.ade* b, std.adc._Node* _Ptr, uint _Unnamed_parameter2)
+	internal unsafe static void Deallocate(std.IntListNodeAllocator* b, std.IntListNod._Node* _Ptr, uint _Unnamed_parameter2)
 	{
 		Module1.delete(_Ptr);
 	}
 
-	internal unsafe static std.adc._Node* Allocate(std.ade* b, uint _Count)
+	internal unsafe static std.IntListNod._Node* Allocate(std.IntListNodeAllocator* b, uint _Count)
 	{
 		return AllocateIntListNodes(_Count, 0);
 	}
 
-	internal unsafe static std.acf._Node** GetLeftNode(std.acf._Node* _Pnode)
+	internal unsafe static std.StringPairMapNod._Node** GetLeftNode(std.StringPairMapNod._Node* _Pnode)
 	{
-		return (std.acf._Node**)_Pnode;
+		return (std.StringPairMapNod._Node**)_Pnode;
 	}
 
-	internal unsafe static std.xx* GetNodeValue(std.acf._Node* _Pnode)
+	internal unsafe static std.StringPairMapValue* GetNodeValue(std.StringPairMapNod._Node* _Pnode)
 	{
-		return (std.xx*)((nint)_Pnode + 12);
+		return (std.StringPairMapValue*)((nint)_Pnode + 12);
 	}
 
 	[SpecialName]
-	internal unsafe static std.acb* ConstructAllocator(std.acb* b, std.acb* h)
+	internal unsafe static std.StringPairMapValueAllocator* ConstructAllocator(std.StringPairMapValueAllocator* b, std.StringPairMapValueAllocator* h)
 	{
 		return b;
 	}
 
-	internal unsafe static void Deallocate(std.adf* b, std.acf._Node* _Ptr, uint _Unnamed_parameter2)
+	internal unsafe static void Deallocate(std.StringPairMapNodeAllocator* b, std.StringPairMapNod._Node* _Ptr, uint _Unnamed_parameter2)
 	{
 		Module1.delete(_Ptr);
 	}
 
-	internal unsafe static std.vi* ConstructIterator(std.vi* b, std.acf._Node* _Pnode, std.acg* _Plist)
+	internal unsafe static std.StringPairMapConstIterator* ConstructIterator(std.StringPairMapConstIterator* b, std.StringPairMapNod._Node* _Pnode, std.StringPairMapVal* _Plist)
 	{
-		ConstructIterator((std.vl*)b, _Pnode, _Plist);
+		ConstructIterator((std.StringPairMapIteratorBase*)b, _Pnode, _Plist);
 		return b;
 	}
 
-	internal unsafe static std.adg._Node** GetNextNode(std.adg._Node* _Pnode)
+	internal unsafe static std.ThumbnailListNod._Node** GetNextNode(std.ThumbnailListNod._Node* _Pnode)
 	{
-		return (std.adg._Node**)_Pnode;
+		return (std.ThumbnailListNod._Node**)_Pnode;
 	}
 
-	internal unsafe static std.adg._Node** GetPrevNode(std.adg._Node* _Pnode)
+	internal unsafe static std.ThumbnailListNod._Node** GetPrevNode(std.ThumbnailListNod._Node* _Pnode)
 	{
-		return (std.adg._Node**)((nint)_Pnode + 4);
+		return (std.ThumbnailListNod._Node**)((nint)_Pnode + 4);
 	}
 
-	internal unsafe static void Deallocate(std.adh* b, std.adg._Node* _Ptr, uint _Unnamed_parameter2)
+	internal unsafe static void Deallocate(std.ThumbnailListNodeAllocator* b, std.ThumbnailListNod._Node* _Ptr, uint _Unnamed_parameter2)
 	{
 		Module1.delete(_Ptr);
 	}
 
-	internal unsafe static std.adg._Node* Allocate(std.adh* b, uint _Count)
+	internal unsafe static std.ThumbnailListNod._Node* Allocate(std.ThumbnailListNodeAllocator* b, uint _Count)
 	{
 		return AllocateThumbnailListNodes(_Count, 0);
 	}
 
-	internal unsafe static std.acj._Node** GetPrevNode(std.acj._Node* _Pnode)
+	internal unsafe static std.CamDataRemListNod._Node** GetPrevNode(std.CamDataRemListNod._Node* _Pnode)
 	{
-		return (std.acj._Node**)((nint)_Pnode + 4);
+		return (std.CamDataRemListNod._Node**)((nint)_Pnode + 4);
 	}
 
-	internal unsafe static _camdatarem_info_t** GetNodeValue(std.acj._Node* _Pnode)
+	internal unsafe static _camdatarem_info_t** GetNodeValue(std.CamDataRemListNod._Node* _Pnode)
 	{
 		return (_camdatarem_info_t**)((nint)_Pnode + 8);
 	}
 
-	internal unsafe static std.acj._Node* Allocate(std.ack* b, uint _Count)
+	internal unsafe static std.CamDataRemListNod._Node* Allocate(std.CamDataRemListNodeAllocator* b, uint _Count)
 	{
 		return AllocateCamDataRemListNodes(_Count, 0);
 	}
 
-	internal unsafe static std.vq* ConstructIterator(std.vq* b, std.acj._Node* _Pnode, std.aci* _Plist)
+	internal unsafe static std.CamDataRemListConstIterator* ConstructIterator(std.CamDataRemListConstIterator* b, std.CamDataRemListNod._Node* _Pnode, std.CamDataRemListVal* _Plist)
 	{
-		ConstructIterator((std.vr*)b, _Pnode, _Plist);
+		ConstructIterator((std.CamDataRemListIteratorBase*)b, _Pnode, _Plist);
 		return b;
 	}
 
-	internal unsafe static std.acj._Node* GetIteratorNode(std.vr* b)
+	internal unsafe static std.CamDataRemListNod._Node* GetIteratorNode(std.CamDataRemListIteratorBase* b)
 	{
-		return (std.acj._Node*)(*(int*)((nint)b + 8));
+		return (std.CamDataRemListNod._Node*)(*(int*)((nint)b + 8));
 	}
 
-	internal unsafe static std.vv* ConstructIterator(std.vv* b, std.abf._Node* _Pnode, std.abg* _Plist)
+	internal unsafe static std.UserEventListConstIterator* ConstructIterator(std.UserEventListConstIterator* b, std.UserEventListNod._Node* _Pnode, std.UserEventListVal* _Plist)
 	{
-		ConstructIterator((std.vw*)b, _Pnode, _Plist);
+		ConstructIterator((std.UserEventListIteratorBase*)b, _Pnode, _Plist);
 		return b;
 	}
 
-	internal unsafe static _bookmark_info* GetNodeValue(std.acl._Node* _Pnode)
+	internal unsafe static _bookmark_info* GetNodeValue(std.BookmarkListNod._Node* _Pnode)
 	{
 		return (_bookmark_info*)((nint)_Pnode + 8);
 	}
 
-	internal unsafe static std.acl._Node* Allocate(std.acn* b, uint _Count)
+	internal unsafe static std.BookmarkListNod._Node* Allocate(std.BookmarkListNodeAllocator* b, uint _Count)
 	{
 		return AllocateBookmarkListNodes(_Count, 0);
 	}
 
-	internal unsafe static std.vz* ConstructIterator(std.vz* b, std.acl._Node* _Pnode, std.acm* _Plist)
+	internal unsafe static std.BookmarkListConstIterator* ConstructIterator(std.BookmarkListConstIterator* b, std.BookmarkListNod._Node* _Pnode, std.BookmarkListVal* _Plist)
 	{
-		ConstructIterator((std.wa*)b, _Pnode, _Plist);
+		ConstructIterator((std.BookmarkListIteratorBase*)b, _Pnode, _Plist);
 		return b;
 	}
 
-	internal unsafe static std.adi._Node** GetNextNode(std.adi._Node* _Pnode)
+	internal unsafe static std.TimeRecReqListNod._Node** GetNextNode(std.TimeRecReqListNod._Node* _Pnode)
 	{
-		return (std.adi._Node**)_Pnode;
+		return (std.TimeRecReqListNod._Node**)_Pnode;
 	}
 
-	internal unsafe static std.adi._Node** GetPrevNode(std.adi._Node* _Pnode)
+	internal unsafe static std.TimeRecReqListNod._Node** GetPrevNode(std.TimeRecReqListNod._Node* _Pnode)
 	{
-		return (std.adi._Node**)((nint)_Pnode + 4);
+		return (std.TimeRecReqListNod._Node**)((nint)_Pnode + 4);
 	}
 
-	internal unsafe static void Deallocate(std.adj* b, std.adi._Node* _Ptr, uint _Unnamed_parameter2)
+	internal unsafe static void Deallocate(std.TimeRecReqListNodeAllocator* b, std.TimeRecReqListNod._Node* _Ptr, uint _Unnamed_parameter2)
 	{
 		Module1.delete(_Ptr);
 	}
 
-	internal unsafe static std.adi._Node* Allocate(std.adj* b, uint _Count)
+	internal unsafe static std.TimeRecReqListNod._Node* Allocate(std.TimeRecReqListNodeAllocator* b, uint _Count)
 	{
 		return AllocateTimeRecReqListNodes(_Count, 0);
 	}
@@ -362,7 +362,7 @@ internal partial class Module1
 	/// elements, and offset 12 is the end of storage. The value may point into this same vector, so
 	/// it is handled as an index rather than a pointer.
 	/// </summary>
-	internal unsafe static void PushBackB(std.wj* b, _time_record* _Val)
+	internal unsafe static void PushBackB(std.TimeRecordVector* b, _time_record* _Val)
 	{
 		uint last = (uint)(*(int*)((nint)b + 8));
 		// True only when the value's address lies inside the used range from first up to, but not
@@ -383,7 +383,7 @@ internal partial class Module1
 			OrphanRange(b, end, end);
 			// The source is rebuilt from the saved index against the current base, for example
 			// index 2 gives first plus 48. Only then is the record copied into the end slot.
-			ConstructValue((std.yv*)((nint)b + 16), (_time_record*)(*(int*)((nint)b + 8)), (_time_record*)((int)(index * 24u) + *(int*)((nint)b + 4)));
+			ConstructValue((std.TimeRecordAllocator*)((nint)b + 16), (_time_record*)(*(int*)((nint)b + 8)), (_time_record*)((int)(index * 24u) + *(int*)((nint)b + 4)));
 			*(int*)((nint)b + 8) = *(int*)((nint)b + 8) + 24;
 		}
 		else
@@ -397,30 +397,30 @@ internal partial class Module1
 			uint end = (uint)(*(int*)((nint)b + 8));
 			OrphanRange(b, end, end);
 			// The end is advanced by one 24-byte record only after the record has been built.
-			ConstructValue((std.yv*)((nint)b + 16), (_time_record*)(*(int*)((nint)b + 8)), _Val);
+			ConstructValue((std.TimeRecordAllocator*)((nint)b + 16), (_time_record*)(*(int*)((nint)b + 8)), _Val);
 			*(int*)((nint)b + 8) = *(int*)((nint)b + 8) + 24;
 		}
 	}
 
-	internal unsafe static uint GetCapacity(std.wj* b)
+	internal unsafe static uint GetCapacity(std.TimeRecordVector* b)
 	{
 		// Capacity in 24-byte records.
 		return (uint)((*(int*)((nint)b + 12) - *(int*)((nint)b + 4)) / 24);
 	}
 
-	internal unsafe static uint MaxSize(std.wj* b)
+	internal unsafe static uint MaxSize(std.TimeRecordVector* b)
 	{
 		// 178956970 records of 24 bytes is 4294967280 bytes, the largest count that fits in 32
 		// bits.
 		return 178956970u;
 	}
 
-	internal unsafe static std.yv* GetAllocator(std.wj* b, std.yv* h)
+	internal unsafe static std.TimeRecordAllocator* GetAllocator(std.TimeRecordVector* b, std.TimeRecordAllocator* h)
 	{
 		return h;
 	}
 
-	internal unsafe static void DestroyRange(std.wj* b, _time_record* _First, _time_record* _Last)
+	internal unsafe static void DestroyRange(std.TimeRecordVector* b, _time_record* _First, _time_record* _Last)
 	{
 	}
 
@@ -428,7 +428,7 @@ internal partial class Module1
 	/// Same growth rule as above for 24-byte records. The result is at least the requested count,
 	/// and the requested count is used when growing by half would pass the cap.
 	/// </summary>
-	internal unsafe static uint GrowTo(std.wj* b, uint _Count)
+	internal unsafe static uint GrowTo(std.TimeRecordVector* b, uint _Count)
 	{
 		uint grown;
 		uint size = (uint)((*(int*)((nint)b + 12) - *(int*)((nint)b + 4)) / 24);
@@ -449,25 +449,25 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static uint GetCapacity(std.wk* b)
+	internal unsafe static uint GetCapacity(std.UIntVector* b)
 	{
 		// Capacity in 4-byte elements: the byte span shifted right by 2.
 		return (uint)(*(int*)((nint)b + 12) - *(int*)((nint)b + 4) >> 2);
 	}
 
-	internal unsafe static uint MaxSize(std.wk* b)
+	internal unsafe static uint MaxSize(std.UIntVector* b)
 	{
 		return 1073741823u;
 	}
 
-	internal unsafe static void DestroyRange(std.wk* b, uint* _First, uint* _Last)
+	internal unsafe static void DestroyRange(std.UIntVector* b, uint* _First, uint* _Last)
 	{
 	}
 
 	/// <summary>
 	/// Growth rule for 4-byte elements. 1073741823 times 4 is 4294967292 bytes, the 32-bit limit.
 	/// </summary>
-	internal unsafe static uint GrowTo(std.wk* b, uint _Count)
+	internal unsafe static uint GrowTo(std.UIntVector* b, uint _Count)
 	{
 		uint grown;
 		uint size = (uint)(*(int*)((nint)b + 12) - *(int*)((nint)b + 4) >> 2);
@@ -488,27 +488,27 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void Deallocate(std.aal* b, uint* _Ptr, uint _Unnamed_parameter2)
+	internal unsafe static void Deallocate(std.UIntAllocator* b, uint* _Ptr, uint _Unnamed_parameter2)
 	{
 		Module1.delete(_Ptr);
 	}
 
-	internal unsafe static sbyte* GetNodeIsNil(std.acr._Node* _Pnode)
+	internal unsafe static sbyte* GetNodeIsNil(std.PlainSetNod._Node* _Pnode)
 	{
 		return (sbyte*)((nint)_Pnode + 17);
 	}
 
-	internal unsafe static std.acr._Node** GetLeftNode(std.acr._Node* _Pnode)
+	internal unsafe static std.PlainSetNod._Node** GetLeftNode(std.PlainSetNod._Node* _Pnode)
 	{
-		return (std.acr._Node**)_Pnode;
+		return (std.PlainSetNod._Node**)_Pnode;
 	}
 
-	internal unsafe static void Deallocate(std.adk* b, std.acr._Node* _Ptr, uint _Unnamed_parameter2)
+	internal unsafe static void Deallocate(std.PlainSetNodeAllocator* b, std.PlainSetNod._Node* _Ptr, uint _Unnamed_parameter2)
 	{
 		Module1.delete(_Ptr);
 	}
 
-	internal unsafe static std.wn* ConstructIterator(std.wn* b, std.abo._Node* _Pnode, std.abp* _Plist)
+	internal unsafe static std.wn* ConstructIterator(std.wn* b, std.PlainMapNod._Node* _Pnode, std.PlainMapVal* _Plist)
 	{
 		ConstructIterator((std.wo*)b, _Pnode, _Plist);
 		return b;
@@ -518,7 +518,7 @@ internal partial class Module1
 	/// Stores the two values in order into the words at offsets 0 and 4, then returns the
 	/// destination.
 	/// </summary>
-	internal unsafe static std.adl* ConstructPair(std.adl* b, int* _Val1, int* _Val2)
+	internal unsafe static std.IntPair* ConstructPair(std.IntPair* b, int* _Val1, int* _Val2)
 	{
 		*(int*)b = *(int*)_Val1;
 		*(int*)((nint)b + 4) = *(int*)_Val2;
@@ -543,81 +543,81 @@ internal partial class Module1
 		return (uint)(*(int*)((nint)b + 8)) < (uint)(*(int*)((nint)_Right + 8));
 	}
 
-	internal unsafe static std.jl* ConstructIterator(std.jl* b, sbyte* _Parg, std._Container_base12* _Pstring)
+	internal unsafe static std.StdStringIterator* ConstructIterator(std.StdStringIterator* b, sbyte* _Parg, std._Container_base12* _Pstring)
 	{
-		ConstructIterator((std.jm*)b, _Parg, _Pstring);
+		ConstructIterator((std.StdStringConstIterator*)b, _Parg, _Pstring);
 		return b;
 	}
 
-	internal unsafe static std.yk* ConstructIterator(std.yk* b, std.act._Node* _Pnode, std.abe* _Plist)
+	internal unsafe static std.yk* ConstructIterator(std.yk* b, std.NetworkDriveListNod._Node* _Pnode, std.NetworkDriveListVal* _Plist)
 	{
-		ConstructIterator((std.aap*)b, _Pnode, _Plist);
+		ConstructIterator((std.NetworkDriveListIteratorBase*)b, _Pnode, _Plist);
 		return b;
 	}
 
-	internal unsafe static std.act._Node* GetIteratorNode(std.aap* b)
+	internal unsafe static std.NetworkDriveListNod._Node* GetIteratorNode(std.NetworkDriveListIteratorBase* b)
 	{
-		return (std.act._Node*)(*(int*)((nint)b + 8));
+		return (std.NetworkDriveListNod._Node*)(*(int*)((nint)b + 8));
 	}
 
-	internal unsafe static std.zd* ConstructIterator(std.zd* b, std.acy._Node* _Pnode, std.abq* _Plist)
+	internal unsafe static std.MetadataHeaderListIterator* ConstructIterator(std.MetadataHeaderListIterator* b, std.MetadataHeaderListNod._Node* _Pnode, std.MetadataHeaderListVal* _Plist)
 	{
-		ConstructIterator((std.aaq*)b, _Pnode, _Plist);
+		ConstructIterator((std.MetadataHeaderListIteratorBase*)b, _Pnode, _Plist);
 		return b;
 	}
 
-	internal unsafe static std.acy._Node* GetIteratorNode(std.aaq* b)
+	internal unsafe static std.MetadataHeaderListNod._Node* GetIteratorNode(std.MetadataHeaderListIteratorBase* b)
 	{
-		return (std.acy._Node*)(*(int*)((nint)b + 8));
+		return (std.MetadataHeaderListNod._Node*)(*(int*)((nint)b + 8));
 	}
 
-	internal unsafe static std.zn* ConstructIterator(std.zn* b, std.adc._Node* _Pnode, std.aca* _Plist)
+	internal unsafe static std.zn* ConstructIterator(std.zn* b, std.IntListNod._Node* _Pnode, std.IntListVal* _Plist)
 	{
-		ConstructIterator((std.aat*)b, _Pnode, _Plist);
+		ConstructIterator((std.IntListIteratorBase*)b, _Pnode, _Plist);
 		return b;
 	}
 
-	internal unsafe static std.adc._Node* GetIteratorNode(std.aat* b)
+	internal unsafe static std.IntListNod._Node* GetIteratorNode(std.IntListIteratorBase* b)
 	{
-		return (std.adc._Node*)(*(int*)((nint)b + 8));
+		return (std.IntListNod._Node*)(*(int*)((nint)b + 8));
 	}
 
-	internal unsafe static std.zt* ConstructIterator(std.zt* b, std.adg._Node* _Pnode, std.ach* _Plist)
+	internal unsafe static std.zt* ConstructIterator(std.zt* b, std.ThumbnailListNod._Node* _Pnode, std.ThumbnailListVal* _Plist)
 	{
-		ConstructIterator((std.aav*)b, _Pnode, _Plist);
+		ConstructIterator((std.ThumbnailListIteratorBase*)b, _Pnode, _Plist);
 		return b;
 	}
 
-	internal unsafe static std.adg._Node* GetIteratorNode(std.aav* b)
+	internal unsafe static std.ThumbnailListNod._Node* GetIteratorNode(std.ThumbnailListIteratorBase* b)
 	{
-		return (std.adg._Node*)(*(int*)((nint)b + 8));
+		return (std.ThumbnailListNod._Node*)(*(int*)((nint)b + 8));
 	}
 
-	internal unsafe static std.aah* ConstructIterator(std.aah* b, std.adi._Node* _Pnode, std.aco* _Plist)
+	internal unsafe static std.aah* ConstructIterator(std.aah* b, std.TimeRecReqListNod._Node* _Pnode, std.TimeRecReqListVal* _Plist)
 	{
-		ConstructIterator((std.aaw*)b, _Pnode, _Plist);
+		ConstructIterator((std.TimeRecReqListIteratorBase*)b, _Pnode, _Plist);
 		return b;
 	}
 
-	internal unsafe static std.adi._Node* GetIteratorNode(std.aaw* b)
+	internal unsafe static std.TimeRecReqListNod._Node* GetIteratorNode(std.TimeRecReqListIteratorBase* b)
 	{
-		return (std.adi._Node*)(*(int*)((nint)b + 8));
+		return (std.TimeRecReqListNod._Node*)(*(int*)((nint)b + 8));
 	}
 
-	internal unsafe static std.aaj* ConstructIterator(std.aaj* b, _time_record* _Parg, std._Container_base12* _Pvector)
+	internal unsafe static std.TimeRecordVectorIterator* ConstructIterator(std.TimeRecordVectorIterator* b, _time_record* _Parg, std._Container_base12* _Pvector)
 	{
-		ConstructIterator((std.aak*)b, _Parg, _Pvector);
+		ConstructIterator((std.TimeRecordVectorConstIterator*)b, _Parg, _Pvector);
 		return b;
 	}
 
-	internal unsafe static _time_record* DereferenceIterator(std.aaj* b)
+	internal unsafe static _time_record* DereferenceIterator(std.TimeRecordVectorIterator* b)
 	{
-		return DereferenceIterator((std.aak*)b);
+		return DereferenceIterator((std.TimeRecordVectorConstIterator*)b);
 	}
 
-	internal unsafe static std.aaj* IncrementIterator(std.aaj* b)
+	internal unsafe static std.TimeRecordVectorIterator* IncrementIterator(std.TimeRecordVectorIterator* b)
 	{
-		IncrementIterator((std.aak*)b);
+		IncrementIterator((std.TimeRecordVectorConstIterator*)b);
 		return b;
 	}
 
@@ -625,14 +625,14 @@ internal partial class Module1
 	/// Inequality by the position at offset 8, after the iterator check.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IteratorsDiffer(std.aak* b, std.aak* _Right)
+	internal unsafe static bool IteratorsDiffer(std.TimeRecordVectorConstIterator* b, std.TimeRecordVectorConstIterator* _Right)
 	{
 		CheckCompatible(b, _Right);
 		return *(int*)((nint)b + 8) != *(int*)((nint)_Right + 8);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IteratorLess(std.aak* b, std.aak* _Right)
+	internal unsafe static bool IteratorLess(std.TimeRecordVectorConstIterator* b, std.TimeRecordVectorConstIterator* _Right)
 	{
 		CheckCompatible(b, _Right);
 		return (uint)(*(int*)((nint)b + 8)) < (uint)(*(int*)((nint)_Right + 8));
@@ -706,7 +706,7 @@ internal partial class Module1
 		return 1073741823u;
 	}
 
-	internal unsafe static _networkdrive_t** GetNodeValue(std.act._Node* _Pnode)
+	internal unsafe static _networkdrive_t** GetNodeValue(std.NetworkDriveListNod._Node* _Pnode)
 	{
 		return (_networkdrive_t**)((nint)_Pnode + 8);
 	}
@@ -721,22 +721,22 @@ internal partial class Module1
 		return 1073741823u;
 	}
 
-	internal unsafe static _playfile_t* Allocate(std.ys* b, uint _Count)
+	internal unsafe static _playfile_t* Allocate(std.PlayFileAllocator* b, uint _Count)
 	{
 		return AllocatePlayFiles(_Count, 0);
 	}
 
-	internal unsafe static uint MaxSize(std.ys* b)
+	internal unsafe static uint MaxSize(std.PlayFileAllocator* b)
 	{
 		return 25565281u;
 	}
 
-	internal unsafe static _time_record* Allocate(std.yv* b, uint _Count)
+	internal unsafe static _time_record* Allocate(std.TimeRecordAllocator* b, uint _Count)
 	{
 		return AllocateTimeRecords(_Count, 0);
 	}
 
-	internal unsafe static uint MaxSize(std.yv* b)
+	internal unsafe static uint MaxSize(std.TimeRecordAllocator* b)
 	{
 		return 178956970u;
 	}
@@ -745,27 +745,27 @@ internal partial class Module1
 	/// The container's head node pointer is at offset 8. This returns the address of the link field
 	/// at offset 4 of that head.
 	/// </summary>
-	internal unsafe static std.abo._Node** GetRoot(std.wx* b)
+	internal unsafe static std.PlainMapNod._Node** GetRoot(std.PlainMapTree* b)
 	{
-		return (std.abo._Node**)(*(int*)((nint)b + 8) + 4);
+		return (std.PlainMapNod._Node**)(*(int*)((nint)b + 8) + 4);
 	}
 
-	internal unsafe static sbyte* GetNodeColor(std.abo._Node* _Pnode)
+	internal unsafe static sbyte* GetNodeColor(std.PlainMapNod._Node* _Pnode)
 	{
 		return (sbyte*)((nint)_Pnode + 20);
 	}
 
-	internal unsafe static std.abo._Node** GetParentNode(std.abo._Node* _Pnode)
+	internal unsafe static std.PlainMapNod._Node** GetParentNode(std.PlainMapNod._Node* _Pnode)
 	{
-		return (std.abo._Node**)((nint)_Pnode + 4);
+		return (std.PlainMapNod._Node**)((nint)_Pnode + 4);
 	}
 
-	internal unsafe static std.abo._Node** GetRightNode(std.abo._Node* _Pnode)
+	internal unsafe static std.PlainMapNod._Node** GetRightNode(std.PlainMapNod._Node* _Pnode)
 	{
-		return (std.abo._Node**)((nint)_Pnode + 8);
+		return (std.PlainMapNod._Node**)((nint)_Pnode + 8);
 	}
 
-	internal unsafe static std.abo._Node* Allocate(std.acx* b, uint _Count)
+	internal unsafe static std.PlainMapNod._Node* Allocate(std.PlainMapNodeAllocator* b, uint _Count)
 	{
 		return AllocatePlainMapNodes(_Count, 0);
 	}
@@ -775,68 +775,68 @@ internal partial class Module1
 		return 1073741823u;
 	}
 
-	internal unsafe static MEDIA_METADATA_HEADER** GetNodeValue(std.acy._Node* _Pnode)
+	internal unsafe static MEDIA_METADATA_HEADER** GetNodeValue(std.MetadataHeaderListNod._Node* _Pnode)
 	{
 		return (MEDIA_METADATA_HEADER**)((nint)_Pnode + 8);
 	}
 
-	internal unsafe static std.ur* Assign(std.ur* b, std.ur* _Right)
+	internal unsafe static std.StringSet* Assign(std.StringSet* b, std.StringSet* _Right)
 	{
-		Assign((std.xr*)b, (std.xr*)_Right);
+		Assign((std.StringSetTree*)b, (std.StringSetTree*)_Right);
 		return b;
 	}
 
-	internal unsafe static uint GetSize(std.xr* b)
+	internal unsafe static uint GetSize(std.StringSetTree* b)
 	{
 		return *(uint*)((nint)b + 12);
 	}
 
-	internal unsafe static sbyte* GetNodeColor(std.abr._Node* _Pnode)
+	internal unsafe static sbyte* GetNodeColor(std.StringSetNod._Node* _Pnode)
 	{
 		return (sbyte*)((nint)_Pnode + 16);
 	}
 
-	internal unsafe static std.abr._Node* Allocate(std.ada* b, uint _Count)
+	internal unsafe static std.StringSetNod._Node* Allocate(std.StringSetNodeAllocator* b, uint _Count)
 	{
 		return AllocateStringSetNodes(_Count, 0);
 	}
 
-	internal unsafe static std.abx._Node** GetRoot(std.xs* b)
+	internal unsafe static std.StringMapNod._Node** GetRoot(std.StringMapTree* b)
 	{
-		return (std.abx._Node**)(*(int*)((nint)b + 8) + 4);
+		return (std.StringMapNod._Node**)(*(int*)((nint)b + 8) + 4);
 	}
 
-	internal unsafe static sbyte* GetNodeColor(std.abx._Node* _Pnode)
+	internal unsafe static sbyte* GetNodeColor(std.StringMapNod._Node* _Pnode)
 	{
 		return (sbyte*)((nint)_Pnode + 36);
 	}
 
-	internal unsafe static sbyte* GetNodeIsNil(std.abx._Node* _Pnode)
+	internal unsafe static sbyte* GetNodeIsNil(std.StringMapNod._Node* _Pnode)
 	{
 		return (sbyte*)((nint)_Pnode + 37);
 	}
 
-	internal unsafe static std.abx._Node** GetParentNode(std.abx._Node* _Pnode)
+	internal unsafe static std.StringMapNod._Node** GetParentNode(std.StringMapNod._Node* _Pnode)
 	{
-		return (std.abx._Node**)((nint)_Pnode + 4);
+		return (std.StringMapNod._Node**)((nint)_Pnode + 4);
 	}
 
-	internal unsafe static std.abx._Node** GetRightNode(std.abx._Node* _Pnode)
+	internal unsafe static std.StringMapNod._Node** GetRightNode(std.StringMapNod._Node* _Pnode)
 	{
-		return (std.abx._Node**)((nint)_Pnode + 8);
+		return (std.StringMapNod._Node**)((nint)_Pnode + 8);
 	}
 
-	internal unsafe static std.abx._Node* Allocate(std.adb* b, uint _Count)
+	internal unsafe static std.StringMapNod._Node* Allocate(std.StringMapNodeAllocator* b, uint _Count)
 	{
 		return AllocateStringMapNodes(_Count, 0);
 	}
 
-	internal unsafe static _timefile_t* Allocate(std.zg* b, uint _Count)
+	internal unsafe static _timefile_t* Allocate(std.TimeFileAllocator* b, uint _Count)
 	{
 		return AllocateTimeFiles(_Count, 0);
 	}
 
-	internal unsafe static uint MaxSize(std.zg* b)
+	internal unsafe static uint MaxSize(std.TimeFileAllocator* b)
 	{
 		return 22369621u;
 	}
@@ -846,37 +846,37 @@ internal partial class Module1
 		return 1073741823u;
 	}
 
-	internal unsafe static int* GetNodeValue(std.adc._Node* _Pnode)
+	internal unsafe static int* GetNodeValue(std.IntListNod._Node* _Pnode)
 	{
 		return (int*)((nint)_Pnode + 8);
 	}
 
-	internal unsafe static std.acf._Node** GetRoot(std.xw* b)
+	internal unsafe static std.StringPairMapNod._Node** GetRoot(std.StringPairMapTree* b)
 	{
-		return (std.acf._Node**)(*(int*)((nint)b + 8) + 4);
+		return (std.StringPairMapNod._Node**)(*(int*)((nint)b + 8) + 4);
 	}
 
-	internal unsafe static sbyte* GetNodeColor(std.acf._Node* _Pnode)
+	internal unsafe static sbyte* GetNodeColor(std.StringPairMapNod._Node* _Pnode)
 	{
 		return (sbyte*)((nint)_Pnode + 20);
 	}
 
-	internal unsafe static sbyte* GetNodeIsNil(std.acf._Node* _Pnode)
+	internal unsafe static sbyte* GetNodeIsNil(std.StringPairMapNod._Node* _Pnode)
 	{
 		return (sbyte*)((nint)_Pnode + 21);
 	}
 
-	internal unsafe static std.acf._Node** GetParentNode(std.acf._Node* _Pnode)
+	internal unsafe static std.StringPairMapNod._Node** GetParentNode(std.StringPairMapNod._Node* _Pnode)
 	{
-		return (std.acf._Node**)((nint)_Pnode + 4);
+		return (std.StringPairMapNod._Node**)((nint)_Pnode + 4);
 	}
 
-	internal unsafe static std.acf._Node** GetRightNode(std.acf._Node* _Pnode)
+	internal unsafe static std.StringPairMapNod._Node** GetRightNode(std.StringPairMapNod._Node* _Pnode)
 	{
-		return (std.acf._Node**)((nint)_Pnode + 8);
+		return (std.StringPairMapNod._Node**)((nint)_Pnode + 8);
 	}
 
-	internal unsafe static std.acf._Node* Allocate(std.adf* b, uint _Count)
+	internal unsafe static std.StringPairMapNod._Node* Allocate(std.StringPairMapNodeAllocator* b, uint _Count)
 	{
 		return AllocateStringPairMapNodes(_Count, 0);
 	}
@@ -886,12 +886,12 @@ internal partial class Module1
 		return 1073741823u;
 	}
 
-	internal unsafe static _thumbnail_info_t** GetNodeValue(std.adg._Node* _Pnode)
+	internal unsafe static _thumbnail_info_t** GetNodeValue(std.ThumbnailListNod._Node* _Pnode)
 	{
 		return (_thumbnail_info_t**)((nint)_Pnode + 8);
 	}
 
-	internal unsafe static uint MaxSize(std.xz* b)
+	internal unsafe static uint MaxSize(std.CamDataRemList* b)
 	{
 		return 1073741823u;
 	}
@@ -906,37 +906,37 @@ internal partial class Module1
 		return 1073741823u;
 	}
 
-	internal unsafe static _timerec_req_t** GetNodeValue(std.adi._Node* _Pnode)
+	internal unsafe static _timerec_req_t** GetNodeValue(std.TimeRecReqListNod._Node* _Pnode)
 	{
 		return (_timerec_req_t**)((nint)_Pnode + 8);
 	}
 
-	internal unsafe static uint* Allocate(std.aal* b, uint _Count)
+	internal unsafe static uint* Allocate(std.UIntAllocator* b, uint _Count)
 	{
 		return AllocateUInts(_Count, 0);
 	}
 
-	internal unsafe static uint MaxSize(std.aal* b)
+	internal unsafe static uint MaxSize(std.UIntAllocator* b)
 	{
 		return 1073741823u;
 	}
 
-	internal unsafe static sbyte* GetNodeColor(std.acr._Node* _Pnode)
+	internal unsafe static sbyte* GetNodeColor(std.PlainSetNod._Node* _Pnode)
 	{
 		return (sbyte*)((nint)_Pnode + 16);
 	}
 
-	internal unsafe static std.acr._Node** GetParentNode(std.acr._Node* _Pnode)
+	internal unsafe static std.PlainSetNod._Node** GetParentNode(std.PlainSetNod._Node* _Pnode)
 	{
-		return (std.acr._Node**)((nint)_Pnode + 4);
+		return (std.PlainSetNod._Node**)((nint)_Pnode + 4);
 	}
 
-	internal unsafe static std.acr._Node** GetRightNode(std.acr._Node* _Pnode)
+	internal unsafe static std.PlainSetNod._Node** GetRightNode(std.PlainSetNod._Node* _Pnode)
 	{
-		return (std.acr._Node**)((nint)_Pnode + 8);
+		return (std.PlainSetNod._Node**)((nint)_Pnode + 8);
 	}
 
-	internal unsafe static std.acr._Node* Allocate(std.adk* b, uint _Count)
+	internal unsafe static std.PlainSetNod._Node* Allocate(std.PlainSetNodeAllocator* b, uint _Count)
 	{
 		return AllocatePlainSetNodes(_Count, 0);
 	}
@@ -951,33 +951,33 @@ internal partial class Module1
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
 
-	internal unsafe static std.yl* ConstructIterator(std.yl* b, std.act._Node* _Pnode, std.abe* _Plist)
+	internal unsafe static std.yl* ConstructIterator(std.yl* b, std.NetworkDriveListNod._Node* _Pnode, std.NetworkDriveListVal* _Plist)
 	{
-		ConstructIterator((std.aap*)b, _Pnode, _Plist);
+		ConstructIterator((std.NetworkDriveListIteratorBase*)b, _Pnode, _Plist);
 		return b;
 	}
 
-	internal unsafe static std.ze* ConstructIterator(std.ze* b, std.acy._Node* _Pnode, std.abq* _Plist)
+	internal unsafe static std.MetadataHeaderListConstIterator* ConstructIterator(std.MetadataHeaderListConstIterator* b, std.MetadataHeaderListNod._Node* _Pnode, std.MetadataHeaderListVal* _Plist)
 	{
-		ConstructIterator((std.aaq*)b, _Pnode, _Plist);
+		ConstructIterator((std.MetadataHeaderListIteratorBase*)b, _Pnode, _Plist);
 		return b;
 	}
 
-	internal unsafe static std.zo* ConstructIterator(std.zo* b, std.adc._Node* _Pnode, std.aca* _Plist)
+	internal unsafe static std.zo* ConstructIterator(std.zo* b, std.IntListNod._Node* _Pnode, std.IntListVal* _Plist)
 	{
-		ConstructIterator((std.aat*)b, _Pnode, _Plist);
+		ConstructIterator((std.IntListIteratorBase*)b, _Pnode, _Plist);
 		return b;
 	}
 
-	internal unsafe static std.zu* ConstructIterator(std.zu* b, std.adg._Node* _Pnode, std.ach* _Plist)
+	internal unsafe static std.zu* ConstructIterator(std.zu* b, std.ThumbnailListNod._Node* _Pnode, std.ThumbnailListVal* _Plist)
 	{
-		ConstructIterator((std.aav*)b, _Pnode, _Plist);
+		ConstructIterator((std.ThumbnailListIteratorBase*)b, _Pnode, _Plist);
 		return b;
 	}
 
-	internal unsafe static std.aai* ConstructIterator(std.aai* b, std.adi._Node* _Pnode, std.aco* _Plist)
+	internal unsafe static std.aai* ConstructIterator(std.aai* b, std.TimeRecReqListNod._Node* _Pnode, std.TimeRecReqListVal* _Plist)
 	{
-		ConstructIterator((std.aaw*)b, _Pnode, _Plist);
+		ConstructIterator((std.TimeRecReqListIteratorBase*)b, _Pnode, _Plist);
 		return b;
 	}
 
@@ -985,7 +985,7 @@ internal partial class Module1
 	/// Equality by the position at offset 8, after the iterator check.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IteratorsEqual(std.aak* b, std.aak* _Right)
+	internal unsafe static bool IteratorsEqual(std.TimeRecordVectorConstIterator* b, std.TimeRecordVectorConstIterator* _Right)
 	{
 		CheckCompatible(b, _Right);
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
@@ -1045,7 +1045,7 @@ internal partial class Module1
 		return 1073741823u;
 	}
 
-	internal unsafe static uint MaxSize(std.ke* b)
+	internal unsafe static uint MaxSize(std.PlayBackMediaAllocator* b)
 	{
 		return 1073741823u;
 	}
@@ -1061,17 +1061,17 @@ internal partial class Module1
 	/// byte at offset 21 is nonzero, which marks the sentinel, and the sentinel itself is never
 	/// freed.
 	/// </summary>
-	internal unsafe static void EraseSubtree(std.wx* b, std.abo._Node* _Rootnode)
+	internal unsafe static void EraseSubtree(std.PlainMapTree* b, std.PlainMapNod._Node* _Rootnode)
 	{
-		std.abo._Node* node = _Rootnode;
+		std.PlainMapNod._Node* node = _Rootnode;
 		if (*(sbyte*)((nint)_Rootnode + 21) == 0)
 		{
 			do
 			{
-				EraseSubtree(b, (std.abo._Node*)(*(int*)((nint)node + 8)));
+				EraseSubtree(b, (std.PlainMapNod._Node*)(*(int*)((nint)node + 8)));
 				// The next node is read before the current node is deleted, because the link
 				// cannot be read after the free.
-				node = (std.abo._Node*)(*(int*)node);
+				node = (std.PlainMapNod._Node*)(*(int*)node);
 				delete((void*)_Rootnode);
 				_Rootnode = node;
 			}
@@ -1082,9 +1082,9 @@ internal partial class Module1
 	/// <summary>
 	/// Returns the address of the link field at offset 8 of the head node.
 	/// </summary>
-	internal unsafe static std.abo._Node** GetRightmost(std.wx* b)
+	internal unsafe static std.PlainMapNod._Node** GetRightmost(std.PlainMapTree* b)
 	{
-		return (std.abo._Node**)(*(int*)((nint)b + 8) + 8);
+		return (std.PlainMapNod._Node**)(*(int*)((nint)b + 8) + 8);
 	}
 
 	internal unsafe static std.adm* ConstructContainer(std.adm* b, std.ty _Parg)
@@ -1098,36 +1098,36 @@ internal partial class Module1
 		return 1073741823u;
 	}
 
-	internal unsafe static std.adn* ConstructContainer(std.adn* b, std.ql _Parg)
+	internal unsafe static std.adn* ConstructContainer(std.adn* b, std.CStringLess _Parg)
 	{
 		Module1.ConstructContainerBase((std._Container_base12*)b);
 		return b;
 	}
 
-	internal unsafe static std.abr._Node* GetIteratorNode(std.uv* b)
+	internal unsafe static std.StringSetNod._Node* GetIteratorNode(std.StringSetIteratorBase* b)
 	{
-		return (std.abr._Node*)(*(int*)((nint)b + 8));
+		return (std.StringSetNod._Node*)(*(int*)((nint)b + 8));
 	}
 
 	/// <summary>
 	/// The same subtree teardown, except that the stored value at offset 12 is destroyed before its
 	/// node memory is released. The sentinel flag here is at offset 37.
 	/// </summary>
-	internal unsafe static void EraseSubtree(std.xs* b, std.abx._Node* _Rootnode)
+	internal unsafe static void EraseSubtree(std.StringMapTree* b, std.StringMapNod._Node* _Rootnode)
 	{
-		std.abx._Node* node = _Rootnode;
+		std.StringMapNod._Node* node = _Rootnode;
 		if (*(sbyte*)((nint)_Rootnode + 37) == 0)
 		{
 			// Offset 17 inside the container is passed as the allocator used to destroy each
 			// value.
-			std.xs* allocator = (std.xs*)((nint)b + 17);
+			std.StringMapTree* allocator = (std.StringMapTree*)((nint)b + 17);
 			do
 			{
-				EraseSubtree(b, (std.abx._Node*)(*(int*)((nint)node + 8)));
-				node = (std.abx._Node*)(*(int*)node);
+				EraseSubtree(b, (std.StringMapNod._Node*)(*(int*)((nint)node + 8)));
+				node = (std.StringMapNod._Node*)(*(int*)node);
 				// Order matters: the next link is read first, then the value is destroyed, then
 				// the node is freed.
-				DestroyValue((std.abt*)allocator, (std.xt*)((nint)_Rootnode + 12));
+				DestroyValue((std.StringMapValueAllocator*)allocator, (std.StringMapValue*)((nint)_Rootnode + 12));
 				delete((void*)_Rootnode);
 				_Rootnode = node;
 			}
@@ -1135,12 +1135,12 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static std.abx._Node** GetRightmost(std.xs* b)
+	internal unsafe static std.StringMapNod._Node** GetRightmost(std.StringMapTree* b)
 	{
-		return (std.abx._Node**)(*(int*)((nint)b + 8) + 8);
+		return (std.StringMapNod._Node**)(*(int*)((nint)b + 8) + 8);
 	}
 
-	internal unsafe static std.ado* ConstructContainer(std.ado* b, std.ql _Parg)
+	internal unsafe static std.ado* ConstructContainer(std.ado* b, std.CStringLess _Parg)
 	{
 		Module1.ConstructContainerBase((std._Container_base12*)b);
 		return b;
@@ -1155,17 +1155,17 @@ internal partial class Module1
 	/// Subtree teardown that destroys the value at offset 12 before freeing each node. The sentinel
 	/// flag is at offset 21.
 	/// </summary>
-	internal unsafe static void EraseSubtree(std.xw* b, std.acf._Node* _Rootnode)
+	internal unsafe static void EraseSubtree(std.StringPairMapTree* b, std.StringPairMapNod._Node* _Rootnode)
 	{
-		std.acf._Node* node = _Rootnode;
+		std.StringPairMapNod._Node* node = _Rootnode;
 		if (*(sbyte*)((nint)_Rootnode + 21) == 0)
 		{
-			std.xw* allocator = (std.xw*)((nint)b + 17);
+			std.StringPairMapTree* allocator = (std.StringPairMapTree*)((nint)b + 17);
 			do
 			{
-				EraseSubtree(b, (std.acf._Node*)(*(int*)((nint)node + 8)));
-				node = (std.acf._Node*)(*(int*)node);
-				DestroyValue((std.acb*)allocator, (std.xx*)((nint)_Rootnode + 12));
+				EraseSubtree(b, (std.StringPairMapNod._Node*)(*(int*)((nint)node + 8)));
+				node = (std.StringPairMapNod._Node*)(*(int*)node);
+				DestroyValue((std.StringPairMapValueAllocator*)allocator, (std.StringPairMapValue*)((nint)_Rootnode + 12));
 				delete((void*)_Rootnode);
 				_Rootnode = node;
 			}
@@ -1173,12 +1173,12 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static std.acf._Node** GetRightmost(std.xw* b)
+	internal unsafe static std.StringPairMapNod._Node** GetRightmost(std.StringPairMapTree* b)
 	{
-		return (std.acf._Node**)(*(int*)((nint)b + 8) + 8);
+		return (std.StringPairMapNod._Node**)(*(int*)((nint)b + 8) + 8);
 	}
 
-	internal unsafe static std.adp* ConstructContainer(std.adp* b, std.ql _Parg)
+	internal unsafe static std.adp* ConstructContainer(std.adp* b, std.CStringLess _Parg)
 	{
 		Module1.ConstructContainerBase((std._Container_base12*)b);
 		return b;
@@ -1207,15 +1207,15 @@ internal partial class Module1
 	/// <summary>
 	/// Subtree teardown with no value destruction. The sentinel flag is at offset 17.
 	/// </summary>
-	internal unsafe static void EraseSubtree(std.ye* b, std.acr._Node* _Rootnode)
+	internal unsafe static void EraseSubtree(std.PlainSetTree* b, std.PlainSetNod._Node* _Rootnode)
 	{
-		std.acr._Node* node = _Rootnode;
+		std.PlainSetNod._Node* node = _Rootnode;
 		if (*(sbyte*)((nint)_Rootnode + 17) == 0)
 		{
 			do
 			{
-				EraseSubtree(b, (std.acr._Node*)(*(int*)((nint)node + 8)));
-				node = (std.acr._Node*)(*(int*)node);
+				EraseSubtree(b, (std.PlainSetNod._Node*)(*(int*)((nint)node + 8)));
+				node = (std.PlainSetNod._Node*)(*(int*)node);
 				delete((void*)_Rootnode);
 				_Rootnode = node;
 			}
@@ -1223,14 +1223,14 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static std.acr._Node** GetRightmost(std.ye* b)
+	internal unsafe static std.PlainSetNod._Node** GetRightmost(std.PlainSetTree* b)
 	{
-		return (std.acr._Node**)(*(int*)((nint)b + 8) + 8);
+		return (std.PlainSetNod._Node**)(*(int*)((nint)b + 8) + 8);
 	}
 
-	internal unsafe static std.acr._Node** GetRoot(std.ye* b)
+	internal unsafe static std.PlainSetNod._Node** GetRoot(std.PlainSetTree* b)
 	{
-		return (std.acr._Node**)(*(int*)((nint)b + 8) + 4);
+		return (std.PlainSetNod._Node**)(*(int*)((nint)b + 8) + 4);
 	}
 
 	internal unsafe static std.adq* ConstructContainer(std.adq* b, std.uj _Parg)
@@ -1239,9 +1239,9 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static std.acr._Node* GetIteratorNode(std.wg* b)
+	internal unsafe static std.PlainSetNod._Node* GetIteratorNode(std.PlainSetIteratorBase* b)
 	{
-		return (std.acr._Node*)(*(int*)((nint)b + 8));
+		return (std.PlainSetNod._Node*)(*(int*)((nint)b + 8));
 	}
 
 	internal unsafe static std.aay* ConstructIterator(std.aay* b)

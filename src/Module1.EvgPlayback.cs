@@ -7,7 +7,7 @@ internal partial class Module1
 	/// <summary>
 	/// Packs the two values into 8 bytes, first at offset 0 and second at offset 4.
 	/// </summary>
-	internal static unsafe std.afz* InitUIntIntPair(std.afz* b,uint* _Val1,int* _Val2)
+	internal static unsafe std.UIntIntPair* InitUIntIntPair(std.UIntIntPair* b,uint* _Val1,int* _Val2)
 	{
 		*(int*)b = *(int*)_Val1;
 		*(int*)((nint)b+4) = *_Val2;
@@ -124,33 +124,33 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void MetaFrameQueuePushBack(std.agc* b,tagMetaDataFrameMain** _Val)
+	internal static unsafe void MetaFrameQueuePushBack(std.MetaFrameQueue* b,tagMetaDataFrameMain** _Val)
 	{
-		PushBack((std.agd*)b,_Val);
+		PushBack((std.MetaFrameDeque*)b,_Val);
 	}
 
-	internal static unsafe uint MetaFrameQueueSize(std.agc* b)
+	internal static unsafe uint MetaFrameQueueSize(std.MetaFrameQueue* b)
 	{
 		return (uint)(*(int*)((nint)b+16));
 	}
 
-	internal static unsafe tagMetaDataFrameMain** MetaFrameQueueFront(std.agc* b)
+	internal static unsafe tagMetaDataFrameMain** MetaFrameQueueFront(std.MetaFrameQueue* b)
 	{
-		return Front((std.agd*)b);
+		return Front((std.MetaFrameDeque*)b);
 	}
 
-	internal static unsafe void MetaFrameQueueThrowLength(std.agc* b)
+	internal static unsafe void MetaFrameQueueThrowLength(std.MetaFrameQueue* b)
 	{
-		ThrowLengthError((std.agd*)b);
+		ThrowLengthError((std.MetaFrameDeque*)b);
 	}
 
-	internal static unsafe uint ReportVectorSize(std.age* b)
+	internal static unsafe uint ReportVectorSize(std.EvgReportVector* b)
 	{
 		// Element count is (end - begin) / 32; for example, a 96-byte span holds 3 reports.
 		return (uint)(*(int*)((nint)b+8)-*(int*)((nint)b+4)>>5);
 	}
 
-	internal static unsafe void ReportVectorPushBack(std.age* b,EVG_REPORT_T* _Val)
+	internal static unsafe void ReportVectorPushBack(std.EvgReportVector* b,EVG_REPORT_T* _Val)
 	{
 		uint num = (uint)(*(int*)((nint)b+8));
 		bool condition;
@@ -179,7 +179,7 @@ internal partial class Module1
 			OrphanRange(b,num3,num3);
 			// Builds the copy from the element's position in the possibly reallocated buffer,
 			// never from the stale _Val pointer.
-			Construct((std.agf*)((nint)b+16),*(int*)((nint)b+8),(int)(num2*32)+*(int*)((nint)b+4));
+			Construct((std.EvgReportAllocator*)((nint)b+16),*(int*)((nint)b+8),(int)(num2*32)+*(int*)((nint)b+4));
 			*(int*)((nint)b+8) = *(int*)((nint)b+8)+32;
 		}
 		else
@@ -190,7 +190,7 @@ internal partial class Module1
 			}
 			uint num4 = (uint)(*(int*)((nint)b+8));
 			OrphanRange(b,num4,num4);
-			Construct((std.agf*)((nint)b+16),*(int*)((nint)b+8),_Val);
+			Construct((std.EvgReportAllocator*)((nint)b+16),*(int*)((nint)b+8),_Val);
 			*(int*)((nint)b+8) = *(int*)((nint)b+8)+32;
 		}
 	}
@@ -204,18 +204,18 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe uint MetaFrameQueueSizeB(std.agd* b)
+	internal static unsafe uint MetaFrameQueueSizeB(std.MetaFrameDeque* b)
 	{
 		return (uint)(*(int*)((nint)b+16));
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool ReportVectorInside(std.age* b,EVG_REPORT_T* _Ptr)
+	internal static unsafe bool ReportVectorInside(std.EvgReportVector* b,EVG_REPORT_T* _Ptr)
 	{
 		return *(uint*)((nint)b+4) <= (nuint)_Ptr && (uint)(*(int*)((nint)b+8)) > (nuint)_Ptr;
 	}
 
-	internal static unsafe void ReportVectorTidy(std.age* b)
+	internal static unsafe void ReportVectorTidy(std.EvgReportVector* b)
 	{
 		// The buffer is freed only when begin is set; all three pointers are then cleared, so
 		// calling this again does nothing.
@@ -229,65 +229,65 @@ internal partial class Module1
 		*(int*)((nint)b+12) = 0;
 	}
 
-	internal static unsafe std.agf* ReportAllocCopy(std.agf* b)
+	internal static unsafe std.EvgReportAllocator* ReportAllocCopy(std.EvgReportAllocator* b)
 	{
 		return b;
 	}
 
 	[SpecialName]
-	internal static unsafe std.agf* ReportAllocCopy(std.agf* b,std.agf* h)
+	internal static unsafe std.EvgReportAllocator* ReportAllocCopy(std.EvgReportAllocator* b,std.EvgReportAllocator* h)
 	{
 		return b;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool MetaFrameQueueEmpty(std.agd* b)
+	internal static unsafe bool MetaFrameQueueEmpty(std.MetaFrameDeque* b)
 	{
 		return *(int*)((nint)b+16) == 0;
 	}
 
-	internal static unsafe std.agn* MetaFrameAllocCopy(std.agn* b)
+	internal static unsafe std.MetaFrameAllocator* MetaFrameAllocCopy(std.MetaFrameAllocator* b)
 	{
 		return b;
 	}
 
 	[SpecialName]
-	internal static unsafe std.agn* MetaFrameAllocCopy(std.agn* b,std.agn* h)
+	internal static unsafe std.MetaFrameAllocator* MetaFrameAllocCopy(std.MetaFrameAllocator* b,std.MetaFrameAllocator* h)
 	{
 		return b;
 	}
 
-	internal static unsafe void MetaFrameAllocDeallocate(std.agn* b,tagMetaDataFrameMain** _Ptr,uint __unnamed001)
+	internal static unsafe void MetaFrameAllocDeallocate(std.MetaFrameAllocator* b,tagMetaDataFrameMain** _Ptr,uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe tagMetaDataFrameMain** MetaFrameAllocAllocate(std.agn* b,uint _Count)
+	internal static unsafe tagMetaDataFrameMain** MetaFrameAllocAllocate(std.MetaFrameAllocator* b,uint _Count)
 	{
 		return AllocateMetaFrames(_Count,0);
 	}
 
-	internal static unsafe void MetaFrameMapDeallocate(std.agt* b,tagMetaDataFrameMain*** _Ptr,uint __unnamed001)
+	internal static unsafe void MetaFrameMapDeallocate(std.MetaFrameMapAllocator* b,tagMetaDataFrameMain*** _Ptr,uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe uint ReportVectorCapacity(std.age* b)
+	internal static unsafe uint ReportVectorCapacity(std.EvgReportVector* b)
 	{
 		return (uint)(*(int*)((nint)b+12)-*(int*)((nint)b+4)>>5);
 	}
 
-	internal static unsafe uint ReportVectorMaxSize(std.age* b)
+	internal static unsafe uint ReportVectorMaxSize(std.EvgReportVector* b)
 	{
 		// 134217727 is 0xFFFFFFFF / 32, the most 32-byte elements a 32-bit size can address.
 		return 134217727u;
 	}
 
-	internal static unsafe void ReportVectorDestroyRange(std.age* b,EVG_REPORT_T* _First,EVG_REPORT_T* _Last)
+	internal static unsafe void ReportVectorDestroyRange(std.EvgReportVector* b,EVG_REPORT_T* _First,EVG_REPORT_T* _Last)
 	{
 	}
 
-	internal static unsafe uint ReportVectorGrowTo(std.age* b,uint _Count)
+	internal static unsafe uint ReportVectorGrowTo(std.EvgReportVector* b,uint _Count)
 	{
 		// Current capacity in 32-byte elements; the next size is capacity plus half of it, so 10
 		// becomes 15.
@@ -314,19 +314,19 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void ReportAllocDeallocate(std.agf* b,EVG_REPORT_T* _Ptr,uint __unnamed001)
+	internal static unsafe void ReportAllocDeallocate(std.EvgReportAllocator* b,EVG_REPORT_T* _Ptr,uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal static unsafe std.agi* ReportIteratorConstruct(std.agi* b,EVG_REPORT_T* _Parg,std._Container_base12* _Pvector)
+	internal static unsafe std.EvgReportVectorIterator* ReportIteratorConstruct(std.EvgReportVectorIterator* b,EVG_REPORT_T* _Parg,std._Container_base12* _Pvector)
 	{
-		ConstructIterator((std.agj*)b,_Parg,_Pvector);
+		ConstructIterator((std.EvgReportVectorConstIterator*)b,_Parg,_Pvector);
 		return b;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool ReportIteratorNotEqual(std.agj* b,std.agj* _Right)
+	internal static unsafe bool ReportIteratorNotEqual(std.EvgReportVectorConstIterator* b,std.EvgReportVectorConstIterator* _Right)
 	{
 		CheckCompatible(b,_Right);
 		// The checked compare runs first, then the element pointers at offset 8 are compared.
@@ -334,7 +334,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool ReportIteratorLess(std.agj* b,std.agj* _Right)
+	internal static unsafe bool ReportIteratorLess(std.EvgReportVectorConstIterator* b,std.EvgReportVectorConstIterator* _Right)
 	{
 		CheckCompatible(b,_Right);
 		// Ordering uses the element addresses as unsigned values, which holds only for iterators
@@ -342,42 +342,42 @@ internal partial class Module1
 		return (uint)(*(int*)((nint)b+8)) < (uint)(*(int*)((nint)_Right+8));
 	}
 
-	internal static unsafe tagMetaDataFrameMain** MetaFrameIteratorDeref(std.agr* b)
+	internal static unsafe tagMetaDataFrameMain** MetaFrameIteratorDeref(std.MetaFrameDequeIterator* b)
 	{
-		return DereferenceIterator((std.ags*)b);
+		return DereferenceIterator((std.MetaFrameDequeConstIterator*)b);
 	}
 
-	internal static unsafe uint MetaFrameQueueMaxSize(std.agd* b)
+	internal static unsafe uint MetaFrameQueueMaxSize(std.MetaFrameDeque* b)
 	{
 		// 1073741823 is 0xFFFFFFFF / 4, the most 4-byte pointers a 32-bit size can address.
 		return 1073741823u;
 	}
 
-	internal static unsafe tagMetaDataFrameMain*** MetaFrameMapAllocate(std.agt* b,uint _Count)
+	internal static unsafe tagMetaDataFrameMain*** MetaFrameMapAllocate(std.MetaFrameMapAllocator* b,uint _Count)
 	{
 		return AllocateMetaFrameMap(_Count,0);
 	}
 
-	internal static unsafe EVG_REPORT_T* ReportAllocAllocate(std.agf* b,uint _Count)
+	internal static unsafe EVG_REPORT_T* ReportAllocAllocate(std.EvgReportAllocator* b,uint _Count)
 	{
 		return AllocateReports(_Count,0);
 	}
 
-	internal static unsafe uint ReportAllocMaxSize(std.agf* b)
+	internal static unsafe uint ReportAllocMaxSize(std.EvgReportAllocator* b)
 	{
 		return 134217727u;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool ReportIteratorEqual(std.agj* b,std.agj* _Right)
+	internal static unsafe bool ReportIteratorEqual(std.EvgReportVectorConstIterator* b,std.EvgReportVectorConstIterator* _Right)
 	{
 		CheckCompatible(b,_Right);
 		return *(int*)((nint)b+8) == *(int*)((nint)_Right+8);
 	}
 
-	internal static unsafe std.agr* MetaFrameIteratorConstruct(std.agr* b,uint _Off,std._Container_base12* _Pdeque)
+	internal static unsafe std.MetaFrameDequeIterator* MetaFrameIteratorConstruct(std.MetaFrameDequeIterator* b,uint _Off,std._Container_base12* _Pdeque)
 	{
-		ConstructIterator((std.ags*)b,_Off,_Pdeque);
+		ConstructIterator((std.MetaFrameDequeConstIterator*)b,_Off,_Pdeque);
 		return b;
 	}
 
@@ -388,7 +388,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe uint MetaFrameAllocMaxSize(std.agn* b)
+	internal static unsafe uint MetaFrameAllocMaxSize(std.MetaFrameAllocator* b)
 	{
 		return 1073741823u;
 	}
@@ -413,7 +413,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal static unsafe void MetaFrameConstruct(std.agn* _Alval,tagMetaDataFrameMain** _Pdest,tagMetaDataFrameMain** _Src)
+	internal static unsafe void MetaFrameConstruct(std.MetaFrameAllocator* _Alval,tagMetaDataFrameMain** _Pdest,tagMetaDataFrameMain** _Src)
 	{
 		// If the pointer copy throws, flag stays false and the finally block releases the
 		// destination; a null destination is treated as done.
@@ -440,50 +440,50 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void MetaFrameDestroy(std.agn* _Alval,tagMetaDataFrameMain** _Pdest)
+	internal static unsafe void MetaFrameDestroy(std.MetaFrameAllocator* _Alval,tagMetaDataFrameMain** _Pdest)
 	{
 	}
 
-	internal static unsafe void MetaFrameMapDestroy(std.agt* _Alval,tagMetaDataFrameMain*** _Pdest)
+	internal static unsafe void MetaFrameMapDestroy(std.MetaFrameMapAllocator* _Alval,tagMetaDataFrameMain*** _Pdest)
 	{
 	}
 
-	internal static unsafe std.la* RebindAllocFromMetaFrame(std.la* b,std.agn* h)
-	{
-		return b;
-	}
-
-	internal static unsafe std.la* RebindAllocFromReport(std.la* b,std.agf* h)
+	internal static unsafe std.ContainerProxyAllocator* RebindAllocFromMetaFrame(std.ContainerProxyAllocator* b,std.MetaFrameAllocator* h)
 	{
 		return b;
 	}
 
-	internal static unsafe tagMetaDataFrameMain*** MoveMetaFrameMap(tagMetaDataFrameMain*** _First,tagMetaDataFrameMain*** _Last,tagMetaDataFrameMain*** _Dest,std.agt* _Al)
+	internal static unsafe std.ContainerProxyAllocator* RebindAllocFromReport(std.ContainerProxyAllocator* b,std.EvgReportAllocator* h)
+	{
+		return b;
+	}
+
+	internal static unsafe tagMetaDataFrameMain*** MoveMetaFrameMap(tagMetaDataFrameMain*** _First,tagMetaDataFrameMain*** _Last,tagMetaDataFrameMain*** _Dest,std.MetaFrameMapAllocator* _Al)
 	{
 		std._Scalar_ptr_iterator_tag tag = default(std._Scalar_ptr_iterator_tag);
 		return UninitializedMove(_First,_Last,_Dest,_Al,tag);
 	}
 
-	internal static unsafe void DestroyMetaFrameMapRange(tagMetaDataFrameMain*** _First,tagMetaDataFrameMain*** _Last,std.agt* _Al)
+	internal static unsafe void DestroyMetaFrameMapRange(tagMetaDataFrameMain*** _First,tagMetaDataFrameMain*** _Last,std.MetaFrameMapAllocator* _Al)
 	{
 	}
 
-	internal static unsafe std.agt* RebindMapAlloc(std.agt* b,std.agn* h)
+	internal static unsafe std.MetaFrameMapAllocator* RebindMapAlloc(std.MetaFrameMapAllocator* b,std.MetaFrameAllocator* h)
 	{
 		return b;
 	}
 
-	internal static unsafe EVG_REPORT_T* ReportVectorMoveRange(std.age* b,EVG_REPORT_T* _First,EVG_REPORT_T* _Last,EVG_REPORT_T* _Ptr)
+	internal static unsafe EVG_REPORT_T* ReportVectorMoveRange(std.EvgReportVector* b,EVG_REPORT_T* _First,EVG_REPORT_T* _Last,EVG_REPORT_T* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return UninitializedMove(_First,_Last,_Ptr,(std.agf*)((nint)b+16),0,tag);
+		return UninitializedMove(_First,_Last,_Ptr,(std.EvgReportAllocator*)((nint)b+16),0,tag);
 	}
 
-	internal static unsafe void DestroyReportRange(EVG_REPORT_T* _First,EVG_REPORT_T* _Last,std.agf* _Al)
+	internal static unsafe void DestroyReportRange(EVG_REPORT_T* _First,EVG_REPORT_T* _Last,std.EvgReportAllocator* _Al)
 	{
 	}
 
-	internal static unsafe void MetaFrameConstructB(std.agn* b,tagMetaDataFrameMain** _Ptr,tagMetaDataFrameMain** _Val)
+	internal static unsafe void MetaFrameConstructB(std.MetaFrameAllocator* b,tagMetaDataFrameMain** _Ptr,tagMetaDataFrameMain** _Val)
 	{
 		tagMetaDataFrameMain** ptr = _Ptr;
 		bool flag = false;
@@ -508,11 +508,11 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void MetaFrameDestroyB(std.agn* b,tagMetaDataFrameMain** _Ptr)
+	internal static unsafe void MetaFrameDestroyB(std.MetaFrameAllocator* b,tagMetaDataFrameMain** _Ptr)
 	{
 	}
 
-	internal static unsafe void MetaFrameMapDestroyB(std.agt* b,tagMetaDataFrameMain*** _Ptr)
+	internal static unsafe void MetaFrameMapDestroyB(std.MetaFrameMapAllocator* b,tagMetaDataFrameMain*** _Ptr)
 	{
 	}
 
@@ -543,17 +543,17 @@ internal partial class Module1
 		return null;
 	}
 
-	internal static unsafe void DestroyMetaFrameMapRange(tagMetaDataFrameMain*** _First,tagMetaDataFrameMain*** _Last,std.agt* _Al,std._Scalar_ptr_iterator_tag __unnamed003)
+	internal static unsafe void DestroyMetaFrameMapRange(tagMetaDataFrameMain*** _First,tagMetaDataFrameMain*** _Last,std.MetaFrameMapAllocator* _Al,std._Scalar_ptr_iterator_tag __unnamed003)
 	{
 	}
 
-	internal static unsafe EVG_REPORT_T* MoveReportRange(EVG_REPORT_T* _First,EVG_REPORT_T* _Last,EVG_REPORT_T* _Dest,std.agf* _Al)
+	internal static unsafe EVG_REPORT_T* MoveReportRange(EVG_REPORT_T* _First,EVG_REPORT_T* _Last,EVG_REPORT_T* _Dest,std.EvgReportAllocator* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
 		return UninitializedMove(_First,_Last,_Dest,_Al,0,tag);
 	}
 
-	internal static unsafe void DestroyReportRange(EVG_REPORT_T* _First,EVG_REPORT_T* _Last,std.agf* _Al,std._Nonscalar_ptr_iterator_tag __unnamed003)
+	internal static unsafe void DestroyReportRange(EVG_REPORT_T* _First,EVG_REPORT_T* _Last,std.EvgReportAllocator* _Al,std._Nonscalar_ptr_iterator_tag __unnamed003)
 	{
 	}
 
@@ -591,11 +591,11 @@ internal partial class Module1
 		return null;
 	}
 
-	internal static unsafe void ReportDestroy(std.agf* _Alval,EVG_REPORT_T* _Pdest)
+	internal static unsafe void ReportDestroy(std.EvgReportAllocator* _Alval,EVG_REPORT_T* _Pdest)
 	{
 	}
 
-	internal static unsafe void ReportDestroyB(std.agf* b,EVG_REPORT_T* _Ptr)
+	internal static unsafe void ReportDestroyB(std.EvgReportAllocator* b,EVG_REPORT_T* _Ptr)
 	{
 	}
 
@@ -858,9 +858,9 @@ internal partial class Module1
 		return (CPlaybackFrameInfo*)((nint)b+30340);
 	}
 
-	internal static unsafe void DestroyIterator(std.agx* b)
+	internal static unsafe void DestroyIterator(std.PlayBackMediaListReverseIterator* b)
 	{
-		DestroyIterator((std.agy*)b);
+		DestroyIterator((std.PlayBackMediaListReverseIteratorBase*)b);
 	}
 
 	/// <summary>
@@ -889,14 +889,14 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe std.ib* AssignIterator(std.ib* b,std.ib* h)
+	internal static unsafe std.PlayBackMediaListIterator* AssignIterator(std.PlayBackMediaListIterator* b,std.PlayBackMediaListIterator* h)
 	{
 		AssignIteratorBase((std._Iterator_base12*)b,(std._Iterator_base12*)h);
 		*(int*)((nint)b+8) = *(int*)((nint)h+8);
 		return b;
 	}
 
-	internal static unsafe std.ic* AssignIterator(std.ic* b,std.ic* h)
+	internal static unsafe std.PlayBackMediaListConstIterator* AssignIterator(std.PlayBackMediaListConstIterator* b,std.PlayBackMediaListConstIterator* h)
 	{
 		AssignIteratorBase((std._Iterator_base12*)b,(std._Iterator_base12*)h);
 		*(int*)((nint)b+8) = *(int*)((nint)h+8);
@@ -954,27 +954,27 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal static unsafe std.agx* ConstructIterator(std.agx* b,std.agx* h)
+	internal static unsafe std.PlayBackMediaListReverseIterator* ConstructIterator(std.PlayBackMediaListReverseIterator* b,std.PlayBackMediaListReverseIterator* h)
 	{
-		ConstructIterator((std.agy*)b,(std.agy*)h);
+		ConstructIterator((std.PlayBackMediaListReverseIteratorBase*)b,(std.PlayBackMediaListReverseIteratorBase*)h);
 		return b;
 	}
 
-	internal static unsafe std.ib* DecrementIterator(std.ib* b)
+	internal static unsafe std.PlayBackMediaListIterator* DecrementIterator(std.PlayBackMediaListIterator* b)
 	{
-		DecrementIterator((std.ic*)b);
+		DecrementIterator((std.PlayBackMediaListConstIterator*)b);
 		return b;
 	}
 
-	internal static unsafe std.agx* DecrementIterator(std.agx* b)
+	internal static unsafe std.PlayBackMediaListReverseIterator* DecrementIterator(std.PlayBackMediaListReverseIterator* b)
 	{
-		DecrementIterator((std.ic*)b);
+		DecrementIterator((std.PlayBackMediaListConstIterator*)b);
 		return b;
 	}
 
-	internal static unsafe std.agy* DecrementIterator(std.agy* b)
+	internal static unsafe std.PlayBackMediaListReverseIteratorBase* DecrementIterator(std.PlayBackMediaListReverseIteratorBase* b)
 	{
-		DecrementIterator((std.ic*)b);
+		DecrementIterator((std.PlayBackMediaListConstIterator*)b);
 		return b;
 	}
 
@@ -984,9 +984,9 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool MediaIteratorNotEqual(std.agx* _Left,std.agx* _Right)
+	internal static unsafe bool MediaIteratorNotEqual(std.PlayBackMediaListReverseIterator* _Left,std.PlayBackMediaListReverseIterator* _Right)
 	{
-		return !IteratorsEqual((std.agy*)_Left,(std.agy*)_Right);
+		return !IteratorsEqual((std.PlayBackMediaListReverseIteratorBase*)_Left,(std.PlayBackMediaListReverseIteratorBase*)_Right);
 	}
 
 	internal static unsafe CPlayBackMedia** ForwardMedia(CPlayBackMedia** _Arg)
@@ -995,12 +995,12 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool MediaIteratorEqual(std.agx* _Left,std.agx* _Right)
+	internal static unsafe bool MediaIteratorEqual(std.PlayBackMediaListReverseIterator* _Left,std.PlayBackMediaListReverseIterator* _Right)
 	{
-		return IteratorsEqual((std.agy*)_Left,(std.agy*)_Right);
+		return IteratorsEqual((std.PlayBackMediaListReverseIteratorBase*)_Left,(std.PlayBackMediaListReverseIteratorBase*)_Right);
 	}
 
-	internal static unsafe void MediaConstruct(std.ke* _Alval,CPlayBackMedia** _Pdest,CPlayBackMedia** _Src)
+	internal static unsafe void MediaConstruct(std.PlayBackMediaAllocator* _Alval,CPlayBackMedia** _Pdest,CPlayBackMedia** _Src)
 	{
 		CPlayBackMedia** ptr = _Pdest;
 		bool flag = false;
@@ -1025,7 +1025,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void MediaConstructB(std.ke* b,CPlayBackMedia** _Ptr,CPlayBackMedia** _Val)
+	internal static unsafe void MediaConstructB(std.PlayBackMediaAllocator* b,CPlayBackMedia** _Ptr,CPlayBackMedia** _Val)
 	{
 		CPlayBackMedia** ptr = _Ptr;
 		bool flag = false;
@@ -1093,21 +1093,21 @@ internal partial class Module1
 		cme = cmh-cmg;
 	}
 
-	internal static unsafe std.aha* AssignIterator(std.aha* b,std.aha* h)
+	internal static unsafe std.TimeRecordListIterator* AssignIterator(std.TimeRecordListIterator* b,std.TimeRecordListIterator* h)
 	{
 		AssignIteratorBase((std._Iterator_base12*)b,(std._Iterator_base12*)h);
 		*(int*)((nint)b+8) = *(int*)((nint)h+8);
 		return b;
 	}
 
-	internal static unsafe std.aen* AssignIterator(std.aen* b,std.aen* h)
+	internal static unsafe std.TimeRecordListConstIterator* AssignIterator(std.TimeRecordListConstIterator* b,std.TimeRecordListConstIterator* h)
 	{
 		AssignIteratorBase((std._Iterator_base12*)b,(std._Iterator_base12*)h);
 		*(int*)((nint)b+8) = *(int*)((nint)h+8);
 		return b;
 	}
 
-	internal static unsafe std.ahb* AssignIterator(std.ahb* b,std.ahb* h)
+	internal static unsafe std.TimeRecordListIteratorBase* AssignIterator(std.TimeRecordListIteratorBase* b,std.TimeRecordListIteratorBase* h)
 	{
 		AssignIteratorBase((std._Iterator_base12*)b,(std._Iterator_base12*)h);
 		*(int*)((nint)b+8) = *(int*)((nint)h+8);
@@ -1136,21 +1136,21 @@ internal partial class Module1
 		SetPlaybackTimeIndex(b,0u,0u);
 	}
 
-	internal static unsafe std.zd* AssignIterator(std.zd* b,std.zd* h)
+	internal static unsafe std.MetadataHeaderListIterator* AssignIterator(std.MetadataHeaderListIterator* b,std.MetadataHeaderListIterator* h)
 	{
 		AssignIteratorBase((std._Iterator_base12*)b,(std._Iterator_base12*)h);
 		*(int*)((nint)b+8) = *(int*)((nint)h+8);
 		return b;
 	}
 
-	internal static unsafe std.ze* AssignIterator(std.ze* b,std.ze* h)
+	internal static unsafe std.MetadataHeaderListConstIterator* AssignIterator(std.MetadataHeaderListConstIterator* b,std.MetadataHeaderListConstIterator* h)
 	{
 		AssignIteratorBase((std._Iterator_base12*)b,(std._Iterator_base12*)h);
 		*(int*)((nint)b+8) = *(int*)((nint)h+8);
 		return b;
 	}
 
-	internal static unsafe std.aaq* AssignIterator(std.aaq* b,std.aaq* h)
+	internal static unsafe std.MetadataHeaderListIteratorBase* AssignIterator(std.MetadataHeaderListIteratorBase* b,std.MetadataHeaderListIteratorBase* h)
 	{
 		AssignIteratorBase((std._Iterator_base12*)b,(std._Iterator_base12*)h);
 		*(int*)((nint)b+8) = *(int*)((nint)h+8);
@@ -1163,64 +1163,64 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe uint TimeRecordListSize(std.ww* b)
+	internal static unsafe uint TimeRecordListSize(std.TimeRecordList* b)
 	{
 		return (uint)(*(int*)((nint)b+8));
 	}
 
-	internal static unsafe _time_record* TimeRecordIteratorDeref(std.aha* b)
+	internal static unsafe _time_record* TimeRecordIteratorDeref(std.TimeRecordListIterator* b)
 	{
-		return DereferenceIterator((std.aen*)b);
+		return DereferenceIterator((std.TimeRecordListConstIterator*)b);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool TimeRecordIteratorNotEqual(std.aen* b,std.aen* _Right)
+	internal static unsafe bool TimeRecordIteratorNotEqual(std.TimeRecordListConstIterator* b,std.TimeRecordListConstIterator* _Right)
 	{
 		return !IteratorsEqual(b,_Right);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool ListIteratorNotEqual(std.ze* b,std.ze* _Right)
+	internal static unsafe bool ListIteratorNotEqual(std.MetadataHeaderListConstIterator* b,std.MetadataHeaderListConstIterator* _Right)
 	{
 		return !IteratorsEqual(b,_Right);
 	}
 
-	internal static unsafe std.aha* ConstructIterator(std.aha* b,std.acv._Node* _Pnode,std.abj* _Plist)
+	internal static unsafe std.TimeRecordListIterator* ConstructIterator(std.TimeRecordListIterator* b,std.TimeRecordListNod._Node* _Pnode,std.TimeRecordListVal* _Plist)
 	{
-		ConstructIterator((std.ahb*)b,_Pnode,_Plist);
+		ConstructIterator((std.TimeRecordListIteratorBase*)b,_Pnode,_Plist);
 		return b;
 	}
 
-	internal static unsafe std.aha* IncrementIterator(std.aha* b)
+	internal static unsafe std.TimeRecordListIterator* IncrementIterator(std.TimeRecordListIterator* b)
 	{
-		IncrementIterator((std.aen*)b);
+		IncrementIterator((std.TimeRecordListConstIterator*)b);
 		return b;
 	}
 
-	internal static unsafe std.acv._Node* GetIteratorNode(std.ahb* b)
+	internal static unsafe std.TimeRecordListNod._Node* GetIteratorNode(std.TimeRecordListIteratorBase* b)
 	{
-		return (std.acv._Node*)(*(int*)((nint)b+8));
+		return (std.TimeRecordListNod._Node*)(*(int*)((nint)b+8));
 	}
 
-	internal static unsafe std.zd* DecrementIterator(std.zd* b)
+	internal static unsafe std.MetadataHeaderListIterator* DecrementIterator(std.MetadataHeaderListIterator* b)
 	{
-		DecrementIterator((std.ze*)b);
+		DecrementIterator((std.MetadataHeaderListConstIterator*)b);
 		return b;
 	}
 
-	internal static unsafe _time_record* GetTimeRecord(std.acv._Node* _Pnode)
+	internal static unsafe _time_record* GetTimeRecord(std.TimeRecordListNod._Node* _Pnode)
 	{
 		// The stored record starts 8 bytes into the list node, after the two link pointers.
 		return (_time_record*)((nint)_Pnode+8);
 	}
 
-	internal static unsafe std.aen* ConstructIterator(std.aen* b,std.acv._Node* _Pnode,std.abj* _Plist)
+	internal static unsafe std.TimeRecordListConstIterator* ConstructIterator(std.TimeRecordListConstIterator* b,std.TimeRecordListNod._Node* _Pnode,std.TimeRecordListVal* _Plist)
 	{
-		ConstructIterator((std.ahb*)b,_Pnode,_Plist);
+		ConstructIterator((std.TimeRecordListIteratorBase*)b,_Pnode,_Plist);
 		return b;
 	}
 
-	internal static unsafe uint TimeRecordListMaxSize(std.ww* b)
+	internal static unsafe uint TimeRecordListMaxSize(std.TimeRecordList* b)
 	{
 		// 178956970 is 0xFFFFFFFF / 24, so each node of this list takes 24 bytes.
 		return 178956970u;

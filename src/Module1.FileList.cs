@@ -6,71 +6,71 @@ using MSLib.Diagnostics;
 
 unsafe internal partial class Module1
 {
-    internal static unsafe CNmdNmtFileListManager* GetManager(std.ko* b)
+    internal static unsafe CNmdNmtFileListManager* GetManager(std.FileListManagerPtr* b)
     {
         return *(CNmdNmtFileListManager**)b;
     }
 
-    internal static unsafe void Tidy(std.jf* b)
+    internal static unsafe void Tidy(std.RecFileDataList* b)
     {
         Clear(b);
     }
 
-    internal static unsafe std.ky._Node** GetNextNode(std.ky._Node* _Pnode)
+    internal static unsafe std.RecFileDataListNod._Node** GetNextNode(std.RecFileDataListNod._Node* _Pnode)
     {
-        return (std.ky._Node**)_Pnode;
+        return (std.RecFileDataListNod._Node**)_Pnode;
     }
 
-    internal static unsafe std.ju* ConstructAllocator(std.ju *b)
+    internal static unsafe std.RecFileDataAllocator* ConstructAllocator(std.RecFileDataAllocator *b)
     {
         return b;
     }
 
-    internal static unsafe std.jy* ConstructIterator(std.jy *b, std.ky._Node *_Pnode, std.kp *_Plist)
+    internal static unsafe std.RecFileDataListIterator* ConstructIterator(std.RecFileDataListIterator *b, std.RecFileDataListNod._Node *_Pnode, std.RecFileDataListVal *_Plist)
     {
-        ConstructIterator((std.kj *)b, _Pnode, _Plist);
+        ConstructIterator((std.RecFileDataListIteratorBase *)b, _Pnode, _Plist);
         return b;
     }
 
-    internal static unsafe std.jy* IncrementIterator(std.jy *b)
+    internal static unsafe std.RecFileDataListIterator* IncrementIterator(std.RecFileDataListIterator *b)
     {
-        IncrementIterator((std.jz *)b);
+        IncrementIterator((std.RecFileDataListConstIterator *)b);
         return b;
     }
 
-    internal static unsafe std.jy* DecrementIterator(std.jy *b)
+    internal static unsafe std.RecFileDataListIterator* DecrementIterator(std.RecFileDataListIterator *b)
     {
-        DecrementIterator((std.jz *)b);
+        DecrementIterator((std.RecFileDataListConstIterator *)b);
         return b;
     }
 
-    internal static unsafe std.nn* IncrementIterator(std.nn *b)
+    internal static unsafe std.StringListIterator* IncrementIterator(std.StringListIterator *b)
     {
-        IncrementIterator((std.no *)b);
+        IncrementIterator((std.StringListConstIterator *)b);
         return b;
     }
 
-    internal static unsafe std.pt* ConstructIterator(std.pt *b, std.qf._Node *_Pnode, std.qg *_Plist)
+    internal static unsafe std.NmtFileInfoListIterator* ConstructIterator(std.NmtFileInfoListIterator *b, std.NmtFileInfoListNod._Node *_Pnode, std.NmtFileInfoListVal *_Plist)
     {
-        ConstructIterator((std.pv *)b, _Pnode, _Plist);
+        ConstructIterator((std.NmtFileInfoListIteratorBase *)b, _Pnode, _Plist);
         return b;
     }
 
-    internal static unsafe std.pt* IncrementIterator(std.pt *b)
+    internal static unsafe std.NmtFileInfoListIterator* IncrementIterator(std.NmtFileInfoListIterator *b)
     {
-        IncrementIterator((std.pu *)b);
+        IncrementIterator((std.NmtFileInfoListConstIterator *)b);
         return b;
     }
 
-    internal static unsafe std.px* ConstructIterator(std.px *b, std.kw._Node *_Pnode, std.kn *_Plist)
+    internal static unsafe std.MetaItemListIterator* ConstructIterator(std.MetaItemListIterator *b, std.MetaItemListNod._Node *_Pnode, std.MetaItemListVal *_Plist)
     {
-        ConstructIterator((std.py *)b, _Pnode, _Plist);
+        ConstructIterator((std.MetaItemListIteratorBase *)b, _Pnode, _Plist);
         return b;
     }
 
-    internal static unsafe std.px* IncrementIterator(std.px *b)
+    internal static unsafe std.MetaItemListIterator* IncrementIterator(std.MetaItemListIterator *b)
     {
-        IncrementIterator((std.lj *)b);
+        IncrementIterator((std.MetaItemListConstIterator *)b);
         return b;
     }
 
@@ -78,7 +78,7 @@ unsafe internal partial class Module1
     /// Returns the first character of the string object, choosing between the heap pointer and the
     /// inline buffer by capacity.
     /// </summary>
-    internal static unsafe sbyte* GetStringData(std.bx *b)
+    internal static unsafe sbyte* GetStringData(std.StdString *b)
     {
 sbyte *retval;
 // When the capacity field at offset 24 is 16 or more the text lives in a separate buffer whose
@@ -86,48 +86,48 @@ sbyte *retval;
 uint num = *(uint *)((nint)b + 24);
 if (16U <= num)
 {
-b = (std.bx *)((nint)b + 4);
+b = (std.StdString *)((nint)b + 4);
 retval = *(sbyte **)b;
 }
 else
 {
-b = (std.bx *)((nint)b + 4);
+b = (std.StdString *)((nint)b + 4);
 retval = (sbyte *)b;
 }
 return (sbyte*)retval;
     }
 
-    internal static unsafe void Deallocate(std.ji* b, sbyte* _Ptr, uint __unnamed001)
+    internal static unsafe void Deallocate(std.CharAllocator* b, sbyte* _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe std.kw._Node** GetPrevNode(std.kw._Node* _Pnode)
+    internal static unsafe std.MetaItemListNod._Node** GetPrevNode(std.MetaItemListNod._Node* _Pnode)
     {
-        return (std.kw._Node**)((nint)_Pnode + 4);
+        return (std.MetaItemListNod._Node**)((nint)_Pnode + 4);
     }
 
-    internal static unsafe CMetaItem** GetNodeValue(std.kw._Node* _Pnode)
+    internal static unsafe CMetaItem** GetNodeValue(std.MetaItemListNod._Node* _Pnode)
     {
         return (CMetaItem**)((nint)_Pnode + 8);
     }
 
-    internal static unsafe void Deallocate(std.kx* b, std.kw._Node* _Ptr, uint __unnamed001)
+    internal static unsafe void Deallocate(std.MetaItemListNodeAllocator* b, std.MetaItemListNod._Node* _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe std.kw._Node* Allocate(std.kx *b, uint _Count)
+    internal static unsafe std.MetaItemListNod._Node* Allocate(std.MetaItemListNodeAllocator *b, uint _Count)
     {
         return AllocateMetaItemListNodes(_Count, 0U);
     }
 
-    internal static unsafe NMT_FILEINFO* GetNodeValue(std.qf._Node *_Pnode)
+    internal static unsafe NMT_FILEINFO* GetNodeValue(std.NmtFileInfoListNod._Node *_Pnode)
     {
         return (NMT_FILEINFO *)((nint)_Pnode + 8);
     }
 
-    internal static unsafe std.qf._Node* Allocate(std.qh *b, uint _Count)
+    internal static unsafe std.NmtFileInfoListNod._Node* Allocate(std.NmtFileInfoListNodeAllocator *b, uint _Count)
     {
         return AllocateNmtFileInfoListNodes(_Count, 0U);
     }
@@ -136,7 +136,7 @@ return (sbyte*)retval;
     /// Hands the owned manager pointer to the caller and clears the slot, so the holder no longer
     /// deletes it.
     /// </summary>
-    internal static unsafe CNmdNmtFileListManager* ReleaseManager(std.ko *b)
+    internal static unsafe CNmdNmtFileListManager* ReleaseManager(std.FileListManagerPtr *b)
     {
         CNmdNmtFileListManager *retval = *(CNmdNmtFileListManager **)b;
         *(int *)b = 0;
@@ -147,7 +147,7 @@ return (sbyte*)retval;
     /// Replaces the owned manager; the old one is torn down and freed only when it differs from the
     /// new pointer and is not null.
     /// </summary>
-    internal static unsafe void ResetManager(std.ko *b, CNmdNmtFileListManager *_Ptr)
+    internal static unsafe void ResetManager(std.FileListManagerPtr *b, CNmdNmtFileListManager *_Ptr)
     {
         CNmdNmtFileListManager *objA = *(CNmdNmtFileListManager**)b;
         // Without this check, resetting to the same pointer would delete the object that is then
@@ -163,81 +163,81 @@ return (sbyte*)retval;
         *(CNmdNmtFileListManager **)b = _Ptr;
     }
 
-    internal static unsafe std.ky._Node** GetPrevNode(std.ky._Node* _Pnode)
+    internal static unsafe std.RecFileDataListNod._Node** GetPrevNode(std.RecFileDataListNod._Node* _Pnode)
     {
-        return (std.ky._Node**)((nint)_Pnode + 4);
+        return (std.RecFileDataListNod._Node**)((nint)_Pnode + 4);
     }
 
-    internal static unsafe CRecFileData* GetNodeValue(std.ky._Node* _Pnode)
+    internal static unsafe CRecFileData* GetNodeValue(std.RecFileDataListNod._Node* _Pnode)
     {
         return (CRecFileData*)((nint)_Pnode + 8);
     }
 
-    internal static unsafe void Deallocate(std.kz* b, std.ky._Node* _Ptr, uint __unnamed001)
+    internal static unsafe void Deallocate(std.RecFileDataListNodeAllocator* b, std.RecFileDataListNod._Node* _Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe std.ky._Node* Allocate(std.kz* b, uint _Count)
+    internal static unsafe std.RecFileDataListNod._Node* Allocate(std.RecFileDataListNodeAllocator* b, uint _Count)
     {
         return AllocateRecFileDataListNodes(_Count, 0U);
     }
 
-    internal static unsafe std.jz* ConstructIterator(std.jz* b, std.ky._Node *_Pnode, std.kp *_Plist)
+    internal static unsafe std.RecFileDataListConstIterator* ConstructIterator(std.RecFileDataListConstIterator* b, std.RecFileDataListNod._Node *_Pnode, std.RecFileDataListVal *_Plist)
     {
-        ConstructIterator((std.kj *)b, _Pnode, _Plist);
+        ConstructIterator((std.RecFileDataListIteratorBase *)b, _Pnode, _Plist);
         return b;
     }
 
-    internal static unsafe std.ky._Node* GetIteratorNode(std.kj *b)
+    internal static unsafe std.RecFileDataListNod._Node* GetIteratorNode(std.RecFileDataListIteratorBase *b)
     {
-        return *(std.ky._Node **)((nint)b + 8);
+        return *(std.RecFileDataListNod._Node **)((nint)b + 8);
     }
 
-    internal static unsafe std.pu* ConstructIterator(std.pu *b, std.qf._Node *_Pnode, std.qg *_Plist)
+    internal static unsafe std.NmtFileInfoListConstIterator* ConstructIterator(std.NmtFileInfoListConstIterator *b, std.NmtFileInfoListNod._Node *_Pnode, std.NmtFileInfoListVal *_Plist)
     {
-        ConstructIterator((std.pv *)b, _Pnode, _Plist);
+        ConstructIterator((std.NmtFileInfoListIteratorBase *)b, _Pnode, _Plist);
         return b;
     }
 
-    internal static unsafe std.qf._Node* GetIteratorNode(std.pv *b)
+    internal static unsafe std.NmtFileInfoListNod._Node* GetIteratorNode(std.NmtFileInfoListIteratorBase *b)
     {
-        return *(std.qf._Node **)((nint)b + 8);
+        return *(std.NmtFileInfoListNod._Node **)((nint)b + 8);
     }
 
-    internal static unsafe std.lj* ConstructIterator(std.lj* b, std.kw._Node *_Pnode, std.kn *_Plist)
+    internal static unsafe std.MetaItemListConstIterator* ConstructIterator(std.MetaItemListConstIterator* b, std.MetaItemListNod._Node *_Pnode, std.MetaItemListVal *_Plist)
     {
-        ConstructIterator((std.py *)b, _Pnode, _Plist);
+        ConstructIterator((std.MetaItemListIteratorBase *)b, _Pnode, _Plist);
         return b;
     }
 
-    internal static unsafe std.kw._Node* GetIteratorNode(std.py *b)
+    internal static unsafe std.MetaItemListNod._Node* GetIteratorNode(std.MetaItemListIteratorBase *b)
     {
-        return *(std.kw._Node **)((nint)b + 8);
+        return *(std.MetaItemListNod._Node **)((nint)b + 8);
     }
 
-    internal static unsafe uint MaxSize(std.bx *b)
+    internal static unsafe uint MaxSize(std.StdString *b)
     {
         return 4294967294U;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsInside(std.bx *b, sbyte *_Ptr)
+    internal static unsafe bool IsInside(std.StdString *b, sbyte *_Ptr)
     {
         // A null pointer is never treated as inside the string.
         if (_Ptr != null)
         {
-            std.bx *_ref;
+            std.StdString *_ref;
             sbyte *pSByte;
             uint num = *(uint *)((nint)b + 24);
             if (16U <= num)
             {
-                _ref = (std.bx *)((nint)b + 4);
+                _ref = (std.StdString *)((nint)b + 4);
                 pSByte = *(sbyte **)_ref;
             }
             else
             {
-                _ref = (std.bx *)((nint)b + 4);
+                _ref = (std.StdString *)((nint)b + 4);
                 pSByte = (sbyte *)_ref;
             }
             // The lower bound is checked before the upper one, so a pointer below the buffer fails
@@ -264,12 +264,12 @@ return (sbyte*)retval;
         return false;
     }
 
-    internal static unsafe uint MaxSize(std.jd *b)
+    internal static unsafe uint MaxSize(std.MetaItemList *b)
     {
         return 1073741823U;
     }
 
-    internal static unsafe uint MaxSize(std.qa *b)
+    internal static unsafe uint MaxSize(std.NmtFileInfoList *b)
     {
         return 21913098U;
     }
@@ -295,17 +295,17 @@ return (sbyte*)retval;
         return _This;
     }
 
-    internal static unsafe uint MaxSize(std.ji *b)
+    internal static unsafe uint MaxSize(std.CharAllocator *b)
     {
         return uint.MaxValue;
     }
 
-    internal static unsafe uint MaxSize(std.jq *b)
+    internal static unsafe uint MaxSize(std.MetaItemAllocator *b)
     {
         return 1073741823U;
     }
 
-    internal static unsafe uint MaxSize(std.qb *b)
+    internal static unsafe uint MaxSize(std.NmtFileInfoAllocator *b)
     {
         return 21913098U;
     }
@@ -316,26 +316,26 @@ return (sbyte*)retval;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool StringNotEquals(std.bx *_Left, sbyte *_Right)
+    internal static unsafe bool StringNotEquals(std.StdString *_Left, sbyte *_Right)
     {
         return !StringEquals(_Left, _Right);
     }
 
-    internal static unsafe void DestroyValue(std.qh* _Alval, std.qf._Node *_Pdest)
+    internal static unsafe void DestroyValue(std.NmtFileInfoListNodeAllocator* _Alval, std.NmtFileInfoListNod._Node *_Pdest)
     {
         DestroyNmtFileInfo((NMT_FILEINFO *)((nint)_Pdest + 8));
     }
 
-    internal static unsafe std.la* ConvertAllocator(std.la *b, std.ji* h)
+    internal static unsafe std.ContainerProxyAllocator* ConvertAllocator(std.ContainerProxyAllocator *b, std.CharAllocator* h)
     {
         return b;
     }
 
-    internal static unsafe void DestroyValue(std.kx* _Alval, std.kw._Node *_Pdest)
+    internal static unsafe void DestroyValue(std.MetaItemListNodeAllocator* _Alval, std.MetaItemListNod._Node *_Pdest)
     {
     }
 
-    internal static unsafe void DestroyValue(std.kz* _Alval, std.ky._Node *_Pdest)
+    internal static unsafe void DestroyValue(std.RecFileDataListNodeAllocator* _Alval, std.RecFileDataListNod._Node *_Pdest)
     {
         DestroyRecFileData((CRecFileData *)((nint)_Pdest + 8));
     }
@@ -349,7 +349,7 @@ return (sbyte*)retval;
     /// Copies one item pointer into the slot; the finally block frees the slot only if the copy did
     /// not finish.
     /// </summary>
-    internal static unsafe void ConstructValue(std.jq *_Alval, CMetaItem **_Pdest, CMetaItem **_Src)
+    internal static unsafe void ConstructValue(std.MetaItemAllocator *_Alval, CMetaItem **_Pdest, CMetaItem **_Src)
     {
         CMetaItem **_Pdest2 = _Pdest;
         void *value = (void *)_Pdest;
@@ -377,12 +377,12 @@ return (sbyte*)retval;
         }
     }
 
-    internal static unsafe std.kx* ConvertAllocator(std.kx *b, std.jq* h)
+    internal static unsafe std.MetaItemListNodeAllocator* ConvertAllocator(std.MetaItemListNodeAllocator *b, std.MetaItemAllocator* h)
     {
         return b;
     }
 
-    internal static unsafe std.la* ConvertAllocator(std.la *b, std.kx* h)
+    internal static unsafe std.ContainerProxyAllocator* ConvertAllocator(std.ContainerProxyAllocator *b, std.MetaItemListNodeAllocator* h)
     {
         return b;
     }
@@ -392,7 +392,7 @@ return (sbyte*)retval;
         return _Val;
     }
 
-    internal static unsafe void ConstructValue(std.qb *_Alval, NMT_FILEINFO *_Pdest, NMT_FILEINFO *_Src)
+    internal static unsafe void ConstructValue(std.NmtFileInfoAllocator *_Alval, NMT_FILEINFO *_Pdest, NMT_FILEINFO *_Src)
     {
         NMT_FILEINFO *_Pdest2 = _Pdest;
         void *value = (void *)_Pdest;
@@ -418,27 +418,27 @@ return (sbyte*)retval;
         }
     }
 
-    internal static unsafe std.qh* ConvertAllocator(std.qh *b, std.qb *h)
+    internal static unsafe std.NmtFileInfoListNodeAllocator* ConvertAllocator(std.NmtFileInfoListNodeAllocator *b, std.NmtFileInfoAllocator *h)
     {
         return b;
     }
 
-    internal static unsafe std.la* ConvertAllocator(std.la *b, std.qh* h)
+    internal static unsafe std.ContainerProxyAllocator* ConvertAllocator(std.ContainerProxyAllocator *b, std.NmtFileInfoListNodeAllocator* h)
     {
         return b;
     }
 
-    internal static unsafe std.kz* ConvertAllocator(std.kz *b, std.ju *h)
+    internal static unsafe std.RecFileDataListNodeAllocator* ConvertAllocator(std.RecFileDataListNodeAllocator *b, std.RecFileDataAllocator *h)
     {
         return b;
     }
 
-    internal static unsafe std.la* ConvertAllocator(std.la *b, std.kz *h)
+    internal static unsafe std.ContainerProxyAllocator* ConvertAllocator(std.ContainerProxyAllocator *b, std.RecFileDataListNodeAllocator *h)
     {
         return b;
     }
 
-    internal static unsafe void Construct(std.jq *b, CMetaItem **_Ptr, CMetaItem **_Val)
+    internal static unsafe void Construct(std.MetaItemAllocator *b, CMetaItem **_Ptr, CMetaItem **_Val)
     {
         CMetaItem **_Ptr2 = _Ptr;
         void *value = (void *)_Ptr;
@@ -465,11 +465,11 @@ return (sbyte*)retval;
         }
     }
 
-    internal static unsafe void Destroy(std.kx *b, std.kw._Node *_Ptr)
+    internal static unsafe void Destroy(std.MetaItemListNodeAllocator *b, std.MetaItemListNod._Node *_Ptr)
     {
     }
 
-    internal static unsafe void Construct(std.qb *b, NMT_FILEINFO *_Ptr, NMT_FILEINFO *_Val)
+    internal static unsafe void Construct(std.NmtFileInfoAllocator *b, NMT_FILEINFO *_Ptr, NMT_FILEINFO *_Val)
     {
         NMT_FILEINFO *_Ptr2 = _Ptr;
         void *value = (void *)_Ptr;
@@ -495,13 +495,13 @@ return (sbyte*)retval;
         }
     }
 
-    internal static unsafe void Destroy(std.qh *b, std.qf._Node *_Ptr)
+    internal static unsafe void Destroy(std.NmtFileInfoListNodeAllocator *b, std.NmtFileInfoListNod._Node *_Ptr)
     {
         DestroyNmtFileInfo((NMT_FILEINFO *)((nint)_Ptr + 8));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsEmpty(std.jf *b)
+    internal static unsafe bool IsEmpty(std.RecFileDataList *b)
     {
         return *(int *)((nint)b + 8) == 0;
     }
@@ -510,7 +510,7 @@ return (sbyte*)retval;
     /// Swaps the two containers' head pointer and size after exchanging their debug iterator
     /// bookkeeping; a container is never swapped with itself.
     /// </summary>
-    internal static unsafe void Swap(std.jf *b, std.jf *_Right)
+    internal static unsafe void Swap(std.RecFileDataList *b, std.RecFileDataList *_Right)
     {
         if (b != _Right)
         {
@@ -524,24 +524,24 @@ return (sbyte*)retval;
         }
     }
 
-    internal static unsafe void Destroy(std.kz *b, std.ky._Node *_Ptr)
+    internal static unsafe void Destroy(std.RecFileDataListNodeAllocator *b, std.RecFileDataListNod._Node *_Ptr)
     {
         DestroyRecFileData((CRecFileData *)((nint)_Ptr + 8));
     }
 
-    internal static unsafe uint MaxSize(std.jf *b)
+    internal static unsafe uint MaxSize(std.RecFileDataList *b)
     {
         return 134217727U;
     }
 
-    internal static unsafe std.jz* AssignIterator(std.jz* b, std.jz *h)
+    internal static unsafe std.RecFileDataListConstIterator* AssignIterator(std.RecFileDataListConstIterator* b, std.RecFileDataListConstIterator *h)
     {
         AssignIteratorBase((std._Iterator_base12 *)b, (std._Iterator_base12 *)h);
         *(int *)((nint)b + 8) = *(int *)((nint)h + 8);
         return b;
     }
 
-    internal static unsafe std.kj* AssignIterator(std.kj *b, std.kj *h)
+    internal static unsafe std.RecFileDataListIteratorBase* AssignIterator(std.RecFileDataListIteratorBase *b, std.RecFileDataListIteratorBase *h)
     {
         AssignIteratorBase((std._Iterator_base12 *)b, (std._Iterator_base12 *)h);
         *(int *)((nint)b + 8) = *(int *)((nint)h + 8);
@@ -554,7 +554,7 @@ return (sbyte*)retval;
         return b;
     }
 
-    internal static unsafe uint MaxSize(std.ju *b)
+    internal static unsafe uint MaxSize(std.RecFileDataAllocator *b)
     {
         return 134217727U;
     }
@@ -596,7 +596,7 @@ return (sbyte*)retval;
         }
     }
 
-    internal static unsafe void DestroyAt(std.kw._Node *_Ptr)
+    internal static unsafe void DestroyAt(std.MetaItemListNod._Node *_Ptr)
     {
     }
 
@@ -626,18 +626,18 @@ return (sbyte*)retval;
         }
     }
 
-    internal static unsafe void DestroyAt(std.qf._Node *_Ptr)
+    internal static unsafe void DestroyAt(std.NmtFileInfoListNod._Node *_Ptr)
     {
         DestroyNmtFileInfo((NMT_FILEINFO *)((nint)_Ptr + 8));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool AllocatorsEqual(std.ju *b, std.ju *h)
+    internal static unsafe bool AllocatorsEqual(std.RecFileDataAllocator *b, std.RecFileDataAllocator *h)
     {
         return true;
     }
 
-    internal static unsafe void SwapNodes(std.ky._Node **_Left, std.ky._Node **_Right)
+    internal static unsafe void SwapNodes(std.RecFileDataListNod._Node **_Left, std.RecFileDataListNod._Node **_Right)
     {
         int num = *(int *)_Left;
         *(int *)_Left = *(int *)_Right;
@@ -654,12 +654,12 @@ return (sbyte*)retval;
         *(int *)_Right = (int)num;
     }
 
-    internal static unsafe void DestroyAt(std.ky._Node *_Ptr)
+    internal static unsafe void DestroyAt(std.RecFileDataListNod._Node *_Ptr)
     {
         DestroyRecFileData((CRecFileData *)((nint)_Ptr + 8));
     }
 
-    internal static unsafe std.jy* AssignIterator(std.jy *b, std.jy *h)
+    internal static unsafe std.RecFileDataListIterator* AssignIterator(std.RecFileDataListIterator *b, std.RecFileDataListIterator *h)
     {
         AssignIteratorBase((std._Iterator_base12 *)b, (std._Iterator_base12 *)h);
         *(int *)((nint)b + 8) = *(int *)((nint)h + 8);
@@ -670,7 +670,7 @@ return (sbyte*)retval;
     /// Destroys the file info held in the node, and frees the node itself only when bit 0 of h is
     /// set.
     /// </summary>
-    internal static unsafe void* DeleteNode(std.qf._Node *b, uint h)
+    internal static unsafe void* DeleteNode(std.NmtFileInfoListNod._Node *b, uint h)
     {
         DestroyNmtFileInfo((NMT_FILEINFO *)((nint)b + 8));
         if ((h & 1U) != 0U)
@@ -684,7 +684,7 @@ return (sbyte*)retval;
     /// Same pattern for a node holding recording data: the payload is always destroyed, the node
     /// only on bit 0.
     /// </summary>
-    internal static unsafe void* DeleteNode(std.ky._Node *b, uint h)
+    internal static unsafe void* DeleteNode(std.RecFileDataListNod._Node *b, uint h)
     {
         DestroyRecFileData((CRecFileData *)((nint)b + 8));
         if ((h & 1U) != 0U)
@@ -694,17 +694,17 @@ return (sbyte*)retval;
         return b;
     }
 
-    internal static unsafe void DestroyNode(std.qf._Node *b)
+    internal static unsafe void DestroyNode(std.NmtFileInfoListNod._Node *b)
     {
         DestroyNmtFileInfo((NMT_FILEINFO *)((nint)b + 8));
     }
 
-    internal static unsafe void DestroyNode(std.ky._Node *b)
+    internal static unsafe void DestroyNode(std.RecFileDataListNod._Node *b)
     {
         DestroyRecFileData((CRecFileData *)((nint)b + 8));
     }
 
-    internal static unsafe std.ky._Node** Forward(std.ky._Node **_Arg)
+    internal static unsafe std.RecFileDataListNod._Node** Forward(std.RecFileDataListNod._Node **_Arg)
     {
         return _Arg;
     }
@@ -723,7 +723,7 @@ return (sbyte*)retval;
     {
     }
 
-    internal static unsafe std.bidirectional_iterator_tag* GetIteratorCategory(std.bidirectional_iterator_tag *_This, std.jy* h)
+    internal static unsafe std.bidirectional_iterator_tag* GetIteratorCategory(std.bidirectional_iterator_tag *_This, std.RecFileDataListIterator* h)
     {
         return _This;
     }
@@ -733,7 +733,7 @@ return (sbyte*)retval;
         return _Val;
     }
 
-    internal static unsafe void ConstructValue(std.ju *_Alval, CRecFileData *_Pdest, CRecFileData *_Src)
+    internal static unsafe void ConstructValue(std.RecFileDataAllocator *_Alval, CRecFileData *_Pdest, CRecFileData *_Src)
     {
         CRecFileData *_Pdest2 = _Pdest;
         bool flag = false;
@@ -758,7 +758,7 @@ return (sbyte*)retval;
         }
     }
 
-    internal static unsafe void Construct(std.ju *b, CRecFileData *_Ptr, CRecFileData *_Val)
+    internal static unsafe void Construct(std.RecFileDataAllocator *b, CRecFileData *_Ptr, CRecFileData *_Val)
     {
         CRecFileData *_Ptr2 = _Ptr;
         bool flag = false;
@@ -919,9 +919,9 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
         return *(int *)((nint)_This + 28);
     }
 
-    internal static unsafe void DestroyTree(std.qs* b)
+    internal static unsafe void DestroyTree(std.NmeFileListMap* b)
     {
-        TidyTree((std.rh *)b);
+        TidyTree((std.NmeFileListMapTree *)b);
     }
 
     /// <summary>
@@ -957,24 +957,24 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
 
     internal static unsafe void DestroyPair(std.rd* b)
     {
-        DestroyPair((std.rf *)b);
+        DestroyPair((std.NmeFileListMapPairBase *)b);
     }
 
-    internal static unsafe std.qy* AssignIterator(std.qy *_This, std.qy *_SrcIter)
+    internal static unsafe std.NmeFileInfoListIterator* AssignIterator(std.NmeFileInfoListIterator *_This, std.NmeFileInfoListIterator *_SrcIter)
     {
         AssignIteratorBase((std._Iterator_base12 *)_This, (std._Iterator_base12 *)_SrcIter);
         *(int *)((nint)_This + 8) = *(int *)((nint)_SrcIter + 8);
         return _This;
     }
 
-    internal static unsafe std.qz* AssignIterator(std.qz *_This, std.qz *_SrcIter)
+    internal static unsafe std.NmeFileInfoListConstIterator* AssignIterator(std.NmeFileInfoListConstIterator *_This, std.NmeFileInfoListConstIterator *_SrcIter)
     {
         AssignIteratorBase((std._Iterator_base12 *)_This, (std._Iterator_base12 *)_SrcIter);
         *(int *)((nint)_This + 8) = *(int *)((nint)_SrcIter + 8);
         return _This;
     }
 
-    internal static unsafe std.ra* AssignIterator(std.ra *_This, std.ra *_SrcIter)
+    internal static unsafe std.NmeFileInfoListIteratorBase* AssignIterator(std.NmeFileInfoListIteratorBase *_This, std.NmeFileInfoListIteratorBase *_SrcIter)
     {
         AssignIteratorBase((std._Iterator_base12 *)_This, (std._Iterator_base12 *)_SrcIter);
         *(int *)((nint)_This + 8) = *(int *)((nint)_SrcIter + 8);
@@ -1182,55 +1182,55 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
         return num < 0;
     }
 
-    internal static unsafe uint GetSize(std.qt* b)
+    internal static unsafe uint GetSize(std.ReqFileListAccessQueue* b)
     {
         return *(uint *)((nint)b + 16);
     }
 
-    internal static unsafe ReqFileListAccess* Front(std.qt *b)
+    internal static unsafe ReqFileListAccess* Front(std.ReqFileListAccessQueue *b)
     {
-        return Front((std.ri *)b);
+        return Front((std.ReqFileListAccessDeque *)b);
     }
 
-    internal static unsafe void PushBack(std.qt *b, ReqFileListAccess *_Val)
+    internal static unsafe void PushBack(std.ReqFileListAccessQueue *b, ReqFileListAccess *_Val)
     {
-        PushBack((std.ri *)b, _Val);
+        PushBack((std.ReqFileListAccessDeque *)b, _Val);
     }
 
-    internal static unsafe void PopFront(std.qt* b)
+    internal static unsafe void PopFront(std.ReqFileListAccessQueue* b)
     {
-        PopFront((std.ri *)b);
+        PopFront((std.ReqFileListAccessDeque *)b);
     }
 
-    internal static unsafe std.rj* DereferenceIterator(std.qu *b)
+    internal static unsafe std.NmeFileListMapValue* DereferenceIterator(std.NmeFileListMapIterator *b)
     {
-        return DereferenceIterator((std.qv *)b);
+        return DereferenceIterator((std.NmeFileListMapConstIterator *)b);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IteratorsDiffer(std.qv *b, std.qv *_Right)
+    internal static unsafe bool IteratorsDiffer(std.NmeFileListMapConstIterator *b, std.NmeFileListMapConstIterator *_Right)
     {
         return !IteratorsEqual(b, _Right);
     }
 
-    internal static unsafe uint GetSize(std.rg *b)
+    internal static unsafe uint GetSize(std.NmeFileInfoList *b)
     {
         return *(uint *)((nint)b + 8);
     }
 
-    internal static unsafe LIST_NME_FILE_INFO* DereferenceIterator(std.qy *b)
+    internal static unsafe LIST_NME_FILE_INFO* DereferenceIterator(std.NmeFileInfoListIterator *b)
     {
-        return DereferenceIterator((std.qz *)b);
+        return DereferenceIterator((std.NmeFileInfoListConstIterator *)b);
     }
 
-    internal static unsafe std.qy* IncrementIterator(std.qy *b)
+    internal static unsafe std.NmeFileInfoListIterator* IncrementIterator(std.NmeFileInfoListIterator *b)
     {
-        IncrementIterator((std.qz *)b);
+        IncrementIterator((std.NmeFileInfoListConstIterator *)b);
         return b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IteratorsDiffer(std.qz *b, std.qz *_Right)
+    internal static unsafe bool IteratorsDiffer(std.NmeFileInfoListConstIterator *b, std.NmeFileInfoListConstIterator *_Right)
     {
         return !IteratorsEqual(b, _Right);
     }
@@ -1249,12 +1249,12 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
         return _This;
     }
 
-    internal static unsafe std.ru._Node** GetLeftmost(std.rh *b)
+    internal static unsafe std.NmeFileListMapNod._Node** GetLeftmost(std.NmeFileListMapTree *b)
     {
-        return *(std.ru._Node ***)((nint)b + 8);
+        return *(std.NmeFileListMapNod._Node ***)((nint)b + 8);
     }
 
-    internal static unsafe ATL.bv* GetNodeKey(std.ru._Node *_Pnode)
+    internal static unsafe ATL.bv* GetNodeKey(std.NmeFileListMapNod._Node *_Pnode)
     {
         return (ATL.bv *)((nint)_Pnode + 12);
     }
@@ -1265,54 +1265,54 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool Less(std.ql *b, ATL.bv *_Left, ATL.bv *_Right)
+    internal static unsafe bool Less(std.CStringLess *b, ATL.bv *_Left, ATL.bv *_Right)
     {
         return CStringCompare(_Left, CStringGetString((ATL.ca *)_Right)) < 0;
     }
 
-    internal static unsafe uint GetSize(std.ri *b)
+    internal static unsafe uint GetSize(std.ReqFileListAccessDeque *b)
     {
         return *(uint *)((nint)b + 16);
     }
 
-    internal static unsafe std.qu* ConstructIterator(std.qu *b, std.ru._Node *_Pnode, std.rv *_Plist)
+    internal static unsafe std.NmeFileListMapIterator* ConstructIterator(std.NmeFileListMapIterator *b, std.NmeFileListMapNod._Node *_Pnode, std.NmeFileListMapVal *_Plist)
     {
-        ConstructIterator((std.qw *)b, _Pnode, _Plist);
+        ConstructIterator((std.NmeFileListMapIteratorBase *)b, _Pnode, _Plist);
         return b;
     }
 
-    internal static unsafe std.rj* IteratorPointer(std.qu *b)
+    internal static unsafe std.NmeFileListMapValue* IteratorPointer(std.NmeFileListMapIterator *b)
     {
-        return DereferenceIterator((std.qv *)b);
+        return DereferenceIterator((std.NmeFileListMapConstIterator *)b);
     }
 
-    internal static unsafe std.qu* IncrementIterator(std.qu *b)
+    internal static unsafe std.NmeFileListMapIterator* IncrementIterator(std.NmeFileListMapIterator *b)
     {
-        IncrementIterator((std.qv *)b);
+        IncrementIterator((std.NmeFileListMapConstIterator *)b);
         return b;
     }
 
-    internal static unsafe std.ru._Node* GetIteratorNode(std.qw *b)
+    internal static unsafe std.NmeFileListMapNod._Node* GetIteratorNode(std.NmeFileListMapIteratorBase *b)
     {
-        return *(std.ru._Node **)((nint)b + 8);
+        return *(std.NmeFileListMapNod._Node **)((nint)b + 8);
     }
 
-    internal static unsafe void Tidy(std.rg* b)
+    internal static unsafe void Tidy(std.NmeFileInfoList* b)
     {
         Clear(b);
     }
 
-    internal static unsafe std.rx._Node** GetNextNode(std.rx._Node* _Pnode)
+    internal static unsafe std.NmeFileInfoListNod._Node** GetNextNode(std.NmeFileInfoListNod._Node* _Pnode)
     {
-        return (std.rx._Node**)_Pnode;
+        return (std.NmeFileInfoListNod._Node**)_Pnode;
     }
 
-    internal static unsafe std.rx._Node** GetPrevNode(std.rx._Node* _Pnode)
+    internal static unsafe std.NmeFileInfoListNod._Node** GetPrevNode(std.NmeFileInfoListNod._Node* _Pnode)
     {
-        return (std.rx._Node**)((nint)_Pnode + 4);
+        return (std.NmeFileInfoListNod._Node**)((nint)_Pnode + 4);
     }
 
-    internal static unsafe LIST_NME_FILE_INFO* GetNodeValue(std.rx._Node *_Pnode)
+    internal static unsafe LIST_NME_FILE_INFO* GetNodeValue(std.NmeFileInfoListNod._Node *_Pnode)
     {
         return (LIST_NME_FILE_INFO *)((nint)_Pnode + 8);
     }
@@ -1328,30 +1328,30 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
         return b;
     }
 
-    internal static unsafe void Deallocate(std.rz *b, std.rx._Node *_Ptr, uint __unnamed001)
+    internal static unsafe void Deallocate(std.NmeFileInfoListNodeAllocator *b, std.NmeFileInfoListNod._Node *_Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe std.qy* ConstructIterator(std.qy *b, std.rx._Node *_Pnode, std.ry *_Plist)
+    internal static unsafe std.NmeFileInfoListIterator* ConstructIterator(std.NmeFileInfoListIterator *b, std.NmeFileInfoListNod._Node *_Pnode, std.NmeFileInfoListVal *_Plist)
     {
-        ConstructIterator((std.ra *)b, _Pnode, _Plist);
+        ConstructIterator((std.NmeFileInfoListIteratorBase *)b, _Pnode, _Plist);
         return b;
     }
 
-    internal static unsafe std.rx._Node* GetIteratorNode(std.ra *b)
+    internal static unsafe std.NmeFileInfoListNod._Node* GetIteratorNode(std.NmeFileInfoListIteratorBase *b)
     {
-        return *(std.rx._Node **)((nint)b + 8);
+        return *(std.NmeFileInfoListNod._Node **)((nint)b + 8);
     }
 
-    internal static unsafe std.ru._Node** GetLeftNode(std.ru._Node* _Pnode)
+    internal static unsafe std.NmeFileListMapNod._Node** GetLeftNode(std.NmeFileListMapNod._Node* _Pnode)
     {
-        return (std.ru._Node**)_Pnode;
+        return (std.NmeFileListMapNod._Node**)_Pnode;
     }
 
-    internal static unsafe std.rj* GetNodeValue(std.ru._Node *_Pnode)
+    internal static unsafe std.NmeFileListMapValue* GetNodeValue(std.NmeFileListMapNod._Node *_Pnode)
     {
-        return (std.rj *)((nint)_Pnode + 12);
+        return (std.NmeFileListMapValue *)((nint)_Pnode + 12);
     }
 
     [SpecialName]
@@ -1360,29 +1360,29 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
         return b;
     }
 
-    internal static unsafe void Deallocate(std.sg *b, std.ru._Node *_Ptr, uint __unnamed001)
+    internal static unsafe void Deallocate(std.NmeFileListMapNodeAllocator *b, std.NmeFileListMapNod._Node *_Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsEmpty(std.ri *b)
+    internal static unsafe bool IsEmpty(std.ReqFileListAccessDeque *b)
     {
         return *(int *)((nint)b + 16) == 0;
     }
 
-    internal static unsafe std.sa* ConstructAllocator(std.sa *b)
+    internal static unsafe std.ReqFileListAccessAllocator* ConstructAllocator(std.ReqFileListAccessAllocator *b)
     {
         return b;
     }
 
     [SpecialName]
-    internal static unsafe std.sa* ConstructAllocator(std.sa *b, std.sa *_r)
+    internal static unsafe std.ReqFileListAccessAllocator* ConstructAllocator(std.ReqFileListAccessAllocator *b, std.ReqFileListAccessAllocator *_r)
     {
         return b;
     }
 
-    internal static unsafe void Deallocate(std.sa *b, ReqFileListAccess *_Ptr, uint __unnamed001)
+    internal static unsafe void Deallocate(std.ReqFileListAccessAllocator *b, ReqFileListAccess *_Ptr, uint __unnamed001)
     {
         delete((void*)_Ptr);
     }

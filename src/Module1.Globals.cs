@@ -73,17 +73,17 @@ internal partial class Module1
 	// Static objects with destructors run at exit. Each lives in a native block built here the way
 	// its constructor leaves it; its destructor tears it down, frees the block and clears the field.
 	// std::list<_fileinfo_ex_t> (DestroyGlobalFileInfoList)
-	internal static unsafe oo* g_lstFileInfo = (oo*)ListConstruct((uint)(8 + sizeof(_fileinfo_ex_t)));
+	internal static unsafe FileInfoList* g_lstFileInfo = (FileInfoList*)ListConstruct((uint)(8 + sizeof(_fileinfo_ex_t)));
 	// the metadata factory (DestroyGlobalMetadataFactory)
 	internal static unsafe CMetadataFactory* g_pMetadataFactory = InitMetadataFactory((CMetadataFactory*)StaticConstruct(8u));
 	// std::vector<EVG_REPORT_T> {proxy, first, last, end, allocator} (DestroyGlobalEvgReports)
-	internal static unsafe age* g_vecEvgReport = (age*)StaticConstruct(20u);
+	internal static unsafe EvgReportVector* g_vecEvgReport = (EvgReportVector*)StaticConstruct(20u);
 	// std::list<CPlayBackMedia*> (DestroyGlobalPlayBackMediaList)
 	internal static unsafe _Container_base12* g_lstPlayBackMedia = (_Container_base12*)ListConstruct(12u);
 	// std::map<CString, std::list<LIST_NME_FILE_INFO>>, the folder file lists (DestroyGlobalNmeFileListMap)
-	internal static unsafe qs* g_mapNmeFileList = (qs*)TreeConstruct(36u, 0);
+	internal static unsafe NmeFileListMap* g_mapNmeFileList = (NmeFileListMap*)TreeConstruct(36u, 0);
 	// std::map<__int64, std::list<CString>> (DestroyGlobalStrListMap)
-	internal static unsafe nh* g_mapStrList = (nh*)TreeConstruct(48u, 40);
+	internal static unsafe StrListMap* g_mapStrList = (StrListMap*)TreeConstruct(48u, 40);
 
 	internal static unsafe void* StaticConstruct(uint size)
 	{
@@ -127,7 +127,7 @@ internal partial class Module1
 	// The list's nodes go through its clear, then the head.
 	internal static unsafe void DestroyGlobalFileInfoList()
 	{
-		oo* b = g_lstFileInfo;
+		FileInfoList* b = g_lstFileInfo;
 		if (b != null)
 		{
 			ClearFileInfoList(b);
@@ -149,7 +149,7 @@ internal partial class Module1
 
 	internal static unsafe void DestroyGlobalEvgReports()
 	{
-		age* b = g_vecEvgReport;
+		EvgReportVector* b = g_vecEvgReport;
 		if (b != null)
 		{
 			ReportVectorTidy(b);
@@ -164,7 +164,7 @@ internal partial class Module1
 		_Container_base12* b = g_lstPlayBackMedia;
 		if (b != null)
 		{
-			Clear((rg*)b);
+			Clear((NmeFileInfoList*)b);
 			delete(*(int*)((nint)b + 4));
 			delete(b);
 			g_lstPlayBackMedia = null;
@@ -174,7 +174,7 @@ internal partial class Module1
 	// DestroyTree destroys every pair and frees the head.
 	internal static unsafe void DestroyGlobalNmeFileListMap()
 	{
-		qs* b = g_mapNmeFileList;
+		NmeFileListMap* b = g_mapNmeFileList;
 		if (b != null)
 		{
 			DestroyTree(b);
@@ -187,7 +187,7 @@ internal partial class Module1
 	// is left empty.
 	internal static unsafe void DestroyGlobalFileListManager()
 	{
-		fixed (ko* b = &g_apFileListManager)
+		fixed (FileListManagerPtr* b = &g_apFileListManager)
 		{
 			DestroyManagerHolder(b);
 			*(int*)b = 0;
@@ -196,7 +196,7 @@ internal partial class Module1
 
 	internal static unsafe void DestroyGlobalStrListMap()
 	{
-		nh* b = g_mapStrList;
+		StrListMap* b = g_mapStrList;
 		if (b != null)
 		{
 			EraseGlobalStrListMap(*GetRoot(b));
@@ -207,12 +207,12 @@ internal partial class Module1
 	}
 
 	// Right subtree first, then down the left: each pair's list is destroyed and its node freed.
-	internal static unsafe void EraseGlobalStrListMap(ns._Node* node)
+	internal static unsafe void EraseGlobalStrListMap(StrListMapNod._Node* node)
 	{
 		while (*GetNodeIsNil(node) == 0)
 		{
 			EraseGlobalStrListMap(*GetRightNode(node));
-			ns._Node* left = *GetLeftNode(node);
+			StrListMapNod._Node* left = *GetLeftNode(node);
 			DestroyPairValue(GetNodeValue(node));
 			delete(node);
 			node = left;

@@ -724,13 +724,13 @@ internal partial class Module1
         return (UInt32)(*(Int32*)((Byte*)b + 8));
     }
 
-    internal static unsafe CPlayBackMedia** DereferenceIterator(std.ib* b)
+    internal static unsafe CPlayBackMedia** DereferenceIterator(std.PlayBackMediaListIterator* b)
     {
-        return DereferenceIterator((std.ic*)b);
+        return DereferenceIterator((std.PlayBackMediaListConstIterator*)b);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe Boolean IteratorsDiffer(std.ic* b, std.ic* _Right)
+    internal static unsafe Boolean IteratorsDiffer(std.PlayBackMediaListConstIterator* b, std.PlayBackMediaListConstIterator* _Right)
     {
         return (Byte)(!IteratorsEqual(b, _Right)
                           ? 1
@@ -745,7 +745,7 @@ internal partial class Module1
     /// <summary>
     /// The element size is 168 bytes, so the count is (last - first) / 168.
     /// </summary>
-    internal static unsafe UInt32 GetSize(std.wq* b)
+    internal static unsafe UInt32 GetSize(std.PlayFileVector* b)
     {
         UInt32 count = (UInt32)((*(Int32*)((Byte*)b + 8) - *(Int32*)((Byte*)b + 4)) / 168);
 
@@ -757,7 +757,7 @@ internal partial class Module1
     /// reallocation can move the storage, and the source is then found again from the new first
     /// pointer.
     /// </summary>
-    internal static unsafe void PushBack(std.wq* b, _playfile_t* _Val)
+    internal static unsafe void PushBack(std.PlayFileVector* b, _playfile_t* _Val)
     {
         UInt32 pos;
         UInt32 last;
@@ -781,7 +781,7 @@ internal partial class Module1
             }
             pos = (UInt32)(*(Int32*)((Byte*)b + 8));
             OrphanRange(b, pos, pos);
-            ConstructValue((std.ys*)((Byte*)b + 16), *(Int32*)((Byte*)b + 8), (Int32)(index * 168U) + *(Int32*)((Byte*)b + 4));
+            ConstructValue((std.PlayFileAllocator*)((Byte*)b + 16), *(Int32*)((Byte*)b + 8), (Int32)(index * 168U) + *(Int32*)((Byte*)b + 4));
             *(Int32*)((Byte*)b + 8) = *(Int32*)((Byte*)b + 8) + 168;
         }
         else
@@ -792,7 +792,7 @@ internal partial class Module1
             }
             pos = (UInt32)(*(Int32*)((Byte*)b + 8));
             OrphanRange(b, pos, pos);
-            ConstructValue((std.ys*)((Byte*)b + 16), *(Int32*)((Byte*)b + 8), _Val);
+            ConstructValue((std.PlayFileAllocator*)((Byte*)b + 16), *(Int32*)((Byte*)b + 8), _Val);
             *(Int32*)((Byte*)b + 8) = *(Int32*)((Byte*)b + 8) + 168;
         }
     }
@@ -802,9 +802,9 @@ internal partial class Module1
         return (UInt32)(*(Int32*)((Byte*)b + 8));
     }
 
-    internal static unsafe std.ur* ConstructCopy(std.ur* b, std.ur* _Right)
+    internal static unsafe std.StringSet* ConstructCopy(std.StringSet* b, std.StringSet* _Right)
     {
-        ConstructCopy((std.xr*)b, (std.xr*)_Right);
+        ConstructCopy((std.StringSetTree*)b, (std.StringSetTree*)_Right);
 
         return b;
     }
@@ -817,20 +817,20 @@ internal partial class Module1
                           : 0) != 0;
     }
 
-    internal static unsafe std.xt* DereferenceIterator(std.ux* b)
+    internal static unsafe std.StringMapValue* DereferenceIterator(std.StringMapIterator* b)
     {
-        return DereferenceIterator((std.uy*)b);
+        return DereferenceIterator((std.StringMapConstIterator*)b);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe Boolean IteratorsDiffer(std.uy* b, std.uy* _Right)
+    internal static unsafe Boolean IteratorsDiffer(std.StringMapConstIterator* b, std.StringMapConstIterator* _Right)
     {
         return (Byte)(!IteratorsEqual(b, _Right)
                           ? 1
                           : 0) != 0;
     }
 
-    internal static unsafe UInt32 GetSize(std.xu* b)
+    internal static unsafe UInt32 GetSize(std.TimeFileVector* b)
     {
         return (UInt32)((*(Int32*)((Byte*)b + 8) - *(Int32*)((Byte*)b + 4)) / 192);
     }
@@ -838,7 +838,7 @@ internal partial class Module1
     /// <summary>
     /// Works the same way as the PushBack for 168-byte elements, with 192-byte elements.
     /// </summary>
-    internal static unsafe void PushBack(std.xu* b, _timefile_t* _Val)
+    internal static unsafe void PushBack(std.TimeFileVector* b, _timefile_t* _Val)
     {
         UInt32 pos;
 
@@ -863,7 +863,7 @@ internal partial class Module1
             }
             pos = (UInt32)(*(Int32*)((Byte*)b + 8));
             OrphanRange(b, pos, pos);
-            ConstructValue((std.zg*)((Byte*)b + 16), *(Int32*)((Byte*)b + 8), (Int32)(index * 192U) + *(Int32*)((Byte*)b + 4));
+            ConstructValue((std.TimeFileAllocator*)((Byte*)b + 16), *(Int32*)((Byte*)b + 8), (Int32)(index * 192U) + *(Int32*)((Byte*)b + 4));
             *(Int32*)((Byte*)b + 8) = *(Int32*)((Byte*)b + 8) + 192;
         }
         else
@@ -874,18 +874,18 @@ internal partial class Module1
             }
             pos = (UInt32)(*(Int32*)((Byte*)b + 8));
             OrphanRange(b, pos, pos);
-            ConstructValue((std.zg*)((Byte*)b + 16), *(Int32*)((Byte*)b + 8), _Val);
+            ConstructValue((std.TimeFileAllocator*)((Byte*)b + 16), *(Int32*)((Byte*)b + 8), _Val);
             *(Int32*)((Byte*)b + 8) = *(Int32*)((Byte*)b + 8) + 192;
         }
     }
 
-    internal static unsafe _timefile_t* DereferenceIterator(std.vb* b)
+    internal static unsafe _timefile_t* DereferenceIterator(std.TimeFileVectorIterator* b)
     {
-        return DereferenceIterator((std.vc*)b);
+        return DereferenceIterator((std.TimeFileVectorConstIterator*)b);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe Boolean IteratorsDiffer(std.vc* b, std.vc* _Right)
+    internal static unsafe Boolean IteratorsDiffer(std.TimeFileVectorConstIterator* b, std.TimeFileVectorConstIterator* _Right)
     {
         CheckCompatible(b, _Right);
 
@@ -901,13 +901,13 @@ internal partial class Module1
         return (UInt32)(*(Int32*)((Byte*)b + 8));
     }
 
-    internal static unsafe std.xx* DereferenceIterator(std.vf* b)
+    internal static unsafe std.StringPairMapValue* DereferenceIterator(std.StringPairMapIterator* b)
     {
-        return DereferenceIterator((std.vi*)b);
+        return DereferenceIterator((std.StringPairMapConstIterator*)b);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe Boolean IteratorsDiffer(std.vi* b, std.vi* _Right)
+    internal static unsafe Boolean IteratorsDiffer(std.StringPairMapConstIterator* b, std.StringPairMapConstIterator* _Right)
     {
         return (Byte)(!IteratorsEqual(b, _Right)
                           ? 1
@@ -919,7 +919,7 @@ internal partial class Module1
         return (UInt32)(*(Int32*)((Byte*)b + 8));
     }
 
-    internal static unsafe UInt32 GetSize(std.xz* b)
+    internal static unsafe UInt32 GetSize(std.CamDataRemList* b)
     {
         return (UInt32)(*(Int32*)((Byte*)b + 8));
     }
@@ -928,24 +928,24 @@ internal partial class Module1
     /// Removes every node whose value equals the target and lowers the size at offset 8 for each
     /// one. The next node is read before the removed node is deleted.
     /// </summary>
-    internal static unsafe void Remove(std.xz* b, _camdatarem_info_t** _Val_arg)
+    internal static unsafe void Remove(std.CamDataRemList* b, _camdatarem_info_t** _Val_arg)
     {
-        std.acj._Node* prev;
-        std.acj._Node* head;
-        std.acj._Node* node;
+        std.CamDataRemListNod._Node* prev;
+        std.CamDataRemListNod._Node* head;
+        std.CamDataRemListNod._Node* node;
 
         _camdatarem_info_t* target = *_Val_arg;
-        head = *(std.acj._Node**)((Byte*)b + 4);
-        node = *(std.acj._Node**)head;
+        head = *(std.CamDataRemListNod._Node**)((Byte*)b + 4);
+        node = *(std.CamDataRemListNod._Node**)head;
         if ((Int32)node != (Int32)head)
         {
             do
             {
                 if ((UInt32)(*(Int32*)((Byte*)node + 8)) == (UInt32)target)
                 {
-                    prev = *(std.acj._Node**)((Byte*)node + 4);
-                    std.acj._Node* removed = node;
-                    node = *(std.acj._Node**)node;
+                    prev = *(std.CamDataRemListNod._Node**)((Byte*)node + 4);
+                    std.CamDataRemListNod._Node* removed = node;
+                    node = *(std.CamDataRemListNod._Node**)node;
                     *(Int32*)prev = (Int32)node;
                     *(Int32*)((Byte*)node + 4) = (Int32)prev;
                     delete((void*)removed);
@@ -953,20 +953,20 @@ internal partial class Module1
                 }
                 else
                 {
-                    node = *(std.acj._Node**)node;
+                    node = *(std.CamDataRemListNod._Node**)node;
                 }
             }
             while ((Int32)node != (Int32)head);
         }
     }
 
-    internal static unsafe _camdatarem_info_t** DereferenceIterator(std.vp* b)
+    internal static unsafe _camdatarem_info_t** DereferenceIterator(std.CamDataRemListIterator* b)
     {
-        return DereferenceIterator((std.vq*)b);
+        return DereferenceIterator((std.CamDataRemListConstIterator*)b);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe Boolean IteratorsDiffer(std.vq* b, std.vq* _Right)
+    internal static unsafe Boolean IteratorsDiffer(std.CamDataRemListConstIterator* b, std.CamDataRemListConstIterator* _Right)
     {
         return (Byte)(!IteratorsEqual(b, _Right)
                           ? 1
@@ -990,7 +990,7 @@ internal partial class Module1
         return (Byte)hasCurrent != 0;
     }
 
-    internal static unsafe void Lock(std.ya* b)
+    internal static unsafe void Lock(std.WFilebuf* b)
     {
         UInt32 file = (UInt32)(*(Int32*)((Byte*)b + 84));
 
@@ -1000,7 +1000,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void Unlock(std.ya* b)
+    internal static unsafe void Unlock(std.WFilebuf* b)
     {
         UInt32 file = (UInt32)(*(Int32*)((Byte*)b + 84));
         if (file != 0U)
@@ -1014,22 +1014,22 @@ internal partial class Module1
     /// converter is set at offset 68, then the single-character slot at offset 72. 65535 means end
     /// of input and is returned on failure.
     /// </summary>
-    internal static unsafe UInt16 PutBackFail(std.ya* b, UInt16 _Meta)
+    internal static unsafe UInt16 PutBackFail(std.WFilebuf* b, UInt16 _Meta)
     {
-        std.ya* putbackSlot;
+        std.WFilebuf* putbackSlot;
         UInt32 file;
 
-        if (StreambufGptr((std.ik*)b) != null && (UInt32)(StreambufEback((std.ik*)b))
-            < (UInt32)(StreambufGptr((std.ik*)b)))
+        if (StreambufGptr((std.WStreambuf*)b) != null && (UInt32)(StreambufEback((std.WStreambuf*)b))
+            < (UInt32)(StreambufGptr((std.WStreambuf*)b)))
         {
             if ((Byte)(65535 == _Meta
                            ? 1
                            : 0) != 0
-                || (Byte)(*(UInt16*)(((Byte*)(StreambufGptr((std.ik*)b))) - 2) == _Meta
+                || (Byte)(*(UInt16*)(((Byte*)(StreambufGptr((std.WStreambuf*)b))) - 2) == _Meta
                               ? 1
                               : 0) != 0)
             {
-                StreambufGndec((std.ik*)b);
+                StreambufGndec((std.WStreambuf*)b);
                 if (((UInt32)(_Meta)) != 65535)
                 {
                     return (UInt16)(((UInt16)(_Meta)));
@@ -1037,7 +1037,7 @@ internal partial class Module1
                 return (UInt16)(((UInt16)(0)));
             }
         }
-        putbackSlot = (std.ya*)((Byte*)b + 72);
+        putbackSlot = (std.WFilebuf*)((Byte*)b + 72);
         file = (UInt32)(*(Int32*)((Byte*)b + 84));
         if (file != 0U && (Byte)(65535 == _Meta
                                    ? 1
@@ -1061,7 +1061,7 @@ internal partial class Module1
                     return (UInt16)(((UInt16)(_Meta)));
                 }
             }
-            if ((Int32)StreambufGptr((std.ik*)b) != (Int32)putbackSlot)
+            if ((Int32)StreambufGptr((std.WStreambuf*)b) != (Int32)putbackSlot)
             {
                 *(UInt16*)((Byte*)putbackSlot) = _Meta;
                 SetPutbackArea(b);
@@ -1075,7 +1075,7 @@ internal partial class Module1
     /// Mode 4 means no buffering when both the buffer and the count are empty. The count is shifted
     /// left by 1 because each wide character takes 2 bytes.
     /// </summary>
-    internal static unsafe std.ik* SetBuffer(std.ya* b, Char* _Buffer, Int64 _Count)
+    internal static unsafe std.WStreambuf* SetBuffer(std.WFilebuf* b, Char* _Buffer, Int64 _Count)
     {
         UInt32 file;
         Int32 mode;
@@ -1097,11 +1097,11 @@ internal partial class Module1
 
                 *(SByte*)((Byte*)b + 80) = 1;
                 *(SByte*)((Byte*)b + 74) = 0;
-                StreambufInit((std.ik*)b);
+                StreambufInit((std.WStreambuf*)b);
                 *(Int32*)((Byte*)b + 84) = (Int32)stream;
                 *(Int32*)((Byte*)b + 76) = ccj;
                 *(Int32*)((Byte*)b + 68) = 0;
-                return (std.ik*)b;
+                return (std.WStreambuf*)b;
             }
         }
         return null;
@@ -1111,9 +1111,9 @@ internal partial class Module1
     /// A converter that does no conversion is stored as null, so the direct wide-character paths
     /// are used.
     /// </summary>
-    internal static unsafe void InitConverter(std.ya* b, std.locale* _Loc)
+    internal static unsafe void InitConverter(std.WFilebuf* b, std.locale* _Loc)
     {
-        std.hn* codecvt = UseCodecvtFacet(_Loc);
+        std.WCharCodecvt* codecvt = UseCodecvtFacet(_Loc);
 
         if (CodecvtAlwaysNoconv((std.codecvt_base*)codecvt))
         {
@@ -1122,7 +1122,7 @@ internal partial class Module1
         else
         {
             *(Int32*)((Byte*)b + 68) = (Int32)codecvt;
-            StreambufInit((std.ik*)b);
+            StreambufInit((std.WStreambuf*)b);
         }
     }
 
@@ -1156,26 +1156,26 @@ internal partial class Module1
         return -1;
     }
 
-    internal static unsafe CUserEventManulaRecord** DereferenceIterator(std.vu* b)
+    internal static unsafe CUserEventManulaRecord** DereferenceIterator(std.UserEventListIterator* b)
     {
-        return DereferenceIterator((std.vv*)b);
+        return DereferenceIterator((std.UserEventListConstIterator*)b);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe Boolean IteratorsDiffer(std.vv* b, std.vv* _Right)
+    internal static unsafe Boolean IteratorsDiffer(std.UserEventListConstIterator* b, std.UserEventListConstIterator* _Right)
     {
         return (Byte)(!IteratorsEqual(b, _Right)
                           ? 1
                           : 0) != 0;
     }
 
-    internal static unsafe _bookmark_info* DereferenceIterator(std.vy* b)
+    internal static unsafe _bookmark_info* DereferenceIterator(std.BookmarkListIterator* b)
     {
-        return DereferenceIterator((std.vz*)b);
+        return DereferenceIterator((std.BookmarkListConstIterator*)b);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe Boolean IteratorsDiffer(std.vz* b, std.vz* _Right)
+    internal static unsafe Boolean IteratorsDiffer(std.BookmarkListConstIterator* b, std.BookmarkListConstIterator* _Right)
     {
         return (Byte)(!IteratorsEqual(b, _Right)
                           ? 1
@@ -1190,7 +1190,7 @@ internal partial class Module1
     /// <summary>
     /// Works the same way as the PushBack for 168-byte elements, with 24-byte elements.
     /// </summary>
-    internal static unsafe void PushBack(std.wj* b, _time_record* _Val)
+    internal static unsafe void PushBack(std.TimeRecordVector* b, _time_record* _Val)
     {
         UInt32 pos;
         UInt32 last;
@@ -1215,7 +1215,7 @@ internal partial class Module1
             }
             pos = (UInt32)(*(Int32*)((Byte*)b + 8));
             OrphanRange(b, pos, pos);
-            ConstructValue((std.yv*)((Byte*)b + 16), *(Int32*)((Byte*)b + 8), (Int32)(index * 24U) + *(Int32*)((Byte*)b + 4));
+            ConstructValue((std.TimeRecordAllocator*)((Byte*)b + 16), *(Int32*)((Byte*)b + 8), (Int32)(index * 24U) + *(Int32*)((Byte*)b + 4));
             *(Int32*)((Byte*)b + 8) = *(Int32*)((Byte*)b + 8) + 24;
         }
         else
@@ -1226,7 +1226,7 @@ internal partial class Module1
             }
             pos = (UInt32)(*(Int32*)((Byte*)b + 8));
             OrphanRange(b, pos, pos);
-            ConstructValue((std.yv*)((Byte*)b + 16), *(Int32*)((Byte*)b + 8), _Val);
+            ConstructValue((std.TimeRecordAllocator*)((Byte*)b + 16), *(Int32*)((Byte*)b + 8), _Val);
             *(Int32*)((Byte*)b + 8) = *(Int32*)((Byte*)b + 8) + 24;
         }
     }
@@ -1234,7 +1234,7 @@ internal partial class Module1
     /// <summary>
     /// Counts pointer-sized elements: the byte span divided by 4 with a right shift of 2.
     /// </summary>
-    internal static unsafe UInt32 GetSize(std.wk* b)
+    internal static unsafe UInt32 GetSize(std.UIntVector* b)
     {
         return (UInt32)(*(Int32*)((Byte*)b + 8) - *(Int32*)((Byte*)b + 4) >> 2);
     }

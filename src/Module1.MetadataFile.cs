@@ -7,7 +7,7 @@ internal partial class Module1
 	/// The file-list manager that FileListThreadRun serves, held like the other owners of a
 	/// manager (GetManager reads it, ResetManager/MoveFileListManager replace it, DestroyManagerHolder destroys it).
 	/// </summary>
-	internal static ko g_apFileListManager;
+	internal static FileListManagerPtr g_apFileListManager;
 
 	/// <summary>
 	/// CMetaItem's constructor. The 64-byte block is cleared, then type (+4), file position (+12)
@@ -37,7 +37,7 @@ internal partial class Module1
 	/// Appends the item pointer to a list of CMetaItem* (head node at +4, size at +8; a node is
 	/// next, prev, value).
 	/// </summary>
-	internal static unsafe void MetaItemListPushBack(jd* b, CMetaItem* pItem)
+	internal static unsafe void MetaItemListPushBack(MetaItemList* b, CMetaItem* pItem)
 	{
 		int head = *(int*)((nint)b + 4);
 		int node = (int)@new(12U);
@@ -155,7 +155,7 @@ internal partial class Module1
 				ReleaseMetaItem(item);
 				delete((void*)item);
 			}
-			ClearMetaItemList((jd*)((nint)b + 36));
+			ClearMetaItemList((MetaItemList*)((nint)b + 36));
 		}
 		// The sections changed, so no window cached before (nor a zeroed one) counts as read.
 		*(int*)((nint)b + 252) = -1;
@@ -298,7 +298,7 @@ internal partial class Module1
 	/// Appends to lstMetaItem the cached items whose start time lies from dwSeekTime up to the end
 	/// of the cached window (+76 plus the span at +80). The items stay owned by the cache.
 	/// </summary>
-	internal static unsafe int CollectCachedItems(CMetaItemCenter* b, uint dwSeekTime, jd* lstMetaItem)
+	internal static unsafe int CollectCachedItems(CMetaItemCenter* b, uint dwSeekTime, MetaItemList* lstMetaItem)
 	{
 		uint end = (uint)(*(int*)((nint)b + 76) + *(int*)((nint)b + 80));
 		int arr = *(int*)((nint)b + 24);
@@ -317,7 +317,7 @@ internal partial class Module1
 
 	internal static unsafe CNmdNmtFileListManager* GetFileListManager()
 	{
-		fixed (ko* p = &g_apFileListManager)
+		fixed (FileListManagerPtr* p = &g_apFileListManager)
 		{
 			return GetManager(p);
 		}
@@ -329,7 +329,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void RunFileListThread(CNmdNmtFileListManager* b)
 	{
-		qt* queue = (qt*)((nint)b + 528);
+		ReqFileListAccessQueue* queue = (ReqFileListAccessQueue*)((nint)b + 528);
 		while (*(int*)((nint)b + 552) != 0)
 		{
 			if (GetSize(queue) == 0U)
@@ -350,7 +350,7 @@ internal partial class Module1
 	internal static unsafe void DestroyFileListManager(CNmdNmtFileListManager* b)
 	{
 		StopFileListThread(b);
-		qt* queue = (qt*)((nint)b + 528);
+		ReqFileListAccessQueue* queue = (ReqFileListAccessQueue*)((nint)b + 528);
 		while (GetSize(queue) != 0U)
 		{
 			PopFront(queue);

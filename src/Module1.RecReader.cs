@@ -476,7 +476,7 @@ internal partial class Module1
         return (x + 3) & -4;
     }
 
-    internal static unsafe uint GetStringLength(std.bz* b)
+    internal static unsafe uint GetStringLength(std.StdWString* b)
     {
         return (uint)(*(int*)((nint)b + 20));
     }
@@ -518,7 +518,7 @@ internal partial class Module1
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.ji* ConstructAllocator(std.ji* b, std.ji* h)
+    internal static unsafe std.CharAllocator* ConstructAllocator(std.CharAllocator* b, std.CharAllocator* h)
     {
         return b;
     }
@@ -527,7 +527,7 @@ internal partial class Module1
     /// Wide string storage: while the capacity at offset 24 is below 8, the characters live inline
     /// at offset 4; from 8 up, offset 4 holds a pointer to the heap buffer.
     /// </summary>
-    internal static unsafe char* GetStringChars(std.bz* b)
+    internal static unsafe char* GetStringChars(std.StdWString* b)
     {
         nint result;
         if (8u <= (uint)(*(int*)((nint)b + 24)))
@@ -542,18 +542,18 @@ internal partial class Module1
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.jn* ConstructAllocator(std.jn* b, std.jn* h)
+    internal static unsafe std.WCharAllocator* ConstructAllocator(std.WCharAllocator* b, std.WCharAllocator* h)
     {
         return b;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.jq* ConstructAllocator(std.jq* b, std.jq* h)
+    internal static unsafe std.MetaItemAllocator* ConstructAllocator(std.MetaItemAllocator* b, std.MetaItemAllocator* h)
     {
         return b;
     }
 
-    internal static unsafe std.ko* ConstructManagerHolder(std.ko* b, CNmdNmtFileListManager* _Ptr)
+    internal static unsafe std.FileListManagerPtr* ConstructManagerHolder(std.FileListManagerPtr* b, CNmdNmtFileListManager* _Ptr)
     {
         *(int*)b = (int)(nint)_Ptr;
         return b;
@@ -563,7 +563,7 @@ internal partial class Module1
     /// Destroys and frees the owned manager. A null pointer is left untouched, so an empty holder
     /// is fine.
     /// </summary>
-    internal static unsafe void DestroyManagerHolder(std.ko* b)
+    internal static unsafe void DestroyManagerHolder(std.FileListManagerPtr* b)
     {
         CNmdNmtFileListManager* ptr;
         ptr = (CNmdNmtFileListManager*)*(int*)b;
@@ -575,7 +575,7 @@ internal partial class Module1
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.ju* ConstructAllocator(std.ju* b, std.ju* h)
+    internal static unsafe std.RecFileDataAllocator* ConstructAllocator(std.RecFileDataAllocator* b, std.RecFileDataAllocator* h)
     {
         return b;
     }
@@ -587,7 +587,7 @@ internal partial class Module1
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.ke* ConstructAllocator(std.ke* b, std.ke* h)
+    internal static unsafe std.PlayBackMediaAllocator* ConstructAllocator(std.PlayBackMediaAllocator* b, std.PlayBackMediaAllocator* h)
     {
         return b;
     }
@@ -610,7 +610,7 @@ internal partial class Module1
     /// Stores the new length at offset 20, then writes the terminator at that index. _Newsize must
     /// not exceed the capacity.
     /// </summary>
-    internal static unsafe void SetStringEnd(std.bz* b, uint _Newsize)
+    internal static unsafe void SetStringEnd(std.StdWString* b, uint _Newsize)
     {
         char* ptr;
         *(int*)((nint)b + 20) = (int)_Newsize;
@@ -625,7 +625,7 @@ internal partial class Module1
         ptr[_Newsize] = '\0';
     }
 
-    internal static unsafe char* GetStringBuffer(std.bz* b)
+    internal static unsafe char* GetStringBuffer(std.StdWString* b)
     {
         nint result;
         if (8u <= (uint)(*(int*)((nint)b + 24)))
@@ -639,17 +639,17 @@ internal partial class Module1
         return (char*)result;
     }
 
-    internal static unsafe void Deallocate(std.jn* b, char* _Ptr, uint __unnamed001)
+    internal static unsafe void Deallocate(std.WCharAllocator* b, char* _Ptr, uint __unnamed001)
     {
         delete(_Ptr);
     }
 
-    internal static unsafe void Deallocate(std.la* b, std._Container_proxy* _Ptr, uint __unnamed001)
+    internal static unsafe void Deallocate(std.ContainerProxyAllocator* b, std._Container_proxy* _Ptr, uint __unnamed001)
     {
         delete(_Ptr);
     }
 
-    internal static unsafe std._Container_proxy* Allocate(std.la* b, uint _Count)
+    internal static unsafe std._Container_proxy* Allocate(std.ContainerProxyAllocator* b, uint _Count)
     {
         return AllocateProxies(_Count, 0);
     }
@@ -657,17 +657,17 @@ internal partial class Module1
     /// <summary>
     /// Largest length allowed for this string type.
     /// </summary>
-    internal static unsafe uint MaxSize(std.bz* b)
+    internal static unsafe uint MaxSize(std.StdWString* b)
     {
         return 2147483646u;
     }
 
-    internal static unsafe char* Allocate(std.jn* b, uint _Count)
+    internal static unsafe char* Allocate(std.WCharAllocator* b, uint _Count)
     {
         return AllocateWideChars(_Count, 0);
     }
 
-    internal static unsafe uint MaxSize(std.jn* b)
+    internal static unsafe uint MaxSize(std.WCharAllocator* b)
     {
         return 2147483647u;
     }
@@ -677,16 +677,16 @@ internal partial class Module1
         _atexit_m(&DestroyGlobalFileListManager);
     }
 
-    internal static unsafe void DestroyValue(std.la* _Alval, std._Container_proxy* _Pdest)
+    internal static unsafe void DestroyValue(std.ContainerProxyAllocator* _Alval, std._Container_proxy* _Pdest)
     {
     }
 
-    internal static unsafe std.la* ConvertAllocator(std.la* b, std.jn* h)
+    internal static unsafe std.ContainerProxyAllocator* ConvertAllocator(std.ContainerProxyAllocator* b, std.WCharAllocator* h)
     {
         return b;
     }
 
-    internal static unsafe void Destroy(std.la* b, std._Container_proxy* _Ptr)
+    internal static unsafe void Destroy(std.ContainerProxyAllocator* b, std._Container_proxy* _Ptr)
     {
     }
 
@@ -962,34 +962,34 @@ internal partial class Module1
 
     internal unsafe static void DestroyPair(std.my* b)
     {
-        DestroyList((std.ng*)((nint)b + 8));
+        DestroyList((std.StringList*)((nint)b + 8));
     }
 
-    internal unsafe static void DestroyPair(std.mz* b)
+    internal unsafe static void DestroyPair(std.StrListMapInsertResult* b)
     {
-        DestroyPair((std.nc*)b);
+        DestroyPair((std.StrListMapInsertResultBase*)b);
     }
 
     internal unsafe static void DestroyPair(std.nb* b)
     {
-        DestroyList((std.ng*)((nint)b + 8));
+        DestroyList((std.StringList*)((nint)b + 8));
     }
 
-    internal unsafe static std.mx* AssignIterator(std.mx* b, std.mx* h)
+    internal unsafe static std.StrListMapIterator* AssignIterator(std.StrListMapIterator* b, std.StrListMapIterator* h)
     {
         AssignIteratorBase((std._Iterator_base12*)b, (std._Iterator_base12*)h);
         *(int*)((nint)b + 8) = *(int*)((nint)h + 8);
         return b;
     }
 
-    internal unsafe static std.na* AssignIterator(std.na* b, std.na* h)
+    internal unsafe static std.StrListMapConstIterator* AssignIterator(std.StrListMapConstIterator* b, std.StrListMapConstIterator* h)
     {
         AssignIteratorBase((std._Iterator_base12*)b, (std._Iterator_base12*)h);
         *(int*)((nint)b + 8) = *(int*)((nint)h + 8);
         return b;
     }
 
-    internal unsafe static std.nd* AssignIterator(std.nd* b, std.nd* h)
+    internal unsafe static std.StrListMapIteratorBase* AssignIterator(std.StrListMapIteratorBase* b, std.StrListMapIteratorBase* h)
     {
         AssignIteratorBase((std._Iterator_base12*)b, (std._Iterator_base12*)h);
         *(int*)((nint)b + 8) = *(int*)((nint)h + 8);
@@ -1011,36 +1011,36 @@ internal partial class Module1
         return b;
     }
 
-    internal static unsafe uint GetSize(std.ng* b)
+    internal static unsafe uint GetSize(std.StringList* b)
     {
         return (uint)(*(int*)((nint)b + 8));
     }
 
-    internal unsafe static std.ni* DereferenceIterator(std.mx* b)
+    internal unsafe static std.StrListMapValue* DereferenceIterator(std.StrListMapIterator* b)
     {
-        return (std.ni*)DereferenceIterator((std.na*)b);
+        return (std.StrListMapValue*)DereferenceIterator((std.StrListMapConstIterator*)b);
     }
 
-    internal unsafe static std.mx* IncrementIterator(std.mx* b)
+    internal unsafe static std.StrListMapIterator* IncrementIterator(std.StrListMapIterator* b)
     {
-        IncrementIterator((std.na*)b);
+        IncrementIterator((std.StrListMapConstIterator*)b);
         return b;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal unsafe static bool IteratorsDiffer(std.na* b, std.na* _Right)
+    internal unsafe static bool IteratorsDiffer(std.StrListMapConstIterator* b, std.StrListMapConstIterator* _Right)
     {
         return !IteratorsEqual(b, _Right);
     }
 
-    internal unsafe static void DestroyPair(std.ni* b)
+    internal unsafe static void DestroyPair(std.StrListMapValue* b)
     {
-        DestroyList((std.ng*)((nint)b + 8));
+        DestroyList((std.StringList*)((nint)b + 8));
     }
 
     internal unsafe static void DestroyPair(std.np* b)
     {
-        DestroyList((std.ng*)((nint)b + 8));
+        DestroyList((std.StringList*)((nint)b + 8));
     }
 
     [System.Runtime.CompilerServices.SpecialName]
@@ -1058,32 +1058,32 @@ internal partial class Module1
         return CStringCompare(str1, CStringGetString((ATL.ca*)str2)) == 0;
     }
 
-    internal static unsafe std.ns._Node** GetLeftmost(std.nh* b)
+    internal static unsafe std.StrListMapNod._Node** GetLeftmost(std.StrListMap* b)
     {
-        return (std.ns._Node**)*(int*)((nint)b + 8);
+        return (std.StrListMapNod._Node**)*(int*)((nint)b + 8);
     }
 
-    internal static unsafe std.ns._Node** GetRightmost(std.nh* b)
+    internal static unsafe std.StrListMapNod._Node** GetRightmost(std.StrListMap* b)
     {
         // Offset 8 of the container holds the head node. The head's pointer fields are at offsets
         // 0, 4 and 8.
-        return (std.ns._Node**)(*(int*)((nint)b + 8) + 8);
+        return (std.StrListMapNod._Node**)(*(int*)((nint)b + 8) + 8);
     }
 
-    internal static unsafe std.ns._Node** GetRoot(std.nh* b)
+    internal static unsafe std.StrListMapNod._Node** GetRoot(std.StrListMap* b)
     {
-        return (std.ns._Node**)(*(int*)((nint)b + 8) + 4);
+        return (std.StrListMapNod._Node**)(*(int*)((nint)b + 8) + 4);
     }
 
     /// <summary>
     /// The bytes at offsets 40 and 41 of a node are two separate flags (see GetNodeIsNil).
     /// </summary>
-    internal static unsafe sbyte* GetNodeColor(std.ns._Node* _Pnode)
+    internal static unsafe sbyte* GetNodeColor(std.StrListMapNod._Node* _Pnode)
     {
         return (sbyte*)_Pnode + 40L;
     }
 
-    internal static unsafe sbyte* GetNodeIsNil(std.ns._Node* _Pnode)
+    internal static unsafe sbyte* GetNodeIsNil(std.StrListMapNod._Node* _Pnode)
     {
         return (sbyte*)_Pnode + 41L;
     }
@@ -1091,120 +1091,120 @@ internal partial class Module1
     /// <summary>
     /// A node's key is a 64-bit value at offset 16; Less orders by it.
     /// </summary>
-    internal static unsafe long* GetNodeKey(std.ns._Node* _Pnode)
+    internal static unsafe long* GetNodeKey(std.StrListMapNod._Node* _Pnode)
     {
         return (long*)((nint)_Pnode + 16);
     }
 
-    internal static unsafe std.ns._Node** GetLeftNode(std.ns._Node* _Pnode)
+    internal static unsafe std.StrListMapNod._Node** GetLeftNode(std.StrListMapNod._Node* _Pnode)
     {
-        return (std.ns._Node**)_Pnode;
+        return (std.StrListMapNod._Node**)_Pnode;
     }
 
-    internal static unsafe std.ns._Node** GetParentNode(std.ns._Node* _Pnode)
+    internal static unsafe std.StrListMapNod._Node** GetParentNode(std.StrListMapNod._Node* _Pnode)
     {
-        return (std.ns._Node**)((nint)_Pnode + 4);
+        return (std.StrListMapNod._Node**)((nint)_Pnode + 4);
     }
 
-    internal static unsafe std.ns._Node** GetRightNode(std.ns._Node* _Pnode)
+    internal static unsafe std.StrListMapNod._Node** GetRightNode(std.StrListMapNod._Node* _Pnode)
     {
-        return (std.ns._Node**)((nint)_Pnode + 8);
+        return (std.StrListMapNod._Node**)((nint)_Pnode + 8);
     }
 
-    internal static unsafe std.ni* GetNodeValue(std.ns._Node* _Pnode)
+    internal static unsafe std.StrListMapValue* GetNodeValue(std.StrListMapNod._Node* _Pnode)
     {
-        return (std.ni*)((nint)_Pnode + 16);
+        return (std.StrListMapValue*)((nint)_Pnode + 16);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal unsafe static bool Less(std.ms* b, long* _Left, long* _Right)
+    internal unsafe static bool Less(std.Int64Less* b, long* _Left, long* _Right)
     {
         return *_Left < *_Right;
     }
 
-    internal unsafe static void Deallocate(std.nu* b, std.ns._Node* _Ptr, uint __unnamed001)
+    internal unsafe static void Deallocate(std.StrListMapNodeAllocator* b, std.StrListMapNod._Node* _Ptr, uint __unnamed001)
     {
         delete(_Ptr);
     }
 
-    internal unsafe static void Tidy(std.ng* b)
+    internal unsafe static void Tidy(std.StringList* b)
     {
         Clear(b);
     }
 
-    internal static unsafe std.nv._Node** GetNextNode(std.nv._Node* _Pnode)
+    internal static unsafe std.StringListNod._Node** GetNextNode(std.StringListNod._Node* _Pnode)
     {
-        return (std.nv._Node**)_Pnode;
+        return (std.StringListNod._Node**)_Pnode;
     }
 
-    internal static unsafe std.nv._Node** GetPrevNode(std.nv._Node* _Pnode)
+    internal static unsafe std.StringListNod._Node** GetPrevNode(std.StringListNod._Node* _Pnode)
     {
-        return (std.nv._Node**)((nint)_Pnode + 4);
+        return (std.StringListNod._Node**)((nint)_Pnode + 4);
     }
 
-    internal static unsafe std.nj* ConstructAllocator(std.nj* b)
+    internal static unsafe std.StringAllocator* ConstructAllocator(std.StringAllocator* b)
     {
         return b;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.nj* ConstructAllocator(std.nj* b, std.nj* h)
+    internal static unsafe std.StringAllocator* ConstructAllocator(std.StringAllocator* b, std.StringAllocator* h)
     {
         return b;
     }
 
-    internal unsafe static void Deallocate(std.nx* b, std.nv._Node* _Ptr, uint __unnamed001)
+    internal unsafe static void Deallocate(std.StringListNodeAllocator* b, std.StringListNod._Node* _Ptr, uint __unnamed001)
     {
         delete(_Ptr);
     }
 
-    internal unsafe static std.mx* ConstructIterator(std.mx* b, std.ns._Node* _Pnode, std.nt* _Plist)
+    internal unsafe static std.StrListMapIterator* ConstructIterator(std.StrListMapIterator* b, std.StrListMapNod._Node* _Pnode, std.StrListMapVal* _Plist)
     {
-        ConstructIterator((std.nd*)b, _Pnode, _Plist);
+        ConstructIterator((std.StrListMapIteratorBase*)b, _Pnode, _Plist);
         return b;
     }
 
-    internal unsafe static std.ni* IteratorPointer(std.mx* b)
+    internal unsafe static std.StrListMapValue* IteratorPointer(std.StrListMapIterator* b)
     {
-        return (std.ni*)DereferenceIterator((std.na*)b);
+        return (std.StrListMapValue*)DereferenceIterator((std.StrListMapConstIterator*)b);
     }
 
-    internal unsafe static std.ns._Node* GetIteratorNode(std.nd* b)
+    internal unsafe static std.StrListMapNod._Node* GetIteratorNode(std.StrListMapIteratorBase* b)
     {
-        return (std.ns._Node*)*(int*)((nint)b + 8);
+        return (std.StrListMapNod._Node*)*(int*)((nint)b + 8);
     }
 
-    internal unsafe static ATL.bv* DereferenceIterator(std.nn* b)
+    internal unsafe static ATL.bv* DereferenceIterator(std.StringListIterator* b)
     {
-        return (ATL.bv*)DereferenceIterator((std.no*)b);
+        return (ATL.bv*)DereferenceIterator((std.StringListConstIterator*)b);
     }
 
-    internal unsafe static std.nv._Node* Allocate(std.nx* b, uint _Count)
+    internal unsafe static std.StringListNod._Node* Allocate(std.StringListNodeAllocator* b, uint _Count)
     {
         return AllocateStringListNodes(_Count, 0);
     }
 
-    internal unsafe static std.na* ConstructIterator(std.na* b, std.ns._Node* _Pnode, std.nt* _Plist)
+    internal unsafe static std.StrListMapConstIterator* ConstructIterator(std.StrListMapConstIterator* b, std.StrListMapNod._Node* _Pnode, std.StrListMapVal* _Plist)
     {
-        ConstructIterator((std.nd*)b, _Pnode, _Plist);
+        ConstructIterator((std.StrListMapIteratorBase*)b, _Pnode, _Plist);
         return b;
     }
 
-    internal unsafe static std.nn* ConstructIterator(std.nn* b, std.nv._Node* _Pnode, std.nw* _Plist)
+    internal unsafe static std.StringListIterator* ConstructIterator(std.StringListIterator* b, std.StringListNod._Node* _Pnode, std.StringListVal* _Plist)
     {
-        ConstructIterator((std.nq*)b, _Pnode, _Plist);
+        ConstructIterator((std.StringListIteratorBase*)b, _Pnode, _Plist);
         return b;
     }
 
-    internal unsafe static std.no* ConstructIterator(std.no* b, std.nv._Node* _Pnode, std.nw* _Plist)
+    internal unsafe static std.StringListConstIterator* ConstructIterator(std.StringListConstIterator* b, std.StringListNod._Node* _Pnode, std.StringListVal* _Plist)
     {
-        ConstructIterator((std.nq*)b, _Pnode, _Plist);
+        ConstructIterator((std.StringListIteratorBase*)b, _Pnode, _Plist);
         return b;
     }
 
-    internal static unsafe std.nv._Node* GetIteratorNode(std.nq* b)
+    internal static unsafe std.StringListNod._Node* GetIteratorNode(std.StringListIteratorBase* b)
     {
-        return (std.nv._Node*)*(int*)((nint)b + 8);
+        return (std.StringListNod._Node*)*(int*)((nint)b + 8);
     }
 
     internal unsafe static std.ne* ConstructIterator(std.ne* b)
@@ -1217,12 +1217,12 @@ internal partial class Module1
     /// <summary>
     /// Largest element count this container accepts.
     /// </summary>
-    internal static unsafe uint MaxSize(std.ng* b)
+    internal static unsafe uint MaxSize(std.StringList* b)
     {
         return 1073741823u;
     }
 
-    internal static unsafe ATL.bv* GetNodeValue(std.nv._Node* _Pnode)
+    internal static unsafe ATL.bv* GetNodeValue(std.StringListNod._Node* _Pnode)
     {
         return (ATL.bv*)((nint)_Pnode + 8);
     }
@@ -1234,7 +1234,7 @@ internal partial class Module1
         return b;
     }
 
-    internal static unsafe uint MaxSize(std.nj* b)
+    internal static unsafe uint MaxSize(std.StringAllocator* b)
     {
         return 1073741823u;
     }
@@ -1243,25 +1243,25 @@ internal partial class Module1
     /// The container is empty exactly when the count at offset 8 is zero.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool IsEmpty(std.ng* b)
+    internal static unsafe bool IsEmpty(std.StringList* b)
     {
         return *(int*)((nint)b + 8) == 0;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal unsafe static bool IteratorsDiffer(std.no* b, std.no* _Right)
+    internal unsafe static bool IteratorsDiffer(std.StringListConstIterator* b, std.StringListConstIterator* _Right)
     {
         return !IteratorsEqual(b, _Right);
     }
 
-    internal unsafe static std.no* AssignIterator(std.no* b, std.no* h)
+    internal unsafe static std.StringListConstIterator* AssignIterator(std.StringListConstIterator* b, std.StringListConstIterator* h)
     {
         AssignIteratorBase((std._Iterator_base12*)b, (std._Iterator_base12*)h);
         *(int*)((nint)b + 8) = *(int*)((nint)h + 8);
         return b;
     }
 
-    internal unsafe static std.nq* AssignIterator(std.nq* b, std.nq* h)
+    internal unsafe static std.StringListIteratorBase* AssignIterator(std.StringListIteratorBase* b, std.StringListIteratorBase* h)
     {
         AssignIteratorBase((std._Iterator_base12*)b, (std._Iterator_base12*)h);
         *(int*)((nint)b + 8) = *(int*)((nint)h + 8);
@@ -1277,10 +1277,10 @@ internal partial class Module1
     /// <summary>
     /// Copies the 64-bit key first, then copy-constructs the second member at offset 8.
     /// </summary>
-    internal unsafe static std.my* ConstructPair(std.my* b, long* _Val1, std.ng* _Val2)
+    internal unsafe static std.my* ConstructPair(std.my* b, long* _Val1, std.StringList* _Val2)
     {
         *(long*)b = *_Val1;
-        ConstructCopy((std.ng*)((nint)b + 8), _Val2);
+        ConstructCopy((std.StringList*)((nint)b + 8), _Val2);
         return b;
     }
 
@@ -1295,27 +1295,27 @@ internal partial class Module1
         *_Right = b;
     }
 
-    internal static unsafe std.ni* Move(std.ni* _Val)
+    internal static unsafe std.StrListMapValue* Move(std.StrListMapValue* _Val)
     {
         return _Val;
     }
 
-    internal unsafe static void DestroyValue(std.ny* _Alval, std.ni* _Pdest)
+    internal unsafe static void DestroyValue(std.StrListMapValueAllocator* _Alval, std.StrListMapValue* _Pdest)
     {
-        DestroyList((std.ng*)((nint)_Pdest + 8));
+        DestroyList((std.StringList*)((nint)_Pdest + 8));
     }
 
-    internal unsafe static void DestroyValue(std.nx* _Alval, std.nv._Node* _Pdest)
+    internal unsafe static void DestroyValue(std.StringListNodeAllocator* _Alval, std.StringListNod._Node* _Pdest)
     {
         CStringDestruct((ATL.bv*)((nint)_Pdest + 8));
     }
 
-    internal static unsafe long* GetKey(std.ni* _Val)
+    internal static unsafe long* GetKey(std.StrListMapValue* _Val)
     {
         return (long*)_Val;
     }
 
-    internal static unsafe std.ng* Forward(std.ng* _Arg)
+    internal static unsafe std.StringList* Forward(std.StringList* _Arg)
     {
         return _Arg;
     }
@@ -1329,7 +1329,7 @@ internal partial class Module1
     /// Copy-constructs into _Pdest. If the copy throws, flag stays false and the placement delete
     /// runs before the exception continues.
     /// </summary>
-    internal unsafe static void ConstructValue(std.nj* _Alval, ATL.bv* _Pdest, ATL.bv* _Src)
+    internal unsafe static void ConstructValue(std.StringAllocator* _Alval, ATL.bv* _Pdest, ATL.bv* _Src)
     {
         void* ptr;
         ATL.bv* ptr2;
@@ -1355,29 +1355,29 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.nx* ConvertAllocator(std.nx* b, std.nj* h)
+    internal static unsafe std.StringListNodeAllocator* ConvertAllocator(std.StringListNodeAllocator* b, std.StringAllocator* h)
     {
         return b;
     }
 
-    internal static unsafe std.la* ConvertAllocator(std.la* b, std.nx* h)
+    internal static unsafe std.ContainerProxyAllocator* ConvertAllocator(std.ContainerProxyAllocator* b, std.StringListNodeAllocator* h)
     {
         return b;
     }
 
-    internal static unsafe std.ng* Move(std.ng* _Arg)
+    internal static unsafe std.StringList* Move(std.StringList* _Arg)
     {
         return _Arg;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool AllocatorsEqual(std.nj* b, std.nj* h)
+    internal static unsafe bool AllocatorsEqual(std.StringAllocator* b, std.StringAllocator* h)
     {
         return true;
     }
 
-    internal static unsafe void Destroy(std.ny* b, std.ni* _Ptr)
+    internal static unsafe void Destroy(std.StrListMapValueAllocator* b, std.StrListMapValue* _Ptr)
     {
-        DestroyList((std.ng*)((nint)_Ptr + 8));
+        DestroyList((std.StringList*)((nint)_Ptr + 8));
     }
 }

@@ -138,34 +138,34 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void DestroyTree(std.ur* pThis)
+    internal static void DestroyTree(std.StringSet* pThis)
     {
-        TidyTree((std.xr*)pThis);
+        TidyTree((std.StringSetTree*)pThis);
     }
 
-    internal static void DestroyTree(std.uw* pThis)
+    internal static void DestroyTree(std.StringMap* pThis)
     {
-        TidyTree((std.xs*)pThis);
+        TidyTree((std.StringMapTree*)pThis);
     }
 
     /// <summary>
     /// Copies the iterator base first, then the extra field at offset 8.
     /// </summary>
-    internal static std.ux* AssignIterator(std.ux* pThis, std.ux* pOther)
+    internal static std.StringMapIterator* AssignIterator(std.StringMapIterator* pThis, std.StringMapIterator* pOther)
     {
         AssignIteratorBase((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
         *(int*)((int)pThis + 8) = *(int*)((int)pOther + 8);
         return pThis;
     }
 
-    internal static std.uy* AssignIterator(std.uy* pThis, std.uy* pOther)
+    internal static std.StringMapConstIterator* AssignIterator(std.StringMapConstIterator* pThis, std.StringMapConstIterator* pOther)
     {
         AssignIteratorBase((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
         *(int*)((int)pThis + 8) = *(int*)((int)pOther + 8);
         return pThis;
     }
 
-    internal static std.uz* AssignIterator(std.uz* pThis, std.uz* pOther)
+    internal static std.StringMapIteratorBase* AssignIterator(std.StringMapIteratorBase* pThis, std.StringMapIteratorBase* pOther)
     {
         AssignIteratorBase((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
         *(int*)((int)pThis + 8) = *(int*)((int)pOther + 8);
@@ -240,14 +240,14 @@ internal unsafe partial class Module1
         return 0;
     }
 
-    internal static std.vb* AssignIterator(std.vb* pThis, std.vb* pOther)
+    internal static std.TimeFileVectorIterator* AssignIterator(std.TimeFileVectorIterator* pThis, std.TimeFileVectorIterator* pOther)
     {
         AssignIteratorBase((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
         *(int*)((int)pThis + 8) = *(int*)((int)pOther + 8);
         return pThis;
     }
 
-    internal static std.vc* AssignIterator(std.vc* pThis, std.vc* pOther)
+    internal static std.TimeFileVectorConstIterator* AssignIterator(std.TimeFileVectorConstIterator* pThis, std.TimeFileVectorConstIterator* pOther)
     {
         AssignIteratorBase((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
         *(int*)((int)pThis + 8) = *(int*)((int)pOther + 8);
@@ -271,9 +271,9 @@ internal unsafe partial class Module1
         return pThis;
     }
 
-    internal static void DestroyTree(std.ve* pThis)
+    internal static void DestroyTree(std.StringPairMap* pThis)
     {
-        TidyTree((std.xw*)pThis);
+        TidyTree((std.StringPairMapTree*)pThis);
     }
 
     internal static void Destroy(std.vg* pThis)
@@ -852,14 +852,14 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static std.vy* AssignIterator(std.vy* pThis, std.vy* pOther)
+    internal static std.BookmarkListIterator* AssignIterator(std.BookmarkListIterator* pThis, std.BookmarkListIterator* pOther)
     {
         AssignIteratorBase((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
         *(int*)((int)pThis + 8) = *(int*)((int)pOther + 8);
         return pThis;
     }
 
-    internal static std.vz* AssignIterator(std.vz* pThis, std.vz* pOther)
+    internal static std.BookmarkListConstIterator* AssignIterator(std.BookmarkListConstIterator* pThis, std.BookmarkListConstIterator* pOther)
     {
         AssignIteratorBase((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
         *(int*)((int)pThis + 8) = *(int*)((int)pOther + 8);
@@ -874,7 +874,7 @@ internal unsafe partial class Module1
         return pThis;
     }
 
-    internal static std.wa* AssignIterator(std.wa* pThis, std.wa* pOther)
+    internal static std.BookmarkListIteratorBase* AssignIterator(std.BookmarkListIteratorBase* pThis, std.BookmarkListIteratorBase* pOther)
     {
         AssignIteratorBase((std._Iterator_base12*)pThis, (std._Iterator_base12*)pOther);
         *(int*)((int)pThis + 8) = *(int*)((int)pOther + 8);
@@ -887,9 +887,9 @@ internal unsafe partial class Module1
         return pThis;
     }
 
-    internal static void DestroyTree(std.wc* pThis)
+    internal static void DestroyTree(std.PlainSet* pThis)
     {
-        TidyTree((std.ye*)pThis);
+        TidyTree((std.PlainSetTree*)pThis);
     }
 
     internal static std.wh* ConstructIterator(std.wh* pThis, std.wh* pOther)
@@ -991,9 +991,9 @@ internal unsafe partial class Module1
         *(int*)phFile = -1;
     }
 
-    internal static void DestroyTree(std.wl* pThis)
+    internal static void DestroyTree(std.PlainMap* pThis)
     {
-        TidyTree((std.wx*)pThis);
+        TidyTree((std.PlainMapTree*)pThis);
     }
 
     internal static void SetPlaybackAvailable(CPlayback* pThis, int bAvail)
@@ -1013,8 +1013,8 @@ internal unsafe partial class Module1
 
     internal static void ClearPlayFileLists(CPlayback* pThis)
     {
-        Clear((std.wq*)((int)pThis + 60));
-        Clear((std.wq*)((int)pThis + 184));
+        Clear((std.PlayFileVector*)((int)pThis + 60));
+        Clear((std.PlayFileVector*)((int)pThis + 184));
     }
 
     internal static CRsFileTime* InitRsFileTime(CRsFileTime* pThis)
@@ -1049,7 +1049,7 @@ internal unsafe partial class Module1
         {
             if (analyzer != null)
             {
-                created = ConstructAnalyzer(analyzer, (sbyte*)ElementAt((std.wq*)((int)pThis + 60), (uint)(fileCount - 1)));
+                created = ConstructAnalyzer(analyzer, (sbyte*)ElementAt((std.PlayFileVector*)((int)pThis + 60), (uint)(fileCount - 1)));
             }
             else
             {

@@ -10,7 +10,7 @@ internal partial class Module1
 	/// The copy is skipped for a null destination. The finally releases the placement block only
 	/// when the copy throws.
 	/// </summary>
-	internal static unsafe void AllocatorConstructString(nj* b, bv* _Ptr, bv* _Val)
+	internal static unsafe void AllocatorConstructString(StringAllocator* b, bv* _Ptr, bv* _Val)
 	{
 		bv* ptr;
 		void* ptr2 = (void*)_Ptr;
@@ -33,37 +33,37 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void DestroyStringNode(nx* b, nv._Node* _Ptr)
+	internal static unsafe void DestroyStringNode(StringListNodeAllocator* b, StringListNod._Node* _Ptr)
 	{
 		Module1.CStringDestruct((bv*)((byte*)_Ptr + 8));
 	}
 
-	internal static unsafe uint GetContainerSize(nh* b)
+	internal static unsafe uint GetContainerSize(StrListMap* b)
 	{
 		return (uint)(*(int*)((byte*)b + 12));
 	}
 
-	internal static unsafe mx* ConstructIterator(mx* b)
+	internal static unsafe StrListMapIterator* ConstructIterator(StrListMapIterator* b)
 	{
-		Module1.ConstructIterator((na*)b);
+		Module1.ConstructIterator((StrListMapConstIterator*)b);
 		return b;
 	}
 
-	internal static unsafe mz* ConstructInsertResult(mz* b, mx* _Val1, bool* _Val2)
+	internal static unsafe StrListMapInsertResult* ConstructInsertResult(StrListMapInsertResult* b, StrListMapIterator* _Val1, bool* _Val2)
 	{
-		Module1.ConstructPair((nc*)b, _Val1, _Val2);
+		Module1.ConstructPair((StrListMapInsertResultBase*)b, _Val1, _Val2);
 		return b;
 	}
 
 	/// <summary>
 	/// The largest 32-bit size divided by a 24-byte element: 0xFFFFFFFF / 24 = 178956970.
 	/// </summary>
-	internal static unsafe uint MaxSizeOfStringList(nh* b)
+	internal static unsafe uint MaxSizeOfStringList(StrListMap* b)
 	{
 		return 178956970U;
 	}
 
-	internal static unsafe uint MaxSizeOfEntryAllocator(ny* b)
+	internal static unsafe uint MaxSizeOfEntryAllocator(StrListMapValueAllocator* b)
 	{
 		return 178956970U;
 	}
@@ -73,15 +73,15 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal static unsafe ng* ForwardEntryValue(ng* _Arg)
+	internal static unsafe StringList* ForwardEntryValue(StringList* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal static unsafe nb* ConstructKeyValuePair(nb* b, long* _Val1, ng* _Val2)
+	internal static unsafe nb* ConstructKeyValuePair(nb* b, long* _Val1, StringList* _Val2)
 	{
 		*(long*)b = *_Val1;
-		Module1.ConstructCopy((ng*)((byte*)b + 8), _Val2);
+		Module1.ConstructCopy((StringList*)((byte*)b + 8), _Val2);
 		return b;
 	}
 
@@ -90,7 +90,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal static unsafe ni* ForwardPairNode(ni* _Arg)
+	internal static unsafe StrListMapValue* ForwardPairNode(StrListMapValue* _Arg)
 	{
 		return _Arg;
 	}
@@ -100,7 +100,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal static unsafe bidirectional_iterator_tag* GetIteratorCategory(bidirectional_iterator_tag* b, no* h)
+	internal static unsafe bidirectional_iterator_tag* GetIteratorCategory(bidirectional_iterator_tag* b, StringListConstIterator* h)
 	{
 		return b;
 	}
@@ -115,15 +115,15 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal static unsafe mz* ConstructInsertResultCopy(mz* b, mx* _Val1, bool* _Val2)
+	internal static unsafe StrListMapInsertResult* ConstructInsertResultCopy(StrListMapInsertResult* b, StrListMapIterator* _Val1, bool* _Val2)
 	{
-		Module1.ConstructPairFrom((nc*)b, _Val1, _Val2);
+		Module1.ConstructPairFrom((StrListMapInsertResultBase*)b, _Val1, _Val2);
 		return b;
 	}
 
-	internal static unsafe void DestroyPairValue(ni* _Ptr)
+	internal static unsafe void DestroyPairValue(StrListMapValue* _Ptr)
 	{
-		Module1.DestroyList((ng*)((byte*)_Ptr + 8));
+		Module1.DestroyList((StringList*)((byte*)_Ptr + 8));
 	}
 
 	internal static unsafe void ConstructString(bv* _Ptr, bv* _Val)
@@ -149,12 +149,12 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void DestroyNodeString(nv._Node* _Ptr)
+	internal static unsafe void DestroyNodeString(StringListNod._Node* _Ptr)
 	{
 		Module1.CStringDestruct((bv*)((byte*)_Ptr + 8));
 	}
 
-	internal static unsafe mx* ForwardEntry(mx* _Arg)
+	internal static unsafe StrListMapIterator* ForwardEntry(StrListMapIterator* _Arg)
 	{
 		return _Arg;
 	}
@@ -168,9 +168,9 @@ internal partial class Module1
 	/// Bit 0 of h decides whether the node memory is freed after its value is destroyed. Without
 	/// it, the value is destroyed in place and the node is kept.
 	/// </summary>
-	internal static unsafe void* DeletePairNode(ni* b, uint h)
+	internal static unsafe void* DeletePairNode(StrListMapValue* b, uint h)
 	{
-		Module1.DestroyList((ng*)((byte*)b + 8));
+		Module1.DestroyList((StringList*)((byte*)b + 8));
 		if ((h & 1U) != 0U)
 		{
 			Module1.delete((void*)b);
@@ -182,7 +182,7 @@ internal partial class Module1
 	/// Same bit-0 rule: the string is always destroyed, and the node is freed only when bit 0 is
 	/// set.
 	/// </summary>
-	internal static unsafe void* DeleteStringNode(nv._Node* b, uint h)
+	internal static unsafe void* DeleteStringNode(StringListNod._Node* b, uint h)
 	{
 		Module1.CStringDestruct((bv*)((byte*)b + 8));
 		if ((h & 1U) != 0U)
@@ -192,27 +192,27 @@ internal partial class Module1
 		return (void*)b;
 	}
 
-	internal static unsafe void DisposeStringNode(nv._Node* b)
+	internal static unsafe void DisposeStringNode(StringListNod._Node* b)
 	{
 		Module1.CStringDestruct((bv*)((byte*)b + 8));
 	}
 
-	internal static unsafe ns._Node* AllocateNodes(nu* b, uint _Count)
+	internal static unsafe StrListMapNod._Node* AllocateNodes(StrListMapNodeAllocator* b, uint _Count)
 	{
 		return Module1.AllocateStrListMapNodes(_Count, 0U);
 	}
 
-	internal static unsafe void ConstructPairFromArgument(ny* _Alval, ni* _Pdest, my* _Src)
+	internal static unsafe void ConstructPairFromArgument(StrListMapValueAllocator* _Alval, StrListMapValue* _Pdest, my* _Src)
 	{
 		Module1.ConstructValue(_Alval, _Pdest, _Src);
 	}
 
-	internal static unsafe void ConstructPairFromPair(ny* _Alval, ni* _Pdest, ni* _Src)
+	internal static unsafe void ConstructPairFromPair(StrListMapValueAllocator* _Alval, StrListMapValue* _Pdest, StrListMapValue* _Src)
 	{
 		Module1.ConstructValue(_Alval, _Pdest, _Src);
 	}
 
-	internal static unsafe mx* ForwardEntryArgument(mx* _Arg)
+	internal static unsafe StrListMapIterator* ForwardEntryArgument(StrListMapIterator* _Arg)
 	{
 		return _Arg;
 	}
@@ -222,7 +222,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal static unsafe void ConstructStringWithAllocator(nj* _Alval, bv* _Pdest, bv* _Src)
+	internal static unsafe void ConstructStringWithAllocator(StringAllocator* _Alval, bv* _Pdest, bv* _Src)
 	{
 		bv* ptr = _Pdest;
 		bool flag = false;
@@ -253,7 +253,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal static unsafe void ConstructStringInPlace(nj* b, bv* _Ptr, bv* _Val)
+	internal static unsafe void ConstructStringInPlace(StringAllocator* b, bv* _Ptr, bv* _Val)
 	{
 		bv* ptr = _Ptr;
 		bool flag = false;
@@ -355,13 +355,13 @@ internal partial class Module1
 		return (uint)(*(int*)((byte*)b + 8));
 	}
 
-	internal static unsafe _fileinfo_ex_t* GetFileInfoFromIterator(oi* b)
+	internal static unsafe _fileinfo_ex_t* GetFileInfoFromIterator(FileInfoListIterator* b)
 	{
-		return Module1.DereferenceIterator((oj*)b);
+		return Module1.DereferenceIterator((FileInfoListConstIterator*)b);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool FileInfoIteratorsDiffer(oj* b, oj* _Right)
+	internal static unsafe bool FileInfoIteratorsDiffer(FileInfoListConstIterator* b, FileInfoListConstIterator* _Right)
 	{
 		return !Module1.IteratorsEqual(b, _Right);
 	}
@@ -388,7 +388,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe void ClearFileInfoList(oo* b)
+	internal static unsafe void ClearFileInfoList(FileInfoList* b)
 	{
 		Module1.Clear(b);
 	}
@@ -396,84 +396,84 @@ internal partial class Module1
 	/// <summary>
 	/// Node layout: the next link is at offset 0, the previous link at +4, and the value at +8.
 	/// </summary>
-	internal static unsafe oz._Node** GetFileInfoNextNode(oz._Node* _Pnode)
+	internal static unsafe FileInfoListNod._Node** GetFileInfoNextNode(FileInfoListNod._Node* _Pnode)
 	{
-		return (oz._Node**)_Pnode;
+		return (FileInfoListNod._Node**)_Pnode;
 	}
 
-	internal static unsafe os* ConstructFileInfoAllocator(os* b)
+	internal static unsafe FileInfoAllocator* ConstructFileInfoAllocator(FileInfoAllocator* b)
 	{
 		return b;
 	}
 
 	[SpecialName]
-	internal static unsafe os* ConstructFileInfoAllocator(os* b, os* h)
+	internal static unsafe FileInfoAllocator* ConstructFileInfoAllocator(FileInfoAllocator* b, FileInfoAllocator* h)
 	{
 		return b;
 	}
 
-	internal static unsafe oi* InitFileInfoIterator(oi* b, oz._Node* _Pnode, oy* _Plist)
+	internal static unsafe FileInfoListIterator* InitFileInfoIterator(FileInfoListIterator* b, FileInfoListNod._Node* _Pnode, FileInfoListVal* _Plist)
 	{
-		Module1.ConstructIterator((ok*)b, _Pnode, _Plist);
+		Module1.ConstructIterator((FileInfoListIteratorBase*)b, _Pnode, _Plist);
 		return b;
 	}
 
-	internal static unsafe oi* AdvanceFileInfoIterator(oi* b)
+	internal static unsafe FileInfoListIterator* AdvanceFileInfoIterator(FileInfoListIterator* b)
 	{
-		Module1.IncrementIterator((oj*)b);
+		Module1.IncrementIterator((FileInfoListConstIterator*)b);
 		return b;
 	}
 
-	internal static unsafe pb._Node** GetEventNextNode(pb._Node* _Pnode)
+	internal static unsafe EventInfoListNod._Node** GetEventNextNode(EventInfoListNod._Node* _Pnode)
 	{
-		return (pb._Node**)_Pnode;
+		return (EventInfoListNod._Node**)_Pnode;
 	}
 
-	internal static unsafe pb._Node** GetEventPrevNode(pb._Node* _Pnode)
+	internal static unsafe EventInfoListNod._Node** GetEventPrevNode(EventInfoListNod._Node* _Pnode)
 	{
-		return (pb._Node**)((byte*)_Pnode + 4);
+		return (EventInfoListNod._Node**)((byte*)_Pnode + 4);
 	}
 
-	internal static unsafe oz._Node** GetFileInfoPrevNode(oz._Node* _Pnode)
+	internal static unsafe FileInfoListNod._Node** GetFileInfoPrevNode(FileInfoListNod._Node* _Pnode)
 	{
-		return (oz._Node**)((byte*)_Pnode + 4);
+		return (FileInfoListNod._Node**)((byte*)_Pnode + 4);
 	}
 
-	internal static unsafe _fileinfo_ex_t* GetFileInfoNodeValue(oz._Node* _Pnode)
+	internal static unsafe _fileinfo_ex_t* GetFileInfoNodeValue(FileInfoListNod._Node* _Pnode)
 	{
 		return (_fileinfo_ex_t*)((byte*)_Pnode + 8);
 	}
 
-	internal static unsafe void DeallocateFileInfoNode(pc* b, oz._Node* _Ptr, uint __unnamed001)
+	internal static unsafe void DeallocateFileInfoNode(FileInfoListNodeAllocator* b, FileInfoListNod._Node* _Ptr, uint __unnamed001)
 	{
 		Module1.delete((void*)_Ptr);
 	}
 
-	internal static unsafe oz._Node* AllocateFileInfoNodes(pc* b, uint _Count)
+	internal static unsafe FileInfoListNod._Node* AllocateFileInfoNodes(FileInfoListNodeAllocator* b, uint _Count)
 	{
 		return Module1.AllocateFileInfoListNodes(_Count, 0U);
 	}
 
-	internal static unsafe oj* InitFileInfoConstIterator(oj* b, oz._Node* _Pnode, oy* _Plist)
+	internal static unsafe FileInfoListConstIterator* InitFileInfoConstIterator(FileInfoListConstIterator* b, FileInfoListNod._Node* _Pnode, FileInfoListVal* _Plist)
 	{
-		Module1.ConstructIterator((ok*)b, _Pnode, _Plist);
+		Module1.ConstructIterator((FileInfoListIteratorBase*)b, _Pnode, _Plist);
 		return b;
 	}
 
-	internal static unsafe oz._Node* GetFileInfoIteratorNode(ok* b)
+	internal static unsafe FileInfoListNod._Node* GetFileInfoIteratorNode(FileInfoListIteratorBase* b)
 	{
-		return (oz._Node*)(*(int*)((byte*)b + 8));
+		return (FileInfoListNod._Node*)(*(int*)((byte*)b + 8));
 	}
 
-	internal static unsafe op* InitEventIterator(op* b, pb._Node* _Pnode, pa* _Plist)
+	internal static unsafe EventInfoListIterator* InitEventIterator(EventInfoListIterator* b, EventInfoListNod._Node* _Pnode, EventInfoListVal* _Plist)
 	{
-		Module1.ConstructIterator((ow*)b, _Pnode, _Plist);
+		Module1.ConstructIterator((EventInfoListIteratorBase*)b, _Pnode, _Plist);
 		return b;
 	}
 
-	internal static unsafe pb._Node* GetEventIteratorNode(ow* b)
+	internal static unsafe EventInfoListNod._Node* GetEventIteratorNode(EventInfoListIteratorBase* b)
 	{
-		return (pb._Node*)(*(int*)((byte*)b + 8));
+		return (EventInfoListNod._Node*)(*(int*)((byte*)b + 8));
 	}
 
 	/// <summary>
@@ -484,17 +484,17 @@ internal partial class Module1
 		return 1073741823U;
 	}
 
-	internal static unsafe _record_event_info** GetEventNodeValue(pb._Node* _Pnode)
+	internal static unsafe _record_event_info** GetEventNodeValue(EventInfoListNod._Node* _Pnode)
 	{
 		return (_record_event_info**)((byte*)_Pnode + 8);
 	}
 
-	internal static unsafe void DeallocateEventNode(pd* b, pb._Node* _Ptr, uint __unnamed001)
+	internal static unsafe void DeallocateEventNode(EventInfoListNodeAllocator* b, EventInfoListNod._Node* _Ptr, uint __unnamed001)
 	{
 		Module1.delete((void*)_Ptr);
 	}
 
-	internal static unsafe pb._Node* AllocateEventNodes(pd* b, uint _Count)
+	internal static unsafe EventInfoListNod._Node* AllocateEventNodes(EventInfoListNodeAllocator* b, uint _Count)
 	{
 		return Module1.AllocateEventInfoListNodes(_Count, 0U);
 	}
@@ -502,14 +502,14 @@ internal partial class Module1
 	/// <summary>
 	/// 0xFFFFFFFF / 325 = 13215283.
 	/// </summary>
-	internal static unsafe uint GetFileInfoMaxSize(oo* b)
+	internal static unsafe uint GetFileInfoMaxSize(FileInfoList* b)
 	{
 		return 13215283U;
 	}
 
-	internal static unsafe oq* InitEventConstIterator(oq* b, pb._Node* _Pnode, pa* _Plist)
+	internal static unsafe EventInfoListConstIterator* InitEventConstIterator(EventInfoListConstIterator* b, EventInfoListNod._Node* _Pnode, EventInfoListVal* _Plist)
 	{
-		Module1.ConstructIterator((ow*)b, _Pnode, _Plist);
+		Module1.ConstructIterator((EventInfoListIteratorBase*)b, _Pnode, _Plist);
 		return b;
 	}
 
@@ -520,12 +520,12 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe uint GetEventAllocatorMaxSize(pe* b)
+	internal static unsafe uint GetEventAllocatorMaxSize(EventInfoAllocator* b)
 	{
 		return 1073741823U;
 	}
 
-	internal static unsafe uint GetFileInfoAllocatorMaxSize(os* b)
+	internal static unsafe uint GetFileInfoAllocatorMaxSize(FileInfoAllocator* b)
 	{
 		return 13215283U;
 	}
@@ -553,7 +553,7 @@ internal partial class Module1
 	/// <summary>
 	/// Copies one 32-bit pointer. The finally frees the placement block only if the copy throws.
 	/// </summary>
-	internal static unsafe void ConstructEventInfoWithAllocator(pe* _Alval, _record_event_info** _Pdest, _record_event_info** _Src)
+	internal static unsafe void ConstructEventInfoWithAllocator(EventInfoAllocator* _Alval, _record_event_info** _Pdest, _record_event_info** _Src)
 	{
 		_record_event_info** ptr;
 		void* ptr2 = (void*)_Pdest;
@@ -576,7 +576,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void DestroyFileInfoNode(pc* _Alval, oz._Node* _Pdest)
+	internal static unsafe void DestroyFileInfoNode(FileInfoListNodeAllocator* _Alval, FileInfoListNod._Node* _Pdest)
 	{
 	}
 
@@ -585,17 +585,17 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe pc* ConvertFileInfoAllocator(pc* b, os* h)
+	internal static unsafe FileInfoListNodeAllocator* ConvertFileInfoAllocator(FileInfoListNodeAllocator* b, FileInfoAllocator* h)
 	{
 		return b;
 	}
 
-	internal static unsafe la* ConvertNodeAllocator(la* b, pc* h)
+	internal static unsafe ContainerProxyAllocator* ConvertNodeAllocator(ContainerProxyAllocator* b, FileInfoListNodeAllocator* h)
 	{
 		return b;
 	}
 
-	internal static unsafe void ConstructEventInfo(pe* b, _record_event_info** _Ptr, _record_event_info** _Val)
+	internal static unsafe void ConstructEventInfo(EventInfoAllocator* b, _record_event_info** _Ptr, _record_event_info** _Val)
 	{
 		_record_event_info** ptr;
 		void* ptr2 = (void*)_Ptr;
@@ -618,7 +618,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void DestroyFileInfoValue(pc* b, oz._Node* _Ptr)
+	internal static unsafe void DestroyFileInfoValue(FileInfoListNodeAllocator* b, FileInfoListNod._Node* _Ptr)
 	{
 	}
 
@@ -655,7 +655,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void DestroyFileInfoEntry(oz._Node* _Ptr)
+	internal static unsafe void DestroyFileInfoEntry(FileInfoListNod._Node* _Ptr)
 	{
 	}
 
@@ -1101,7 +1101,7 @@ internal partial class Module1
 	/// <summary>
 	/// Returns 1 without filling lstMetaItem when the section count at +188 is zero or negative.
 	/// </summary>
-	internal static unsafe int ReadMetaItemsAt(CMetadataSave* b, uint tmMeta, jd* lstMetaItem)
+	internal static unsafe int ReadMetaItemsAt(CMetadataSave* b, uint tmMeta, MetaItemList* lstMetaItem)
 	{
 		if (*(int*)((byte*)b + 188) > 0)
 		{
@@ -1162,7 +1162,7 @@ internal partial class Module1
 	/// example, 100 and 60 cover 100..159, and a seek inside that window is served without touching
 	/// the file.
 	/// </summary>
-	internal static unsafe int SeekMetaItems(CMetaItemCenter* b, void* hFile, uint dwSeekTime, jd* lstMetaItem)
+	internal static unsafe int SeekMetaItems(CMetaItemCenter* b, void* hFile, uint dwSeekTime, MetaItemList* lstMetaItem)
 	{
 		uint num = (uint)(*(int*)((byte*)b + 76));
 		if (num <= dwSeekTime && (uint)(*(int*)((byte*)b + 80) + (int)num) > dwSeekTime)
@@ -1216,7 +1216,7 @@ internal partial class Module1
 		return Module1.CStringCompare(str1, Module1.CStringGetString((ca*)str2)) < 0;
 	}
 
-	internal static unsafe bx* AssignString(bx* b, bx* _Right)
+	internal static unsafe StdString* AssignString(StdString* b, StdString* _Right)
 	{
 		return Module1.AssignString(b, _Right, 0U, uint.MaxValue);
 	}
@@ -1226,7 +1226,7 @@ internal partial class Module1
 	/// characters live on the heap via the pointer at +4. Otherwise they live inline at +4. The
 	/// length is at +20.
 	/// </summary>
-	internal static unsafe sbyte* GetStringChars(bx* b)
+	internal static unsafe sbyte* GetStringChars(StdString* b)
 	{
 		long num;
 		if (16U <= (uint)(*(int*)((byte*)b + 24)))
@@ -1240,55 +1240,55 @@ internal partial class Module1
 		return (sbyte*)num;
 	}
 
-	internal static unsafe uint GetStringLength(bx* b)
+	internal static unsafe uint GetStringLength(StdString* b)
 	{
 		return (uint)(*(int*)((byte*)b + 20));
 	}
 
-	internal static unsafe uint GetMetaItemListSize(jd* b)
+	internal static unsafe uint GetMetaItemListSize(MetaItemList* b)
 	{
 		return (uint)(*(int*)((byte*)b + 8));
 	}
 
-	internal static unsafe uint GetItemListSize(qa* b)
+	internal static unsafe uint GetItemListSize(NmtFileInfoList* b)
 	{
 		return (uint)(*(int*)((byte*)b + 8));
 	}
 
-	internal static unsafe uint GetRecordListSize(jf* b)
+	internal static unsafe uint GetRecordListSize(RecFileDataList* b)
 	{
 		return (uint)(*(int*)((byte*)b + 8));
 	}
 
-	internal static unsafe CRecFileData* GetRecFileData(jy* b)
+	internal static unsafe CRecFileData* GetRecFileData(RecFileDataListIterator* b)
 	{
-		return Module1.DereferenceIterator((jz*)b);
+		return Module1.DereferenceIterator((RecFileDataListConstIterator*)b);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool RecFileIteratorsDiffer(jz* b, jz* _Right)
+	internal static unsafe bool RecFileIteratorsDiffer(RecFileDataListConstIterator* b, RecFileDataListConstIterator* _Right)
 	{
 		return !Module1.IteratorsEqual(b, _Right);
 	}
 
-	internal static unsafe NMT_FILEINFO* GetNmtFileInfo(pt* b)
+	internal static unsafe NMT_FILEINFO* GetNmtFileInfo(NmtFileInfoListIterator* b)
 	{
-		return Module1.DereferenceIterator((pu*)b);
+		return Module1.DereferenceIterator((NmtFileInfoListConstIterator*)b);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool NmtFileIteratorsDiffer(pu* b, pu* _Right)
+	internal static unsafe bool NmtFileIteratorsDiffer(NmtFileInfoListConstIterator* b, NmtFileInfoListConstIterator* _Right)
 	{
 		return !Module1.IteratorsEqual(b, _Right);
 	}
 
-	internal static unsafe CMetaItem** GetMetaItemFromIterator(px* b)
+	internal static unsafe CMetaItem** GetMetaItemFromIterator(MetaItemListIterator* b)
 	{
-		return Module1.DereferenceIterator((lj*)b);
+		return Module1.DereferenceIterator((MetaItemListConstIterator*)b);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool MetaItemIteratorsDiffer(lj* b, lj* _Right)
+	internal static unsafe bool MetaItemIteratorsDiffer(MetaItemListConstIterator* b, MetaItemListConstIterator* _Right)
 	{
 		return !Module1.IteratorsEqual(b, _Right);
 	}
@@ -1311,7 +1311,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe bx* CopyString(bx* b, bx* _Right)
+	internal static unsafe StdString* CopyString(StdString* b, StdString* _Right)
 	{
 		return Module1.AssignString(b, _Right, 0U, uint.MaxValue);
 	}
@@ -1320,7 +1320,7 @@ internal partial class Module1
 	/// Same small-buffer rule as GetStringChars: capacity 16 or more means the pointer at +4,
 	/// otherwise the inline buffer.
 	/// </summary>
-	internal static unsafe sbyte* GetStringBuffer(bx* b)
+	internal static unsafe sbyte* GetStringBuffer(StdString* b)
 	{
 		long num;
 		if (16U <= (uint)(*(int*)((byte*)b + 24)))
@@ -1334,53 +1334,53 @@ internal partial class Module1
 		return (sbyte*)num;
 	}
 
-	internal static unsafe ji* InitCharAllocator(ji* b)
+	internal static unsafe CharAllocator* InitCharAllocator(CharAllocator* b)
 	{
 		return b;
 	}
 
-	internal static unsafe void ClearMetaItemList(jd* b)
+	internal static unsafe void ClearMetaItemList(MetaItemList* b)
 	{
 		Module1.Clear(b);
 	}
 
-	internal static unsafe kw._Node** GetMetaItemNodeNext(kw._Node* _Pnode)
+	internal static unsafe MetaItemListNod._Node** GetMetaItemNodeNext(MetaItemListNod._Node* _Pnode)
 	{
-		return (kw._Node**)_Pnode;
+		return (MetaItemListNod._Node**)_Pnode;
 	}
 
-	internal static unsafe jq* InitMetaItemAllocator(jq* b)
+	internal static unsafe MetaItemAllocator* InitMetaItemAllocator(MetaItemAllocator* b)
 	{
 		return b;
 	}
 
-	internal static unsafe void ClearItemList(qa* b)
+	internal static unsafe void ClearItemList(NmtFileInfoList* b)
 	{
 		Module1.Clear(b);
 	}
 
-	internal static unsafe qf._Node** GetItemNodeNext(qf._Node* _Pnode)
+	internal static unsafe NmtFileInfoListNod._Node** GetItemNodeNext(NmtFileInfoListNod._Node* _Pnode)
 	{
-		return (qf._Node**)_Pnode;
+		return (NmtFileInfoListNod._Node**)_Pnode;
 	}
 
-	internal static unsafe qf._Node** GetItemNodePrev(qf._Node* _Pnode)
+	internal static unsafe NmtFileInfoListNod._Node** GetItemNodePrev(NmtFileInfoListNod._Node* _Pnode)
 	{
-		return (qf._Node**)((byte*)_Pnode + 4);
+		return (NmtFileInfoListNod._Node**)((byte*)_Pnode + 4);
 	}
 
-	internal static unsafe qb* ConstructItemAllocator(qb* b)
+	internal static unsafe NmtFileInfoAllocator* ConstructItemAllocator(NmtFileInfoAllocator* b)
 	{
 		return b;
 	}
 
 	[SpecialName]
-	internal static unsafe qb* ConstructItemAllocator(qb* b, qb* h)
+	internal static unsafe NmtFileInfoAllocator* ConstructItemAllocator(NmtFileInfoAllocator* b, NmtFileInfoAllocator* h)
 	{
 		return b;
 	}
 
-	internal static unsafe void DeallocateItemNode(qh* b, qf._Node* _Ptr, uint __unnamed001)
+	internal static unsafe void DeallocateItemNode(NmtFileInfoListNodeAllocator* b, NmtFileInfoListNod._Node* _Ptr, uint __unnamed001)
 	{
 		Module1.delete((void*)_Ptr);
 	}
@@ -1390,7 +1390,7 @@ internal partial class Module1
 	/// keeps it alive. The previous manager is destroyed and freed only when it differs from the
 	/// incoming one.
 	/// </summary>
-	internal static unsafe ko* MoveFileListManager(ko* b, ko* _Right)
+	internal static unsafe FileListManagerPtr* MoveFileListManager(FileListManagerPtr* b, FileListManagerPtr* _Right)
 	{
 		CNmdNmtFileListManager* ptr = (CNmdNmtFileListManager*)(*(int*)_Right);
 		*(int*)_Right = 0;

@@ -305,15 +305,15 @@ internal partial class Module1
 
 	// The wchar_t codecvt facet of the classic locale, the only one this runtime has:
 	// {+0 vtable, +4 references, +8 always_noconv byte}; it converts, so the byte is 0.
-	static unsafe std.hn* crtCodecvt;
+	static unsafe std.WCharCodecvt* crtCodecvt;
 
-	internal static unsafe std.hn* UseCodecvtFacet(std.locale* loc)
+	internal static unsafe std.WCharCodecvt* UseCodecvtFacet(std.locale* loc)
 	{
 		if (crtCodecvt == null)
 		{
 			byte* f = (byte*)CrtAlloc(12);
 			for (int i = 0; i < 12; i++) f[i] = 0;
-			crtCodecvt = (std.hn*)f;
+			crtCodecvt = (std.WCharCodecvt*)f;
 		}
 		return crtCodecvt;
 	}
@@ -355,22 +355,22 @@ internal partial class Module1
 	}
 
 	// basic_streambuf: +4 get-area first, +8 get-area next, +12 get-area end, +16/+20/+24 the same for the put area.
-	internal static unsafe char* StreambufEback(std.ik* b)
+	internal static unsafe char* StreambufEback(std.WStreambuf* b)
 	{
 		return *(char**)((nint)b + 4);
 	}
 
-	internal static unsafe char* StreambufGptr(std.ik* b)
+	internal static unsafe char* StreambufGptr(std.WStreambuf* b)
 	{
 		return *(char**)((nint)b + 8);
 	}
 
-	internal static unsafe char* StreambufGndec(std.ik* b)
+	internal static unsafe char* StreambufGndec(std.WStreambuf* b)
 	{
 		return --*(char**)((nint)b + 8);
 	}
 
-	internal static unsafe void StreambufInit(std.ik* b)
+	internal static unsafe void StreambufInit(std.WStreambuf* b)
 	{
 		for (int i = 4; i < 28; i += 4) *(int*)((nint)b + i) = 0;
 	}

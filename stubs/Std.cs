@@ -11,17 +11,17 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 28)]
-	internal struct bx
+	internal struct StdString
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct bz
+	internal struct StdWString
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct hn
+	internal struct WCharCodecvt
 	{
 	}
 
@@ -31,12 +31,12 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct ib
+	internal struct PlayBackMediaListIterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct ic
+	internal struct PlayBackMediaListConstIterator
 	{
 	}
 
@@ -51,17 +51,17 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ik
+	internal struct WStreambuf
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct jd
+	internal struct MetaItemList
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct jf
+	internal struct RecFileDataList
 	{
 	}
 
@@ -71,42 +71,42 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ji
+	internal struct CharAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct jl
+	internal struct StdStringIterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct jm
+	internal struct StdStringConstIterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct jn
+	internal struct WCharAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct jq
+	internal struct MetaItemAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ju
+	internal struct RecFileDataAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct jy
+	internal struct RecFileDataListIterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct jz
+	internal struct RecFileDataListConstIterator
 	{
 	}
 
@@ -116,7 +116,7 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ke
+	internal struct PlayBackMediaAllocator
 	{
 	}
 
@@ -126,7 +126,7 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct kj
+	internal struct RecFileDataListIteratorBase
 	{
 	}
 
@@ -136,22 +136,22 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct kn
+	internal struct MetaItemListVal
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ko
+	internal struct FileListManagerPtr
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct kp
+	internal struct RecFileDataListVal
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct kw
+	internal struct MetaItemListNod
 	{
 		[StructLayout(LayoutKind.Sequential, Size = 12)]
 		internal struct _Node
@@ -160,12 +160,12 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct kx
+	internal struct MetaItemListNodeAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ky
+	internal struct RecFileDataListNod
 	{
 		[StructLayout(LayoutKind.Sequential, Size = 40)]
 		internal struct _Node
@@ -174,27 +174,27 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct kz
+	internal struct RecFileDataListNodeAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct la
+	internal struct ContainerProxyAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct lj
+	internal struct MetaItemListConstIterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ms
+	internal struct Int64Less
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct mx
+	internal struct StrListMapIterator
 	{
 	}
 
@@ -204,12 +204,12 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct mz
+	internal struct StrListMapInsertResult
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct na
+	internal struct StrListMapConstIterator
 	{
 	}
 
@@ -219,12 +219,12 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct nc
+	internal struct StrListMapInsertResultBase
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct nd
+	internal struct StrListMapIteratorBase
 	{
 	}
 
@@ -234,32 +234,32 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct ng
+	internal struct StringList
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct nh
+	internal struct StrListMap
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 24)]
-	internal struct ni
+	internal struct StrListMapValue
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct nj
+	internal struct StringAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct nn
+	internal struct StringListIterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct no
+	internal struct StringListConstIterator
 	{
 	}
 
@@ -269,7 +269,7 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct nq
+	internal struct StringListIteratorBase
 	{
 	}
 
@@ -279,7 +279,7 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ns
+	internal struct StrListMapNod
 	{
 		[StructLayout(LayoutKind.Sequential, Size = 48)]
 		internal struct _Node
@@ -288,17 +288,17 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct nt
+	internal struct StrListMapVal
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct nu
+	internal struct StrListMapNodeAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct nv
+	internal struct StringListNod
 	{
 		[StructLayout(LayoutKind.Sequential, Size = 12)]
 		internal struct _Node
@@ -307,32 +307,32 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct nw
+	internal struct StringListVal
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct nx
+	internal struct StringListNodeAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ny
+	internal struct StrListMapValueAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct oi
+	internal struct FileInfoListIterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct oj
+	internal struct FileInfoListConstIterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct ok
+	internal struct FileInfoListIteratorBase
 	{
 	}
 
@@ -347,27 +347,27 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct oo
+	internal struct FileInfoList
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct op
+	internal struct EventInfoListIterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct oq
+	internal struct EventInfoListConstIterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct os
+	internal struct FileInfoAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct ow
+	internal struct EventInfoListIteratorBase
 	{
 	}
 
@@ -377,12 +377,12 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct oy
+	internal struct FileInfoListVal
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct oz
+	internal struct FileInfoListNod
 	{
 		[StructLayout(LayoutKind.Sequential, Size = 336)]
 		internal struct _Node
@@ -391,12 +391,12 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct pa
+	internal struct EventInfoListVal
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct pb
+	internal struct EventInfoListNod
 	{
 		[StructLayout(LayoutKind.Sequential, Size = 12)]
 		internal struct _Node
@@ -405,32 +405,32 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct pc
+	internal struct FileInfoListNodeAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct pd
+	internal struct EventInfoListNodeAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct pe
+	internal struct EventInfoAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct pt
+	internal struct NmtFileInfoListIterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct pu
+	internal struct NmtFileInfoListConstIterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct pv
+	internal struct NmtFileInfoListIteratorBase
 	{
 	}
 
@@ -440,12 +440,12 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct px
+	internal struct MetaItemListIterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct py
+	internal struct MetaItemListIteratorBase
 	{
 	}
 
@@ -455,17 +455,17 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct qa
+	internal struct NmtFileInfoList
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct qb
+	internal struct NmtFileInfoAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct qf
+	internal struct NmtFileInfoListNod
 	{
 		[StructLayout(LayoutKind.Sequential, Size = 204)]
 		internal struct _Node
@@ -474,42 +474,42 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct qg
+	internal struct NmtFileInfoListVal
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct qh
+	internal struct NmtFileInfoListNodeAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ql
+	internal struct CStringLess
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct qs
+	internal struct NmeFileListMap
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct qt
+	internal struct ReqFileListAccessQueue
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct qu
+	internal struct NmeFileListMapIterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct qv
+	internal struct NmeFileListMapConstIterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct qw
+	internal struct NmeFileListMapIteratorBase
 	{
 	}
 
@@ -519,17 +519,17 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct qy
+	internal struct NmeFileInfoListIterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct qz
+	internal struct NmeFileInfoListConstIterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct ra
+	internal struct NmeFileInfoListIteratorBase
 	{
 	}
 
@@ -544,27 +544,27 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 20)]
-	internal struct rf
+	internal struct NmeFileListMapPairBase
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct rg
+	internal struct NmeFileInfoList
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 20)]
-	internal struct rh
+	internal struct NmeFileListMapTree
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 24)]
-	internal struct ri
+	internal struct ReqFileListAccessDeque
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct rj
+	internal struct NmeFileListMapValue
 	{
 	}
 
@@ -589,7 +589,7 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ru
+	internal struct NmeFileListMapNod
 	{
 		[StructLayout(LayoutKind.Sequential, Size = 36)]
 		internal struct _Node
@@ -598,12 +598,12 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct rv
+	internal struct NmeFileListMapVal
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct rx
+	internal struct NmeFileInfoListNod
 	{
 		[StructLayout(LayoutKind.Sequential, Size = 4)]
 		internal struct _Node
@@ -612,22 +612,22 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ry
+	internal struct NmeFileInfoListVal
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct rz
+	internal struct NmeFileInfoListNodeAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct sa
+	internal struct ReqFileListAccessAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct sg
+	internal struct NmeFileListMapNodeAllocator
 	{
 	}
 
@@ -642,7 +642,7 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ur
+	internal struct StringSet
 	{
 	}
 
@@ -652,27 +652,27 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct uv
+	internal struct StringSetIteratorBase
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct uw
+	internal struct StringMap
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ux
+	internal struct StringMapIterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct uy
+	internal struct StringMapConstIterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct uz
+	internal struct StringMapIteratorBase
 	{
 	}
 
@@ -682,12 +682,12 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct vb
+	internal struct TimeFileVectorIterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct vc
+	internal struct TimeFileVectorConstIterator
 	{
 	}
 
@@ -697,12 +697,12 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ve
+	internal struct StringPairMap
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct vf
+	internal struct StringPairMapIterator
 	{
 	}
 
@@ -717,7 +717,7 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct vi
+	internal struct StringPairMapConstIterator
 	{
 	}
 
@@ -732,7 +732,7 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct vl
+	internal struct StringPairMapIteratorBase
 	{
 	}
 
@@ -752,17 +752,17 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct vp
+	internal struct CamDataRemListIterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct vq
+	internal struct CamDataRemListConstIterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct vr
+	internal struct CamDataRemListIteratorBase
 	{
 	}
 
@@ -777,17 +777,17 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct vu
+	internal struct UserEventListIterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct vv
+	internal struct UserEventListConstIterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct vw
+	internal struct UserEventListIteratorBase
 	{
 	}
 
@@ -797,17 +797,17 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct vy
+	internal struct BookmarkListIterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct vz
+	internal struct BookmarkListConstIterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct wa
+	internal struct BookmarkListIteratorBase
 	{
 	}
 
@@ -817,12 +817,12 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct wc
+	internal struct PlainSet
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct wg
+	internal struct PlainSetIteratorBase
 	{
 	}
 
@@ -837,17 +837,17 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 20)]
-	internal struct wj
+	internal struct TimeRecordVector
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct wk
+	internal struct UIntVector
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct wl
+	internal struct PlainMap
 	{
 	}
 
@@ -867,7 +867,7 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 20)]
-	internal struct wq
+	internal struct PlayFileVector
 	{
 	}
 
@@ -892,12 +892,12 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct ww
+	internal struct TimeRecordList
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct wx
+	internal struct PlainMapTree
 	{
 	}
 
@@ -907,22 +907,22 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 20)]
-	internal struct xr
+	internal struct StringSetTree
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct xs
+	internal struct StringMapTree
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 24)]
-	internal struct xt
+	internal struct StringMapValue
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 20)]
-	internal struct xu
+	internal struct TimeFileVector
 	{
 	}
 
@@ -932,12 +932,12 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct xw
+	internal struct StringPairMapTree
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 8)]
-	internal struct xx
+	internal struct StringPairMapValue
 	{
 	}
 
@@ -947,12 +947,12 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct xz
+	internal struct CamDataRemList
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 88)]
-	internal struct ya
+	internal struct WFilebuf
 	{
 	}
 
@@ -972,12 +972,12 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct ye
+	internal struct PlainSetTree
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct yf
+	internal struct PlainMapValue
 	{
 	}
 
@@ -1002,12 +1002,12 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ys
+	internal struct PlayFileAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct yv
+	internal struct TimeRecordAllocator
 	{
 	}
 
@@ -1017,17 +1017,17 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct zd
+	internal struct MetadataHeaderListIterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct ze
+	internal struct MetadataHeaderListConstIterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct zg
+	internal struct TimeFileAllocator
 	{
 	}
 
@@ -1087,42 +1087,42 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct aaj
+	internal struct TimeRecordVectorIterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct aak
+	internal struct TimeRecordVectorConstIterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct aal
+	internal struct UIntAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct aap
+	internal struct NetworkDriveListIteratorBase
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct aaq
+	internal struct MetadataHeaderListIteratorBase
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct aat
+	internal struct IntListIteratorBase
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct aav
+	internal struct ThumbnailListIteratorBase
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct aaw
+	internal struct TimeRecReqListIteratorBase
 	{
 	}
 
@@ -1152,12 +1152,12 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct abe
+	internal struct NetworkDriveListVal
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct abf
+	internal struct UserEventListNod
 	{
 		[StructLayout(LayoutKind.Sequential, Size = 4)]
 		internal struct _Node
@@ -1166,12 +1166,12 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct abg
+	internal struct UserEventListVal
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct abj
+	internal struct TimeRecordListVal
 	{
 	}
 
@@ -1181,7 +1181,7 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct abo
+	internal struct PlainMapNod
 	{
 		[StructLayout(LayoutKind.Sequential, Size = 24)]
 		internal struct _Node
@@ -1190,17 +1190,17 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct abp
+	internal struct PlainMapVal
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct abq
+	internal struct MetadataHeaderListVal
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct abr
+	internal struct StringSetNod
 	{
 		[StructLayout(LayoutKind.Sequential, Size = 20)]
 		internal struct _Node
@@ -1209,12 +1209,12 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct abt
+	internal struct StringMapValueAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct abx
+	internal struct StringMapNod
 	{
 		[StructLayout(LayoutKind.Sequential, Size = 40)]
 		internal struct _Node
@@ -1223,22 +1223,22 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct aby
+	internal struct StringMapVal
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct aca
+	internal struct IntListVal
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct acb
+	internal struct StringPairMapValueAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct acf
+	internal struct StringPairMapNod
 	{
 		[StructLayout(LayoutKind.Sequential, Size = 24)]
 		internal struct _Node
@@ -1247,22 +1247,22 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct acg
+	internal struct StringPairMapVal
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ach
+	internal struct ThumbnailListVal
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct aci
+	internal struct CamDataRemListVal
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct acj
+	internal struct CamDataRemListNod
 	{
 		[StructLayout(LayoutKind.Sequential, Size = 12)]
 		internal struct _Node
@@ -1271,12 +1271,12 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ack
+	internal struct CamDataRemListNodeAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct acl
+	internal struct BookmarkListNod
 	{
 		[StructLayout(LayoutKind.Sequential, Size = 4)]
 		internal struct _Node
@@ -1285,22 +1285,22 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct acm
+	internal struct BookmarkListVal
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct acn
+	internal struct BookmarkListNodeAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct aco
+	internal struct TimeRecReqListVal
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct acr
+	internal struct PlainSetNod
 	{
 		[StructLayout(LayoutKind.Sequential, Size = 20)]
 		internal struct _Node
@@ -1309,7 +1309,7 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct act
+	internal struct NetworkDriveListNod
 	{
 		[StructLayout(LayoutKind.Sequential, Size = 4)]
 		internal struct _Node
@@ -1318,7 +1318,7 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct acv
+	internal struct TimeRecordListNod
 	{
 		[StructLayout(LayoutKind.Sequential, Size = 32)]
 		internal struct _Node
@@ -1327,41 +1327,17 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct acw
+	internal struct TimeRecordListNodeAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct acx
+	internal struct PlainMapNodeAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct acy
-	{
-		[StructLayout(LayoutKind.Sequential, Size = 12)]
-		internal struct _Node
-		{
-		}
-	}
-
-	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct acz
-	{
-	}
-
-	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ada
-	{
-	}
-
-	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct adb
-	{
-	}
-
-	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct adc
+	internal struct MetadataHeaderListNod
 	{
 		[StructLayout(LayoutKind.Sequential, Size = 12)]
 		internal struct _Node
@@ -1370,31 +1346,22 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ade
+	internal struct MetadataHeaderListNodeAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct adf
+	internal struct StringSetNodeAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct adg
-	{
-		[StructLayout(LayoutKind.Sequential, Size = 12)]
-		internal struct _Node
-		{
-		}
-	}
-
-	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct adh
+	internal struct StringMapNodeAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct adi
+	internal struct IntListNod
 	{
 		[StructLayout(LayoutKind.Sequential, Size = 12)]
 		internal struct _Node
@@ -1403,17 +1370,50 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct adj
+	internal struct IntListNodeAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct adk
+	internal struct StringPairMapNodeAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct adl
+	internal struct ThumbnailListNod
+	{
+		[StructLayout(LayoutKind.Sequential, Size = 12)]
+		internal struct _Node
+		{
+		}
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct ThumbnailListNodeAllocator
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct TimeRecReqListNod
+	{
+		[StructLayout(LayoutKind.Sequential, Size = 12)]
+		internal struct _Node
+		{
+		}
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct TimeRecReqListNodeAllocator
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct PlainSetNodeAllocator
+	{
+	}
+
+	[StructLayout(LayoutKind.Sequential, Size = 4)]
+	internal struct IntPair
 	{
 	}
 
@@ -1443,42 +1443,42 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct aen
+	internal struct TimeRecordListConstIterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct afz
+	internal struct UIntIntPair
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 20)]
-	internal struct agc
+	internal struct MetaFrameQueue
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 20)]
-	internal struct agd
+	internal struct MetaFrameDeque
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 20)]
-	internal struct age
+	internal struct EvgReportVector
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct agf
+	internal struct EvgReportAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct agi
+	internal struct EvgReportVectorIterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct agj
+	internal struct EvgReportVectorConstIterator
 	{
 	}
 
@@ -1488,42 +1488,42 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct agn
+	internal struct MetaFrameAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct agr
+	internal struct MetaFrameDequeIterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct ags
+	internal struct MetaFrameDequeConstIterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct agt
+	internal struct MetaFrameMapAllocator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct agx
+	internal struct PlayBackMediaListReverseIterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct agy
+	internal struct PlayBackMediaListReverseIteratorBase
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct aha
+	internal struct TimeRecordListIterator
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct ahb
+	internal struct TimeRecordListIteratorBase
 	{
 	}
 
@@ -1628,7 +1628,7 @@ internal partial class Module1
 
 	// List iterators {proxy, next iterator, node}: built on a node of the list at _Plist.
 
-	internal static unsafe std.kj* ConstructIterator(std.kj* b, std.ky._Node* _Pnode, std.kp* _Plist)
+	internal static unsafe std.RecFileDataListIteratorBase* ConstructIterator(std.RecFileDataListIteratorBase* b, std.RecFileDataListNod._Node* _Pnode, std.RecFileDataListVal* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -1636,7 +1636,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.py* ConstructIterator(std.py* b, std.kw._Node* _Pnode, std.kn* _Plist)
+	internal static unsafe std.MetaItemListIteratorBase* ConstructIterator(std.MetaItemListIteratorBase* b, std.MetaItemListNod._Node* _Pnode, std.MetaItemListVal* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -1644,7 +1644,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.pv* ConstructIterator(std.pv* b, std.qf._Node* _Pnode, std.qg* _Plist)
+	internal static unsafe std.NmtFileInfoListIteratorBase* ConstructIterator(std.NmtFileInfoListIteratorBase* b, std.NmtFileInfoListNod._Node* _Pnode, std.NmtFileInfoListVal* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -1652,7 +1652,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.ra* ConstructIterator(std.ra* b, std.rx._Node* _Pnode, std.ry* _Plist)
+	internal static unsafe std.NmeFileInfoListIteratorBase* ConstructIterator(std.NmeFileInfoListIteratorBase* b, std.NmeFileInfoListNod._Node* _Pnode, std.NmeFileInfoListVal* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -1660,7 +1660,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.nq* ConstructIterator(std.nq* b, std.nv._Node* _Pnode, std.nw* _Plist)
+	internal static unsafe std.StringListIteratorBase* ConstructIterator(std.StringListIteratorBase* b, std.StringListNod._Node* _Pnode, std.StringListVal* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -1670,7 +1670,7 @@ internal partial class Module1
 
 	// Tree iterators have the same three words; the node is a tree node.
 
-	internal static unsafe std.qw* ConstructIterator(std.qw* b, std.ru._Node* _Pnode, std.rv* _Plist)
+	internal static unsafe std.NmeFileListMapIteratorBase* ConstructIterator(std.NmeFileListMapIteratorBase* b, std.NmeFileListMapNod._Node* _Pnode, std.NmeFileListMapVal* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -1678,7 +1678,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.nd* ConstructIterator(std.nd* b, std.ns._Node* _Pnode, std.nt* _Plist)
+	internal static unsafe std.StrListMapIteratorBase* ConstructIterator(std.StrListMapIteratorBase* b, std.StrListMapNod._Node* _Pnode, std.StrListMapVal* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -1688,60 +1688,60 @@ internal partial class Module1
 
 	// List iterator steps: a node's next link is at offset 0, its previous link at offset 4.
 
-	internal static unsafe std.jz* IncrementIterator(std.jz* b)
+	internal static unsafe std.RecFileDataListConstIterator* IncrementIterator(std.RecFileDataListConstIterator* b)
 	{
 		*(int*)((nint)b + 8) = *(int*)*(int*)((nint)b + 8);
 		return b;
 	}
 
-	internal static unsafe std.jz* DecrementIterator(std.jz* b)
+	internal static unsafe std.RecFileDataListConstIterator* DecrementIterator(std.RecFileDataListConstIterator* b)
 	{
 		*(int*)((nint)b + 8) = *(int*)(*(int*)((nint)b + 8) + 4);
 		return b;
 	}
 
-	internal static unsafe std.no* IncrementIterator(std.no* b)
+	internal static unsafe std.StringListConstIterator* IncrementIterator(std.StringListConstIterator* b)
 	{
 		*(int*)((nint)b + 8) = *(int*)*(int*)((nint)b + 8);
 		return b;
 	}
 
-	internal static unsafe std.pu* IncrementIterator(std.pu* b)
+	internal static unsafe std.NmtFileInfoListConstIterator* IncrementIterator(std.NmtFileInfoListConstIterator* b)
 	{
 		*(int*)((nint)b + 8) = *(int*)*(int*)((nint)b + 8);
 		return b;
 	}
 
-	internal static unsafe std.lj* IncrementIterator(std.lj* b)
+	internal static unsafe std.MetaItemListConstIterator* IncrementIterator(std.MetaItemListConstIterator* b)
 	{
 		*(int*)((nint)b + 8) = *(int*)*(int*)((nint)b + 8);
 		return b;
 	}
 
-	internal static unsafe std.qz* IncrementIterator(std.qz* b)
+	internal static unsafe std.NmeFileInfoListConstIterator* IncrementIterator(std.NmeFileInfoListConstIterator* b)
 	{
 		*(int*)((nint)b + 8) = *(int*)*(int*)((nint)b + 8);
 		return b;
 	}
 
-	internal static unsafe ATL.bv* DereferenceIterator(std.no* b)
+	internal static unsafe ATL.bv* DereferenceIterator(std.StringListConstIterator* b)
 	{
 		return (ATL.bv*)(*(int*)((nint)b + 8) + 8);
 	}
 
-	internal static unsafe LIST_NME_FILE_INFO* DereferenceIterator(std.qz* b)
+	internal static unsafe LIST_NME_FILE_INFO* DereferenceIterator(std.NmeFileInfoListConstIterator* b)
 	{
 		return (LIST_NME_FILE_INFO*)(*(int*)((nint)b + 8) + 8);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorsEqual(std.no* b, std.no* _Right)
+	internal static unsafe bool IteratorsEqual(std.StringListConstIterator* b, std.StringListConstIterator* _Right)
 	{
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorsEqual(std.qz* b, std.qz* _Right)
+	internal static unsafe bool IteratorsEqual(std.NmeFileInfoListConstIterator* b, std.NmeFileInfoListConstIterator* _Right)
 	{
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
@@ -1751,7 +1751,7 @@ internal partial class Module1
 	/// flag 41): the leftmost node of the right subtree, or else the first ancestor reached from
 	/// its left side.
 	/// </summary>
-	internal static unsafe std.na* IncrementIterator(std.na* b)
+	internal static unsafe std.StrListMapConstIterator* IncrementIterator(std.StrListMapConstIterator* b)
 	{
 		nint node = *(int*)((nint)b + 8);
 		nint next = *(int*)(node + 8);
@@ -1775,13 +1775,13 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.ni* DereferenceIterator(std.na* b)
+	internal static unsafe std.StrListMapValue* DereferenceIterator(std.StrListMapConstIterator* b)
 	{
-		return (std.ni*)(*(int*)((nint)b + 8) + 16);
+		return (std.StrListMapValue*)(*(int*)((nint)b + 8) + 16);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorsEqual(std.na* b, std.na* _Right)
+	internal static unsafe bool IteratorsEqual(std.StrListMapConstIterator* b, std.StrListMapConstIterator* _Right)
 	{
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
@@ -1791,7 +1791,7 @@ internal partial class Module1
 	/// from 12; a link is taken as the head (nil) when it does not lead back: a real child's parent
 	/// link names its parent, while the root and the head name each other.
 	/// </summary>
-	internal static unsafe std.qv* IncrementIterator(std.qv* b)
+	internal static unsafe std.NmeFileListMapConstIterator* IncrementIterator(std.NmeFileListMapConstIterator* b)
 	{
 		nint node = *(int*)((nint)b + 8);
 		nint next = *(int*)(node + 8);
@@ -1817,13 +1817,13 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.rj* DereferenceIterator(std.qv* b)
+	internal static unsafe std.NmeFileListMapValue* DereferenceIterator(std.NmeFileListMapConstIterator* b)
 	{
-		return (std.rj*)(*(int*)((nint)b + 8) + 12);
+		return (std.NmeFileListMapValue*)(*(int*)((nint)b + 8) + 12);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorsEqual(std.qv* b, std.qv* _Right)
+	internal static unsafe bool IteratorsEqual(std.NmeFileListMapConstIterator* b, std.NmeFileListMapConstIterator* _Right)
 	{
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
@@ -1831,7 +1831,7 @@ internal partial class Module1
 	/// <summary>
 	/// Drops the owner of the iterator held first in the pair; the bool needs nothing.
 	/// </summary>
-	internal static unsafe void DestroyPair(std.nc* b)
+	internal static unsafe void DestroyPair(std.StrListMapInsertResultBase* b)
 	{
 		OrphanIterator((std._Iterator_base12*)b);
 	}
@@ -1839,32 +1839,32 @@ internal partial class Module1
 	// List clear: frees every node after destroying its value, and leaves the head linked to
 	// itself with the size at 0.
 
-	internal static unsafe void Clear(std.jf* b)
+	internal static unsafe void Clear(std.RecFileDataList* b)
 	{
-		std.ky._Node* head = *(std.ky._Node**)((nint)b + 4);
-		std.ky._Node* node = *(std.ky._Node**)head;
+		std.RecFileDataListNod._Node* head = *(std.RecFileDataListNod._Node**)((nint)b + 4);
+		std.RecFileDataListNod._Node* node = *(std.RecFileDataListNod._Node**)head;
 		*(int*)head = (int)head;
 		*(int*)((nint)head + 4) = (int)head;
 		*(int*)((nint)b + 8) = 0;
 		while (node != head)
 		{
-			std.ky._Node* next = *(std.ky._Node**)node;
+			std.RecFileDataListNod._Node* next = *(std.RecFileDataListNod._Node**)node;
 			DestroyRecFileData((CRecFileData*)((nint)node + 8));
 			delete((void*)node);
 			node = next;
 		}
 	}
 
-	internal static unsafe void Clear(std.ng* b)
+	internal static unsafe void Clear(std.StringList* b)
 	{
-		std.nv._Node* head = *(std.nv._Node**)((nint)b + 4);
-		std.nv._Node* node = *(std.nv._Node**)head;
+		std.StringListNod._Node* head = *(std.StringListNod._Node**)((nint)b + 4);
+		std.StringListNod._Node* node = *(std.StringListNod._Node**)head;
 		*(int*)head = (int)head;
 		*(int*)((nint)head + 4) = (int)head;
 		*(int*)((nint)b + 8) = 0;
 		while (node != head)
 		{
-			std.nv._Node* next = *(std.nv._Node**)node;
+			std.StringListNod._Node* next = *(std.StringListNod._Node**)node;
 			CStringDestruct((ATL.bv*)((nint)node + 8));
 			delete((void*)node);
 			node = next;
@@ -1874,16 +1874,16 @@ internal partial class Module1
 	/// <summary>
 	/// LIST_NME_FILE_INFO is plain data, so only the nodes are freed.
 	/// </summary>
-	internal static unsafe void Clear(std.rg* b)
+	internal static unsafe void Clear(std.NmeFileInfoList* b)
 	{
-		std.rx._Node* head = *(std.rx._Node**)((nint)b + 4);
-		std.rx._Node* node = *(std.rx._Node**)head;
+		std.NmeFileInfoListNod._Node* head = *(std.NmeFileInfoListNod._Node**)((nint)b + 4);
+		std.NmeFileInfoListNod._Node* node = *(std.NmeFileInfoListNod._Node**)head;
 		*(int*)head = (int)head;
 		*(int*)((nint)head + 4) = (int)head;
 		*(int*)((nint)b + 8) = 0;
 		while (node != head)
 		{
-			std.rx._Node* next = *(std.rx._Node**)node;
+			std.NmeFileInfoListNod._Node* next = *(std.NmeFileInfoListNod._Node**)node;
 			delete((void*)node);
 			node = next;
 		}
@@ -1893,9 +1893,9 @@ internal partial class Module1
 	/// Destroys a pair of a CString key (offset 0) and a list of LIST_NME_FILE_INFO (offset 4):
 	/// the list's nodes and head go first, then the key.
 	/// </summary>
-	internal static unsafe void DestroyPair(std.rf* b)
+	internal static unsafe void DestroyPair(std.NmeFileListMapPairBase* b)
 	{
-		std.rg* list = (std.rg*)((nint)b + 4);
+		std.NmeFileInfoList* list = (std.NmeFileInfoList*)((nint)b + 4);
 		Clear(list);
 		delete((void*)*(int*)((nint)list + 4));
 		*(int*)((nint)list + 4) = 0;
@@ -1906,7 +1906,7 @@ internal partial class Module1
 	internal static unsafe void DestroyPair(std.rp* b)
 	{
 		// The same pair layout as DestroyPair's.
-		DestroyPair((std.rf*)b);
+		DestroyPair((std.NmeFileListMapPairBase*)b);
 	}
 
 	/// <summary>
@@ -1914,10 +1914,10 @@ internal partial class Module1
 	/// destroyed and the node freed, then the head. Its nodes carry no nil flag; every nil link
 	/// points at the head.
 	/// </summary>
-	internal static unsafe void TidyTree(std.rh* b)
+	internal static unsafe void TidyTree(std.NmeFileListMapTree* b)
 	{
 		int head = *(int*)((nint)b + 8);
-		EraseFileListMap(b, *(std.ru._Node**)(head + 4));
+		EraseFileListMap(b, *(std.NmeFileListMapNod._Node**)(head + 4));
 		delete((void*)head);
 		*(int*)((nint)b + 8) = 0;
 		*(int*)((nint)b + 12) = 0;
@@ -1926,17 +1926,17 @@ internal partial class Module1
 	/// <summary>
 	/// The subtree teardown of EraseSubtree for TidyTree's map, which stops at the head instead of a nil flag.
 	/// </summary>
-	internal static unsafe void EraseFileListMap(std.rh* b, std.ru._Node* _Rootnode)
+	internal static unsafe void EraseFileListMap(std.NmeFileListMapTree* b, std.NmeFileListMapNod._Node* _Rootnode)
 	{
-		std.ru._Node* node = _Rootnode;
-		std.ru._Node* head = *(std.ru._Node**)((nint)b + 8);
+		std.NmeFileListMapNod._Node* node = _Rootnode;
+		std.NmeFileListMapNod._Node* head = *(std.NmeFileListMapNod._Node**)((nint)b + 8);
 		if (_Rootnode != head)
 		{
 			do
 			{
-				EraseFileListMap(b, (std.ru._Node*)(*(int*)((nint)node + 8)));
-				node = (std.ru._Node*)(*(int*)node);
-				DestroyPair((std.rf*)((nint)_Rootnode + 12));
+				EraseFileListMap(b, (std.NmeFileListMapNod._Node*)(*(int*)((nint)node + 8)));
+				node = (std.NmeFileListMapNod._Node*)(*(int*)node);
+				DestroyPair((std.NmeFileListMapPairBase*)((nint)_Rootnode + 12));
 				delete((void*)_Rootnode);
 				_Rootnode = node;
 			}
@@ -1948,12 +1948,12 @@ internal partial class Module1
 	// size}. Each map slot holds one element in its own block, element i of the queue sits in slot
 	// (offset + i) % map size, and a slot is non-null exactly while its element lives.
 
-	internal static unsafe ReqFileListAccess* Front(std.ri* b)
+	internal static unsafe ReqFileListAccess* Front(std.ReqFileListAccessDeque* b)
 	{
 		return (ReqFileListAccess*)*(int*)(*(int*)((nint)b + 4) + *(int*)((nint)b + 12) * 4);
 	}
 
-	internal static unsafe void PopFront(std.ri* b)
+	internal static unsafe void PopFront(std.ReqFileListAccessDeque* b)
 	{
 		int* slot = (int*)(*(int*)((nint)b + 4) + *(int*)((nint)b + 12) * 4);
 		DestroyReqFileListAccess((ReqFileListAccess*)*slot);
@@ -1969,7 +1969,7 @@ internal partial class Module1
 		*(int*)((nint)b + 12) = size == 0u ? 0 : (int)off;
 	}
 
-	internal static unsafe void PushBack(std.ri* b, ReqFileListAccess* _Val)
+	internal static unsafe void PushBack(std.ReqFileListAccessDeque* b, ReqFileListAccess* _Val)
 	{
 		uint mapSize = (uint)(*(int*)((nint)b + 8));
 		uint off = (uint)(*(int*)((nint)b + 12));
@@ -2010,7 +2010,7 @@ internal partial class Module1
 	/// std::string == C string: equal lengths and equal characters.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool StringEquals(std.bx* _Left, sbyte* _Right)
+	internal static unsafe bool StringEquals(std.StdString* _Left, sbyte* _Right)
 	{
 		uint len = 0u;
 		while (_Right[len] != 0)
@@ -2032,31 +2032,31 @@ internal partial class Module1
 		return (char*)@new(checked(_Count * 2u));
 	}
 
-	internal static unsafe std.nv._Node* AllocateStringListNodes(uint _Count, uint h)
+	internal static unsafe std.StringListNod._Node* AllocateStringListNodes(uint _Count, uint h)
 	{
-		return (std.nv._Node*)@new(checked(_Count * 12u));
+		return (std.StringListNod._Node*)@new(checked(_Count * 12u));
 	}
 
-	internal static unsafe std.kw._Node* AllocateMetaItemListNodes(uint _Count, uint h)
+	internal static unsafe std.MetaItemListNod._Node* AllocateMetaItemListNodes(uint _Count, uint h)
 	{
-		return (std.kw._Node*)@new(checked(_Count * 12u));
+		return (std.MetaItemListNod._Node*)@new(checked(_Count * 12u));
 	}
 
-	internal static unsafe std.qf._Node* AllocateNmtFileInfoListNodes(uint _Count, uint h)
+	internal static unsafe std.NmtFileInfoListNod._Node* AllocateNmtFileInfoListNodes(uint _Count, uint h)
 	{
 		// Two links and an NMT_FILEINFO of 196 bytes.
-		return (std.qf._Node*)@new(checked(_Count * 204u));
+		return (std.NmtFileInfoListNod._Node*)@new(checked(_Count * 204u));
 	}
 
-	internal static unsafe std.ky._Node* AllocateRecFileDataListNodes(uint _Count, uint h)
+	internal static unsafe std.RecFileDataListNod._Node* AllocateRecFileDataListNodes(uint _Count, uint h)
 	{
 		// Two links and a CRecFileData of 32 bytes.
-		return (std.ky._Node*)@new(checked(_Count * 40u));
+		return (std.RecFileDataListNod._Node*)@new(checked(_Count * 40u));
 	}
 
 	// map<__int64, list<CString>>: tree iterator {proxy, next, node}, pair<iterator, bool> is 16 bytes.
 
-	internal static unsafe void ConstructIterator(std.na* b)
+	internal static unsafe void ConstructIterator(std.StrListMapConstIterator* b)
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b + 4) = 0;
@@ -2066,15 +2066,15 @@ internal partial class Module1
 	/// <summary>
 	/// pair<iterator, bool>: the iterator is copied into the first 12 bytes, the flag goes to +12.
 	/// </summary>
-	internal static unsafe void ConstructPair(std.nc* b, std.mx* _Val1, bool* _Val2)
+	internal static unsafe void ConstructPair(std.StrListMapInsertResultBase* b, std.StrListMapIterator* _Val1, bool* _Val2)
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b + 4) = 0;
-		AssignIterator((std.mx*)b, _Val1);
+		AssignIterator((std.StrListMapIterator*)b, _Val1);
 		*(bool*)((nint)b + 12) = *_Val2;
 	}
 
-	internal static unsafe void ConstructPairFrom(std.nc* b, std.mx* _Val1, bool* _Val2)
+	internal static unsafe void ConstructPairFrom(std.StrListMapInsertResultBase* b, std.StrListMapIterator* _Val1, bool* _Val2)
 	{
 		ConstructPair(b, _Val1, _Val2);
 	}
@@ -2083,7 +2083,7 @@ internal partial class Module1
 	/// Copy-constructs a list of CStrings {proxy, head, size}: a new proxy and head node, then one
 	/// 12-byte node {next, prev, CString} per source element, appended in order.
 	/// </summary>
-	internal static unsafe void ConstructCopy(std.ng* b, std.ng* _Right)
+	internal static unsafe void ConstructCopy(std.StringList* b, std.StringList* _Right)
 	{
 		ConstructContainerBase((std._Container_base12*)b);
 		int head = (int)@new(12u);
@@ -2108,7 +2108,7 @@ internal partial class Module1
 	/// <summary>
 	/// Destroys a list of CStrings: each string and node, then the head node and the proxy.
 	/// </summary>
-	internal static unsafe void DestroyList(std.ng* b)
+	internal static unsafe void DestroyList(std.StringList* b)
 	{
 		int head = *(int*)((nint)b + 4);
 		if (head != 0)
@@ -2125,48 +2125,48 @@ internal partial class Module1
 	/// Tree nodes of this map are 48 bytes: links at 0/4/8, the 24-byte pair at +16, colour +40,
 	/// nil flag +41.
 	/// </summary>
-	internal static unsafe std.ns._Node* AllocateStrListMapNodes(uint _Count, uint __unnamed001)
+	internal static unsafe std.StrListMapNod._Node* AllocateStrListMapNodes(uint _Count, uint __unnamed001)
 	{
-		return (std.ns._Node*)@new(checked(_Count * 48u));
+		return (std.StrListMapNod._Node*)@new(checked(_Count * 48u));
 	}
 
-	internal static unsafe void ConstructValue(std.ny* _Alval, std.ni* _Pdest, std.ni* _Src)
+	internal static unsafe void ConstructValue(std.StrListMapValueAllocator* _Alval, std.StrListMapValue* _Pdest, std.StrListMapValue* _Src)
 	{
 		if (_Pdest != null)
 		{
 			*(long*)_Pdest = *(long*)_Src;
-			ConstructCopy((std.ng*)((nint)_Pdest + 8), (std.ng*)((nint)_Src + 8));
+			ConstructCopy((std.StringList*)((nint)_Pdest + 8), (std.StringList*)((nint)_Src + 8));
 		}
 	}
 
-	internal static unsafe void ConstructValue(std.ny* _Alval, std.ni* _Pdest, std.my* _Src)
+	internal static unsafe void ConstructValue(std.StrListMapValueAllocator* _Alval, std.StrListMapValue* _Pdest, std.my* _Src)
 	{
-		ConstructValue(_Alval, _Pdest, (std.ni*)_Src);
+		ConstructValue(_Alval, _Pdest, (std.StrListMapValue*)_Src);
 	}
 
 	// Lists {proxy, head, size} with nodes {next, prev, value}; iterators {proxy, next, node}.
 
-	internal static unsafe void ConstructIterator(std.ow* b, std.pb._Node* _Pnode, std.pa* _Plist)
+	internal static unsafe void ConstructIterator(std.EventInfoListIteratorBase* b, std.EventInfoListNod._Node* _Pnode, std.EventInfoListVal* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
 		*(int*)((nint)b + 8) = (int)_Pnode;
 	}
 
-	internal static unsafe void ConstructIterator(std.ok* b, std.oz._Node* _Pnode, std.oy* _Plist)
+	internal static unsafe void ConstructIterator(std.FileInfoListIteratorBase* b, std.FileInfoListNod._Node* _Pnode, std.FileInfoListVal* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
 		*(int*)((nint)b + 8) = (int)_Pnode;
 	}
 
-	internal static unsafe _fileinfo_ex_t* DereferenceIterator(std.oj* b)
+	internal static unsafe _fileinfo_ex_t* DereferenceIterator(std.FileInfoListConstIterator* b)
 	{
 		return (_fileinfo_ex_t*)(*(int*)((nint)b + 8) + 8);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorsEqual(std.oj* b, std.oj* _Right)
+	internal static unsafe bool IteratorsEqual(std.FileInfoListConstIterator* b, std.FileInfoListConstIterator* _Right)
 	{
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
@@ -2174,12 +2174,12 @@ internal partial class Module1
 	/// <summary>
 	/// clear(): the head is relinked to itself and the size zeroed, then every node is freed.
 	/// </summary>
-	internal static unsafe void Clear(std.oo* b)
+	internal static unsafe void Clear(std.FileInfoList* b)
 	{
-		Clear((std.rg*)b);
+		Clear((std.NmeFileInfoList*)b);
 	}
 
-	internal static unsafe void IncrementIterator(std.oj* b)
+	internal static unsafe void IncrementIterator(std.FileInfoListConstIterator* b)
 	{
 		*(int*)((nint)b + 8) = *(int*)(*(int*)((nint)b + 8));
 	}
@@ -2187,20 +2187,20 @@ internal partial class Module1
 	/// <summary>
 	/// Node of list<_fileinfo_ex_t>: two links and the 325-byte value, padded to 336 bytes.
 	/// </summary>
-	internal static unsafe std.oz._Node* AllocateFileInfoListNodes(uint _Count, uint __unnamed001)
+	internal static unsafe std.FileInfoListNod._Node* AllocateFileInfoListNodes(uint _Count, uint __unnamed001)
 	{
-		return (std.oz._Node*)@new(checked(_Count * 336u));
+		return (std.FileInfoListNod._Node*)@new(checked(_Count * 336u));
 	}
 
-	internal static unsafe std.pb._Node* AllocateEventInfoListNodes(uint _Count, uint __unnamed001)
+	internal static unsafe std.EventInfoListNod._Node* AllocateEventInfoListNodes(uint _Count, uint __unnamed001)
 	{
-		return (std.pb._Node*)@new(checked(_Count * 12u));
+		return (std.EventInfoListNod._Node*)@new(checked(_Count * 12u));
 	}
 
 	/// <summary>
 	/// clear() of list<NMT_FILEINFO>: each value is destroyed before its node is freed.
 	/// </summary>
-	internal static unsafe void Clear(std.qa* b)
+	internal static unsafe void Clear(std.NmtFileInfoList* b)
 	{
 		int head = *(int*)((nint)b + 4);
 		int node = *(int*)head;
@@ -2219,40 +2219,40 @@ internal partial class Module1
 	/// <summary>
 	/// clear() of list<CMetaItem*>: the nodes are freed, the items they point to are not.
 	/// </summary>
-	internal static unsafe void Clear(std.jd* b)
+	internal static unsafe void Clear(std.MetaItemList* b)
 	{
-		Clear((std.rg*)b);
+		Clear((std.NmeFileInfoList*)b);
 	}
 
-	internal static unsafe CRecFileData* DereferenceIterator(std.jz* b)
+	internal static unsafe CRecFileData* DereferenceIterator(std.RecFileDataListConstIterator* b)
 	{
 		return (CRecFileData*)(*(int*)((nint)b + 8) + 8);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorsEqual(std.jz* b, std.jz* _Right)
+	internal static unsafe bool IteratorsEqual(std.RecFileDataListConstIterator* b, std.RecFileDataListConstIterator* _Right)
 	{
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
 
-	internal static unsafe NMT_FILEINFO* DereferenceIterator(std.pu* b)
+	internal static unsafe NMT_FILEINFO* DereferenceIterator(std.NmtFileInfoListConstIterator* b)
 	{
 		return (NMT_FILEINFO*)(*(int*)((nint)b + 8) + 8);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorsEqual(std.pu* b, std.pu* _Right)
+	internal static unsafe bool IteratorsEqual(std.NmtFileInfoListConstIterator* b, std.NmtFileInfoListConstIterator* _Right)
 	{
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
 
-	internal static unsafe CMetaItem** DereferenceIterator(std.lj* b)
+	internal static unsafe CMetaItem** DereferenceIterator(std.MetaItemListConstIterator* b)
 	{
 		return (CMetaItem**)(*(int*)((nint)b + 8) + 8);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorsEqual(std.lj* b, std.lj* _Right)
+	internal static unsafe bool IteratorsEqual(std.MetaItemListConstIterator* b, std.MetaItemListConstIterator* _Right)
 	{
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
@@ -2262,7 +2262,7 @@ internal partial class Module1
 	/// capacity +24}. A longer text than the capacity gets a new heap block (at least half again
 	/// the old capacity); assigning a string to itself keeps the chosen part in place.
 	/// </summary>
-	internal static unsafe std.bx* AssignString(std.bx* b, std.bx* _Right, uint _Roff, uint _Count)
+	internal static unsafe std.StdString* AssignString(std.StdString* b, std.StdString* _Right, uint _Roff, uint _Count)
 	{
 		uint num = (uint)(*(int*)((nint)_Right + 20)) - _Roff;
 		if (_Count < num)
@@ -2308,7 +2308,7 @@ internal partial class Module1
 
 	// vector<_playfile_t> {proxy, first, last, end, allocator}, 168-byte elements.
 
-	internal static unsafe _playfile_t* ElementAt(std.wq* b, uint _Pos)
+	internal static unsafe _playfile_t* ElementAt(std.PlayFileVector* b, uint _Pos)
 	{
 		return (_playfile_t*)(*(int*)((nint)b + 4) + (int)(_Pos * 168u));
 	}
@@ -2316,7 +2316,7 @@ internal partial class Module1
 	/// <summary>
 	/// clear(): the elements hold no resources, so last goes back to first and the storage stays.
 	/// </summary>
-	internal static unsafe void Clear(std.wq* b)
+	internal static unsafe void Clear(std.PlayFileVector* b)
 	{
 		*(int*)((nint)b + 8) = *(int*)((nint)b + 4);
 	}
@@ -2324,10 +2324,10 @@ internal partial class Module1
 	// Tree destructors: tree {proxy, ?, head +8, size +12}, nodes {left, parent, right, value...}.
 	// The subtree from the root (head->parent) is erased, the head node freed, then the proxy.
 
-	internal static unsafe void TidyTree(std.wx* b)
+	internal static unsafe void TidyTree(std.PlainMapTree* b)
 	{
 		int head = *(int*)((nint)b + 8);
-		EraseSubtree(b, (std.abo._Node*)(*(int*)(head + 4)));
+		EraseSubtree(b, (std.PlainMapNod._Node*)(*(int*)(head + 4)));
 		*(int*)((nint)b + 12) = 0;
 		delete((void*)head);
 		*(int*)((nint)b + 8) = 0;
@@ -2337,7 +2337,7 @@ internal partial class Module1
 	/// <summary>
 	/// set<CString>: nodes hold the string at +12, colour +16, nil flag +17.
 	/// </summary>
-	internal static unsafe void TidyTree(std.xr* b)
+	internal static unsafe void TidyTree(std.StringSetTree* b)
 	{
 		int head = *(int*)((nint)b + 8);
 		EraseStringSet(*(int*)(head + 4));
@@ -2347,44 +2347,44 @@ internal partial class Module1
 		DestroyContainer((std.adn*)b);
 	}
 
-	internal static unsafe void TidyTree(std.xs* b)
+	internal static unsafe void TidyTree(std.StringMapTree* b)
 	{
 		int head = *(int*)((nint)b + 8);
-		EraseSubtree(b, (std.abx._Node*)(*(int*)(head + 4)));
+		EraseSubtree(b, (std.StringMapNod._Node*)(*(int*)(head + 4)));
 		*(int*)((nint)b + 12) = 0;
 		delete((void*)head);
 		*(int*)((nint)b + 8) = 0;
 		DestroyContainer((std.ado*)b);
 	}
 
-	internal static unsafe void TidyTree(std.xw* b)
+	internal static unsafe void TidyTree(std.StringPairMapTree* b)
 	{
 		int head = *(int*)((nint)b + 8);
-		EraseSubtree(b, (std.acf._Node*)(*(int*)(head + 4)));
+		EraseSubtree(b, (std.StringPairMapNod._Node*)(*(int*)(head + 4)));
 		*(int*)((nint)b + 12) = 0;
 		delete((void*)head);
 		*(int*)((nint)b + 8) = 0;
 		DestroyContainer((std.adp*)b);
 	}
 
-	internal static unsafe void TidyTree(std.ye* b)
+	internal static unsafe void TidyTree(std.PlainSetTree* b)
 	{
 		int head = *(int*)((nint)b + 8);
-		EraseSubtree(b, (std.acr._Node*)(*(int*)(head + 4)));
+		EraseSubtree(b, (std.PlainSetNod._Node*)(*(int*)(head + 4)));
 		*(int*)((nint)b + 12) = 0;
 		delete((void*)head);
 		*(int*)((nint)b + 8) = 0;
 		DestroyContainer((std.adq*)b);
 	}
 
-	internal static unsafe void DecrementIterator(std.ze* b)
+	internal static unsafe void DecrementIterator(std.MetadataHeaderListConstIterator* b)
 	{
 		*(int*)((nint)b + 8) = *(int*)(*(int*)((nint)b + 8) + 4);
 	}
 
 	// vector<EVG_REPORT_T> {proxy, first +4, last +8, end +12, allocator +16}, 32-byte elements.
 
-	internal static unsafe void ConstructIterator(std.agj* b, EVG_REPORT_T* _Parg, std._Container_base12* _Pvector)
+	internal static unsafe void ConstructIterator(std.EvgReportVectorConstIterator* b, EVG_REPORT_T* _Parg, std._Container_base12* _Pvector)
 	{
 		*(int*)b = _Pvector != null ? *(int*)_Pvector : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -2395,7 +2395,7 @@ internal partial class Module1
 	/// Makes room for _Count more reports: when the size would pass the capacity, the storage
 	/// moves to a block of the ReportVectorGrowTo size and the old block is freed.
 	/// </summary>
-	internal static unsafe void Reserve(std.age* b, uint _Count)
+	internal static unsafe void Reserve(std.EvgReportVector* b, uint _Count)
 	{
 		uint size = ReportVectorSize(b);
 		if (ReportVectorCapacity(b) < size + _Count)
@@ -2419,17 +2419,17 @@ internal partial class Module1
 	/// Orphans the iterators on the proxy's chain (+4, linked through +4) whose element pointer
 	/// lies in [_First, _Last].
 	/// </summary>
-	internal static unsafe void OrphanRange(std.age* b, uint _First, uint _Last)
+	internal static unsafe void OrphanRange(std.EvgReportVector* b, uint _First, uint _Last)
 	{
 		OrphanIteratorRange(b, _First, _Last);
 	}
 
-	internal static unsafe void CheckCompatible(std.agj* b, std.agj* _Right)
+	internal static unsafe void CheckCompatible(std.EvgReportVectorConstIterator* b, std.EvgReportVectorConstIterator* _Right)
 	{
 		CheckSameContainer(b, _Right);
 	}
 
-	internal static unsafe void Construct(std.agf* b, int _Ptr, int _Val)
+	internal static unsafe void Construct(std.EvgReportAllocator* b, int _Ptr, int _Val)
 	{
 		if (_Ptr != 0)
 		{
@@ -2437,7 +2437,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void Construct(std.agf* b, int _Ptr, EVG_REPORT_T* _Val)
+	internal static unsafe void Construct(std.EvgReportAllocator* b, int _Ptr, EVG_REPORT_T* _Val)
 	{
 		Construct(b, _Ptr, (int)_Val);
 	}
@@ -2450,7 +2450,7 @@ internal partial class Module1
 	/// <summary>
 	/// Copies the reports of [_First, _Last) into raw storage at _Dest and returns its new end.
 	/// </summary>
-	internal static unsafe EVG_REPORT_T* UninitializedMove(EVG_REPORT_T* _First, EVG_REPORT_T* _Last, EVG_REPORT_T* _Dest, std.agf* _Al, uint __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	internal static unsafe EVG_REPORT_T* UninitializedMove(EVG_REPORT_T* _First, EVG_REPORT_T* _Last, EVG_REPORT_T* _Dest, std.EvgReportAllocator* _Al, uint __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
 	{
 		for (; _First != _Last; _First = (EVG_REPORT_T*)((nint)_First + 32))
 		{
@@ -2469,7 +2469,7 @@ internal partial class Module1
 	/// push_back. When a new block would be needed and the map has no spare entry, the map grows
 	/// (8 entries, then doubling) with the first block moved to entry 0.
 	/// </summary>
-	internal static unsafe void PushBack(std.agd* b, tagMetaDataFrameMain** _Val)
+	internal static unsafe void PushBack(std.MetaFrameDeque* b, tagMetaDataFrameMain** _Val)
 	{
 		uint off = (uint)(*(int*)((nint)b + 12) + *(int*)((nint)b + 16));
 		uint mapsize = (uint)(*(int*)((nint)b + 8));
@@ -2510,7 +2510,7 @@ internal partial class Module1
 	/// <summary>
 	/// front(): the element at the deque's offset.
 	/// </summary>
-	internal static unsafe tagMetaDataFrameMain** Front(std.agd* b)
+	internal static unsafe tagMetaDataFrameMain** Front(std.MetaFrameDeque* b)
 	{
 		uint off = (uint)(*(int*)((nint)b + 12));
 		uint block = off / 4u;
@@ -2521,12 +2521,12 @@ internal partial class Module1
 		return (tagMetaDataFrameMain**)(*(int*)(*(int*)((nint)b + 4) + (int)(block * 4u)) + (int)((off & 3u) * 4u));
 	}
 
-	internal static unsafe void ThrowLengthError(std.agd* b)
+	internal static unsafe void ThrowLengthError(std.MetaFrameDeque* b)
 	{
 		throw new InvalidOperationException("deque<T> too long");
 	}
 
-	internal static unsafe tagMetaDataFrameMain** DereferenceIterator(std.ags* b)
+	internal static unsafe tagMetaDataFrameMain** DereferenceIterator(std.MetaFrameDequeConstIterator* b)
 	{
 		int deque = *(int*)b;
 		uint off = (uint)(*(int*)((nint)b + 8));
@@ -2538,7 +2538,7 @@ internal partial class Module1
 		return (tagMetaDataFrameMain**)(*(int*)(*(int*)(deque + 4) + (int)(block * 4u)) + (int)((off & 3u) * 4u));
 	}
 
-	internal static unsafe void ConstructIterator(std.ags* b, uint _Off, std._Container_base12* _Pdeque)
+	internal static unsafe void ConstructIterator(std.MetaFrameDequeConstIterator* b, uint _Off, std._Container_base12* _Pdeque)
 	{
 		*(int*)b = (int)_Pdeque;
 		*(int*)((nint)b + 4) = 0;
@@ -2558,7 +2558,7 @@ internal partial class Module1
 	/// <summary>
 	/// Moves map entries (plain pointers) as one block copy; returns the end of the destination.
 	/// </summary>
-	internal static unsafe tagMetaDataFrameMain*** UninitializedMove(tagMetaDataFrameMain*** _First, tagMetaDataFrameMain*** _Last, tagMetaDataFrameMain*** _Dest, std.agt* _Al, std._Scalar_ptr_iterator_tag __unnamed004)
+	internal static unsafe tagMetaDataFrameMain*** UninitializedMove(tagMetaDataFrameMain*** _First, tagMetaDataFrameMain*** _Last, tagMetaDataFrameMain*** _Dest, std.MetaFrameMapAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed004)
 	{
 		uint count = (uint)((nint)_Last - (nint)_First) / 4u;
 		memmove((void*)_Dest, (void*)_First, count * 4u);
@@ -2571,56 +2571,56 @@ internal partial class Module1
 	/// Destroys the reverse iterator's base iterator. Iterators are never put on a chain (see AssignIteratorBase),
 	/// so it only drops the owner.
 	/// </summary>
-	internal static unsafe void DestroyIterator(std.agy* b)
+	internal static unsafe void DestroyIterator(std.PlayBackMediaListReverseIteratorBase* b)
 	{
 		OrphanIterator((std._Iterator_base12*)b);
 	}
 
-	internal static unsafe void ConstructIterator(std.agy* b, std.agy* h)
+	internal static unsafe void ConstructIterator(std.PlayBackMediaListReverseIteratorBase* b, std.PlayBackMediaListReverseIteratorBase* h)
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b + 4) = 0;
-		AssignIterator((std.ic*)b, (std.ic*)h);
+		AssignIterator((std.PlayBackMediaListConstIterator*)b, (std.PlayBackMediaListConstIterator*)h);
 	}
 
-	internal static unsafe void DecrementIterator(std.ic* b)
+	internal static unsafe void DecrementIterator(std.PlayBackMediaListConstIterator* b)
 	{
 		*(int*)((nint)b + 8) = *(int*)(*(int*)((nint)b + 8) + 4);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorsEqual(std.agy* _Left, std.agy* _Right)
+	internal static unsafe bool IteratorsEqual(std.PlayBackMediaListReverseIteratorBase* _Left, std.PlayBackMediaListReverseIteratorBase* _Right)
 	{
 		return *(int*)((nint)_Left + 8) == *(int*)((nint)_Right + 8);
 	}
 
 	// list<_time_record> iterators {proxy, next, node}; nodes {next, prev, 24-byte record}.
 
-	internal static unsafe void ConstructIterator(std.ahb* b, std.acv._Node* _Pnode, std.abj* _Plist)
+	internal static unsafe void ConstructIterator(std.TimeRecordListIteratorBase* b, std.TimeRecordListNod._Node* _Pnode, std.TimeRecordListVal* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
 		*(int*)((nint)b + 8) = (int)_Pnode;
 	}
 
-	internal static unsafe _time_record* DereferenceIterator(std.aen* b)
+	internal static unsafe _time_record* DereferenceIterator(std.TimeRecordListConstIterator* b)
 	{
 		return (_time_record*)(*(int*)((nint)b + 8) + 8);
 	}
 
-	internal static unsafe void IncrementIterator(std.aen* b)
+	internal static unsafe void IncrementIterator(std.TimeRecordListConstIterator* b)
 	{
 		*(int*)((nint)b + 8) = *(int*)(*(int*)((nint)b + 8));
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorsEqual(std.aen* b, std.aen* _Right)
+	internal static unsafe bool IteratorsEqual(std.TimeRecordListConstIterator* b, std.TimeRecordListConstIterator* _Right)
 	{
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorsEqual(std.ze* b, std.ze* _Right)
+	internal static unsafe bool IteratorsEqual(std.MetadataHeaderListConstIterator* b, std.MetadataHeaderListConstIterator* _Right)
 	{
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
@@ -2661,7 +2661,7 @@ internal partial class Module1
 	}
 
 	// Iterator constructors {proxy, next iterator, pointer}: the owner is the container's proxy word (as AssignIteratorBase copies it).
-	internal static unsafe std.jm* ConstructIterator(std.jm* b, sbyte* _Parg, std._Container_base12* _Pstring)
+	internal static unsafe std.StdStringConstIterator* ConstructIterator(std.StdStringConstIterator* b, sbyte* _Parg, std._Container_base12* _Pstring)
 	{
 		*(int*)b = _Pstring != null ? *(int*)_Pstring : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -2669,7 +2669,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.aak* ConstructIterator(std.aak* b, _time_record* _Parg, std._Container_base12* _Pvector)
+	internal static unsafe std.TimeRecordVectorConstIterator* ConstructIterator(std.TimeRecordVectorConstIterator* b, _time_record* _Parg, std._Container_base12* _Pvector)
 	{
 		*(int*)b = _Pvector != null ? *(int*)_Pvector : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -2677,7 +2677,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.vw* ConstructIterator(std.vw* b, std.abf._Node* _Pnode, std.abg* _Plist)
+	internal static unsafe std.UserEventListIteratorBase* ConstructIterator(std.UserEventListIteratorBase* b, std.UserEventListNod._Node* _Pnode, std.UserEventListVal* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -2685,7 +2685,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.wa* ConstructIterator(std.wa* b, std.acl._Node* _Pnode, std.acm* _Plist)
+	internal static unsafe std.BookmarkListIteratorBase* ConstructIterator(std.BookmarkListIteratorBase* b, std.BookmarkListNod._Node* _Pnode, std.BookmarkListVal* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -2693,7 +2693,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.aap* ConstructIterator(std.aap* b, std.act._Node* _Pnode, std.abe* _Plist)
+	internal static unsafe std.NetworkDriveListIteratorBase* ConstructIterator(std.NetworkDriveListIteratorBase* b, std.NetworkDriveListNod._Node* _Pnode, std.NetworkDriveListVal* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -2701,7 +2701,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.wo* ConstructIterator(std.wo* b, std.abo._Node* _Pnode, std.abp* _Plist)
+	internal static unsafe std.wo* ConstructIterator(std.wo* b, std.PlainMapNod._Node* _Pnode, std.PlainMapVal* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -2709,7 +2709,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.aaq* ConstructIterator(std.aaq* b, std.acy._Node* _Pnode, std.abq* _Plist)
+	internal static unsafe std.MetadataHeaderListIteratorBase* ConstructIterator(std.MetadataHeaderListIteratorBase* b, std.MetadataHeaderListNod._Node* _Pnode, std.MetadataHeaderListVal* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -2717,7 +2717,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.uz* ConstructIterator(std.uz* b, std.abx._Node* _Pnode, std.aby* _Plist)
+	internal static unsafe std.StringMapIteratorBase* ConstructIterator(std.StringMapIteratorBase* b, std.StringMapNod._Node* _Pnode, std.StringMapVal* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -2725,7 +2725,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.aat* ConstructIterator(std.aat* b, std.adc._Node* _Pnode, std.aca* _Plist)
+	internal static unsafe std.IntListIteratorBase* ConstructIterator(std.IntListIteratorBase* b, std.IntListNod._Node* _Pnode, std.IntListVal* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -2733,7 +2733,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.vl* ConstructIterator(std.vl* b, std.acf._Node* _Pnode, std.acg* _Plist)
+	internal static unsafe std.StringPairMapIteratorBase* ConstructIterator(std.StringPairMapIteratorBase* b, std.StringPairMapNod._Node* _Pnode, std.StringPairMapVal* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -2741,7 +2741,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.aav* ConstructIterator(std.aav* b, std.adg._Node* _Pnode, std.ach* _Plist)
+	internal static unsafe std.ThumbnailListIteratorBase* ConstructIterator(std.ThumbnailListIteratorBase* b, std.ThumbnailListNod._Node* _Pnode, std.ThumbnailListVal* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -2749,7 +2749,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.vr* ConstructIterator(std.vr* b, std.acj._Node* _Pnode, std.aci* _Plist)
+	internal static unsafe std.CamDataRemListIteratorBase* ConstructIterator(std.CamDataRemListIteratorBase* b, std.CamDataRemListNod._Node* _Pnode, std.CamDataRemListVal* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -2757,7 +2757,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.aaw* ConstructIterator(std.aaw* b, std.adi._Node* _Pnode, std.aco* _Plist)
+	internal static unsafe std.TimeRecReqListIteratorBase* ConstructIterator(std.TimeRecReqListIteratorBase* b, std.TimeRecReqListNod._Node* _Pnode, std.TimeRecReqListVal* _Plist)
 	{
 		*(int*)b = _Plist != null ? *(int*)_Plist : 0;
 		*(int*)((nint)b + 4) = 0;
@@ -2766,61 +2766,61 @@ internal partial class Module1
 	}
 
 	// Dereference: list nodes keep the value at offset 8, tree nodes at 12, vector iterators point at it.
-	internal static unsafe CPlayBackMedia** DereferenceIterator(std.ic* b)
+	internal static unsafe CPlayBackMedia** DereferenceIterator(std.PlayBackMediaListConstIterator* b)
 	{
 		return (CPlayBackMedia**)(*(int*)((nint)b + 8) + 8);
 	}
 
-	internal static unsafe _camdatarem_info_t** DereferenceIterator(std.vq* b)
+	internal static unsafe _camdatarem_info_t** DereferenceIterator(std.CamDataRemListConstIterator* b)
 	{
 		return (_camdatarem_info_t**)(*(int*)((nint)b + 8) + 8);
 	}
 
-	internal static unsafe CUserEventManulaRecord** DereferenceIterator(std.vv* b)
+	internal static unsafe CUserEventManulaRecord** DereferenceIterator(std.UserEventListConstIterator* b)
 	{
 		return (CUserEventManulaRecord**)(*(int*)((nint)b + 8) + 8);
 	}
 
-	internal static unsafe _bookmark_info* DereferenceIterator(std.vz* b)
+	internal static unsafe _bookmark_info* DereferenceIterator(std.BookmarkListConstIterator* b)
 	{
 		return (_bookmark_info*)(*(int*)((nint)b + 8) + 8);
 	}
 
-	internal static unsafe std.xt* DereferenceIterator(std.uy* b)
+	internal static unsafe std.StringMapValue* DereferenceIterator(std.StringMapConstIterator* b)
 	{
-		return (std.xt*)(*(int*)((nint)b + 8) + 12);
+		return (std.StringMapValue*)(*(int*)((nint)b + 8) + 12);
 	}
 
-	internal static unsafe std.xx* DereferenceIterator(std.vi* b)
+	internal static unsafe std.StringPairMapValue* DereferenceIterator(std.StringPairMapConstIterator* b)
 	{
-		return (std.xx*)(*(int*)((nint)b + 8) + 12);
+		return (std.StringPairMapValue*)(*(int*)((nint)b + 8) + 12);
 	}
 
-	internal static unsafe _timefile_t* DereferenceIterator(std.vc* b)
+	internal static unsafe _timefile_t* DereferenceIterator(std.TimeFileVectorConstIterator* b)
 	{
 		return (_timefile_t*)(*(int*)((nint)b + 8));
 	}
 
-	internal static unsafe _time_record* DereferenceIterator(std.aak* b)
+	internal static unsafe _time_record* DereferenceIterator(std.TimeRecordVectorConstIterator* b)
 	{
 		return (_time_record*)(*(int*)((nint)b + 8));
 	}
 
 	// Increment of a 24-byte vector iterator.
-	internal static unsafe void IncrementIterator(std.aak* b)
+	internal static unsafe void IncrementIterator(std.TimeRecordVectorConstIterator* b)
 	{
 		*(int*)((nint)b + 8) = *(int*)((nint)b + 8) + 24;
 	}
 
 	// Equality: the same node or element.
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorsEqual(std.uy* b, std.uy* _Right)
+	internal static unsafe bool IteratorsEqual(std.StringMapConstIterator* b, std.StringMapConstIterator* _Right)
 	{
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorsEqual(std.ic* b, std.ic* _Right)
+	internal static unsafe bool IteratorsEqual(std.PlayBackMediaListConstIterator* b, std.PlayBackMediaListConstIterator* _Right)
 	{
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
@@ -2832,31 +2832,31 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorsEqual(std.vi* b, std.vi* _Right)
+	internal static unsafe bool IteratorsEqual(std.StringPairMapConstIterator* b, std.StringPairMapConstIterator* _Right)
 	{
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorsEqual(std.vq* b, std.vq* _Right)
+	internal static unsafe bool IteratorsEqual(std.CamDataRemListConstIterator* b, std.CamDataRemListConstIterator* _Right)
 	{
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorsEqual(std.vv* b, std.vv* _Right)
+	internal static unsafe bool IteratorsEqual(std.UserEventListConstIterator* b, std.UserEventListConstIterator* _Right)
 	{
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool IteratorsEqual(std.vz* b, std.vz* _Right)
+	internal static unsafe bool IteratorsEqual(std.BookmarkListConstIterator* b, std.BookmarkListConstIterator* _Right)
 	{
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
 
 	// Compatibility checks that run before two vector iterators are compared.
-	internal static unsafe void CheckCompatible(std.vc* b, std.vc* _Right)
+	internal static unsafe void CheckCompatible(std.TimeFileVectorConstIterator* b, std.TimeFileVectorConstIterator* _Right)
 	{
 		CheckSameContainer(b, _Right);
 	}
@@ -2866,13 +2866,13 @@ internal partial class Module1
 		CheckSameContainer(b, _Right);
 	}
 
-	internal static unsafe void CheckCompatible(std.aak* b, std.aak* _Right)
+	internal static unsafe void CheckCompatible(std.TimeRecordVectorConstIterator* b, std.TimeRecordVectorConstIterator* _Right)
 	{
 		CheckSameContainer(b, _Right);
 	}
 
 	// Element construction in place: a plain copy of the element's bytes.
-	internal static unsafe void ConstructValue(std.ys* _Alval, int _Pdest, int _Src)
+	internal static unsafe void ConstructValue(std.PlayFileAllocator* _Alval, int _Pdest, int _Src)
 	{
 		if (_Pdest != 0)
 		{
@@ -2880,12 +2880,12 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void ConstructValue(std.ys* _Alval, int _Pdest, _playfile_t* _Src)
+	internal static unsafe void ConstructValue(std.PlayFileAllocator* _Alval, int _Pdest, _playfile_t* _Src)
 	{
 		ConstructValue(_Alval, _Pdest, (int)_Src);
 	}
 
-	internal static unsafe void ConstructValue(std.zg* _Alval, int _Pdest, int _Src)
+	internal static unsafe void ConstructValue(std.TimeFileAllocator* _Alval, int _Pdest, int _Src)
 	{
 		if (_Pdest != 0)
 		{
@@ -2893,12 +2893,12 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void ConstructValue(std.zg* _Alval, int _Pdest, _timefile_t* _Src)
+	internal static unsafe void ConstructValue(std.TimeFileAllocator* _Alval, int _Pdest, _timefile_t* _Src)
 	{
 		ConstructValue(_Alval, _Pdest, (int)_Src);
 	}
 
-	internal static unsafe void ConstructValue(std.yv* _Alval, int _Pdest, int _Src)
+	internal static unsafe void ConstructValue(std.TimeRecordAllocator* _Alval, int _Pdest, int _Src)
 	{
 		if (_Pdest != 0)
 		{
@@ -2906,19 +2906,19 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void ConstructValue(std.yv* _Alval, int _Pdest, _time_record* _Src)
+	internal static unsafe void ConstructValue(std.TimeRecordAllocator* _Alval, int _Pdest, _time_record* _Src)
 	{
 		ConstructValue(_Alval, _Pdest, (int)_Src);
 	}
 
-	internal static unsafe void ConstructValue(std.yv* _Alval, _time_record* _Pdest, _time_record* _Src)
+	internal static unsafe void ConstructValue(std.TimeRecordAllocator* _Alval, _time_record* _Pdest, _time_record* _Src)
 	{
 		ConstructValue(_Alval, (int)_Pdest, (int)_Src);
 	}
 
 	// push_back's room check: when fewer than _Count free slots remain, the storage moves to a block of the
 	// grown capacity, the elements are copied over, the old block is freed and all iterators are orphaned.
-	internal static unsafe void Reserve(std.wq* b, uint _Count)
+	internal static unsafe void Reserve(std.PlayFileVector* b, uint _Count)
 	{
 		int first = *(int*)((nint)b + 4);
 		uint size = GetSize(b);
@@ -2926,14 +2926,14 @@ internal partial class Module1
 		if (capacity < size + _Count)
 		{
 			uint newCapacity = GrowTo(b, size + _Count);
-			int ptr = (int)Allocate((std.ys*)((nint)b + 16), newCapacity);
+			int ptr = (int)Allocate((std.PlayFileAllocator*)((nint)b + 16), newCapacity);
 			for (uint i = 0; i < size; i++)
 			{
-				ConstructValue((std.ys*)((nint)b + 16), ptr + (int)(i * 168), first + (int)(i * 168));
+				ConstructValue((std.PlayFileAllocator*)((nint)b + 16), ptr + (int)(i * 168), first + (int)(i * 168));
 			}
 			if (first != 0)
 			{
-				Deallocate((std.ys*)((nint)b + 16), (_playfile_t*)first, capacity);
+				Deallocate((std.PlayFileAllocator*)((nint)b + 16), (_playfile_t*)first, capacity);
 			}
 			OrphanAllIterators((std._Container_base12*)b);
 			*(int*)((nint)b + 12) = ptr + (int)(newCapacity * 168);
@@ -2942,7 +2942,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void Reserve(std.xu* b, uint _Count)
+	internal static unsafe void Reserve(std.TimeFileVector* b, uint _Count)
 	{
 		int first = *(int*)((nint)b + 4);
 		uint size = GetSize(b);
@@ -2950,15 +2950,15 @@ internal partial class Module1
 		if (capacity < size + _Count)
 		{
 			uint newCapacity = GrowTo(b, size + _Count);
-			int ptr = (int)Allocate((std.zg*)((nint)b + 16), newCapacity);
+			int ptr = (int)Allocate((std.TimeFileAllocator*)((nint)b + 16), newCapacity);
 			for (uint i = 0; i < size; i++)
 			{
-				ConstructValue((std.zg*)((nint)b + 16), ptr + (int)(i * 192), first + (int)(i * 192));
+				ConstructValue((std.TimeFileAllocator*)((nint)b + 16), ptr + (int)(i * 192), first + (int)(i * 192));
 			}
 			if (first != 0)
 			{
 				DestroyRange(b, (_timefile_t*)first, (_timefile_t*)(*(int*)((nint)b + 8)));
-				Deallocate((std.zg*)((nint)b + 16), (_timefile_t*)first, capacity);
+				Deallocate((std.TimeFileAllocator*)((nint)b + 16), (_timefile_t*)first, capacity);
 			}
 			OrphanAllIterators((std._Container_base12*)b);
 			*(int*)((nint)b + 12) = ptr + (int)(newCapacity * 192);
@@ -2967,7 +2967,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void Reserve(std.wj* b, uint _Count)
+	internal static unsafe void Reserve(std.TimeRecordVector* b, uint _Count)
 	{
 		int first = *(int*)((nint)b + 4);
 		uint size = (uint)((*(int*)((nint)b + 8) - first) / 24);
@@ -2975,15 +2975,15 @@ internal partial class Module1
 		if (capacity < size + _Count)
 		{
 			uint newCapacity = GrowTo(b, size + _Count);
-			int ptr = (int)Allocate((std.yv*)((nint)b + 16), newCapacity);
+			int ptr = (int)Allocate((std.TimeRecordAllocator*)((nint)b + 16), newCapacity);
 			for (uint i = 0; i < size; i++)
 			{
-				ConstructValue((std.yv*)((nint)b + 16), ptr + (int)(i * 24), first + (int)(i * 24));
+				ConstructValue((std.TimeRecordAllocator*)((nint)b + 16), ptr + (int)(i * 24), first + (int)(i * 24));
 			}
 			if (first != 0)
 			{
 				DestroyRange(b, (_time_record*)first, (_time_record*)(*(int*)((nint)b + 8)));
-				Deallocate((std.yv*)((nint)b + 16), (_time_record*)first, capacity);
+				Deallocate((std.TimeRecordAllocator*)((nint)b + 16), (_time_record*)first, capacity);
 			}
 			OrphanAllIterators((std._Container_base12*)b);
 			*(int*)((nint)b + 12) = ptr + (int)(newCapacity * 24);
@@ -2993,55 +2993,55 @@ internal partial class Module1
 	}
 
 	// push_back's iterator invalidation for the slots it is about to fill.
-	internal static unsafe void OrphanRange(std.wq* b, uint _First, uint _Last)
+	internal static unsafe void OrphanRange(std.PlayFileVector* b, uint _First, uint _Last)
 	{
 		OrphanIteratorRange(b, _First, _Last);
 	}
 
-	internal static unsafe void OrphanRange(std.xu* b, uint _First, uint _Last)
+	internal static unsafe void OrphanRange(std.TimeFileVector* b, uint _First, uint _Last)
 	{
 		OrphanIteratorRange(b, _First, _Last);
 	}
 
-	internal static unsafe void OrphanRange(std.wj* b, uint _First, uint _Last)
+	internal static unsafe void OrphanRange(std.TimeRecordVector* b, uint _First, uint _Last)
 	{
 		OrphanIteratorRange(b, _First, _Last);
 	}
 
 	// Allocation of _Count elements or nodes (node = links + value, rounded to 4 bytes).
-	internal static unsafe std.acv._Node* AllocateTimeRecordListNodes(uint _Count, uint _Unnamed)
+	internal static unsafe std.TimeRecordListNod._Node* AllocateTimeRecordListNodes(uint _Count, uint _Unnamed)
 	{
-		return (std.acv._Node*)@new(checked(_Count * 32u));
+		return (std.TimeRecordListNod._Node*)@new(checked(_Count * 32u));
 	}
 
-	internal static unsafe std.acy._Node* AllocateMetadataHeaderListNodes(uint _Count, uint _Unnamed)
+	internal static unsafe std.MetadataHeaderListNod._Node* AllocateMetadataHeaderListNodes(uint _Count, uint _Unnamed)
 	{
-		return (std.acy._Node*)@new(checked(_Count * 12u));
+		return (std.MetadataHeaderListNod._Node*)@new(checked(_Count * 12u));
 	}
 
-	internal static unsafe std.adc._Node* AllocateIntListNodes(uint _Count, uint _Unnamed)
+	internal static unsafe std.IntListNod._Node* AllocateIntListNodes(uint _Count, uint _Unnamed)
 	{
-		return (std.adc._Node*)@new(checked(_Count * 12u));
+		return (std.IntListNod._Node*)@new(checked(_Count * 12u));
 	}
 
-	internal static unsafe std.adg._Node* AllocateThumbnailListNodes(uint _Count, uint _Unnamed)
+	internal static unsafe std.ThumbnailListNod._Node* AllocateThumbnailListNodes(uint _Count, uint _Unnamed)
 	{
-		return (std.adg._Node*)@new(checked(_Count * 12u));
+		return (std.ThumbnailListNod._Node*)@new(checked(_Count * 12u));
 	}
 
-	internal static unsafe std.acj._Node* AllocateCamDataRemListNodes(uint _Count, uint _Unnamed)
+	internal static unsafe std.CamDataRemListNod._Node* AllocateCamDataRemListNodes(uint _Count, uint _Unnamed)
 	{
-		return (std.acj._Node*)@new(checked(_Count * 12u));
+		return (std.CamDataRemListNod._Node*)@new(checked(_Count * 12u));
 	}
 
-	internal static unsafe std.acl._Node* AllocateBookmarkListNodes(uint _Count, uint _Unnamed)
+	internal static unsafe std.BookmarkListNod._Node* AllocateBookmarkListNodes(uint _Count, uint _Unnamed)
 	{
-		return (std.acl._Node*)@new(checked(_Count * 12u));
+		return (std.BookmarkListNod._Node*)@new(checked(_Count * 12u));
 	}
 
-	internal static unsafe std.adi._Node* AllocateTimeRecReqListNodes(uint _Count, uint _Unnamed)
+	internal static unsafe std.TimeRecReqListNod._Node* AllocateTimeRecReqListNodes(uint _Count, uint _Unnamed)
 	{
-		return (std.adi._Node*)@new(checked(_Count * 12u));
+		return (std.TimeRecReqListNod._Node*)@new(checked(_Count * 12u));
 	}
 
 	internal static unsafe _playfile_t* AllocatePlayFiles(uint _Count, uint _Unnamed)
@@ -3054,19 +3054,19 @@ internal partial class Module1
 		return (_time_record*)@new(checked(_Count * 24u));
 	}
 
-	internal static unsafe std.abo._Node* AllocatePlainMapNodes(uint _Count, uint _Unnamed)
+	internal static unsafe std.PlainMapNod._Node* AllocatePlainMapNodes(uint _Count, uint _Unnamed)
 	{
-		return (std.abo._Node*)@new(checked(_Count * 24u));
+		return (std.PlainMapNod._Node*)@new(checked(_Count * 24u));
 	}
 
-	internal static unsafe std.abr._Node* AllocateStringSetNodes(uint _Count, uint _Unnamed)
+	internal static unsafe std.StringSetNod._Node* AllocateStringSetNodes(uint _Count, uint _Unnamed)
 	{
-		return (std.abr._Node*)@new(checked(_Count * 20u));
+		return (std.StringSetNod._Node*)@new(checked(_Count * 20u));
 	}
 
-	internal static unsafe std.abx._Node* AllocateStringMapNodes(uint _Count, uint _Unnamed)
+	internal static unsafe std.StringMapNod._Node* AllocateStringMapNodes(uint _Count, uint _Unnamed)
 	{
-		return (std.abx._Node*)@new(checked(_Count * 40u));
+		return (std.StringMapNod._Node*)@new(checked(_Count * 40u));
 	}
 
 	internal static unsafe _timefile_t* AllocateTimeFiles(uint _Count, uint _Unnamed)
@@ -3074,9 +3074,9 @@ internal partial class Module1
 		return (_timefile_t*)@new(checked(_Count * 192u));
 	}
 
-	internal static unsafe std.acf._Node* AllocateStringPairMapNodes(uint _Count, uint _Unnamed)
+	internal static unsafe std.StringPairMapNod._Node* AllocateStringPairMapNodes(uint _Count, uint _Unnamed)
 	{
-		return (std.acf._Node*)@new(checked(_Count * 24u));
+		return (std.StringPairMapNod._Node*)@new(checked(_Count * 24u));
 	}
 
 	internal static unsafe uint* AllocateUInts(uint _Count, uint _Unnamed)
@@ -3084,19 +3084,19 @@ internal partial class Module1
 		return (uint*)@new(checked(_Count * 4u));
 	}
 
-	internal static unsafe std.acr._Node* AllocatePlainSetNodes(uint _Count, uint _Unnamed)
+	internal static unsafe std.PlainSetNod._Node* AllocatePlainSetNodes(uint _Count, uint _Unnamed)
 	{
-		return (std.acr._Node*)@new(checked(_Count * 20u));
+		return (std.PlainSetNod._Node*)@new(checked(_Count * 20u));
 	}
 
 	// Tree values keyed by a CString at offset 0 (the map pairs vg/vj destroy the same way): destroying one
 	// releases the key's characters; the rest of the value holds no resources.
-	internal static unsafe void DestroyValue(std.abt* _Alval, std.xt* _Pdest)
+	internal static unsafe void DestroyValue(std.StringMapValueAllocator* _Alval, std.StringMapValue* _Pdest)
 	{
 		CStringDestruct((ATL.bv*)_Pdest);
 	}
 
-	internal static unsafe void DestroyValue(std.acb* _Alval, std.xx* _Pdest)
+	internal static unsafe void DestroyValue(std.StringPairMapValueAllocator* _Alval, std.StringPairMapValue* _Pdest)
 	{
 		CStringDestruct((ATL.bv*)_Pdest);
 	}
@@ -3135,7 +3135,7 @@ internal partial class Module1
 
 	// Fills the empty tree b {proxy, comparator, head 8, size 12} with a copy of _Right's nodes and fixes the
 	// head links: parent = root, left = leftmost, right = rightmost.
-	static unsafe void CopySetTree(std.xr* b, std.xr* _Right)
+	static unsafe void CopySetTree(std.StringSetTree* b, std.StringSetTree* _Right)
 	{
 		int head = *(int*)((nint)b + 8);
 		int root = CopySetNodes(head, *(int*)(*(int*)((nint)_Right + 8) + 4), head);
@@ -3157,7 +3157,7 @@ internal partial class Module1
 	}
 
 	// Tree assignment (set::operator= calls it): drop b's nodes, then copy _Right's.
-	internal static unsafe void Assign(std.xr* b, std.xr* _Right)
+	internal static unsafe void Assign(std.StringSetTree* b, std.StringSetTree* _Right)
 	{
 		if (b != _Right)
 		{
@@ -3173,7 +3173,7 @@ internal partial class Module1
 	}
 
 	// Tree copy constructor: own proxy and comparator, a fresh head node (black, nil), then the copy.
-	internal static unsafe void ConstructCopy(std.xr* b, std.xr* _Right)
+	internal static unsafe void ConstructCopy(std.StringSetTree* b, std.StringSetTree* _Right)
 	{
 		ConstructContainerBase((std._Container_base12*)b);
 		*(sbyte*)((nint)b + 4) = *(sbyte*)((nint)_Right + 4);
@@ -3190,7 +3190,7 @@ internal partial class Module1
 
 	// The filebuf's one-character putback: the get area (first +4, next +8, end +12, as StreambufEback/StreambufGptr read it)
 	// becomes the wide-character slot at offset 72 alone.
-	internal static unsafe void SetPutbackArea(std.ya* b)
+	internal static unsafe void SetPutbackArea(std.WFilebuf* b)
 	{
 		int slot = (int)((nint)b + 72);
 		*(int*)((nint)b + 4) = slot;

@@ -10,8 +10,8 @@ public unsafe class ContainerTests
 		for (int i = 0; i < 6 * 39; i++) src[i] = i + 1;
 		for (int k = 0; k < 2; k++)
 		{
-			var v = (std.wj*)n.Alloc(20);
-			delegate*<std.wj*, _time_record*, void> push = k == 0 ? &Module1.PushBackB : &Module1.PushBack;
+			var v = (std.TimeRecordVector*)n.Alloc(20);
+			delegate*<std.TimeRecordVector*, _time_record*, void> push = k == 0 ? &Module1.PushBackB : &Module1.PushBack;
 			for (int i = 0; i < 28; i++) push(v, (_time_record*)(src + 6 * i));
 			Assert.Equal(28u, Module1.GetCapacity(v));
 			push(v, (_time_record*)((int*)v)[1]); // element 0 while full: its old block is freed
@@ -23,7 +23,7 @@ public unsafe class ContainerTests
 				Assert.Equal(i < 28 * 6 ? src[i] : i < 29 * 6 ? src[i - 28 * 6] : src[i - 6], first[i]);
 			Module1.delete(first);
 		}
-		var w = (std.wq*)n.Alloc(20);
+		var w = (std.PlayFileVector*)n.Alloc(20);
 		((int*)w)[1] = 4096; ((int*)w)[3] = 4096 + 10 * 168;
 		Assert.Equal(15u, Module1.GrowTo(w, 11));
 		Assert.Equal(20u, Module1.GrowTo(w, 20));
@@ -33,7 +33,7 @@ public unsafe class ContainerTests
 	public void ListRemoveDropsEveryMatchingNodeAndLowersSize()
 	{
 		using var n = new Native();
-		var al = (std.ack*)n.Alloc(4);
+		var al = (std.CamDataRemListNodeAllocator*)n.Alloc(4);
 		int* head = (int*)Module1.Allocate(al, 1);
 		head[0] = head[1] = (int)head;
 		foreach (int x in new[] { 5, 9, 5, 5, 7, 5 })
@@ -42,7 +42,7 @@ public unsafe class ContainerTests
 			node[0] = (int)head; node[1] = head[1]; node[2] = x;
 			*(int*)head[1] = (int)node; head[1] = (int)node;
 		}
-		var list = (std.xz*)n.Alloc(12);
+		var list = (std.CamDataRemList*)n.Alloc(12);
 		((int*)list)[1] = (int)head; ((int*)list)[2] = 6;
 		var target = (_camdatarem_info_t*)5;
 		Module1.Remove(list, &target);
@@ -57,7 +57,7 @@ public unsafe class ContainerTests
 	public void TreeEraseReleasesSevenNodesAndLeavesTheHead()
 	{
 		using var n = new Native();
-		var al = (std.acx*)n.Alloc(4);
+		var al = (std.PlainMapNodeAllocator*)n.Alloc(4);
 		int* head = (int*)Module1.Allocate(al, 1);
 		var node = new int*[7];
 		for (int i = 0; i < 7; i++) node[i] = (int*)Module1.Allocate(al, 1);
@@ -69,9 +69,9 @@ public unsafe class ContainerTests
 			node[i][5] = 0; // colour +20, nil flag +21
 		}
 		head[0] = (int)node[3]; head[1] = (int)node[0]; head[2] = (int)node[6]; head[5] = 0x101;
-		var tree = (std.wx*)n.Alloc(16);
+		var tree = (std.PlainMapTree*)n.Alloc(16);
 		((int*)tree)[2] = (int)head; ((int*)tree)[3] = 7;
-		Module1.EraseSubtree(tree, (std.abo._Node*)node[0]);
+		Module1.EraseSubtree(tree, (std.PlainMapNod._Node*)node[0]);
 		Assert.Equal(new[] { (int)node[3], (int)node[0], (int)node[6], 0x101, (int)head }, new[] { head[0], head[1], head[2], head[5], ((int*)tree)[2] });
 		Module1.delete(head);
 	}
@@ -80,7 +80,7 @@ public unsafe class ContainerTests
 	public void StringsLiveOnHeapOrInlineAndCompareAsUnsignedBytes()
 	{
 		using var n = new Native();
-		std.bx* s20 = Make(n, "abcdefghij0123456789"), s10 = Make(n, "abcdefghij");
+		std.StdString* s20 = Make(n, "abcdefghij0123456789"), s10 = Make(n, "abcdefghij");
 		Assert.NotEqual((nint)s20 + 4, (nint)Module1.GetStringChars(s20));
 		Assert.Equal((nint)s10 + 4, (nint)Module1.GetStringBuffer(s10));
 		Assert.Equal(new[] { 20u, 10u }, new[] { Module1.GetStringLength(s20), Module1.GetStringLength(s10) });
@@ -96,7 +96,7 @@ public unsafe class ContainerTests
 		hi[0] = unchecked((sbyte)0x80);
 		Assert.Equal(new[] { 1, -1, 0 }, new[] { Module1.CompareChars(hi, lo, 1), Module1.CompareChars(lo, hi, 1), Module1.CompareChars(hi, lo, 0) });
 
-		var buf = (std.ya*)n.Alloc(88);
+		var buf = (std.WFilebuf*)n.Alloc(88);
 		var file = (_iobuf*)n.Alloc(32);
 		file->_flag = 1;
 		((int*)buf)[21] = (int)file; // FILE at +84, no converter at +68: ungetwc
@@ -108,12 +108,12 @@ public unsafe class ContainerTests
 		Assert.Equal(new[] { (int)buf + 72, 'Y' }, new[] { ((int*)buf)[2], *(char*)((byte*)buf + 72) });
 	}
 
-	static std.bx* Make(Native n, string text)
+	static std.StdString* Make(Native n, string text)
 	{
 		int* src = (int*)n.Alloc(28);
 		src[1] = (int)n.Str(text); src[5] = text.Length; src[6] = 31;
-		var s = (std.bx*)n.Alloc(28);
+		var s = (std.StdString*)n.Alloc(28);
 		((int*)s)[6] = 15;
-		return Module1.AssignString(s, (std.bx*)src);
+		return Module1.AssignString(s, (std.StdString*)src);
 	}
 }

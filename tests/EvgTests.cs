@@ -19,7 +19,7 @@ public unsafe class EvgTests
 		for (int i = 0; i < 15; i++) Assert.Equal(rects[i], evg[2 + i]);
 		Assert.Equal(-1, evg[17]);
 
-		var v = (std.age*)n.Alloc(20);
+		var v = (std.EvgReportVector*)n.Alloc(20);
 		int* src = (int*)n.Alloc(128);
 		for (int i = 0; i < 32; i++) src[i] = 100 + i;
 		var caps = new List<uint>();
@@ -37,25 +37,25 @@ public unsafe class EvgTests
 		Assert.Equal(5u, Module1.ReportVectorSize(v));
 		first = *(int**)((byte*)v + 4);
 		for (int i = 0; i < 40; i++) Assert.Equal(src[i < 32 ? i : i - 32], first[i]);
-		var a = (std.agi*)n.Alloc(12);
-		var e = (std.agi*)n.Alloc(12);
+		var a = (std.EvgReportVectorIterator*)n.Alloc(12);
+		var e = (std.EvgReportVectorIterator*)n.Alloc(12);
 		Module1.ReportIteratorConstruct(a, (EVG_REPORT_T*)first, (std._Container_base12*)v);
 		Module1.ReportIteratorConstruct(e, (EVG_REPORT_T*)(first + 40), (std._Container_base12*)v);
-		Assert.True(Module1.ReportIteratorLess((std.agj*)a, (std.agj*)e) && Module1.ReportIteratorNotEqual((std.agj*)a, (std.agj*)e));
+		Assert.True(Module1.ReportIteratorLess((std.EvgReportVectorConstIterator*)a, (std.EvgReportVectorConstIterator*)e) && Module1.ReportIteratorNotEqual((std.EvgReportVectorConstIterator*)a, (std.EvgReportVectorConstIterator*)e));
 		Module1.ReportVectorTidy(v);
 		Assert.Equal(new[] { 0, 0, 0 }, new[] { ((int*)v)[1], ((int*)v)[2], ((int*)v)[3] });
 
-		var q = (std.agc*)n.Alloc(20);
+		var q = (std.MetaFrameQueue*)n.Alloc(20);
 		var frames = (tagMetaDataFrameMain*)n.Alloc(12 * 3);
-		Assert.True(Module1.MetaFrameQueueEmpty((std.agd*)q));
+		Assert.True(Module1.MetaFrameQueueEmpty((std.MetaFrameDeque*)q));
 		for (int i = 0; i < 3; i++)
 		{
 			tagMetaDataFrameMain* f = frames + i;
 			Module1.MetaFrameQueuePushBack(q, &f);
 		}
 		Assert.Equal(3u, Module1.MetaFrameQueueSize(q));
-		Assert.False(Module1.MetaFrameQueueEmpty((std.agd*)q));
-		var it = (std.agr*)n.Alloc(12);
+		Assert.False(Module1.MetaFrameQueueEmpty((std.MetaFrameDeque*)q));
+		var it = (std.MetaFrameDequeIterator*)n.Alloc(12);
 		uint off = ((uint*)q)[3];
 		for (uint i = 0; i < 3; i++)
 		{

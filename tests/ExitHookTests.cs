@@ -10,7 +10,7 @@ public unsafe class ExitHookTests
 	static void Probe()
 	{
 		int mask = 0;
-		fixed (std.ko* g = &Module1.g_apFileListManager)
+		fixed (std.FileListManagerPtr* g = &Module1.g_apFileListManager)
 		{
 			bool[] nulls = { Module1.g_lstFileInfo == null, Module1.g_vecEvgReport == null, Module1.g_lstPlayBackMedia == null,
 				Module1.g_pMetadataFactory == null, Module1.g_mapNmeFileList == null, Module1.GetManager(g) == null, Module1.g_mapStrList == null };
@@ -24,13 +24,13 @@ public unsafe class ExitHookTests
 	{
 		var lst = Module1.g_lstFileInfo; var vec = Module1.g_vecEvgReport; var media = Module1.g_lstPlayBackMedia;
 		var factory = Module1.g_pMetadataFactory; var nme = Module1.g_mapNmeFileList; var str = Module1.g_mapStrList;
-		Module1.g_lstFileInfo = (std.oo*)Module1.ListConstruct((uint)(8 + sizeof(_fileinfo_ex_t)));
-		Module1.g_vecEvgReport = (std.age*)Module1.StaticConstruct(20u);
+		Module1.g_lstFileInfo = (std.FileInfoList*)Module1.ListConstruct((uint)(8 + sizeof(_fileinfo_ex_t)));
+		Module1.g_vecEvgReport = (std.EvgReportVector*)Module1.StaticConstruct(20u);
 		Module1.g_lstPlayBackMedia = (std._Container_base12*)Module1.ListConstruct(12u);
 		Module1.g_pMetadataFactory = Module1.InitMetadataFactory((CMetadataFactory*)Module1.StaticConstruct(8u));
-		Module1.g_mapNmeFileList = (std.qs*)Module1.TreeConstruct(32u, 0);
-		Module1.g_mapStrList = (std.nh*)Module1.TreeConstruct(48u, 40);
-		fixed (std.ko* g = &Module1.g_apFileListManager)
+		Module1.g_mapNmeFileList = (std.NmeFileListMap*)Module1.TreeConstruct(32u, 0);
+		Module1.g_mapStrList = (std.StrListMap*)Module1.TreeConstruct(48u, 40);
+		fixed (std.FileListManagerPtr* g = &Module1.g_apFileListManager)
 			Module1.ConstructManagerHolder(g, (CNmdNmtFileListManager*)Module1.StaticConstruct(556u));
 
 		gone.Clear();

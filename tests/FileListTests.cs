@@ -36,7 +36,7 @@ public unsafe class FileListTests
 		var req = (ReqFileListAccess*)n.Alloc(12);
 		Module1.ConstructReqFileListAccess(req);
 		*(int*)req = 3;
-		var queue = (std.qt*)((byte*)m + 528);
+		var queue = (std.ReqFileListAccessQueue*)((byte*)m + 528);
 		Module1.PushBack(queue, req);
 		Module1.DestroyReqFileListAccess(req);
 		var sw = Stopwatch.StartNew();
@@ -85,12 +85,12 @@ public unsafe class FileListTests
 			Assert.True(((sbyte**)copy)[i] != ((sbyte**)data)[i]);
 		}
 		Assert.Equal(new[] { 11, 22, 33 }, new[] { Module1.GetLastRecord(copy), Module1.GetStreamLength(copy), Module1.GetStreamLengthHighPart(copy) });
-		Module1.DestroyNode((std.ky._Node*)src);
-		Module1.DestroyNode((std.ky._Node*)dst);
+		Module1.DestroyNode((std.RecFileDataListNod._Node*)src);
+		Module1.DestroyNode((std.RecFileDataListNod._Node*)dst);
 		for (int i = 0; i < 5; i++)
 			Assert.Equal(0, ((int*)data)[i] | ((int*)copy)[i]);
 
-		fixed (std.ko* g = &Module1.g_apFileListManager)
+		fixed (std.FileListManagerPtr* g = &Module1.g_apFileListManager)
 		{
 			var m1 = New();
 			Module1.ConstructManagerHolder(g, m1);
@@ -98,7 +98,7 @@ public unsafe class FileListTests
 			Served(n, m1);
 			int h = *(int*)((byte*)m1 + 548);
 			var m2 = New();
-			std.ko other;
+			std.FileListManagerPtr other;
 			Module1.ConstructManagerHolder(&other, m2);
 			var sw = Stopwatch.StartNew();
 			Module1.MoveFileListManager(g, &other);

@@ -17,11 +17,11 @@ public unsafe class MetadataFileTests
 	// Start times of the items handed to the list; the list is emptied.
 	static int[] Take(int* l)
 	{
-		var r = new int[Module1.GetMetaItemListSize((std.jd*)l)];
+		var r = new int[Module1.GetMetaItemListSize((std.MetaItemList*)l)];
 		int node = *(int*)l[1];
 		for (int i = 0; i < r.Length; i++, node = *(int*)node)
 			r[i] = ((int*)*(int*)(node + 8))[8];
-		Module1.ClearMetaItemList((std.jd*)l);
+		Module1.ClearMetaItemList((std.MetaItemList*)l);
 		return r;
 	}
 
@@ -33,7 +33,7 @@ public unsafe class MetadataFileTests
 		sbyte* p = n.Str(path);
 		((int*)b)[1] = (int)Module1.CreateFileA(p, 0x40000000u, 3u, 0, 2u, 0u, 0);
 		((int*)b)[2] = (int)Module1.CreateFileA(p, 0x80000000u, 3u, 0, 3u, 0u, 0);
-		var l = (std.jd*)(b + 36);
+		var l = (std.MetaItemList*)(b + 36);
 		int* head = (int*)n.Alloc(12);
 		head[0] = head[1] = (int)head;
 		((int*)b)[10] = (int)head;
@@ -82,20 +82,20 @@ public unsafe class MetadataFileTests
 		Assert.Equal(0, Module1.ReadMetadataTailCount(n.Str(Path.Combine(DestroyPair, "none.mnt"))));
 
 		int* l = List(n);
-		Assert.Equal(1, Module1.ReadMetaItemsAt(save, 150u, (std.jd*)l));
+		Assert.Equal(1, Module1.ReadMetaItemsAt(save, 150u, (std.MetaItemList*)l));
 		Assert.Equal(new[] { 160, 160 }, Take(l));
 		int h = ((int*)b)[2];
 		((int*)b)[2] = 0;
-		Assert.Equal(1, Module1.ReadMetaItemsAt(save, 155u, (std.jd*)l));
+		Assert.Equal(1, Module1.ReadMetaItemsAt(save, 155u, (std.MetaItemList*)l));
 		Assert.Equal(new[] { 160, 160 }, Take(l));
 		((int*)b)[2] = h;
-		Assert.Equal(1, Module1.ReadMetaItemsAt(save, 270u, (std.jd*)l));
+		Assert.Equal(1, Module1.ReadMetaItemsAt(save, 270u, (std.MetaItemList*)l));
 		Assert.Equal(new[] { 280 }, Take(l));
-		Assert.Equal(1, Module1.ReadMetaItemsAt(save, 160u, (std.jd*)l));
+		Assert.Equal(1, Module1.ReadMetaItemsAt(save, 160u, (std.MetaItemList*)l));
 		Assert.Equal(new[] { 160, 160 }, Take(l));
 		Close(b);
 
-		Assert.Equal(1, Module1.ReadMetaItemsAt((CMetadataSave*)n.Alloc(260), 150u, (std.jd*)l));
+		Assert.Equal(1, Module1.ReadMetaItemsAt((CMetadataSave*)n.Alloc(260), 150u, (std.MetaItemList*)l));
 		Assert.Empty(Take(l));
 	});
 
@@ -106,20 +106,20 @@ public unsafe class MetadataFileTests
 		byte* b = Saved(n, Path.Combine(DestroyPair, "a.mnt"), 100, 150, 209, 210, 280);
 		var save = (CMetadataSave*)b;
 		int* l = List(n);
-		Assert.Equal(0, Module1.ReadMetaItemsAt(save, 50u, (std.jd*)l));
+		Assert.Equal(0, Module1.ReadMetaItemsAt(save, 50u, (std.MetaItemList*)l));
 		Assert.Empty(Take(l));
-		Assert.Equal(1, Module1.ReadMetaItemsAt(save, 150u, (std.jd*)l));
+		Assert.Equal(1, Module1.ReadMetaItemsAt(save, 150u, (std.MetaItemList*)l));
 		Assert.Equal(new[] { 150, 209 }, Take(l));
 		int h = ((int*)b)[2];
 		((int*)b)[2] = 0;
-		Assert.Equal(1, Module1.ReadMetaItemsAt(save, 150u, (std.jd*)l));
+		Assert.Equal(1, Module1.ReadMetaItemsAt(save, 150u, (std.MetaItemList*)l));
 		Assert.Equal(new[] { 150, 209 }, Take(l));
-		Assert.Equal(1, Module1.ReadMetaItemsAt(save, 209u, (std.jd*)l));
+		Assert.Equal(1, Module1.ReadMetaItemsAt(save, 209u, (std.MetaItemList*)l));
 		Assert.Equal(new[] { 209 }, Take(l));
 		((int*)b)[2] = h;
-		Assert.Equal(1, Module1.ReadMetaItemsAt(save, 210u, (std.jd*)l));
+		Assert.Equal(1, Module1.ReadMetaItemsAt(save, 210u, (std.MetaItemList*)l));
 		Assert.Equal(new[] { 210 }, Take(l));
-		Assert.Equal(1, Module1.ReadMetaItemsAt(save, 209u, (std.jd*)l));
+		Assert.Equal(1, Module1.ReadMetaItemsAt(save, 209u, (std.MetaItemList*)l));
 		Assert.Equal(new[] { 209, 210 }, Take(l));
 		Close(b);
 	});

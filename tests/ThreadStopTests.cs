@@ -40,7 +40,7 @@ public unsafe class ThreadStopTests
 		Stops(() => Module1.fpu(rec), (int*)(r + 828260), (int*)(r + 828264), &Loop, r + 828260);
 		Assert.Equal(0, *(int*)(r + 828268));
 		Assert.Equal(0xFFFFFFFFu, Module1.WaitForSingleObject(ev, 0u));
-		fixed (std.ko* g = &Module1.g_apFileListManager)
+		fixed (std.FileListManagerPtr* g = &Module1.g_apFileListManager)
 		{
 			Module1.ConstructManagerHolder(g, (CNmdNmtFileListManager*)m);
 			Stops(() => Module1.StopFileListThread((CNmdNmtFileListManager*)m), (int*)(m + 552), (int*)(m + 548), &Module1.FileListThreadRun, null);
