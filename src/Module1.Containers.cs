@@ -638,17 +638,17 @@ internal partial class Module1
 		return (uint)(*(int*)((nint)b + 8)) < (uint)(*(int*)((nint)_Right + 8));
 	}
 
-	internal unsafe static void DestroyContainer(std.adm* b)
+	internal unsafe static void DestroyContainer(std.PlainMapTreeBase* b)
 	{
 		Module1.DestroyContainerBase((std._Container_base12*)b);
 	}
 
-	internal unsafe static void DestroyContainer(std.adn* b)
+	internal unsafe static void DestroyContainer(std.StringSetTreeBase* b)
 	{
 		Module1.DestroyContainerBase((std._Container_base12*)b);
 	}
 
-	internal unsafe static void DestroyContainer(std.ado* b)
+	internal unsafe static void DestroyContainer(std.StringMapTreeBase* b)
 	{
 		Module1.DestroyContainerBase((std._Container_base12*)b);
 	}
@@ -663,12 +663,12 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static void DestroyContainer(std.adp* b)
+	internal unsafe static void DestroyContainer(std.StringPairMapTreeBase* b)
 	{
 		Module1.DestroyContainerBase((std._Container_base12*)b);
 	}
 
-	internal unsafe static void DestroyContainer(std.adq* b)
+	internal unsafe static void DestroyContainer(std.PlainSetTreeBase* b)
 	{
 		Module1.DestroyContainerBase((std._Container_base12*)b);
 	}
@@ -1087,7 +1087,7 @@ internal partial class Module1
 		return (std.PlainMapNod._Node**)(*(int*)((nint)b + 8) + 8);
 	}
 
-	internal unsafe static std.adm* ConstructContainer(std.adm* b, std.ty _Parg)
+	internal unsafe static std.PlainMapTreeBase* ConstructContainer(std.PlainMapTreeBase* b, std.PlainMapLess _Parg)
 	{
 		Module1.ConstructContainerBase((std._Container_base12*)b);
 		return b;
@@ -1098,7 +1098,7 @@ internal partial class Module1
 		return 1073741823u;
 	}
 
-	internal unsafe static std.adn* ConstructContainer(std.adn* b, std.CStringLess _Parg)
+	internal unsafe static std.StringSetTreeBase* ConstructContainer(std.StringSetTreeBase* b, std.CStringLess _Parg)
 	{
 		Module1.ConstructContainerBase((std._Container_base12*)b);
 		return b;
@@ -1140,7 +1140,7 @@ internal partial class Module1
 		return (std.StringMapNod._Node**)(*(int*)((nint)b + 8) + 8);
 	}
 
-	internal unsafe static std.ado* ConstructContainer(std.ado* b, std.CStringLess _Parg)
+	internal unsafe static std.StringMapTreeBase* ConstructContainer(std.StringMapTreeBase* b, std.CStringLess _Parg)
 	{
 		Module1.ConstructContainerBase((std._Container_base12*)b);
 		return b;
@@ -1178,7 +1178,7 @@ internal partial class Module1
 		return (std.StringPairMapNod._Node**)(*(int*)((nint)b + 8) + 8);
 	}
 
-	internal unsafe static std.adp* ConstructContainer(std.adp* b, std.CStringLess _Parg)
+	internal unsafe static std.StringPairMapTreeBase* ConstructContainer(std.StringPairMapTreeBase* b, std.CStringLess _Parg)
 	{
 		Module1.ConstructContainerBase((std._Container_base12*)b);
 		return b;
@@ -1233,7 +1233,7 @@ internal partial class Module1
 		return (std.PlainSetNod._Node**)(*(int*)((nint)b + 8) + 4);
 	}
 
-	internal unsafe static std.adq* ConstructContainer(std.adq* b, std.uj _Parg)
+	internal unsafe static std.PlainSetTreeBase* ConstructContainer(std.PlainSetTreeBase* b, std.PlainSetLess _Parg)
 	{
 		Module1.ConstructContainerBase((std._Container_base12*)b);
 		return b;

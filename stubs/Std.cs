@@ -632,12 +632,12 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ty
+	internal struct PlainMapLess
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct uj
+	internal struct PlainSetLess
 	{
 	}
 
@@ -1418,27 +1418,27 @@ namespace std
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct adm
+	internal struct PlainMapTreeBase
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct adn
+	internal struct StringSetTreeBase
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ado
+	internal struct StringMapTreeBase
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct adp
+	internal struct StringPairMapTreeBase
 	{
 	}
 
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct adq
+	internal struct PlainSetTreeBase
 	{
 	}
 
@@ -2331,7 +2331,7 @@ internal partial class Module1
 		*(int*)((nint)b + 12) = 0;
 		delete((void*)head);
 		*(int*)((nint)b + 8) = 0;
-		DestroyContainer((std.adm*)b);
+		DestroyContainer((std.PlainMapTreeBase*)b);
 	}
 
 	/// <summary>
@@ -2344,7 +2344,7 @@ internal partial class Module1
 		*(int*)((nint)b + 12) = 0;
 		delete((void*)head);
 		*(int*)((nint)b + 8) = 0;
-		DestroyContainer((std.adn*)b);
+		DestroyContainer((std.StringSetTreeBase*)b);
 	}
 
 	internal static unsafe void TidyTree(std.StringMapTree* b)
@@ -2354,7 +2354,7 @@ internal partial class Module1
 		*(int*)((nint)b + 12) = 0;
 		delete((void*)head);
 		*(int*)((nint)b + 8) = 0;
-		DestroyContainer((std.ado*)b);
+		DestroyContainer((std.StringMapTreeBase*)b);
 	}
 
 	internal static unsafe void TidyTree(std.StringPairMapTree* b)
@@ -2364,7 +2364,7 @@ internal partial class Module1
 		*(int*)((nint)b + 12) = 0;
 		delete((void*)head);
 		*(int*)((nint)b + 8) = 0;
-		DestroyContainer((std.adp*)b);
+		DestroyContainer((std.StringPairMapTreeBase*)b);
 	}
 
 	internal static unsafe void TidyTree(std.PlainSetTree* b)
@@ -2374,7 +2374,7 @@ internal partial class Module1
 		*(int*)((nint)b + 12) = 0;
 		delete((void*)head);
 		*(int*)((nint)b + 8) = 0;
-		DestroyContainer((std.adq*)b);
+		DestroyContainer((std.PlainSetTreeBase*)b);
 	}
 
 	internal static unsafe void DecrementIterator(std.MetadataHeaderListConstIterator* b)
