@@ -885,7 +885,7 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
 
     internal static unsafe sbyte GetDriveLetter(CRecFileData *_This)
     {
-        return CStringGetAt((ATL.ca *)((nint)_This + 16), 0U);
+        return CStringGetAt((ATL.CSimpleString *)((nint)_This + 16), 0U);
     }
 
     /// <summary>
@@ -896,7 +896,7 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
     {
         // Takes the first character of the drive string, subtracts 'A' and tests that bit in the
         // mask, so drive 'C' checks bit 2.
-        return ((1 << (int)(CStringGetAt((ATL.ca *)((nint)_This + 16), 0U) - 65) & (int)dwRecDriveMask) != 0) ? 1 : 0;
+        return ((1 << (int)(CStringGetAt((ATL.CSimpleString *)((nint)_This + 16), 0U) - 65) & (int)dwRecDriveMask) != 0) ? 1 : 0;
     }
 
     internal static unsafe void SetStreamLength(CRecFileData *_This, int dwStreamLength)
@@ -930,11 +930,11 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
     /// </summary>
     internal static unsafe CRecFileData* AssignRecFileData(CRecFileData *_This, CRecFileData *_r)
     {
-        CStringAssign((ATL.bv *)_This, (ATL.bv *)_r);
-        CStringAssign((ATL.bv *)((nint)_This + 4), (ATL.bv *)((nint)_r + 4));
-        CStringAssign((ATL.bv *)((nint)_This + 8), (ATL.bv *)((nint)_r + 8));
-        CStringAssign((ATL.bv *)((nint)_This + 12), (ATL.bv *)((nint)_r + 12));
-        CStringAssign((ATL.bv *)((nint)_This + 16), (ATL.bv *)((nint)_r + 16));
+        CStringAssign((ATL.CString *)_This, (ATL.CString *)_r);
+        CStringAssign((ATL.CString *)((nint)_This + 4), (ATL.CString *)((nint)_r + 4));
+        CStringAssign((ATL.CString *)((nint)_This + 8), (ATL.CString *)((nint)_r + 8));
+        CStringAssign((ATL.CString *)((nint)_This + 12), (ATL.CString *)((nint)_r + 12));
+        CStringAssign((ATL.CString *)((nint)_This + 16), (ATL.CString *)((nint)_r + 16));
         *(int *)((nint)_This + 20) = *(int *)((nint)_r + 20);
         *(int *)((nint)_This + 24) = *(int *)((nint)_r + 24);
         *(int *)((nint)_This + 28) = *(int *)((nint)_r + 28);
@@ -946,13 +946,13 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
     /// </summary>
     internal static unsafe ReqFileListAccess* ConstructReqFileListAccess(ReqFileListAccess *_This)
     {
-        CStringConstruct((ATL.bv *)((nint)_This + 4));
+        CStringConstruct((ATL.CString *)((nint)_This + 4));
         return _This;
     }
 
     internal static unsafe void DestroyReqFileListAccess(ReqFileListAccess *_This)
     {
-        CStringDestruct((ATL.bv *)((nint)_This + 4));
+        CStringDestruct((ATL.CString *)((nint)_This + 4));
     }
 
     internal static unsafe void DestroyPair(std.rd* b)
@@ -1123,7 +1123,7 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
     internal static unsafe ReqFileListAccess* AssignReqFileListAccess(ReqFileListAccess *_This, ReqFileListAccess *_r)
     {
         *(int *)_This = *(int *)_r;
-        CStringAssign((ATL.bv *)((nint)_This + 4), (ATL.bv *)((nint)_r + 4));
+        CStringAssign((ATL.CString *)((nint)_This + 4), (ATL.CString *)((nint)_r + 4));
         *(int *)((nint)_This + 8) = *(int *)((nint)_r + 8);
         return _This;
     }
@@ -1254,9 +1254,9 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
         return *(std.NmeFileListMapNod._Node ***)((nint)b + 8);
     }
 
-    internal static unsafe ATL.bv* GetNodeKey(std.NmeFileListMapNod._Node *_Pnode)
+    internal static unsafe ATL.CString* GetNodeKey(std.NmeFileListMapNod._Node *_Pnode)
     {
-        return (ATL.bv *)((nint)_Pnode + 12);
+        return (ATL.CString *)((nint)_Pnode + 12);
     }
 
     internal static unsafe std.rq* ConstructAllocator(std.rq *b)
@@ -1265,9 +1265,9 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool Less(std.CStringLess *b, ATL.bv *_Left, ATL.bv *_Right)
+    internal static unsafe bool Less(std.CStringLess *b, ATL.CString *_Left, ATL.CString *_Right)
     {
-        return CStringCompare(_Left, CStringGetString((ATL.ca *)_Right)) < 0;
+        return CStringCompare(_Left, CStringGetString((ATL.CSimpleString *)_Right)) < 0;
     }
 
     internal static unsafe uint GetSize(std.ReqFileListAccessDeque *b)

@@ -364,7 +364,7 @@ internal partial class Module1
 	{
 		for (int i = 0; i < 20; i += 4)
 		{
-			CStringConstruct((bv*)((nint)b + i), (bv*)((nint)h + i));
+			CStringConstruct((CString*)((nint)b + i), (CString*)((nint)h + i));
 		}
 		*(int*)((nint)b + 20) = *(int*)((nint)h + 20);
 		*(int*)((nint)b + 24) = *(int*)((nint)h + 24);
@@ -376,7 +376,7 @@ internal partial class Module1
 	{
 		for (int i = 0; i < 20; i += 4)
 		{
-			CStringDestruct((bv*)((nint)b + i));
+			CStringDestruct((CString*)((nint)b + i));
 		}
 	}
 
@@ -385,13 +385,13 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe NMT_FILEINFO* CopyNmtFileInfo(NMT_FILEINFO* b, NMT_FILEINFO* h)
 	{
-		CStringConstruct((bv*)b, (bv*)h);
+		CStringConstruct((CString*)b, (CString*)h);
 		memmove((void*)((nint)b + 4), (void*)((nint)h + 4), 192U);
 		return b;
 	}
 
 	internal static unsafe void DestroyNmtFileInfo(NMT_FILEINFO* b)
 	{
-		CStringDestruct((bv*)b);
+		CStringDestruct((CString*)b);
 	}
 }

@@ -1053,9 +1053,9 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal unsafe static bool StringEquals(ATL.bv* str1, ATL.bv* str2)
+    internal unsafe static bool StringEquals(ATL.CString* str1, ATL.CString* str2)
     {
-        return CStringCompare(str1, CStringGetString((ATL.ca*)str2)) == 0;
+        return CStringCompare(str1, CStringGetString((ATL.CSimpleString*)str2)) == 0;
     }
 
     internal static unsafe std.StrListMapNod._Node** GetLeftmost(std.StrListMap* b)
@@ -1174,9 +1174,9 @@ internal partial class Module1
         return (std.StrListMapNod._Node*)*(int*)((nint)b + 8);
     }
 
-    internal unsafe static ATL.bv* DereferenceIterator(std.StringListIterator* b)
+    internal unsafe static ATL.CString* DereferenceIterator(std.StringListIterator* b)
     {
-        return (ATL.bv*)DereferenceIterator((std.StringListConstIterator*)b);
+        return (ATL.CString*)DereferenceIterator((std.StringListConstIterator*)b);
     }
 
     internal unsafe static std.StringListNod._Node* Allocate(std.StringListNodeAllocator* b, uint _Count)
@@ -1222,9 +1222,9 @@ internal partial class Module1
         return 1073741823u;
     }
 
-    internal static unsafe ATL.bv* GetNodeValue(std.StringListNod._Node* _Pnode)
+    internal static unsafe ATL.CString* GetNodeValue(std.StringListNod._Node* _Pnode)
     {
-        return (ATL.bv*)((nint)_Pnode + 8);
+        return (ATL.CString*)((nint)_Pnode + 8);
     }
 
     internal unsafe static std.nr* ConstructIterator(std.nr* b)
@@ -1307,7 +1307,7 @@ internal partial class Module1
 
     internal unsafe static void DestroyValue(std.StringListNodeAllocator* _Alval, std.StringListNod._Node* _Pdest)
     {
-        CStringDestruct((ATL.bv*)((nint)_Pdest + 8));
+        CStringDestruct((ATL.CString*)((nint)_Pdest + 8));
     }
 
     internal static unsafe long* GetKey(std.StrListMapValue* _Val)
@@ -1320,7 +1320,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe ATL.bv* Move(ATL.bv* _Val)
+    internal static unsafe ATL.CString* Move(ATL.CString* _Val)
     {
         return _Val;
     }
@@ -1329,10 +1329,10 @@ internal partial class Module1
     /// Copy-constructs into _Pdest. If the copy throws, flag stays false and the placement delete
     /// runs before the exception continues.
     /// </summary>
-    internal unsafe static void ConstructValue(std.StringAllocator* _Alval, ATL.bv* _Pdest, ATL.bv* _Src)
+    internal unsafe static void ConstructValue(std.StringAllocator* _Alval, ATL.CString* _Pdest, ATL.CString* _Src)
     {
         void* ptr;
-        ATL.bv* ptr2;
+        ATL.CString* ptr2;
         ptr = _Pdest;
         ptr2 = _Pdest;
         bool flag;

@@ -278,7 +278,7 @@ internal unsafe partial class Module1
 
     internal static void Destroy(std.vg* pThis)
     {
-        CStringDestruct((ATL.bv*)pThis);
+        CStringDestruct((ATL.CString*)pThis);
     }
 
     internal static void Destroy(std.vh* pThis)
@@ -288,7 +288,7 @@ internal unsafe partial class Module1
 
     internal static void Destroy(std.vj* pThis)
     {
-        CStringDestruct((ATL.bv*)pThis);
+        CStringDestruct((ATL.CString*)pThis);
     }
 
     internal static void Destroy(std.vn* pThis)
@@ -1019,13 +1019,13 @@ internal unsafe partial class Module1
 
     internal static CRsFileTime* InitRsFileTime(CRsFileTime* pThis)
     {
-        CStringConstruct((ATL.bv*)pThis);
+        CStringConstruct((ATL.CString*)pThis);
         return pThis;
     }
 
     internal static void DestroyRsFileTime(CRsFileTime* pThis)
     {
-        CStringDestruct((ATL.bv*)pThis);
+        CStringDestruct((ATL.CString*)pThis);
     }
 
     /// <summary>

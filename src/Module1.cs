@@ -10,9 +10,9 @@ internal partial class Module1
 	/// The copy is skipped for a null destination. The finally releases the placement block only
 	/// when the copy throws.
 	/// </summary>
-	internal static unsafe void AllocatorConstructString(StringAllocator* b, bv* _Ptr, bv* _Val)
+	internal static unsafe void AllocatorConstructString(StringAllocator* b, CString* _Ptr, CString* _Val)
 	{
-		bv* ptr;
+		CString* ptr;
 		void* ptr2 = (void*)_Ptr;
 		ptr = _Ptr;
 		bool flag = false;
@@ -35,7 +35,7 @@ internal partial class Module1
 
 	internal static unsafe void DestroyStringNode(StringListNodeAllocator* b, StringListNod._Node* _Ptr)
 	{
-		Module1.CStringDestruct((bv*)((byte*)_Ptr + 8));
+		Module1.CStringDestruct((CString*)((byte*)_Ptr + 8));
 	}
 
 	internal static unsafe uint GetContainerSize(StrListMap* b)
@@ -105,12 +105,12 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe bv* ForwardString(bv* _Arg)
+	internal static unsafe CString* ForwardString(CString* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal static unsafe bv* ForwardStringReference(bv* _Arg)
+	internal static unsafe CString* ForwardStringReference(CString* _Arg)
 	{
 		return _Arg;
 	}
@@ -126,9 +126,9 @@ internal partial class Module1
 		Module1.DestroyList((StringList*)((byte*)_Ptr + 8));
 	}
 
-	internal static unsafe void ConstructString(bv* _Ptr, bv* _Val)
+	internal static unsafe void ConstructString(CString* _Ptr, CString* _Val)
 	{
-		bv* ptr;
+		CString* ptr;
 		void* ptr2 = (void*)_Ptr;
 		ptr = _Ptr;
 		bool flag = false;
@@ -151,7 +151,7 @@ internal partial class Module1
 
 	internal static unsafe void DestroyNodeString(StringListNod._Node* _Ptr)
 	{
-		Module1.CStringDestruct((bv*)((byte*)_Ptr + 8));
+		Module1.CStringDestruct((CString*)((byte*)_Ptr + 8));
 	}
 
 	internal static unsafe StrListMapIterator* ForwardEntry(StrListMapIterator* _Arg)
@@ -184,7 +184,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void* DeleteStringNode(StringListNod._Node* b, uint h)
 	{
-		Module1.CStringDestruct((bv*)((byte*)b + 8));
+		Module1.CStringDestruct((CString*)((byte*)b + 8));
 		if ((h & 1U) != 0U)
 		{
 			Module1.delete((void*)b);
@@ -194,7 +194,7 @@ internal partial class Module1
 
 	internal static unsafe void DisposeStringNode(StringListNod._Node* b)
 	{
-		Module1.CStringDestruct((bv*)((byte*)b + 8));
+		Module1.CStringDestruct((CString*)((byte*)b + 8));
 	}
 
 	internal static unsafe StrListMapNod._Node* AllocateNodes(StrListMapNodeAllocator* b, uint _Count)
@@ -222,9 +222,9 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal static unsafe void ConstructStringWithAllocator(StringAllocator* _Alval, bv* _Pdest, bv* _Src)
+	internal static unsafe void ConstructStringWithAllocator(StringAllocator* _Alval, CString* _Pdest, CString* _Src)
 	{
-		bv* ptr = _Pdest;
+		CString* ptr = _Pdest;
 		bool flag = false;
 		try
 		{
@@ -253,9 +253,9 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal static unsafe void ConstructStringInPlace(StringAllocator* b, bv* _Ptr, bv* _Val)
+	internal static unsafe void ConstructStringInPlace(StringAllocator* b, CString* _Ptr, CString* _Val)
 	{
-		bv* ptr = _Ptr;
+		CString* ptr = _Ptr;
 		bool flag = false;
 		try
 		{
@@ -330,7 +330,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe int GetDriveIndex(CRecFileData* b)
 	{
-		return Module1.CStringGetAt((ca*)((byte*)b + 16), 0) - 65;
+		return Module1.CStringGetAt((CSimpleString*)((byte*)b + 16), 0) - 65;
 	}
 
 	/// <summary>
@@ -660,7 +660,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool StringEquals(bv* str1, sbyte* psz2)
+	internal static unsafe bool StringEquals(CString* str1, sbyte* psz2)
 	{
 		return Module1.CStringCompare(str1, psz2) == 0;
 	}
@@ -1203,17 +1203,17 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool StringNotEquals(bv* str1, sbyte* psz2)
+	internal static unsafe bool StringNotEquals(CString* str1, sbyte* psz2)
 	{
 		return Module1.CStringCompare(str1, psz2) != 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool StringLess(bv* str1, bv* str2)
+	internal static unsafe bool StringLess(CString* str1, CString* str2)
 	{
 		// The right operand is passed as a raw character pointer. The result is negative when str1
 		// orders first.
-		return Module1.CStringCompare(str1, Module1.CStringGetString((ca*)str2)) < 0;
+		return Module1.CStringCompare(str1, Module1.CStringGetString((CSimpleString*)str2)) < 0;
 	}
 
 	internal static unsafe StdString* AssignString(StdString* b, StdString* _Right)

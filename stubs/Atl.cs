@@ -1,4 +1,4 @@
-// Stand-in for ATL: CString (bv/ca) and the ATL trace.
+// Stand-in for ATL: CString with its CSimpleString base, and the ATL trace.
 using System;
 using System.Runtime.InteropServices;
 using System.Text;
@@ -7,14 +7,14 @@ namespace ATL
 {
 	// A CString holds one pointer to its own heap copy of the characters (NUL-terminated, "" when empty).
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal unsafe struct bv
+	internal unsafe struct CString
 	{
 		internal sbyte* m_pszData;
 	}
 
-	// The same single pointer as bv.
+	// The same single pointer as CString, its base.
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ca
+	internal struct CSimpleString
 	{
 	}
 
@@ -48,26 +48,26 @@ internal partial class Module1
 		return d;
 	}
 
-	internal static unsafe ATL.bv* CStringConstruct(ATL.bv* b)
+	internal static unsafe ATL.CString* CStringConstruct(ATL.CString* b)
 	{
 		sbyte nul = 0;
 		*(sbyte**)b = AtlDup(&nul);
 		return b;
 	}
 
-	internal static unsafe ATL.bv* CStringConstruct(ATL.bv* b, ATL.bv* src)
+	internal static unsafe ATL.CString* CStringConstruct(ATL.CString* b, ATL.CString* src)
 	{
 		*(sbyte**)b = AtlDup(*(sbyte**)src);
 		return b;
 	}
 
-	internal static unsafe void CStringDestruct(ATL.bv* b)
+	internal static unsafe void CStringDestruct(ATL.CString* b)
 	{
 		free(*(sbyte**)b);
 		*(int*)b = 0;
 	}
 
-	internal static unsafe ATL.bv* CStringAssign(ATL.bv* b, ATL.bv* src)
+	internal static unsafe ATL.CString* CStringAssign(ATL.CString* b, ATL.CString* src)
 	{
 		if (b != src)
 		{
@@ -78,13 +78,13 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe sbyte* CStringGetString(ATL.ca* b)
+	internal static unsafe sbyte* CStringGetString(ATL.CSimpleString* b)
 	{
 		return *(sbyte**)b;
 	}
 
 	// Ordinal, byte by byte like strcmp: negative, 0 or positive.
-	internal static unsafe int CStringCompare(ATL.bv* b, sbyte* s)
+	internal static unsafe int CStringCompare(ATL.CString* b, sbyte* s)
 	{
 		byte* p = *(byte**)b;
 		byte* q = (byte*)s;
@@ -96,7 +96,7 @@ internal partial class Module1
 		return *p - *q;
 	}
 
-	internal static unsafe sbyte CStringGetAt(ATL.ca* b, uint i)
+	internal static unsafe sbyte CStringGetAt(ATL.CSimpleString* b, uint i)
 	{
 		return (*(sbyte**)b)[i];
 	}

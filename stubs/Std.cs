@@ -1724,9 +1724,9 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe ATL.bv* DereferenceIterator(std.StringListConstIterator* b)
+	internal static unsafe ATL.CString* DereferenceIterator(std.StringListConstIterator* b)
 	{
-		return (ATL.bv*)(*(int*)((nint)b + 8) + 8);
+		return (ATL.CString*)(*(int*)((nint)b + 8) + 8);
 	}
 
 	internal static unsafe LIST_NME_FILE_INFO* DereferenceIterator(std.NmeFileInfoListConstIterator* b)
@@ -1865,7 +1865,7 @@ internal partial class Module1
 		while (node != head)
 		{
 			std.StringListNod._Node* next = *(std.StringListNod._Node**)node;
-			CStringDestruct((ATL.bv*)((nint)node + 8));
+			CStringDestruct((ATL.CString*)((nint)node + 8));
 			delete((void*)node);
 			node = next;
 		}
@@ -1900,7 +1900,7 @@ internal partial class Module1
 		delete((void*)*(int*)((nint)list + 4));
 		*(int*)((nint)list + 4) = 0;
 		DestroyContainerBase((std._Container_base12*)list);
-		CStringDestruct((ATL.bv*)b);
+		CStringDestruct((ATL.CString*)b);
 	}
 
 	internal static unsafe void DestroyPair(std.rp* b)
@@ -2000,7 +2000,7 @@ internal partial class Module1
 		// Elements never move, so _Val may be an element of this queue.
 		nint p = (nint)@new(12u);
 		*(int*)p = *(int*)_Val;
-		CStringConstruct((ATL.bv*)(p + 4), (ATL.bv*)((nint)_Val + 4));
+		CStringConstruct((ATL.CString*)(p + 4), (ATL.CString*)((nint)_Val + 4));
 		*(int*)(p + 8) = *(int*)((nint)_Val + 8);
 		*(int*)(*(int*)((nint)b + 4) + (int)((off + size) % mapSize) * 4) = (int)p;
 		*(int*)((nint)b + 16) = (int)(size + 1u);
@@ -2095,7 +2095,7 @@ internal partial class Module1
 		for (int node = *(int*)end; node != end; node = *(int*)node)
 		{
 			int ptr = (int)@new(12u);
-			CStringConstruct((ATL.bv*)(ptr + 8), (ATL.bv*)(node + 8));
+			CStringConstruct((ATL.CString*)(ptr + 8), (ATL.CString*)(node + 8));
 			int prev = *(int*)(head + 4);
 			*(int*)ptr = head;
 			*(int*)(ptr + 4) = prev;
@@ -2298,12 +2298,12 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void Destroy(std.vk* pThis)
 	{
-		CStringDestruct((ATL.bv*)pThis);
+		CStringDestruct((ATL.CString*)pThis);
 	}
 
 	internal static unsafe void Destroy(std.vo* pThis)
 	{
-		CStringDestruct((ATL.bv*)pThis);
+		CStringDestruct((ATL.CString*)pThis);
 	}
 
 	// vector<_playfile_t> {proxy, first, last, end, allocator}, 168-byte elements.
@@ -3093,12 +3093,12 @@ internal partial class Module1
 	// releases the key's characters; the rest of the value holds no resources.
 	internal static unsafe void DestroyValue(std.StringMapValueAllocator* _Alval, std.StringMapValue* _Pdest)
 	{
-		CStringDestruct((ATL.bv*)_Pdest);
+		CStringDestruct((ATL.CString*)_Pdest);
 	}
 
 	internal static unsafe void DestroyValue(std.StringPairMapValueAllocator* _Alval, std.StringPairMapValue* _Pdest)
 	{
-		CStringDestruct((ATL.bv*)_Pdest);
+		CStringDestruct((ATL.CString*)_Pdest);
 	}
 
 	static unsafe void EraseStringSet(int node)
@@ -3107,7 +3107,7 @@ internal partial class Module1
 		{
 			EraseStringSet(*(int*)(node + 8));
 			int next = *(int*)node;
-			CStringDestruct((ATL.bv*)(node + 12));
+			CStringDestruct((ATL.CString*)(node + 12));
 			delete((void*)node);
 			node = next;
 		}
@@ -3125,7 +3125,7 @@ internal partial class Module1
 		*(int*)node = head;
 		*(int*)(node + 4) = _Wherenode;
 		*(int*)(node + 8) = head;
-		CStringConstruct((ATL.bv*)(node + 12), (ATL.bv*)(_Rootnode + 12));
+		CStringConstruct((ATL.CString*)(node + 12), (ATL.CString*)(_Rootnode + 12));
 		*(sbyte*)(node + 16) = *(sbyte*)(_Rootnode + 16);
 		*(sbyte*)(node + 17) = 0;
 		*(int*)node = CopySetNodes(head, *(int*)_Rootnode, node);

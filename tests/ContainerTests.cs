@@ -87,8 +87,8 @@ public unsafe class ContainerTests
 		Assert.Equal("abcdefghij0123456789", Native.Read(Module1.GetStringChars(s20)));
 		Assert.Equal("abcdefghij", Native.Read(Module1.GetStringChars(s10)));
 		Assert.True(Module1.StringNotEquals(s20, n.Str("abcdefghij")) && !Module1.StringNotEquals(s10, n.Str("abcdefghij")));
-		var c20 = new ATL.bv { m_pszData = Module1.GetStringChars(s20) };
-		var c10 = new ATL.bv { m_pszData = Module1.GetStringChars(s10) };
+		var c20 = new ATL.CString { m_pszData = Module1.GetStringChars(s20) };
+		var c10 = new ATL.CString { m_pszData = Module1.GetStringChars(s10) };
 		Assert.True(Module1.StringLess(&c10, &c20) && !Module1.StringLess(&c20, &c10) && !Module1.StringLess(&c10, &c10));
 		Module1.delete(*(int*)((byte*)s20 + 4));
 

@@ -74,7 +74,7 @@ public unsafe class FileListTests
 		for (int i = 0; i < 5; i++)
 		{
 			sbyte* s = n.Str("s" + i);
-			Module1.CStringConstruct((ATL.bv*)(src + 8 + 4 * i), (ATL.bv*)&s);
+			Module1.CStringConstruct((ATL.CString*)(src + 8 + 4 * i), (ATL.CString*)&s);
 		}
 		Module1.SetLastRecord(data, 11); Module1.SetStreamLength(data, 22); Module1.SetStreamLengthHighPart(data, 33);
 		Module1.Construct(null, (CRecFileData*)(dst + 8), data);
