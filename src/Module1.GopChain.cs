@@ -1,15 +1,8 @@
-using MSLib;
 using System;
 using System.Runtime.InteropServices;
-using System.Runtime.CompilerServices;
-using System.Diagnostics;
-using System.Diagnostics.Contracts;
-using Util = System.Diagnostics.Debug;
 
 internal partial class Module1
 {
-    #region Functions
-
     /// <summary>
     /// Clears the run flag at 30228 before waiting on the thread, with a 4 s cap, then calls ClearFrameState.
     /// The handle is zeroed so a second call does nothing.
@@ -98,16 +91,14 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void foi(CRecorder* h, Int32 b)
+    internal static unsafe void foi(CRecorder* b, Int32 value)
     {
-        *(Int32*)((Byte*)h + 1188444) = b;
+        *(Int32*)((Byte*)b + 1188444) = value;
     }
 
     internal static unsafe Int32 foj(CRecorder* b)
     {
-        Int32 value = *(Int32*)((Byte*)b + 1188444);
-
-        return value;
+        return *(Int32*)((Byte*)b + 1188444);
     }
 
     /// <summary>
@@ -159,7 +150,7 @@ internal partial class Module1
                 }
                 // The head's link is moved past the node before that node is freed, so the head
                 // never points at freed memory.
-                gop = (_gop_buffer*)(UInt32)(next);
+                gop = (_gop_buffer*)next;
                 *(Int32*)((Byte*)pGopBufferDst + 4256) = *(Int32*)((Byte*)gop + 4256);
                 FreeGopBuffer(gop);
             }
@@ -307,7 +298,7 @@ internal partial class Module1
 
         if ((Int32)first != (Int32)listEnd)
         {
-            gop = (_gop_buffer*)(UInt32)(first);
+            gop = (_gop_buffer*)first;
             prev = pGopBufferDst;
             next = (UInt32)(*(Int32*)((Byte*)gop + 4256));
             if ((Int32)next != (Int32)listEnd)
@@ -315,7 +306,7 @@ internal partial class Module1
                 do
                 {
                     prev = gop;
-                    gop = (_gop_buffer*)(UInt32)(next);
+                    gop = (_gop_buffer*)next;
                     next = (UInt32)(*(Int32*)((Byte*)gop + 4256));
                 }
                 while (next != (UInt32)listEnd);
@@ -333,14 +324,14 @@ internal partial class Module1
         CRecorder* listEnd = (CRecorder*)((Byte*)b + 16104);
 
         next = (UInt32)(*(Int32*)((Byte*)pGopBufferDst + 4256));
-        if (next != (UInt32)(((CRecorder*)listEnd)))
+        if (next != (UInt32)listEnd)
         {
             do
             {
-                pGopBufferDst = (_gop_buffer*)(UInt32)(next);
+                pGopBufferDst = (_gop_buffer*)next;
                 next = (UInt32)(*(Int32*)((Byte*)pGopBufferDst + 4256));
             }
-            while (next != (UInt32)(((CRecorder*)listEnd)));
+            while (next != (UInt32)listEnd);
 
             return pGopBufferDst;
         }
@@ -375,7 +366,7 @@ internal partial class Module1
                 *(Int32*)((Byte*)gop + 4256) = (Int32)reversed;
                 reversed = gop;
             }
-            while ((UInt32)(*(Int32*)((Byte*)pGopBufferDst + 4256)) != (UInt32)(((CRecorder*)listEnd)));
+            while ((UInt32)(*(Int32*)((Byte*)pGopBufferDst + 4256)) != (UInt32)listEnd);
         }
         *(Int32*)ppGopBufferSrc = (Int32)reversed;
     }
@@ -397,7 +388,7 @@ internal partial class Module1
                 pGopBufferDst = *(_gop_buffer**)link;
                 link = (_gop_buffer*)((Byte*)pGopBufferDst + 4256);
             }
-            while ((UInt32)(*(Int32*)link) != (UInt32)(((CRecorder*)listEnd)));
+            while ((UInt32)(*(Int32*)link) != (UInt32)listEnd);
         }
         *(Int32*)((Byte*)pGopBufferDst + 4256) = (Int32)pGopBufferSrc;
     }
@@ -423,10 +414,10 @@ internal partial class Module1
                     *(Int32*)((Byte*)pGopBufferDst + 4256) = *(Int32*)((Byte*)pGopBufferSrc + 4256);
                     break;
                 }
-                pGopBufferDst = (_gop_buffer*)(UInt32)(next);
+                pGopBufferDst = (_gop_buffer*)next;
                 link = (_gop_buffer*)((Byte*)pGopBufferDst + 4256);
             }
-            while ((UInt32)(*(Int32*)link) != (UInt32)(((CRecorder*)listEnd)));
+            while ((UInt32)(*(Int32*)link) != (UInt32)listEnd);
         }
     }
 
@@ -732,9 +723,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe Boolean IteratorsDiffer(std.PlayBackMediaListConstIterator* b, std.PlayBackMediaListConstIterator* _Right)
     {
-        return (Byte)(!IteratorsEqual(b, _Right)
-                          ? 1
-                          : 0) != 0;
+        return !IteratorsEqual(b, _Right);
     }
 
     internal static unsafe UInt32 GetSize(std.wv* b)
@@ -747,9 +736,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe UInt32 GetSize(std.PlayFileVector* b)
     {
-        UInt32 count = (UInt32)((*(Int32*)((Byte*)b + 8) - *(Int32*)((Byte*)b + 4)) / 168);
-
-        return count;
+        return (UInt32)((*(Int32*)((Byte*)b + 8) - *(Int32*)((Byte*)b + 4)) / 168);
     }
 
     /// <summary>
@@ -771,7 +758,7 @@ internal partial class Module1
         {
             inside = 0;
         }
-        if ((Byte)inside != 0)
+        if (inside != 0)
         {
             UInt32 index = (UInt32)(((Int32)_Val - *(Int32*)((Byte*)b + 4)) / 168);
 
@@ -812,9 +799,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe Boolean IteratorsDiffer(std.uu* b, std.uu* _Right)
     {
-        return (Byte)(!IteratorsEqual(b, _Right)
-                          ? 1
-                          : 0) != 0;
+        return !IteratorsEqual(b, _Right);
     }
 
     internal static unsafe std.StringMapValue* DereferenceIterator(std.StringMapIterator* b)
@@ -825,9 +810,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe Boolean IteratorsDiffer(std.StringMapConstIterator* b, std.StringMapConstIterator* _Right)
     {
-        return (Byte)(!IteratorsEqual(b, _Right)
-                          ? 1
-                          : 0) != 0;
+        return !IteratorsEqual(b, _Right);
     }
 
     internal static unsafe UInt32 GetSize(std.TimeFileVector* b)
@@ -853,7 +836,7 @@ internal partial class Module1
         {
             inside = 0;
         }
-        if ((Byte)inside != 0)
+        if (inside != 0)
         {
             UInt32 index = (UInt32)(((Int32)_Val - *(Int32*)((Byte*)b + 4)) / 192);
 
@@ -889,11 +872,7 @@ internal partial class Module1
     {
         CheckCompatible(b, _Right);
 
-        return (Byte)((Byte)(*(Int32*)((Byte*)b + 8) == (*(Int32*)((Byte*)_Right + 8))
-                                 ? 1
-                                 : 0) == 0
-                          ? 1
-                          : 0) != 0;
+        return *(Int32*)((Byte*)b + 8) != *(Int32*)((Byte*)_Right + 8);
     }
 
     internal static unsafe UInt32 GetSize(std.xv* b)
@@ -909,9 +888,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe Boolean IteratorsDiffer(std.StringPairMapConstIterator* b, std.StringPairMapConstIterator* _Right)
     {
-        return (Byte)(!IteratorsEqual(b, _Right)
-                          ? 1
-                          : 0) != 0;
+        return !IteratorsEqual(b, _Right);
     }
 
     internal static unsafe UInt32 GetSize(std.xy* b)
@@ -968,9 +945,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe Boolean IteratorsDiffer(std.CamDataRemListConstIterator* b, std.CamDataRemListConstIterator* _Right)
     {
-        return (Byte)(!IteratorsEqual(b, _Right)
-                          ? 1
-                          : 0) != 0;
+        return !IteratorsEqual(b, _Right);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -987,7 +962,7 @@ internal partial class Module1
             hasCurrent = 1;
         }
 
-        return (Byte)hasCurrent != 0;
+        return hasCurrent != 0;
     }
 
     internal static unsafe void Lock(std.WFilebuf* b)
@@ -1022,26 +997,20 @@ internal partial class Module1
         if (StreambufGptr((std.WStreambuf*)b) != null && (UInt32)(StreambufEback((std.WStreambuf*)b))
             < (UInt32)(StreambufGptr((std.WStreambuf*)b)))
         {
-            if ((Byte)(65535 == _Meta
-                           ? 1
-                           : 0) != 0
-                || (Byte)(*(UInt16*)(((Byte*)(StreambufGptr((std.WStreambuf*)b))) - 2) == _Meta
-                              ? 1
-                              : 0) != 0)
+            if (65535 == _Meta
+                || *(UInt16*)(((Byte*)(StreambufGptr((std.WStreambuf*)b))) - 2) == _Meta)
             {
                 StreambufGndec((std.WStreambuf*)b);
-                if (((UInt32)(_Meta)) != 65535)
+                if (_Meta != 65535)
                 {
-                    return (UInt16)(((UInt16)(_Meta)));
+                    return _Meta;
                 }
-                return (UInt16)(((UInt16)(0)));
+                return 0;
             }
         }
         putbackSlot = (std.WFilebuf*)((Byte*)b + 72);
         file = (UInt32)(*(Int32*)((Byte*)b + 84));
-        if (file != 0U && (Byte)(65535 == _Meta
-                                   ? 1
-                                   : 0) == 0)
+        if (file != 0U && 65535 != _Meta)
         {
             if (*(Int32*)((Byte*)b + 68) == 0)
             {
@@ -1056,19 +1025,19 @@ internal partial class Module1
                 {
                     pushed = 1;
                 }
-                if ((Byte)pushed != 0)
+                if (pushed != 0)
                 {
-                    return (UInt16)(((UInt16)(_Meta)));
+                    return _Meta;
                 }
             }
             if ((Int32)StreambufGptr((std.WStreambuf*)b) != (Int32)putbackSlot)
             {
                 *(UInt16*)((Byte*)putbackSlot) = _Meta;
                 SetPutbackArea(b);
-                return (UInt16)(((UInt16)(_Meta)));
+                return _Meta;
             }
         }
-        return (UInt16)(((UInt16)(65535)));
+        return 65535;
     }
 
     /// <summary>
@@ -1164,9 +1133,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe Boolean IteratorsDiffer(std.UserEventListConstIterator* b, std.UserEventListConstIterator* _Right)
     {
-        return (Byte)(!IteratorsEqual(b, _Right)
-                          ? 1
-                          : 0) != 0;
+        return !IteratorsEqual(b, _Right);
     }
 
     internal static unsafe _bookmark_info* DereferenceIterator(std.BookmarkListIterator* b)
@@ -1177,9 +1144,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe Boolean IteratorsDiffer(std.BookmarkListConstIterator* b, std.BookmarkListConstIterator* _Right)
     {
-        return (Byte)(!IteratorsEqual(b, _Right)
-                          ? 1
-                          : 0) != 0;
+        return !IteratorsEqual(b, _Right);
     }
 
     internal static unsafe UInt32 GetSize(std.yd* b)
@@ -1205,7 +1170,7 @@ internal partial class Module1
         {
             inside = 0;
         }
-        if ((Byte)inside != 0)
+        if (inside != 0)
         {
             UInt32 index = (UInt32)(((Int32)_Val - *(Int32*)((Byte*)b + 4)) / 24);
 
@@ -1238,6 +1203,4 @@ internal partial class Module1
     {
         return (UInt32)(*(Int32*)((Byte*)b + 8) - *(Int32*)((Byte*)b + 4) >> 2);
     }
-
-    #endregion
 }

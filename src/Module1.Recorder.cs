@@ -635,14 +635,14 @@ internal unsafe partial class Module1
                 if (*(ushort*)((int)gop + 2948) == 1)
                 {
                     RemoveFirstGop(pThis, pSecFrames);
-                    *(int*)((int)gop + 4256) = (int)((int)pThis + 16104);
+                    *(int*)((int)gop + 4256) = (int)pThis + 16104;
                     PushFrontGop(pThis, pNormalFrames, gop);
                     gop = GetFirstGop(pThis, pSecFrames);
                 }
                 else
                 {
                     RemoveFirstGop(pThis, pSecFrames);
-                    *(int*)((int)gop + 4256) = (int)((int)pThis + 16104);
+                    *(int*)((int)gop + 4256) = (int)pThis + 16104;
                     PushFrontGop(pThis, pEventFrames, gop);
                     gop = GetFirstGop(pThis, pSecFrames);
                 }

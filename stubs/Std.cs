@@ -1,7 +1,6 @@
 // Stand-in for the MSVC 2010 C++ standard library (std::) types and the template code the module instantiates.
 using System.Runtime.InteropServices;
 using System;
-using std;
 
 namespace std
 {
