@@ -3,7 +3,7 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
 
-// Calls a few of the library's jobs as the rest of the program would, on input it makes.
+// Calls a few of the library's functions as the rest of the program would, on input it makes.
 internal static unsafe class Example
 {
 	static sbyte* CStr(string s)
