@@ -942,7 +942,8 @@ NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
     }
 
     /// <summary>
-    /// Only the string at offset 4 is constructed here; DestroyReqFileListAccess destroys the same member.
+    /// Only the string at offset 4 is constructed here; DestroyReqFileListAccess destroys the same
+    /// member.
     /// </summary>
     internal static unsafe ReqFileListAccess* ConstructReqFileListAccess(ReqFileListAccess *_This)
     {

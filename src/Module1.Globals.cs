@@ -80,7 +80,8 @@ internal partial class Module1
 	internal static unsafe EvgReportVector* g_vecEvgReport = (EvgReportVector*)StaticConstruct(20u);
 	// std::list<CPlayBackMedia*> (DestroyGlobalPlayBackMediaList)
 	internal static unsafe _Container_base12* g_lstPlayBackMedia = (_Container_base12*)ListConstruct(12u);
-	// std::map<CString, std::list<LIST_NME_FILE_INFO>>, the folder file lists (DestroyGlobalNmeFileListMap)
+	// std::map<CString, std::list<LIST_NME_FILE_INFO>>, the folder file lists
+	// (DestroyGlobalNmeFileListMap)
 	internal static unsafe NmeFileListMap* g_mapNmeFileList = (NmeFileListMap*)TreeConstruct(36u, 0);
 	// std::map<__int64, std::list<CString>> (DestroyGlobalStrListMap)
 	internal static unsafe StrListMap* g_mapStrList = (StrListMap*)TreeConstruct(48u, 40);
@@ -183,8 +184,8 @@ internal partial class Module1
 		}
 	}
 
-	// The holder of the one file-list manager: DestroyManagerHolder destroys and frees the manager, then the holder
-	// is left empty.
+	// The holder of the one file-list manager: DestroyManagerHolder destroys and frees the manager,
+	// then the holder is left empty.
 	internal static unsafe void DestroyGlobalFileListManager()
 	{
 		fixed (FileListManagerPtr* b = &g_apFileListManager)

@@ -4,8 +4,8 @@ using System.Runtime.InteropServices;
 internal partial class Module1
 {
     /// <summary>
-    /// Clears the run flag at 30228 before waiting on the thread, with a 4 s cap, then calls ClearFrameState.
-    /// The handle is zeroed so a second call does nothing.
+    /// Clears the run flag at 30228 before waiting on the thread, with a 4 s cap, then calls
+    /// ClearFrameState. The handle is zeroed so a second call does nothing.
     /// </summary>
     internal static unsafe void StopFrameThread(CPlayback* b)
     {
@@ -159,8 +159,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Unlinks the front node without freeing it. The caller must get that node from GetFirstGop first, or
-    /// it is lost.
+    /// Unlinks the front node without freeing it. The caller must get that node from GetFirstGop
+    /// first, or it is lost.
     /// </summary>
     internal static unsafe void RemoveFirstGop(CRecorder* b, _gop_buffer* pGopBufferDst)
     {
@@ -186,7 +186,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// GetGopCount and GetGopNodeCount both count the nodes between the head and the list end. An empty list gives 0.
+    /// GetGopCount and GetGopNodeCount both count the nodes between the head and the list end. An
+    /// empty list gives 0.
     /// </summary>
     internal static unsafe Int32 GetGopCount(CRecorder* b, _gop_buffer* pGopBufferDst)
     {
@@ -247,8 +248,8 @@ internal partial class Module1
 
     /// <summary>
     /// Sums an estimate of memory held by the list: each node costs its payload at offset 48 plus
-    /// 4260 bytes. For payloads of 1000 and 2000 that gives 1000+4260+2000+4260 = 11520. GetGopPayloadSize gives
-    /// only the payload sum.
+    /// 4260 bytes. For payloads of 1000 and 2000 that gives 1000+4260+2000+4260 = 11520.
+    /// GetGopPayloadSize gives only the payload sum.
     /// </summary>
     internal static unsafe UInt32 GetGopMemorySize(CRecorder* b, _gop_buffer* pGopBufferDst)
     {
@@ -423,7 +424,8 @@ internal partial class Module1
 
     /// <summary>
     /// Trims the buffered list at offset 3324 while the flag at 828260 stays nonzero. It stops once
-    /// the list at 7580 is empty or the total from GetGopMemorySize fits within g_dwMaxChannelAlloc.
+    /// the list at 7580 is empty or the total from GetGopMemorySize fits within
+    /// g_dwMaxChannelAlloc.
     /// </summary>
     internal static unsafe void TrimGopCache(CRecorder* b)
     {
@@ -441,15 +443,17 @@ internal partial class Module1
                 {
                     break;
                 }
-                // The first call to FreeCacheGops passes only the excess bytes. After it runs, the size is
-                // measured again, and a node is dropped only if the list is still over the limit.
+                // The first call to FreeCacheGops passes only the excess bytes. After it runs, the
+                // size is measured again, and a node is dropped only if the list is still over the
+                // limit.
                 FreeCacheGops(b, 2, totalSize - g_dwMaxChannelAlloc);
                 if (GetGopMemorySize(b, (_gop_buffer*)((Byte*)b + 3324)) <= g_dwMaxChannelAlloc)
                 {
                     break;
                 }
-                // The front node is unlinked before it is freed. The counter at 24664 is lowered
-                // by the same per-node cost that GetGopMemorySize counts, 4260 bytes plus the payload size.
+                // The front node is unlinked before it is freed. The counter at 24664 is lowered by
+                // the same per-node cost that GetGopMemorySize counts, 4260 bytes plus the payload
+                // size.
                 gop = GetFirstGop(b, (_gop_buffer*)((Byte*)b + 3324));
                 *(Int32*)((Byte*)b + 24664) = *(Int32*)((Byte*)b + 24664) + (-4260 - *(Int32*)((Byte*)gop + 48));
                 RemoveFirstGop(b, (_gop_buffer*)((Byte*)b + 3324));
@@ -507,8 +511,8 @@ internal partial class Module1
 
     /// <summary>
     /// Uses bNoGop and dwNoGopTick as state held by the caller across calls. The first call starts
-    /// the timer, and SetRecordState is called only after more than 1000 ms pass with the flag at 24764 still
-    /// set.
+    /// the timer, and SetRecordState is called only after more than 1000 ms pass with the flag at
+    /// 24764 still set.
     /// </summary>
     internal static unsafe void CheckNoGop(CRecorder* b, Int32* bNoGop, UInt32* dwNoGopTick)
     {
@@ -586,9 +590,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Picks which pair of recorder values is passed to ReduceGopFrames. When bits 8 and 0x10 are both clear,
-    /// ReduceGopFrames also needs a nonzero field at offset 56. Otherwise only a positive count at offset 52 is
-    /// required.
+    /// Picks which pair of recorder values is passed to ReduceGopFrames. When bits 8 and 0x10 are
+    /// both clear, ReduceGopFrames also needs a nonzero field at offset 56. Otherwise only a
+    /// positive count at offset 52 is required.
     /// </summary>
     internal static unsafe void ReduceWriteGopFrames(CRecorder* b, _gop_buffer* pWriteGOP)
     {
@@ -614,8 +618,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Calls MarkPreRecordGops once for each set pre-record bit, each with its own stored time value. Bits 0x100
-    /// and above all share the value at 827880.
+    /// Calls MarkPreRecordGops once for each set pre-record bit, each with its own stored time
+    /// value. Bits 0x100 and above all share the value at 827880.
     /// </summary>
     internal static unsafe void MarkPreRecordEvents(CRecorder* b, _gop_buffer* pWriteGOP, UInt32 dwPreRecEvent)
     {

@@ -4,8 +4,9 @@ using std;
 internal partial class Module1
 {
 	/// <summary>
-	/// The file-list manager that FileListThreadRun serves, held like the other owners of a
-	/// manager (GetManager reads it, ResetManager/MoveFileListManager replace it, DestroyManagerHolder destroys it).
+	/// The file-list manager that FileListThreadRun serves, held like the other owners of a manager
+	/// (GetManager reads it, ResetManager/MoveFileListManager replace it, DestroyManagerHolder
+	/// destroys it).
 	/// </summary>
 	internal static FileListManagerPtr g_apFileListManager;
 
@@ -165,8 +166,8 @@ internal partial class Module1
 
 	/// <summary>
 	/// Closes the table with a section that starts at the tail item's end time and points just past
-	/// its data (WriteMetaItems leaves room for it), then writes all sections at the file pointer. Returns the
-	/// bytes written.
+	/// its data (WriteMetaItems leaves room for it), then writes all sections at the file pointer.
+	/// Returns the bytes written.
 	/// </summary>
 	internal static unsafe uint WriteSectionTable(CMetaSecHeader* b, void* hFile, CMetaItem* pTail)
 	{

@@ -200,8 +200,8 @@ internal partial class Module1
         {
             if ((uint)(*(int*)((nint)Hour + 4 * num)) > 0 && (uint)(*(int*)((nint)Hour + 4 * num)) > 314572800)
             {
-                // 3 is the same code that CountRecReaderError counts at offset 308 and answers with 1, unlike
-                // codes 1 and 2.
+                // 3 is the same code that CountRecReaderError counts at offset 308 and answers with
+                // 1, unlike codes 1 and 2.
                 return 3u;
             }
             num++;
@@ -229,8 +229,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same summing rule as the V3 reader's GetFrameSizeTotal, applied to the current-format reader. The two must stay in step
-    /// because they read the same _dgop_data layout.
+    /// Same summing rule as the V3 reader's GetFrameSizeTotal, applied to the current-format
+    /// reader. The two must stay in step because they read the same _dgop_data layout.
     /// </summary>
     internal static unsafe uint GetFrameSizeTotal(CRecReaderCurrent* b, _dgop_data* gop_data)
     {
@@ -270,7 +270,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same 60-entry, 300 MiB check as the V3 reader's CheckHourSizes, applied to the current-format reader.
+    /// Same 60-entry, 300 MiB check as the V3 reader's CheckHourSizes, applied to the
+    /// current-format reader.
     /// </summary>
     internal static unsafe uint CheckHourSizes(CRecReaderCurrent* b, _dinfo_hour* Hour)
     {
@@ -289,7 +290,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same as the V3 reader's SeekData, except that the smallest accepted position here is 296, not 288.
+    /// Same as the V3 reader's SeekData, except that the smallest accepted position here is 296,
+    /// not 288.
     /// </summary>
     internal static unsafe int SeekData(CRecReaderCurrent* b, uint dwOffset)
     {
@@ -427,8 +429,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Used space, the counterpart of GetRingFreeSize. With capacity 100, positions 10 and 30 give 20, and
-    /// equal positions give 0. For any state the two results add up to the capacity.
+    /// Used space, the counterpart of GetRingFreeSize. With capacity 100, positions 10 and 30 give
+    /// 20, and equal positions give 0. For any state the two results add up to the capacity.
     /// </summary>
     internal static unsafe int GetRingUsedSize(CRingBuffer* b)
     {
@@ -446,7 +448,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Starts the ring empty with a capacity of 1. The int at offset 12 holds the NewArray(1) result.
+    /// Starts the ring empty with a capacity of 1. The int at offset 12 holds the NewArray(1)
+    /// result.
     /// </summary>
     internal static unsafe CRingBuffer* ConstructRingBuffer(CRingBuffer* b)
     {

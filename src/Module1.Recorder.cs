@@ -40,7 +40,8 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// ClearPlayFileLists runs only when a non-null recorder is assigned. Clearing to null skips it.
+    /// ClearPlayFileLists runs only when a non-null recorder is assigned. Clearing to null skips
+    /// it.
     /// </summary>
     internal static void SetPlaybackRecorder(CPlayback* pThis, CRecorder* pRecorder)
     {
@@ -561,8 +562,8 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Both ring buffers are passed to ResetRingBuffer before the flag at 828280 is set. The suspend tick and
-    /// marker are recorded only when bSuspend is nonzero.
+    /// Both ring buffers are passed to ResetRingBuffer before the flag at 828280 is set. The
+    /// suspend tick and marker are recorded only when bSuspend is nonzero.
     /// </summary>
     internal static void fiv(CRecorder* pThis, int bSuspend)
     {
@@ -621,9 +622,9 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// Drains pSecFrames in order, sending each group whose value at offset 2948 is 1 to
-    /// pNormalFrames and every other group to pEventFrames. RemoveFirstGop must unlink the head before PushFrontGop
-    /// relinks it, and the next pointer is reset to the sentinel at pThis+16104 so the group never
-    /// carries its old chain into the new list.
+    /// pNormalFrames and every other group to pEventFrames. RemoveFirstGop must unlink the head
+    /// before PushFrontGop relinks it, and the next pointer is reset to the sentinel at pThis+16104
+    /// so the group never carries its old chain into the new list.
     /// </summary>
     internal static void SplitGopsByType(CRecorder* pThis, _gop_buffer* pSecFrames, _gop_buffer* pNormalFrames, _gop_buffer* pEventFrames)
     {

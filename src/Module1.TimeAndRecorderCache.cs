@@ -164,8 +164,9 @@ internal partial class Module1
 
 	/// <summary>
 	/// The cache-check thread (CacheCheckProc) runs this until StopCacheCheckThread clears +828356.
-	/// Each round trims the cache (TrimGopCache), runs the no-GOP watchdog (CheckNoGop) and the camera-data removal
-	/// step (ProcessCameraDataRemoval), which sleeps 10 or 50 ms, so the loop does not spin.
+	/// Each round trims the cache (TrimGopCache), runs the no-GOP watchdog (CheckNoGop) and the
+	/// camera-data removal step (ProcessCameraDataRemoval), which sleeps 10 or 50 ms, so the loop does
+	/// not spin.
 	/// </summary>
 	internal static unsafe void RunCacheCheck(CRecorder* b)
 	{
@@ -187,8 +188,9 @@ internal partial class Module1
 
 	/// <summary>
 	/// Frees GOPs from the front of the cache chain (+3324) until dwSize bytes are freed, counting
-	/// each node as GetGopMemorySize does (payload + 4260) and lowering the counter at +24664 by the same, but
-	/// never below nMinCount nodes; TrimGopCache drops further nodes itself when that is not enough.
+	/// each node as GetGopMemorySize does (payload + 4260) and lowering the counter at +24664 by the
+	/// same, but never below nMinCount nodes; TrimGopCache drops further nodes itself when that is not
+	/// enough.
 	/// </summary>
 	internal static unsafe void FreeCacheGops(CRecorder* b,int nMinCount,uint dwSize)
 	{
@@ -230,9 +232,9 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Pre-record marking: every GOP of the cache chain (+3324) that starts within i64PreRec
-	/// (100 ns units, as SetPrePostRecTimes stores them) before pstGOP, up to pstGOP itself, gets dwEvent in its
-	/// group flags at +2944.
+	/// Pre-record marking: every GOP of the cache chain (+3324) that starts within i64PreRec (100 ns
+	/// units, as SetPrePostRecTimes stores them) before pstGOP, up to pstGOP itself, gets dwEvent in
+	/// its group flags at +2944.
 	/// </summary>
 	internal static unsafe void MarkPreRecordGops(CRecorder* b,_SYSTEMTIME* pstGOP,uint dwEvent,long i64PreRec)
 	{
@@ -250,8 +252,9 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The no-GOP watchdog's action: sets the recording state at +24744 (what GetRecordState and CheckNoGop read) and
-	/// the record type at +24756 (what ReduceWriteGopFrames reads); CheckNoGop passes 0, 0 to end the recording state.
+	/// The no-GOP watchdog's action: sets the recording state at +24744 (what GetRecordState and
+	/// CheckNoGop read) and the record type at +24756 (what ReduceWriteGopFrames reads); CheckNoGop
+	/// passes 0, 0 to end the recording state.
 	/// </summary>
 	internal static unsafe void SetRecordState(CRecorder* b,int bRecord,uint dwRecType)
 	{
@@ -260,9 +263,10 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Queues a removal for ProcessCameraDataRemoval to carry out: only a recorder whose OID (+28) matches takes it. The
-	/// time goes to +828332, the tick at +828336 is cleared so the first try is not delayed, and the
-	/// request flag at +828340 is set. ProcessCameraDataRemoval always removes towards the past (-1).
+	/// Queues a removal for ProcessCameraDataRemoval to carry out: only a recorder whose OID (+28)
+	/// matches takes it. The time goes to +828332, the tick at +828336 is cleared so the first try is
+	/// not delayed, and the request flag at +828340 is set. ProcessCameraDataRemoval always removes
+	/// towards the past (-1).
 	/// </summary>
 	internal static unsafe void ReserveCameraDataRemoval(CRecorder* b,sbyte* btOID,int tDateTime,int nDirection)
 	{
@@ -275,10 +279,10 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Drops the camera's cached GOPs (chain +3324) whose frames all lie before tDateTime
-	/// (nDirection negative) or all at or after it (otherwise), lowering +24664 as TrimGopCache does. Frame
-	/// times are compared unsigned, as in CutGopsAtTime. Returns 0 when btOID is not this recorder's or a GOP
-	/// spans the time (it is kept, so ProcessCameraDataRemoval tries again later), else 1.
+	/// Drops the camera's cached GOPs (chain +3324) whose frames all lie before tDateTime (nDirection
+	/// negative) or all at or after it (otherwise), lowering +24664 as TrimGopCache does. Frame times
+	/// are compared unsigned, as in CutGopsAtTime. Returns 0 when btOID is not this recorder's or a
+	/// GOP spans the time (it is kept, so ProcessCameraDataRemoval tries again later), else 1.
 	/// </summary>
 	internal static unsafe int RemoveCameraData(CRecorder* b,sbyte* btOID,int tDateTime,int nDirection)
 	{

@@ -1923,7 +1923,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The subtree teardown of EraseSubtree for TidyTree's map, which stops at the head instead of a nil flag.
+	/// The subtree teardown of EraseSubtree for TidyTree's map, which stops at the head instead of a
+	/// nil flag.
 	/// </summary>
 	internal static unsafe void EraseFileListMap(std.NmeFileListMapTree* b, std.NmeFileListMapNod._Node* _Rootnode)
 	{
@@ -2053,7 +2054,8 @@ internal partial class Module1
 		return (std.RecFileDataListNod._Node*)@new(checked(_Count * 40u));
 	}
 
-	// map<__int64, list<CString>>: tree iterator {proxy, next, node}, pair<iterator, bool> is 16 bytes.
+	// map<__int64, list<CString>>: tree iterator {proxy, next, node}, pair<iterator, bool> is 16
+	// bytes.
 
 	internal static unsafe void ConstructIterator(std.StrListMapConstIterator* b)
 	{
@@ -2459,10 +2461,10 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	// deque<tagMetaDataFrameMain*> {proxy, map +4, mapsize +8, offset +12, size +16}: blocks of
-	// four pointers; element n of the map sits in block n / 4 (wrapping at mapsize), slot n % 4.
-	// Its iterator is {owner, next, offset}: the containers here carry no proxy (ConstructContainerBase leaves the
-	// word 0), so the owner word holds the deque itself.
+	// deque<tagMetaDataFrameMain*> {proxy, map +4, mapsize +8, offset +12, size +16}: blocks of four
+	// pointers; element n of the map sits in block n / 4 (wrapping at mapsize), slot n % 4. Its
+	// iterator is {owner, next, offset}: the containers here carry no proxy (ConstructContainerBase
+	// leaves the word 0), so the owner word holds the deque itself.
 
 	/// <summary>
 	/// push_back. When a new block would be needed and the map has no spare entry, the map grows
@@ -2567,8 +2569,8 @@ internal partial class Module1
 	// list<CPlayBackMedia*> iterators {proxy, next, node} and their reverse_iterator wrappers.
 
 	/// <summary>
-	/// Destroys the reverse iterator's base iterator. Iterators are never put on a chain (see AssignIteratorBase),
-	/// so it only drops the owner.
+	/// Destroys the reverse iterator's base iterator. Iterators are never put on a chain (see
+	/// AssignIteratorBase), so it only drops the owner.
 	/// </summary>
 	internal static unsafe void DestroyIterator(std.PlayBackMediaListReverseIteratorBase* b)
 	{
@@ -2624,8 +2626,8 @@ internal partial class Module1
 		return *(int*)((nint)b + 8) == *(int*)((nint)_Right + 8);
 	}
 
-	// Unlinks from the container's proxy chain (as OrphanAllIterators walks it) every iterator whose pointer at offset 8
-	// lies in [_First, _Last].
+	// Unlinks from the container's proxy chain (as OrphanAllIterators walks it) every iterator whose
+	// pointer at offset 8 lies in [_First, _Last].
 	static unsafe void OrphanIteratorRange(void* cont, uint _First, uint _Last)
 	{
 		int proxy = *(int*)cont;
@@ -2659,7 +2661,8 @@ internal partial class Module1
 		}
 	}
 
-	// Iterator constructors {proxy, next iterator, pointer}: the owner is the container's proxy word (as AssignIteratorBase copies it).
+	// Iterator constructors {proxy, next iterator, pointer}: the owner is the container's proxy word
+	// (as AssignIteratorBase copies it).
 	internal static unsafe std.StdStringConstIterator* ConstructIterator(std.StdStringConstIterator* b, sbyte* _Parg, std._Container_base12* _Pstring)
 	{
 		*(int*)b = _Pstring != null ? *(int*)_Pstring : 0;
@@ -2764,7 +2767,8 @@ internal partial class Module1
 		return b;
 	}
 
-	// Dereference: list nodes keep the value at offset 8, tree nodes at 12, vector iterators point at it.
+	// Dereference: list nodes keep the value at offset 8, tree nodes at 12, vector iterators point at
+	// it.
 	internal static unsafe CPlayBackMedia** DereferenceIterator(std.PlayBackMediaListConstIterator* b)
 	{
 		return (CPlayBackMedia**)(*(int*)((nint)b + 8) + 8);
@@ -2915,8 +2919,9 @@ internal partial class Module1
 		ConstructValue(_Alval, (int)_Pdest, (int)_Src);
 	}
 
-	// push_back's room check: when fewer than _Count free slots remain, the storage moves to a block of the
-	// grown capacity, the elements are copied over, the old block is freed and all iterators are orphaned.
+	// push_back's room check: when fewer than _Count free slots remain, the storage moves to a block
+	// of the grown capacity, the elements are copied over, the old block is freed and all iterators
+	// are orphaned.
 	internal static unsafe void Reserve(std.PlayFileVector* b, uint _Count)
 	{
 		int first = *(int*)((nint)b + 4);
@@ -3088,8 +3093,8 @@ internal partial class Module1
 		return (std.PlainSetNod._Node*)@new(checked(_Count * 20u));
 	}
 
-	// Tree values keyed by a CString at offset 0 (the map pairs vg/vj destroy the same way): destroying one
-	// releases the key's characters; the rest of the value holds no resources.
+	// Tree values keyed by a CString at offset 0 (the map pairs vg/vj destroy the same way):
+	// destroying one releases the key's characters; the rest of the value holds no resources.
 	internal static unsafe void DestroyValue(std.StringMapValueAllocator* _Alval, std.StringMapValue* _Pdest)
 	{
 		CStringDestruct((ATL.CString*)_Pdest);
@@ -3112,8 +3117,8 @@ internal partial class Module1
 		}
 	}
 
-	// Copies the subtree of _Rootnode (set<CString> nodes as in TidyTree) below _Wherenode; nil links become
-	// the destination head.
+	// Copies the subtree of _Rootnode (set<CString> nodes as in TidyTree) below _Wherenode; nil links
+	// become the destination head.
 	static unsafe int CopySetNodes(int head, int _Rootnode, int _Wherenode)
 	{
 		if (*(sbyte*)(_Rootnode + 17) != 0)
@@ -3132,8 +3137,8 @@ internal partial class Module1
 		return node;
 	}
 
-	// Fills the empty tree b {proxy, comparator, head 8, size 12} with a copy of _Right's nodes and fixes the
-	// head links: parent = root, left = leftmost, right = rightmost.
+	// Fills the empty tree b {proxy, comparator, head 8, size 12} with a copy of _Right's nodes and
+	// fixes the head links: parent = root, left = leftmost, right = rightmost.
 	static unsafe void CopySetTree(std.StringSetTree* b, std.StringSetTree* _Right)
 	{
 		int head = *(int*)((nint)b + 8);
@@ -3187,8 +3192,8 @@ internal partial class Module1
 		CopySetTree(b, _Right);
 	}
 
-	// The filebuf's one-character putback: the get area (first +4, next +8, end +12, as StreambufEback/StreambufGptr read it)
-	// becomes the wide-character slot at offset 72 alone.
+	// The filebuf's one-character putback: the get area (first +4, next +8, end +12, as
+	// StreambufEback/StreambufGptr read it) becomes the wide-character slot at offset 72 alone.
 	internal static unsafe void SetPutbackArea(std.WFilebuf* b)
 	{
 		int slot = (int)((nint)b + 72);
