@@ -43,7 +43,7 @@ internal partial class Module1
 	internal static int bji;
 	internal static int bjk;
 	internal static int bjl;
-	internal static int ccj;
+	internal static int _Stinit; // the filebuf's initial conversion state (SetBuffer), not a size
 	internal static int cgz;
 	internal static int chb;
 	internal static int chc;

@@ -1072,7 +1072,7 @@ internal partial class Module1
                 *(SByte*)((Byte*)b + 74) = 0;
                 StreambufInit((std.WStreambuf*)b);
                 *(Int32*)((Byte*)b + 84) = (Int32)stream;
-                *(Int32*)((Byte*)b + 76) = ccj;
+                *(Int32*)((Byte*)b + 76) = _Stinit;
                 *(Int32*)((Byte*)b + 68) = 0;
                 return (std.WStreambuf*)b;
             }
