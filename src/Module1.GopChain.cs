@@ -472,7 +472,7 @@ internal partial class Module1
         if (*(Int32*)((Byte*)b + 828340) != 0)
         {
             UInt32 state = (UInt32)(*(Int32*)((Byte*)b + 24784));
-            if (state == 0U || state == 0xFFFFFFFFU)
+            if (state == 0U || state == uint.MaxValue)
             {
                 UInt32 now = GetTickCount();
                 UInt32 lastTick = (UInt32)(*(Int32*)((Byte*)b + 828336));
