@@ -464,15 +464,15 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Runs one step of a background loop. When the flag at 828340 is set and the state at 24784 is
-    /// 0 or all ones, it tries RemoveCameraData at most once every 60 s.
+    /// Runs one step of a background loop. When the flag at 828340 is set and no file handle is open
+    /// at 24784 (0 or all ones), it tries RemoveCameraData at most once every 60 s.
     /// </summary>
     internal static unsafe void ProcessCameraDataRemoval(CRecorder* b)
     {
         if (*(Int32*)((Byte*)b + 828340) != 0)
         {
-            UInt32 state = (UInt32)(*(Int32*)((Byte*)b + 24784));
-            if (state == 0U || state == uint.MaxValue)
+            UInt32 hFile = (UInt32)(*(Int32*)((Byte*)b + 24784));
+            if (hFile == 0U || hFile == uint.MaxValue)
             {
                 UInt32 now = GetTickCount();
                 UInt32 lastTick = (UInt32)(*(Int32*)((Byte*)b + 828336));
