@@ -1916,17 +1916,17 @@ internal partial class Module1
 	internal static unsafe void TidyTree(std.NmeFileListMapTree* b)
 	{
 		int head = *(int*)((nint)b + 8);
-		EraseFileListMap(b, *(std.NmeFileListMapNod._Node**)(head + 4));
+		EraseSubtree(b, *(std.NmeFileListMapNod._Node**)(head + 4));
 		delete((void*)head);
 		*(int*)((nint)b + 8) = 0;
 		*(int*)((nint)b + 12) = 0;
 	}
 
 	/// <summary>
-	/// The subtree teardown of EraseSubtree for TidyTree's map, which stops at the head instead of a
-	/// nil flag.
+	/// The subtree teardown of the other trees' EraseSubtree, for the CString-keyed file-list map,
+	/// which stops at the head instead of a nil flag.
 	/// </summary>
-	internal static unsafe void EraseFileListMap(std.NmeFileListMapTree* b, std.NmeFileListMapNod._Node* _Rootnode)
+	internal static unsafe void EraseSubtree(std.NmeFileListMapTree* b, std.NmeFileListMapNod._Node* _Rootnode)
 	{
 		std.NmeFileListMapNod._Node* node = _Rootnode;
 		std.NmeFileListMapNod._Node* head = *(std.NmeFileListMapNod._Node**)((nint)b + 8);
@@ -1934,7 +1934,7 @@ internal partial class Module1
 		{
 			do
 			{
-				EraseFileListMap(b, (std.NmeFileListMapNod._Node*)(*(int*)((nint)node + 8)));
+				EraseSubtree(b, (std.NmeFileListMapNod._Node*)(*(int*)((nint)node + 8)));
 				node = (std.NmeFileListMapNod._Node*)(*(int*)node);
 				DestroyPair((std.NmeFileListMapPairBase*)((nint)_Rootnode + 12));
 				delete((void*)_Rootnode);
