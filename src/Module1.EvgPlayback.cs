@@ -40,9 +40,9 @@ internal partial class Module1
 
 	internal static unsafe void WriteDebugLog(int nLevel,sbyte* pMsg)
 	{
-		string text_a = new string(pMsg);
-		string text_b = "REC";
-		MSLib.Diagnostics.NIWDebug.WriteLine(text_a,text_b,text_b,nLevel);
+		string message = new string(pMsg);
+		string tag = "REC";
+		MSLib.Diagnostics.NIWDebug.WriteLine(message,tag,tag,nLevel);
 	}
 
 	internal static uint GetTickDiff(uint nPre,uint nCur)
@@ -681,9 +681,9 @@ internal partial class Module1
 
 	internal static unsafe void WriteDebugLogB(int nLevel,sbyte* pMsg)
 	{
-		string text_a = new string(pMsg);
-		string text_b = "REC";
-		MSLib.Diagnostics.NIWDebug.WriteLine(text_a,text_b,text_b,nLevel);
+		string message = new string(pMsg);
+		string tag = "REC";
+		MSLib.Diagnostics.NIWDebug.WriteLine(message,tag,tag,nLevel);
 	}
 
 	internal static uint GetTickDiffB(uint nPre,uint nCur)
@@ -1066,9 +1066,9 @@ internal partial class Module1
 
 	internal static unsafe void WriteDebugLogC(int nLevel,sbyte* pMsg)
 	{
-		string text_a = new string(pMsg);
-		string text_b = "REC";
-		MSLib.Diagnostics.NIWDebug.WriteLine(text_a,text_b,text_b,nLevel);
+		string message = new string(pMsg);
+		string tag = "REC";
+		MSLib.Diagnostics.NIWDebug.WriteLine(message,tag,tag,nLevel);
 	}
 
 	internal static uint GetTickDiffC(uint nPre,uint nCur)

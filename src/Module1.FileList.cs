@@ -80,21 +80,22 @@ unsafe internal partial class Module1
     /// </summary>
     internal static unsafe sbyte* GetStringData(std.StdString *b)
     {
-sbyte *retval;
-// When the capacity field at offset 24 is 16 or more the text lives in a separate buffer whose
-// pointer sits at offset 4; below 16 the characters are stored inline starting at offset 4.
-uint num = *(uint *)((nint)b + 24);
-if (16U <= num)
-{
-b = (std.StdString *)((nint)b + 4);
-retval = *(sbyte **)b;
-}
-else
-{
-b = (std.StdString *)((nint)b + 4);
-retval = (sbyte *)b;
-}
-return (sbyte*)retval;
+        sbyte *retval;
+        // When the capacity field at offset 24 is 16 or more the text lives in a separate buffer
+        // whose pointer sits at offset 4; below 16 the characters are stored inline starting at
+        // offset 4.
+        uint num = *(uint *)((nint)b + 24);
+        if (16U <= num)
+        {
+            b = (std.StdString *)((nint)b + 4);
+            retval = *(sbyte **)b;
+        }
+        else
+        {
+            b = (std.StdString *)((nint)b + 4);
+            retval = (sbyte *)b;
+        }
+        return retval;
     }
 
     internal static unsafe void Deallocate(std.CharAllocator* b, sbyte* _Ptr, uint __unnamed001)
@@ -823,9 +824,9 @@ return (sbyte*)retval;
     /// </summary>
     internal static unsafe void WriteDebugLogG(int nLevel, sbyte *pMsg)
     {
-string logMessage = new string(pMsg);
-string empty = "REC";
-NIWDebug.WriteLine(logMessage, empty, empty, nLevel);
+        string message = new string(pMsg);
+        string tag = "REC";
+        NIWDebug.WriteLine(message, tag, tag, nLevel);
     }
 
     /// <summary>

@@ -10,8 +10,8 @@ internal partial class Module1
         // pMsg must point to a null-terminated byte string, which is decoded with the system
         // default code page.
         string message = new string(pMsg);
-        string category = "REC";
-        MSLib.Diagnostics.NIWDebug.WriteLine(message, category, category, nLevel);
+        string tag = "REC";
+        MSLib.Diagnostics.NIWDebug.WriteLine(message, tag, tag, nLevel);
     }
 
     internal static uint GetElapsed(uint nPre, uint nCur)

@@ -41,11 +41,9 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void WriteDebugLogD(int nLevel, sbyte* pMsg)
     {
-        string value;
-        string value2;
-        value = new string(pMsg);
-        value2 = "REC";
-        MSLib.Diagnostics.NIWDebug.WriteLine(value, value2, value2, nLevel);
+        string message = new string(pMsg);
+        string tag = "REC";
+        MSLib.Diagnostics.NIWDebug.WriteLine(message, tag, tag, nLevel);
     }
 
     /// <summary>
@@ -735,11 +733,9 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void WriteDebugLogF(int nLevel, sbyte* pMsg)
     {
-        string value;
-        string value2;
-        value = new string(pMsg);
-        value2 = "REC";
-        MSLib.Diagnostics.NIWDebug.WriteLine(value, value2, value2, nLevel);
+        string message = new string(pMsg);
+        string tag = "REC";
+        MSLib.Diagnostics.NIWDebug.WriteLine(message, tag, tag, nLevel);
     }
 
     /// <summary>

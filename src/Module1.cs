@@ -289,9 +289,9 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void WriteRecorderLog(int nLevel, sbyte* pMsg)
 	{
-		string text = new string(pMsg);
-		string programModuleName = "REC";
-		NIWDebug.WriteLine(text, programModuleName, programModuleName, nLevel);
+		string message = new string(pMsg);
+		string tag = "REC";
+		NIWDebug.WriteLine(message, tag, tag, nLevel);
 	}
 
 	/// <summary>
@@ -751,9 +751,9 @@ internal partial class Module1
 
 	internal static unsafe void WriteMetadataLog(int nLevel, sbyte* pMsg)
 	{
-		string text = new string(pMsg);
-		string programModuleName = "REC";
-		NIWDebug.WriteLine(text, programModuleName, programModuleName, nLevel);
+		string message = new string(pMsg);
+		string tag = "REC";
+		NIWDebug.WriteLine(message, tag, tag, nLevel);
 	}
 
 	/// <summary>
