@@ -93,33 +93,33 @@ internal partial class Module1
 	{
 		*(int*)pEvgFrame = *(int*)pMetadataFrame;
 		*(int*)((nint)pEvgFrame+4) = *(int*)((nint)pMetadataFrame+4);
-		int num = 0;
+		int i = 0;
 		// A count of zero or less copies only the two header ints and leaves the object area
 		// untouched.
 		if(0 < *(int*)((nint)pMetadataFrame+4))
 		{
-			tagMetaDataFrameMain* ref_a = (tagMetaDataFrameMain*)((nint)pMetadataFrame+8);
-			EVG_FRAME_T* ref_b = (EVG_FRAME_T*)((nint)pEvgFrame+16);
+			tagMetaDataFrameMain* pRects = (tagMetaDataFrameMain*)((nint)pMetadataFrame+8);
+			EVG_FRAME_T* pCursor = (EVG_FRAME_T*)((nint)pEvgFrame+16);
 			// Negated base address: adding it to a field pointer and the stored value yields that
 			// value plus the field's offset from the frame start, so each rect is read at the
 			// address held in the metadata frame, adjusted by how far the write cursor has moved.
-			EVG_FRAME_T* num2 = (EVG_FRAME_T*)(-16-(nint)pEvgFrame);
+			EVG_FRAME_T* negBase = (EVG_FRAME_T*)(-16-(nint)pEvgFrame);
 			do
 			{
-				// Each copied object is five 4-byte fields written at ref_b-8 through ref_b+8, so
+				// Each copied object is five 4-byte fields written at pCursor-8 through pCursor+8, so
 				// the first object starts at byte 8 of the event frame, right after the two header
 				// ints copied above.
-				tagMetaDataObjectRect* val_a = (tagMetaDataObjectRect*)(*(int*)ref_a+(nint)num2+(nint)ref_b);
-				*(int*)((nint)ref_b-8) = *(int*)val_a;
-				*(float*)((nint)ref_b-4) = *(float*)((nint)val_a+4);
-				*(float*)ref_b = *(float*)((nint)val_a+8);
-				*(float*)((nint)ref_b+4) = *(float*)((nint)val_a+12);
-				*(float*)((nint)ref_b+8) = *(float*)((nint)val_a+16);
-				num++;
+				tagMetaDataObjectRect* pRect = (tagMetaDataObjectRect*)(*(int*)pRects+(nint)negBase+(nint)pCursor);
+				*(int*)((nint)pCursor-8) = *(int*)pRect;
+				*(float*)((nint)pCursor-4) = *(float*)((nint)pRect+4);
+				*(float*)pCursor = *(float*)((nint)pRect+8);
+				*(float*)((nint)pCursor+4) = *(float*)((nint)pRect+12);
+				*(float*)((nint)pCursor+8) = *(float*)((nint)pRect+16);
+				i++;
 				// Output objects are packed at a 20-byte stride, matching the five fields just
 				// written.
-				ref_b = (EVG_FRAME_T*)((nint)ref_b+20);
-			}while(num < *(int*)((nint)pMetadataFrame+4));
+				pCursor = (EVG_FRAME_T*)((nint)pCursor+20);
+			}while(i < *(int*)((nint)pMetadataFrame+4));
 		}
 	}
 
