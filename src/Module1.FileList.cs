@@ -357,12 +357,10 @@ unsafe internal partial class Module1
         bool flag = false;
         try
         {
-            flag = false;
             // A null destination is not an error; the flag is still set so nothing is freed.
             if (_Pdest != null)
             {
-                int num = *(int *)_Src;
-                *(int *)_Pdest = num;
+                *(int *)_Pdest = *(int *)_Src;
                 flag = true;
                 return;
             }
@@ -400,7 +398,6 @@ unsafe internal partial class Module1
         bool flag = false;
         try
         {
-            flag = false;
             if (_Pdest != null)
             {
                 CopyNmtFileInfo(_Pdest, _Src);
@@ -446,11 +443,9 @@ unsafe internal partial class Module1
         bool flag = false;
         try
         {
-            flag = false;
             if (_Ptr != null)
             {
-                int num = *(int *)_Val;
-                *(int *)_Ptr = num;
+                *(int *)_Ptr = *(int *)_Val;
                 flag = true;
                 return;
             }
@@ -477,7 +472,6 @@ unsafe internal partial class Module1
         bool flag = false;
         try
         {
-            flag = false;
             if (_Ptr != null)
             {
                 CopyNmtFileInfo(_Ptr, _Val);
@@ -577,11 +571,9 @@ unsafe internal partial class Module1
         bool flag = false;
         try
         {
-            flag = false;
             if (_Ptr != null)
             {
-                int num = *(int *)_Val;
-                *(int *)_Ptr = num;
+                *(int *)_Ptr = *(int *)_Val;
                 flag = true;
                 return;
             }
@@ -608,7 +600,6 @@ unsafe internal partial class Module1
         bool flag = false;
         try
         {
-            flag = false;
             if (_Ptr != null)
             {
                 CopyNmtFileInfo(_Ptr, _Val);
@@ -740,7 +731,6 @@ unsafe internal partial class Module1
         bool flag = false;
         try
         {
-            flag = false;
             if (_Pdest != null)
             {
                 CopyRecFileData(_Pdest, _Src);
@@ -765,7 +755,6 @@ unsafe internal partial class Module1
         bool flag = false;
         try
         {
-            flag = false;
             if (_Ptr != null)
             {
                 CopyRecFileData(_Ptr, _Val);

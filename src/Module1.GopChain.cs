@@ -751,8 +751,7 @@ internal partial class Module1
     internal static unsafe void PushBack(std.PlayFileVector* b, _playfile_t* _Val)
     {
         UInt32 pos;
-        UInt32 last;
-        last = (UInt32)(*(Int32*)((Byte*)b + 8));
+        UInt32 last = (UInt32)(*(Int32*)((Byte*)b + 8));
         Int32 inside;
         if (!((UInt32)_Val >= last) && !((UInt32)(*(Int32*)((Byte*)b + 4)) > (UInt32)_Val))
         {

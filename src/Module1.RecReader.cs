@@ -69,8 +69,7 @@ internal partial class Module1
     internal unsafe static int IsRecReaderOpen(CRecReader* b)
     {
         bool value;
-        uint num;
-        num = (uint)(*(int*)((nint)b + 4));
+        uint num = (uint)(*(int*)((nint)b + 4));
         if (num != 0 && num != uint.MaxValue)
         {
             value = true;
@@ -96,8 +95,7 @@ internal partial class Module1
     {
         sbyte* ptr;
         sbyte b2;
-        int num;
-        num = (int)((nint)b + 316L - (nint)pFullPath);
+        int num = (int)((nint)b + 316L - (nint)pFullPath);
         ptr = pFullPath;
         do
         {
@@ -192,8 +190,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe uint CheckHourSizes(CRecReaderV3* b, _dinfo_hour* Hour)
     {
-        int num;
-        num = 0;
+        int num = 0;
         do
         {
             if ((uint)(*(int*)((nint)Hour + 4 * num)) > 0 && (uint)(*(int*)((nint)Hour + 4 * num)) > 314572800)
@@ -273,8 +270,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe uint CheckHourSizes(CRecReaderCurrent* b, _dinfo_hour* Hour)
     {
-        int num;
-        num = 0;
+        int num = 0;
         do
         {
             if ((uint)(*(int*)((nint)Hour + 4 * num)) > 0 && (uint)(*(int*)((nint)Hour + 4 * num)) > 314572800)
@@ -307,8 +303,7 @@ internal partial class Module1
 
     internal static unsafe void FreeAnalyzerBuffer(CAnalyzer* b)
     {
-        uint num;
-        num = (uint)(*(int*)((nint)b + 104));
+        uint num = (uint)(*(int*)((nint)b + 104));
         if (num != 0)
         {
             FreeBuffer(num);
@@ -376,8 +371,7 @@ internal partial class Module1
     [System.Runtime.CompilerServices.SpecialName]
     internal static unsafe std.locale* CopyLocale(std.locale* b, std.locale* _Right)
     {
-        int num;
-        num = *(int*)_Right;
+        int num = *(int*)_Right;
         *(int*)b = num;
         LocaleIncref(num);
         return b;
@@ -566,8 +560,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void DestroyManagerHolder(std.FileListManagerPtr* b)
     {
-        CNmdNmtFileListManager* ptr;
-        ptr = (CNmdNmtFileListManager*)*(int*)b;
+        CNmdNmtFileListManager* ptr = (CNmdNmtFileListManager*)*(int*)b;
         if (ptr != null)
         {
             DestroyFileListManager(ptr);
@@ -918,8 +911,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe uint CharsLength(sbyte* _First)
     {
-        sbyte* ptr;
-        ptr = _First;
+        sbyte* ptr = _First;
         if (*_First != 0)
         {
             do
@@ -1288,8 +1280,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void SwapChars(sbyte* _Left, sbyte* _Right)
     {
-        sbyte b;
-        b = *_Left;
+        sbyte b = *_Left;
         *_Left = *_Right;
         *_Right = b;
     }
@@ -1334,8 +1325,7 @@ internal partial class Module1
         ATL.CString* ptr2;
         ptr = _Pdest;
         ptr2 = _Pdest;
-        bool flag;
-        flag = false;
+        bool flag = false;
         try
         {
             // A null destination skips the copy but still counts as success.
