@@ -274,8 +274,8 @@ internal partial class Module1
     /// Pushes pGopBufferSrc onto the front of the list. A null source is ignored.
     /// </summary>
     internal static unsafe void PushFrontGop(CRecorder* b,
-                                    _gop_buffer* pGopBufferDst,
-                                    _gop_buffer* pGopBufferSrc)
+                                             _gop_buffer* pGopBufferDst,
+                                             _gop_buffer* pGopBufferSrc)
     {
         if (pGopBufferSrc != null)
         {
@@ -345,8 +345,8 @@ internal partial class Module1
     /// check, so the list must hold at least one node before this is called.
     /// </summary>
     internal static unsafe void ReverseGopChain(CRecorder* b,
-                                    _gop_buffer* pGopBufferDst,
-                                    _gop_buffer** ppGopBufferSrc)
+                                                _gop_buffer* pGopBufferDst,
+                                                _gop_buffer** ppGopBufferSrc)
     {
         _gop_buffer* gop;
         CRecorder* listEnd;
@@ -377,8 +377,8 @@ internal partial class Module1
     /// caller must make sure the appended chain ends at the list end.
     /// </summary>
     internal static unsafe void AppendGop(CRecorder* b,
-                                    _gop_buffer* pGopBufferDst,
-                                    _gop_buffer* pGopBufferSrc)
+                                          _gop_buffer* pGopBufferDst,
+                                          _gop_buffer* pGopBufferSrc)
     {
         _gop_buffer* link = (_gop_buffer*)((Byte*)pGopBufferDst + 4256);
         CRecorder* listEnd = (CRecorder*)((Byte*)b + 16104);
@@ -399,8 +399,8 @@ internal partial class Module1
     /// if it is not found.
     /// </summary>
     internal static unsafe void RemoveGop(CRecorder* b,
-                                    _gop_buffer* pGopBufferDst,
-                                    _gop_buffer* pGopBufferSrc)
+                                          _gop_buffer* pGopBufferDst,
+                                          _gop_buffer* pGopBufferSrc)
     {
         _gop_buffer* link = (_gop_buffer*)((Byte*)pGopBufferDst + 4256);
         UInt32 next;
@@ -1103,10 +1103,10 @@ internal partial class Module1
     /// for the encoding.
     /// </summary>
     internal static unsafe Int32 DoUnshift(std.yb* b,
-                                     Int32* __unnamed000,
-                                     SByte* _First2,
-                                     SByte* __unnamed002,
-                                     SByte** _Mid2)
+                                           Int32* __unnamed000,
+                                           SByte* _First2,
+                                           SByte* __unnamed002,
+                                           SByte** _Mid2)
     {
         *(SByte**)_Mid2 = _First2;
         return 0;
