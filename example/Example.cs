@@ -31,9 +31,9 @@ internal static unsafe class Example
 
 	static void Main()
 	{
-		string DestroyPair = Path.Combine(Path.GetTempPath(), "example-" + Guid.NewGuid().ToString("N"));
-		Directory.CreateDirectory(DestroyPair);
-		string path = Path.Combine(DestroyPair, "rec0001.mp4");
+		string dir = Path.Combine(Path.GetTempPath(), "example-" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(dir);
+		string path = Path.Combine(dir, "rec0001.mp4");
 
 		int ok = Module1.CreateEmptyFile(CStr(path), 2);
 		Console.WriteLine("CreateEmptyFile({0}, 2 MB) = {1}, size {2} bytes", Path.GetFileName(path), ok, new FileInfo(path).Length);
@@ -46,14 +46,14 @@ internal static unsafe class Example
 		((int*)ring)[1] = 30;
 		Console.WriteLine("ring of 100, positions 10 and 30: free {0}, used {1}", Module1.GetRingFreeSize(ring), Module1.GetRingUsedSize(ring));
 		Module1.ResetRingBuffer(ring);
-		Console.WriteLine("after ddu: free {0}, used {1}", Module1.GetRingFreeSize(ring), Module1.GetRingUsedSize(ring));
+		Console.WriteLine("after ResetRingBuffer: free {0}, used {1}", Module1.GetRingFreeSize(ring), Module1.GetRingUsedSize(ring));
 
 		foreach (uint t in new uint[] { 1, 2, 2048, 4096 })
 			Console.WriteLine("ConvRecordToRecEvent({0}) = {1}", t, Module1.ConvRecordToRecEvent(t));
 		Console.WriteLine("drive 'd' has index {0}, index 3 is '{1}'", Module1.GetDriveIndex((sbyte)'d'), (char)Module1.DriveIdxToChar(3));
 
 		// A camera's metadata: three items saved to a file, the count read back, and a seek by time.
-		string mnt = Path.Combine(DestroyPair, "cam01.mnt");
+		string mnt = Path.Combine(dir, "cam01.mnt");
 		var save = (byte*)Zeroed(260);
 		((int*)save)[1] = (int)Module1.CreateFileA(CStr(mnt), 0x40000000u, 3u, 0, 2u, 0u, 0);
 		((int*)save)[2] = (int)Module1.CreateFileA(CStr(mnt), 0x80000000u, 3u, 0, 3u, 0u, 0);
@@ -76,6 +76,6 @@ internal static unsafe class Example
 		Module1.CloseHandle(((int*)save)[1]);
 		Module1.CloseHandle(((int*)save)[2]);
 
-		Directory.Delete(DestroyPair, true);
+		Directory.Delete(dir, true);
 	}
 }

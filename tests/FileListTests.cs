@@ -61,13 +61,13 @@ public unsafe class FileListTests
 		Assert.False(Module1.compare_nmefileinfo(Info("b", 0), Info("a", 0)));
 		Assert.False(Module1.compare_nmefileinfo(Info("a", 0), Info("a", 0)));
 
-		string DestroyPair = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-		Directory.CreateDirectory(DestroyPair);
-		string file = Path.Combine(DestroyPair, "a.nmt");
+		string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+		Directory.CreateDirectory(dir);
+		string file = Path.Combine(dir, "a.nmt");
 		File.WriteAllBytes(file, new byte[] { 0, 0, 0, 0, 0, 0, 0, 0, 7, 0, 0, 0 });
 		Assert.Equal(7, Module1.ReadMetadataTailCount(null, n.Str(file)));
 		Assert.Equal(0, Module1.ReadMetadataTailCount(null, n.Str(file + "x")));
-		Directory.Delete(DestroyPair, true);
+		Directory.Delete(dir, true);
 
 		byte* src = n.Alloc(40), dst = n.Alloc(40);
 		var data = (CRecFileData*)(src + 8);

@@ -7,17 +7,17 @@ public unsafe class FileTests
 	[Fact]
 	public void FilesAreMadeCopiedDeletedAndClosedAndSettingsRead()
 	{
-		string DestroyPair = Path.Combine(Path.GetTempPath(), "t2files" + Guid.NewGuid().ToString("N"));
-		Directory.CreateDirectory(DestroyPair);
+		string dir = Path.Combine(Path.GetTempPath(), "t2files" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(dir);
 		try
 		{
 			using var n = new Native();
-			sbyte* big = n.Str(Path.Combine(DestroyPair, "big.dat"));
+			sbyte* big = n.Str(Path.Combine(dir, "big.dat"));
 			Assert.Equal(1, Module1.CreateEmptyFile(big, 2u));
-			Assert.Equal(2097152L, new FileInfo(Path.Combine(DestroyPair, "big.dat")).Length);
-			Assert.Equal(0, Module1.CreateEmptyFile(n.Str(Path.Combine(DestroyPair, "no", "x.dat")), 1u));
+			Assert.Equal(2097152L, new FileInfo(Path.Combine(dir, "big.dat")).Length);
+			Assert.Equal(0, Module1.CreateEmptyFile(n.Str(Path.Combine(dir, "no", "x.dat")), 1u));
 
-			string other = Path.Combine(DestroyPair, "other.dat");
+			string other = Path.Combine(dir, "other.dat");
 			File.WriteAllText(other, "keep");
 			Assert.Equal(0, Module1.CopyFile(big, n.Str(other), 1));
 			Assert.Equal(4L, new FileInfo(other).Length);
@@ -33,7 +33,7 @@ public unsafe class FileTests
 			Assert.True(Module1.GetFileExt(n.Str("ab")) == null);
 			Assert.Equal(new[] { 5u, 0u }, new[] { Module1.CharsLength(n.Str("a.mp4")), Module1.CharsLength(n.Str("")) });
 
-			string ini = Path.Combine(DestroyPair, "s.ini");
+			string ini = Path.Combine(dir, "s.ini");
 			File.WriteAllText(ini, "[Rec]\r\nPath = D:\\rec\r\n[Other]\r\nSize=9\r\n");
 			sbyte* buf = (sbyte*)n.Alloc(64);
 			sbyte* iniPath = n.Str(ini);
@@ -72,7 +72,7 @@ public unsafe class FileTests
 		}
 		finally
 		{
-			Directory.Delete(DestroyPair, true);
+			Directory.Delete(dir, true);
 		}
 	}
 }

@@ -62,24 +62,24 @@ public unsafe class MetadataFileTests
 
 	static void InTemp(Action<string> test)
 	{
-		string DestroyPair = Path.Combine(Path.GetTempPath(), "t3meta" + Guid.NewGuid().ToString("N"));
-		Directory.CreateDirectory(DestroyPair);
-		try { test(DestroyPair); }
-		finally { Directory.Delete(DestroyPair, true); }
+		string dir = Path.Combine(Path.GetTempPath(), "t3meta" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(dir);
+		try { test(dir); }
+		finally { Directory.Delete(dir, true); }
 	}
 
 	[Fact]
-	public void SavedItemsAreCountedAndReadBackByTime() => InTemp(DestroyPair =>
+	public void SavedItemsAreCountedAndReadBackByTime() => InTemp(dir =>
 	{
 		using var n = new Native();
-		string path = Path.Combine(DestroyPair, "a.mnt");
+		string path = Path.Combine(dir, "a.mnt");
 		byte* b = Saved(n, path, 100, 160, 160, 220, 280);
 		var save = (CMetadataSave*)b;
 		Assert.Equal(5u * 33u, Module1.GetMetadataOffset(save));
 		Assert.Equal(5, Module1.ReadMetadataTailCount(n.Str(path)));
-		File.WriteAllText(Path.Combine(DestroyPair, "b.mnt"), new string('x', 40));
-		Assert.Equal(0, Module1.ReadMetadataTailCount(n.Str(Path.Combine(DestroyPair, "b.mnt"))));
-		Assert.Equal(0, Module1.ReadMetadataTailCount(n.Str(Path.Combine(DestroyPair, "none.mnt"))));
+		File.WriteAllText(Path.Combine(dir, "b.mnt"), new string('x', 40));
+		Assert.Equal(0, Module1.ReadMetadataTailCount(n.Str(Path.Combine(dir, "b.mnt"))));
+		Assert.Equal(0, Module1.ReadMetadataTailCount(n.Str(Path.Combine(dir, "none.mnt"))));
 
 		int* l = List(n);
 		Assert.Equal(1, Module1.ReadMetaItemsAt(save, 150u, (std.MetaItemList*)l));
@@ -100,10 +100,10 @@ public unsafe class MetadataFileTests
 	});
 
 	[Fact]
-	public void WindowCoversStartUpToStartPlusSpan() => InTemp(DestroyPair =>
+	public void WindowCoversStartUpToStartPlusSpan() => InTemp(dir =>
 	{
 		using var n = new Native();
-		byte* b = Saved(n, Path.Combine(DestroyPair, "a.mnt"), 100, 150, 209, 210, 280);
+		byte* b = Saved(n, Path.Combine(dir, "a.mnt"), 100, 150, 209, 210, 280);
 		var save = (CMetadataSave*)b;
 		int* l = List(n);
 		Assert.Equal(0, Module1.ReadMetaItemsAt(save, 50u, (std.MetaItemList*)l));

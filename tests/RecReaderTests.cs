@@ -7,12 +7,12 @@ public unsafe class RecReaderTests
 	[Fact]
 	public void BothReaderFormatsSeekSumCheckHoursAndCountErrors()
 	{
-		string DestroyPair = Path.Combine(Path.GetTempPath(), "t2rec" + Guid.NewGuid().ToString("N"));
-		Directory.CreateDirectory(DestroyPair);
+		string dir = Path.Combine(Path.GetTempPath(), "t2rec" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(dir);
 		try
 		{
 			using var n = new Native();
-			string path = Path.Combine(DestroyPair, "r.rec");
+			string path = Path.Combine(dir, "r.rec");
 			File.WriteAllBytes(path, new byte[4096]);
 			var rd = (CRecReader*)n.Alloc(576);
 			Assert.Equal(0, Module1.IsRecReaderOpen(rd));
@@ -62,7 +62,7 @@ public unsafe class RecReaderTests
 		}
 		finally
 		{
-			Directory.Delete(DestroyPair, true);
+			Directory.Delete(dir, true);
 		}
 	}
 }
