@@ -43,7 +43,8 @@ internal partial class Module1
 	internal static int bji;
 	internal static int bjk;
 	internal static int bjl;
-	internal static int _Stinit; // the filebuf's initial conversion state (SetBuffer), not a size
+	// Not a size: the filebuf's initial conversion state, which SetBuffer stores.
+	internal static int _Stinit;
 	internal static int cgz;
 	internal static int chb;
 	internal static int chc;
